@@ -1,0 +1,11 @@
+using System;
+using Object = UnityEngine.Object;
+using Random = UnityEngine.Random;
+using UnityEngine;
+
+namespace Bellalin.Unity.Assets.Blocks
+{
+    public class SetBlockSprites : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,147 @@
+using Bellalin.Common.Models.Commands;
+using Bellalin.Common.Models.Games.States;
+using Bellalin.Common.Models.Settings;
+using Bellalin.Unity.Assets.Games.States;
+using UnityEngine;
+
+namespace Bellalin.Unity.Assets.Games
+{
+	/// <summary>
+	/// Menu view that clones a "MenuItem" prototype once per option in DataContext.Options and
+	/// mirrors DataContext.SelectedOptionsIndex as focus; -1 means nothing is selected.
+	/// </summary>
+	public class MenuViewBase<T> : ViewBase<T> where T : MenuGameStateBase
+	{
+		public bool MuteColorWhenNotSelected;
+		public Vector3 PressedOptionOffset;
+		public Vector3 SelectedOptionOffset;
+
+		private MenuItemView[] options;
+		private MenuItemView backView;
+
+		/// <summary>
+		/// Starts at -1 so the first Update only applies focus when the data context already has a
+		/// selection.
+		/// </summary>
+		private int selectedOptionIndex = -1;
+
+		public virtual void Update()
+		{
+			if (selectedOptionIndex != DataContext.SelectedOptionsIndex)
+			{
+				UpdateSelection();
+			}
+
+			// Runs only when the back button's active state disagrees with NeverShowBackButton, so
+			// SetActive is not called every frame.
+			if (this.backView != null && ExpoSettings.Instance.NeverShowBackButton == (this.backView.gameObject.activeSelf))
+			{
+				this.backView.gameObject.SetActive(!ExpoSettings.Instance.NeverShowBackButton);
+			}
+		}
+
+		protected override void OnInitialize()
+		{
+			var menu = gameObject.transform.FindChild("Menu").transform;
+			var protoMenuItem = menu.FindChild("MenuItem").gameObject;
+
+			var menuItemView = protoMenuItem.GetComponent<MenuItemView>();
+
+			options = new MenuItemView[DataContext.Options.Length];
+
+			for (var i = 0; i < DataContext.Options.Length; ++i)
+			{
+				// Clones sit under the same parent as the prototype; with false in SetParent the
+				// local position is set below rather than kept from world space.
+				var newMenuItem = (GameObject)Instantiate(protoMenuItem, Vector3.zero, Quaternion.identity);
+				newMenuItem.transform.SetParent(menu, false);
+
+				// Space items out by preconfigured distance
+				var pos = protoMenuItem.transform.localPosition;
+				// Each option sits one step lower than the last, e.g. a step of 1.5 puts option 2
+				// at 3 units below the prototype.
+				pos.y -= i * menuItemView.DistanceBetweenMenuItems;
+				newMenuItem.transform.localPosition = pos;
+
+				// Set text
+				var textObj = newMenuItem.GetComponent<TMPro.TextMeshPro>();
+				textObj.text = GetLabelFor(DataContext.Options[i]);
+
+				// Refresh component
+				var menuItemComponent = newMenuItem.GetComponent<MenuItemView>();
+				menuItemComponent.PressedOptionOffset = this.PressedOptionOffset;
+				menuItemComponent.SelectedOptionOffset = this.SelectedOptionOffset;
+
+				// Store key commands
+				menuItemComponent.Initialize(DataContext.Options[i]);
+				options[i] = menuItemComponent;
+			}
+
+			var showBackButton = DataContext.Back;
+			var back = gameObject.transform.FindChild("Back");
+
+			// A back button is wired only when the state has a back command and the prefab has a
+			// "Back" child; otherwise backView stays null and Update skips it.
+			if (showBackButton != null && back != null)
+			{
+				var backButton = back.transform.FindChild("BackButton");
+				backView = backButton.GetComponent<MenuItemView>();
+				backView.PressedOptionOffset = this.PressedOptionOffset;
+				((MenuItemView)backView).Initialize(showBackButton);
+			}
+
+			// The prototype is hidden only after all clones are made, because clones copy its
+			// active state.
+			protoMenuItem.SetActive(false);
+
+			// Update now instead of next update cycle
+			this.Update();
+		}
+
+		protected void RefreshCommands()
+		{
+			for (int i = 0; i < DataContext.Options.Length; ++i)
+			{
+				// Assumes options was filled by OnInitialize and the option count has not changed
+				// since.
+				this.options[i].gameObject.GetComponent<TMPro.TextMeshPro>().text = GetLabelFor(DataContext.Options[i]);
+			}
+		}
+
+		protected virtual string GetLabelFor(ICommand command)
+		{
+			return Resources.Strings.Localize(command.Id);
+		}
+
+		private void UpdateSelection()
+		{
+			// Unselect previous selection
+			if (selectedOptionIndex >= 0)
+			{
+				this.options[selectedOptionIndex].HasFocus = false;
+			}
+
+			// If we're no options were selected and we restore selection, we need to restore color
+			var refreshColor = MuteColorWhenNotSelected && -1 == selectedOptionIndex;
+			selectedOptionIndex = DataContext.SelectedOptionsIndex;
+
+			// If we have no options selected, we need to mute color
+			var muteColor = MuteColorWhenNotSelected && -1 == selectedOptionIndex;
+
+			// Select new option
+			if (selectedOptionIndex >= 0)
+			{
+				this.options[selectedOptionIndex].HasFocus = true;
+			}
+
+			// Update coloring if selection state changed
+			if (muteColor != refreshColor)
+			{
+				foreach (var option in options)
+				{
+					option.ShouldMuteColor = muteColor;
+				}
+			}
+		}
+	}
+}

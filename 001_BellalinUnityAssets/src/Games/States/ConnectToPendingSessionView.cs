@@ -1,0 +1,24 @@
+using COMMON.Constants;
+using Bellalin.Common.Models;
+using Bellalin.Common.Models.Input;
+using Bellalin.Common.Models.Resources;
+using Bellalin.Unity.Assets.Input;
+using Bellalin.Unity.Assets.Resources;
+using Bellalin.Unity.Assets.Sfx;
+using Bellalin.Unity.Assets.Uis;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Bellalin.Unity.Assets.Games.States
+{
+    /// <summary>
+    /// Adds nothing to PopupMenu, and initialization is left entirely to the base class.
+    /// </summary>
+    public class ConnectToPendingSessionView : PopupMenu
+    {
+        protected override void OnInitialize()
+        {
+            base.OnInitialize();
+        }
+    }
+}

@@ -1,0 +1,233 @@
+using Bellalin.Common.Models.Credits;
+using Bellalin.Common.Models.Games.States;
+using Bellalin.Common.Models.Input;
+using Bellalin.Common.Models.Resources;
+using Bellalin.Common.Models.Utilities;
+using Bellalin.Unity.Assets;
+using Bellalin.Unity.Assets.Input;
+using Bellalin.Unity.Assets.Layout;
+using Bellalin.Unity.Assets.Resources;
+using System.Collections;
+using System.Collections.Generic;
+using TMPro;
+using UnityEngine;
+
+namespace Bellalin.Unity.Assets.Games.States
+{
+	public class CreditsView : ViewBase<Credits>
+	{
+		public GameObject HeaderPrefab;
+
+		public GameObject EntryPrefab;
+
+		public GameObject LogoPrefab;
+
+		public GameObject EntryRowPrefab;
+
+		private List<GameObject> activeCredits = new List<GameObject>();
+
+		private float timeTillNextCredit;
+
+		private float screenBottom;
+
+		private bool ignoreTouchUntilReleased = true;
+
+		/// <summary>
+		/// Touch is read on every frame. A touch that was already down when the view opened is
+		/// ignored until it is released, so it cannot skip the credits at once.
+		/// </summary>
+		public void Update()
+		{
+			bool flag = TouchController.Instance.PointsOfLastContact.Count > 0;
+			if (flag && !ignoreTouchUntilReleased)
+			{
+				TouchController.Instance.AddInput(TouchController.Instance, ActionType.Back);
+			}
+			else if (!flag && ignoreTouchUntilReleased)
+			{
+				ignoreTouchUntilReleased = false;
+			}
+			// Credits scroll 0.75 world units per second. The same amount is taken off
+			// timeTillNextCredit, so every delay is a gap in world units. For example, a 1.5 delay
+			// is a 1.5-unit gap, which is 2 seconds.
+			float num = Time.deltaTime * 0.75f;
+			UpdateActiveCredits(num);
+			if (DataContext.CurrentCredit >= Credits.CreditsList.Count)
+			{
+				return;
+			}
+			timeTillNextCredit -= num;
+			// The overshoot below zero is kept because the next delay is added to it. This keeps
+			// the spacing steady when frame times vary.
+			if (!(timeTillNextCredit > 0f))
+			{
+				Tuple<CreditType, StringId> tuple = Credits.CreditsList[DataContext.CurrentCredit];
+				if (tuple.One != CreditType.TwoOnTwo && tuple.One != CreditType.OneOnOne)
+				{
+					float delay = 0f;
+					GameObject item = CreateViewFor(tuple.One, tuple.Two, out delay);
+					activeCredits.Add(item);
+					timeTillNextCredit += delay;
+					DataContext.CurrentCredit++;
+				}
+				else
+				{
+					GameObject obj = UnityEngine.Object.Instantiate(EntryRowPrefab);
+					DataContext.CurrentCredit++;
+					obj.transform.FindChild("Left").GetComponent<TextMeshPro>().text = Strings.Localize(tuple.Two);
+					if (Credits.CreditsList[DataContext.CurrentCredit].One == CreditType.TwoOnTwo || Credits.CreditsList[DataContext.CurrentCredit].One == CreditType.OneOnOne)
+					{
+						Tuple<CreditType, StringId> tuple2 = Credits.CreditsList[DataContext.CurrentCredit];
+						DataContext.CurrentCredit++;
+						string name = (tuple2.One != CreditType.TwoOnTwo) ? "Center" : "Right";
+						obj.transform.FindChild(name).GetComponent<TextMeshPro>().text = Strings.Localize(tuple2.Two);
+					}
+					if (Credits.CreditsList[DataContext.CurrentCredit].One == CreditType.OneOnOne)
+					{
+						Tuple<CreditType, StringId> tuple3 = Credits.CreditsList[DataContext.CurrentCredit];
+						DataContext.CurrentCredit++;
+						obj.transform.FindChild("Right").GetComponent<TextMeshPro>().text = Strings.Localize(tuple3.Two);
+					}
+					float num2 = 0.5f;
+					// Rows are 0.5 apart. After the last row of a block, a 1.5 gap comes before
+					// the next non-row entry.
+					if (DataContext.CurrentCredit < Credits.CreditsList.Count - 1 && Credits.CreditsList[DataContext.CurrentCredit].One != CreditType.TwoOnTwo && Credits.CreditsList[DataContext.CurrentCredit].One != CreditType.OneOnOne)
+					{
+						num2 = 1.5f;
+					}
+					timeTillNextCredit += num2;
+					obj.transform.SetParent(base.transform, false);
+					// New entries spawn 1.5 units below the bottom edge, so they scroll in from
+					// off-screen.
+					obj.transform.localPosition = new Vector3(0f, screenBottom - 1.5f);
+					activeCredits.Add(obj);
+				}
+			}
+		}
+
+		protected override void OnInitialize()
+		{
+			// This is the world y of the bottom screen edge. UpdateActiveCredits treats its
+			// negation as the top edge.
+			screenBottom = UnityEngine.Camera.main.ScreenToWorldPoint(new Vector2(LayoutManager.Instance.Width, 0f)).y;
+		}
+
+		private void UpdateActiveCredits(float elapsedTime)
+		{
+			for (int i = 0; i < activeCredits.Count; i++)
+			{
+				Vector3 localPosition = activeCredits[i].transform.localPosition;
+				localPosition.y += elapsedTime;
+				// Once an entry passes the top edge it is destroyed. The index is stepped back so
+				// the entry that shifts into slot i is not skipped.
+				if (localPosition.y > (0f - screenBottom))
+				{
+					UnityEngine.Object.Destroy(activeCredits[i]);
+					activeCredits.RemoveAt(i);
+					i--;
+				}
+				else
+				{
+					activeCredits[i].transform.localPosition = localPosition;
+				}
+			}
+		}
+
+		/// <summary>
+		/// The delay returned here is the gap before the next credit is spawned.
+		/// </summary>
+		private GameObject CreateViewFor(CreditType creditType, StringId stringId, out float delay)
+		{
+			GameObject gameObject;
+			switch (creditType)
+			{
+			case CreditType.Category:
+			case CreditType.Specialty:
+			{
+				gameObject = UnityEngine.Object.Instantiate(HeaderPrefab);
+				gameObject.GetComponent<TextMeshPro>().text = Strings.Localize(stringId);
+				// Category headers get 0.75 and Specialty headers get 2. The TyranoStory header
+				// gets longer gaps in the listed languages.
+				float num = (creditType != CreditType.Category) ? 2f : 0.75f;
+				if (stringId == StringId.TyranoStory && Strings.CurrentCulture != null)
+				{
+					if (Strings.CurrentCulture.TwoLetterISOLanguageName.Equals("hu") || Strings.CurrentCulture.TwoLetterISOLanguageName.Equals("cs") || Strings.CurrentCulture.TwoLetterISOLanguageName.Equals("nn") || Strings.CurrentCulture.TwoLetterISOLanguageName.Equals("sv") || Strings.CurrentCulture.TwoLetterISOLanguageName.Equals("fi") || Strings.CurrentCulture.TwoLetterISOLanguageName.Equals("fi") || Strings.CurrentCulture.TwoLetterISOLanguageName.Equals("pt"))
+					{
+						num = 1.25f;
+					}
+					else if (Strings.CurrentCulture.TwoLetterISOLanguageName.Equals("ru"))
+					{
+						num = 1.75f;
+					}
+				}
+				else if (stringId == StringId.TyranoStory && Strings.CurrentCulture != null && Strings.CurrentCulture.TwoLetterISOLanguageName.Equals("cs"))
+				{
+					num = 1.75f;
+				}
+				delay = num;
+				break;
+			}
+			case CreditType.Game:
+			case CreditType.Self:
+			case CreditType.Studio:
+			{
+				IconId icon = IconId.overworld_2;
+				switch (creditType)
+				{
+				case CreditType.Studio:
+					icon = IconId.overworld_9;
+					break;
+				case CreditType.Self:
+					icon = IconId.overworld_2;
+					break;
+				case CreditType.Game:
+					icon = IconId.Background;
+					break;
+				}
+				gameObject = UnityEngine.Object.Instantiate(LogoPrefab);
+				StartCoroutine(LoadIcon(gameObject.GetComponent<SpriteRenderer>(), icon));
+				// Gaps are 2 between consecutive logos, and 4 after the last logo of a run.
+				if (DataContext.CurrentCredit < Credits.CreditsList.Count - 1 && Credits.CreditsList[DataContext.CurrentCredit + 1].One != CreditType.Game && Credits.CreditsList[DataContext.CurrentCredit + 1].One != CreditType.Self && Credits.CreditsList[DataContext.CurrentCredit + 1].One != CreditType.Studio)
+				{
+					delay = 4f;
+				}
+				else
+				{
+					delay = 2f;
+				}
+				break;
+			}
+			case CreditType.Role:
+			case CreditType.Person:
+				gameObject = UnityEngine.Object.Instantiate(EntryPrefab);
+				gameObject.GetComponent<TextMeshPro>().text = Strings.Localize(stringId);
+				// Role gets 0.5 and Person gets 1. Either one gets 1.5 when the next entry is not
+				// a Role.
+				delay = ((creditType != CreditType.Role) ? 1f : 0.5f);
+				if (DataContext.CurrentCredit < Credits.CreditsList.Count - 1 && Credits.CreditsList[DataContext.CurrentCredit + 1].One != CreditType.Role)
+				{
+					delay = 1.5f;
+				}
+				break;
+			default:
+				throw new System.ArgumentException("Unable to create view for " + creditType);
+			}
+			gameObject.transform.SetParent(base.transform, false);
+			gameObject.transform.localPosition = new Vector3(0f, screenBottom - 1.5f);
+			return gameObject;
+		}
+
+		private IEnumerator LoadIcon(SpriteRenderer renderer, IconId icon)
+		{
+			// If the first load returns no asset, it is retried with the flag set to true.
+			ResourceRequest resourceLoader = Resources.Icons.LocalizeAsync(icon, false);
+			yield return resourceLoader;
+			if (resourceLoader.asset == null)
+			{
+				resourceLoader = Resources.Icons.LocalizeAsync(icon, true);
+				yield return resourceLoader;
+			}
+			renderer.sprite = (Sprite)resourceLoader.asset;
+		}
+	}
+}

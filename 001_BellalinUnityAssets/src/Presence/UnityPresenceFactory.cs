@@ -1,0 +1,138 @@
+using Bellalin.Common.Engine.Battles.Replays;
+using Bellalin.Common.Models.Achievements;
+using Bellalin.Common.Models.Characters;
+using Bellalin.Common.Models.Characters.Spells;
+using Bellalin.Common.Models.Characters.Traits;
+using Bellalin.Common.Models.Commerce;
+using Bellalin.Common.Models.Commerce.Catalogs;
+using Bellalin.Common.Models.Commerce.Products;
+using Bellalin.Common.Models.Commerce.Products.Currencies;
+using Bellalin.Common.Models.Commerce.Products.TreasureChests;
+using Bellalin.Common.Models.Constants;
+using Bellalin.Common.Models.Network;
+using Bellalin.Common.Models.Network.Presence;
+using Bellalin.Common.Models.Network.Rtc;
+using Bellalin.Common.Models.Players;
+using Bellalin.Common.Models.Quests;
+using Bellalin.Common.Models.Seasons;
+using Bellalin.Common.Models.Sessions;
+using System.Collections.Generic;
+using Bellalin.Common.Models.Games;
+using Bellalin.Common.Models.Games.BattleUnits;
+using Bellalin.Common.Models.Games.Items;
+using Bellalin.Common.Models.Games.Modes.Bosses;
+using Bellalin.Common.Models.Games.Modes.Common.Members;
+using Bellalin.Common.Models.Games.Modes.CrewBattle;
+using Bellalin.Common.Models.Games.Modes.Puzzles;
+using Bellalin.Common.Models.Games.Modes.Puzzles.Frenzy;
+using Bellalin.Common.Models.Games.Modes.Tournaments;
+using Bellalin.Common.Models.Games.Modes.TreasureMaps;
+using Bellalin.Common.Models.Kernels.Types;
+using Bellalin.Common.Models.Levels;
+using Bellalin.Common.Models.Maps;
+using Bellalin.Common.Models.Quests.Dialogs;
+using Bellalin.Common.Models.Utilities;
+using Bellalin.Common.Models.Clans;
+using Bellalin.Common.Models.Maintenance;
+using Bellalin.Common.Models.Games.Modes.BossBattle;
+using Bellalin.Common.Models.Games.Modes.Playoffs;
+
+namespace Bellalin.Unity.Assets.Presence
+{
+    /// <summary>
+    /// Builds presence records with a strategy picked by detail level and remembers each player's
+    /// latest record and any change not yet queried.
+    /// </summary>
+    public class UnityPresenceFactory : IPresenceFactory
+    {
+        private readonly IUnityPresenceStrategy presenceStrategy;
+
+        private Dictionary<ulong, PresenceData> playerNetworkIdToLatestPresenceDataLookup;
+        private Dictionary<ulong, PresenceData?> playerNetworkIdToLastQueriedChangedPresenceData;
+
+        private PresenceDetailLevel presenceDetailLevel;
+
+        public UnityPresenceFactory(PresenceDetailLevel presenceDetailLevel)
+        {
+            this.presenceDetailLevel = presenceDetailLevel;
+            this.playerNetworkIdToLatestPresenceDataLookup = new Dictionary<ulong, PresenceData>();
+            this.playerNetworkIdToLastQueriedChangedPresenceData = new Dictionary<ulong, PresenceData?>();
+
+
+            // A detail level not listed here leaves presenceStrategy null, and CreatePresenceData
+            // would then throw.
+            switch(presenceDetailLevel)
+            {
+                case PresenceDetailLevel.Highest:
+                    this.presenceStrategy = new UnityPresenceStrategyLong();
+                    break;
+                case PresenceDetailLevel.ShortUnscoped:
+                    this.presenceStrategy = new UnityPresenceStrategyShort();
+                    break;
+                case PresenceDetailLevel.ShortScoped:
+                    this.presenceStrategy = new UnityPresenceStrategyShortScoped();
+                    break;
+                case PresenceDetailLevel.FastCodeOnly:
+                case PresenceDetailLevel.Standard:
+                    this.presenceStrategy = new UnityPresenceStrategyBase();
+                    break;
+            }            
+        }
+
+
+        public void SetPresenceForPlayer(PlayerId playerId, Common.Models.Games.Modes.ModeType modeType, int currentScore, SessionState sessionState, GameStateType gameStateType, int levelId, int starRating, SessionPrivacy sessionPrivacy, int numberOfOpenSlots)
+        {
+            if(this.playerNetworkIdToLatestPresenceDataLookup.ContainsKey(playerId.NetworkId))
+            {
+                var existingPresenceData = this.playerNetworkIdToLatestPresenceDataLookup[playerId.NetworkId];
+
+                // A new record is built only when the inputs differ at this detail level, so
+                // repeated identical updates report no change.
+                if(!existingPresenceData.IsEqual(this.presenceDetailLevel, modeType, currentScore, sessionState, gameStateType, levelId, starRating, sessionPrivacy, numberOfOpenSlots))
+                {
+                    var updatedPresenceData = this.CreatePresenceData(playerId, null, modeType, currentScore, sessionState, gameStateType, levelId, starRating, sessionPrivacy, numberOfOpenSlots);
+
+                    this.playerNetworkIdToLatestPresenceDataLookup[playerId.NetworkId] = updatedPresenceData;
+                    // Marks the record as changed; GetChangedPresenceDataSinceLastQuery hands it
+                    // out once.
+                    this.playerNetworkIdToLastQueriedChangedPresenceData[playerId.NetworkId] = updatedPresenceData;
+                }
+            }
+            else
+            {
+                var createdPresenceData = this.CreatePresenceData(playerId, null, modeType, currentScore, sessionState, gameStateType, levelId, starRating, sessionPrivacy, numberOfOpenSlots);
+                this.playerNetworkIdToLatestPresenceDataLookup.Add(playerId.NetworkId, createdPresenceData);
+                this.playerNetworkIdToLastQueriedChangedPresenceData.Add(playerId.NetworkId, createdPresenceData);
+            }
+        }
+
+        public PresenceData? GetChangedPresenceDataSinceLastQuery(PlayerId playerId)
+        {
+            // Returns null for a player never set, and also for a player whose change was already
+            // taken.
+            if(!this.playerNetworkIdToLastQueriedChangedPresenceData.ContainsKey(playerId.NetworkId))
+            {
+                return null;
+            }
+
+            var returnValue = this.playerNetworkIdToLastQueriedChangedPresenceData[playerId.NetworkId];
+            // Clears the pending change, so a second query with no update in between returns null.
+            this.playerNetworkIdToLastQueriedChangedPresenceData[playerId.NetworkId] = null;
+            return returnValue;
+        }
+
+
+        public PresenceData CreatePresenceData(PlayerId playerId, PresenceType? potentialPresenceType, Common.Models.Games.Modes.ModeType modeType, int currentScore, SessionState sessionState, GameStateType gameStateType, int levelId, int starRating, SessionPrivacy sessionPrivacy, int numberOfOpenSlots)
+        {
+            string statusStringId;
+
+            // The strategy may fill in the presence type and sets the status string id; .Value
+            // below throws if it leaves the type null.
+            this.presenceStrategy.DeterminePresence(modeType, currentScore, sessionState, gameStateType, levelId, starRating, sessionPrivacy, numberOfOpenSlots, ref potentialPresenceType, out statusStringId);
+
+            var returnValue = new PresenceData(playerId, potentialPresenceType.Value, modeType, currentScore, sessionState, gameStateType, levelId, starRating, sessionPrivacy, numberOfOpenSlots, statusStringId);
+
+            return returnValue;
+        }
+    }
+}

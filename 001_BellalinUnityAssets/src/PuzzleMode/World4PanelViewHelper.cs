@@ -1,0 +1,78 @@
+using Bellalin.Common.Events;
+using Bellalin.Common.Models;
+using UnityEngine;
+using Bellalin.Common.Models.PuzzleMode.Cutscenes;
+
+namespace Bellalin.Unity.Assets.PuzzleMode
+{
+    /// <summary>
+    /// Maps world 4 story panel ids to the names of their panel images.
+    /// </summary>
+    public static class World4PanelViewHelper
+    {
+        /// <summary>
+        /// Underscores after the world number become dots, so STORY_4_4_6 gives "story_4.4.6".
+        /// Scenes 1 to 4 each have panels 1 to 6, 24 names in all.
+        /// </summary>
+        public static string PanelIdToName(PanelId panelId)
+        {
+            // Only world 4 ids are listed here. Ids from other worlds belong to their own helpers.
+            switch ((PanelId)panelId)
+            {
+                case PanelId.STORY_4_1_1:
+                    return "story_4.1.1";
+                case PanelId.STORY_4_1_2:
+                    return "story_4.1.2";
+                case PanelId.STORY_4_1_3:
+                    return "story_4.1.3";
+                case PanelId.STORY_4_1_4:
+                    return "story_4.1.4";
+                case PanelId.STORY_4_1_5:
+                    return "story_4.1.5";
+                case PanelId.STORY_4_1_6:
+                    return "story_4.1.6";
+                case PanelId.STORY_4_2_1:
+                    return "story_4.2.1";
+                case PanelId.STORY_4_2_2:
+                    return "story_4.2.2";
+                case PanelId.STORY_4_2_3:
+                    return "story_4.2.3";
+                case PanelId.STORY_4_2_4:
+                    return "story_4.2.4";
+                case PanelId.STORY_4_2_5:
+                    return "story_4.2.5";
+                case PanelId.STORY_4_2_6:
+                    return "story_4.2.6";
+                case PanelId.STORY_4_3_1:
+                    return "story_4.3.1";
+                case PanelId.STORY_4_3_2:
+                    return "story_4.3.2";
+                case PanelId.STORY_4_3_3:
+                    return "story_4.3.3";
+                case PanelId.STORY_4_3_4:
+                    return "story_4.3.4";
+                case PanelId.STORY_4_3_5:
+                    return "story_4.3.5";
+                case PanelId.STORY_4_3_6:
+                    return "story_4.3.6";
+                case PanelId.STORY_4_4_1:
+                    return "story_4.4.1";
+                case PanelId.STORY_4_4_2:
+                    return "story_4.4.2";
+                case PanelId.STORY_4_4_3:
+                    return "story_4.4.3";
+                case PanelId.STORY_4_4_4:
+                    return "story_4.4.4";
+                case PanelId.STORY_4_4_5:
+                    return "story_4.4.5";
+                case PanelId.STORY_4_4_6:
+                    return "story_4.4.6";                
+
+                // Any id not listed returns null, so callers must handle null before loading an
+                // image by this name.
+                default:
+                    return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,90 @@
+using Bellalin.Common.Models;
+using Bellalin.Common.Models.PuzzleMode;
+using Bellalin.Common.Models.PuzzleMode.Cutscenes;
+using Bellalin.Common.Services;
+using Bellalin.Common.Settings;
+using DG.Tweening;
+using DG.Tweening.Core;
+using DG.Tweening.Plugins.Options;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Bellalin.Unity.Assets.PuzzleMode
+{
+	/// <summary>
+	/// Maps the cutscene panels of world 9 to their story image keys. Only levels 1 to 4 with
+	/// panels 1 to 6 are covered, which makes 24 keys.
+	/// </summary>
+	public static class World9PanelViewHelper
+	{
+
+
+		/// <summary>
+		/// Keys follow "story_world.level.panel". For example, World9Level3Panel4 gives
+		/// "story_9.3.4".
+		/// </summary>
+		public static string PanelIdToName(PanelId panelId)
+		{
+
+			switch (panelId)
+			{
+				// A new panel needs its own case here and a matching image under the same key.
+				case PanelId.World9Level1Panel1: //  story_9.1.1
+					return "story_9.1.1";
+				case PanelId.World9Level1Panel2:
+					return "story_9.1.2";
+				case PanelId.World9Level1Panel3:
+					return "story_9.1.3";
+				case PanelId.World9Level1Panel4:
+					return "story_9.1.4";
+				case PanelId.World9Level1Panel5:
+					return "story_9.1.5";
+				case PanelId.World9Level1Panel6:
+					return "story_9.1.6";
+
+				case PanelId.World9Level2Panel1:
+					return "story_9.2.1";
+				case PanelId.World9Level2Panel2:
+					return "story_9.2.2";
+				case PanelId.World9Level2Panel3:
+					return "story_9.2.3";
+				case PanelId.World9Level2Panel4:
+					return "story_9.2.4";
+				case PanelId.World9Level2Panel5:
+					return "story_9.2.5";
+				case PanelId.World9Level2Panel6:
+					return "story_9.2.6";
+
+				case PanelId.World9Level3Panel1:
+					return "story_9.3.1";
+				case PanelId.World9Level3Panel2:
+					return "story_9.3.2";
+				case PanelId.World9Level3Panel3:
+					return "story_9.3.3";
+				case PanelId.World9Level3Panel4:
+					return "story_9.3.4";
+				case PanelId.World9Level3Panel5:
+					return "story_9.3.5";
+				case PanelId.World9Level3Panel6:
+					return "story_9.3.6";
+
+				case PanelId.World9Level4Panel1:
+					return "story_9.4.1";
+				case PanelId.World9Level4Panel2:
+					return "story_9.4.2";
+				case PanelId.World9Level4Panel3:
+					return "story_9.4.3";
+				case PanelId.World9Level4Panel4:
+					return "story_9.4.4";
+				case PanelId.World9Level4Panel5:
+					return "story_9.4.5";
+				case PanelId.World9Level4Panel6:
+					return "story_9.4.6";
+                // Any PanelId not listed, including panels from other worlds, returns null, so
+                // callers must check for null before loading.
+                default:
+                    return null;
+			}
+		}
+	}
+}

@@ -1,0 +1,124 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Text;
+using UnityEngine;
+using TMPro;
+using DG.Tweening;
+using Bellalin.Common.Models.Resources;
+using Bellalin.Common.Models.Input;
+using Bellalin.Common.Models.Games.States;
+using Bellalin.Unity.Assets.Resources;
+using Bellalin.Unity.Assets.Games;
+
+using MiniJSON;
+
+namespace Bellalin.Unity.Assets.Trials
+{
+    public class GenerateKeyMenuView : ViewBase<Bellalin.Common.Models.Games.States.GenerateKeyMenu>
+    {
+        public TMP_Text TitleText;
+        public TMP_Text DescriptionText;
+        public TMP_Text KeyText;
+        public TMP_Text CopyButtonText;
+        public TMP_Text CloseButtonText;
+
+        /// <summary>
+        /// True if the key downloaded successfully. This is a measure of whether or not the copy buffer should contain a key.
+        /// </summary>
+        private bool downloadedKeySuccessfully = false;
+
+        public override void SoftDestroyChildren()
+        {
+            base.SoftDestroyChildren();
+            transform.DOKill();
+        }
+        
+        public void Update()
+        {
+            if (DataContext.FireConfetti)
+            {
+                DataContext.FireConfetti = false;
+
+                if (downloadedKeySuccessfully)
+                {
+                    // copy to clipboard
+                    GUIUtility.systemCopyBuffer = KeyText.text;
+
+                    CopyButtonText.text = Strings.Localize(StringId.CopiedToClipboard);
+
+                    if (PlatformServicesView.Instance.EventTracker != null)
+                    {
+                        PlatformServicesView.Instance.EventTracker.FriendsKeyCopied();
+                    }
+                }
+            }
+        }
+
+        protected override void OnInitialize()
+        {
+            TitleText.text = Strings.Localize(StringId.GenerateKeyTitle);
+            DescriptionText.text = Strings.Localize(StringId.GenerateKeyDescription);
+            CopyButtonText.text = Strings.Localize(StringId.CopyToClipboard, DataContext.PlatformType, DataContext.PlatformServiceType);
+            CloseButtonText.text = Strings.Localize(StringId.CloseMenu, DataContext.PlatformType, DataContext.PlatformServiceType);
+
+            gameObject.GetComponent<RectTransform>().SetAsLastSibling();
+
+            ChallengesView.RegisterButtons(
+                new GameObject[] { CloseButtonText.transform.parent.gameObject, CopyButtonText.transform.parent.gameObject },
+                new ActionType[] { ActionType.PauseActive, ActionType.PauseSpecial });
+
+            if (PlatformServicesView.Instance.EventTracker != null)
+            {
+                PlatformServicesView.Instance.EventTracker.FriendsKeyGenerated();
+            }
+        }
+
+        public override void SoftDestroy()
+        {
+            base.SoftDestroy();
+            ChallengesView.UnregisterButtons(new GameObject[] { CloseButtonText.transform.parent.gameObject, CopyButtonText.transform.parent.gameObject });
+        }
+
+        public IEnumerator Start()
+        {
+            KeyText.text = Strings.Localize(StringId.GenerateKeyLoading);
+
+            // give a moment for scaling
+            yield return new WaitForSeconds(0.2f);
+
+            if (!((GameStateBase)DataContext).IsComplete)
+            {
+                Dictionary<string, string> headers = new Dictionary<string, string>();
+
+                headers["Authorization-Token"] = System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(
+                    string.Format("{0}|{1}", DataContext.PlayerId, "YOUR-SECRET-KEY")));
+
+                WWW www = new WWW("http://203.0.113.10/get_key.php", System.Text.Encoding.UTF8.GetBytes(":)"), headers);
+
+                yield return www;
+                if (string.IsNullOrEmpty(www.error))
+                {
+                    KeyText.text = Json.Deserialize(www.text).ToString();
+                    downloadedKeySuccessfully = true;
+                }
+                else
+                {
+                    KeyText.text = Strings.Localize(StringId.GenerateKeyError);
+                }
+
+                KeyText.gameObject.SetActive(true);
+                KeyText.alpha = 0.0f;
+                float timer = 0.0f;
+                while (timer < 1.0f)
+                {
+                    KeyText.alpha = timer;
+                    yield return null;
+                    timer += Time.deltaTime * 5.0f;
+                }
+
+                KeyText.alpha = 1.0f;
+            }
+        }
+    }
+}

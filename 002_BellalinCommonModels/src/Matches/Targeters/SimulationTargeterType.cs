@@ -1,0 +1,15 @@
+namespace Bellalin.Common.Models.Matches.Targeters
+{
+    /// <summary>
+    /// The targeting rules a match can use.
+    /// </summary>
+    public enum SimulationTargeterType
+    {
+        /// <summary>
+        /// Null targets no one.
+        /// </summary>
+        Null,
+        Random,
+        NewPuzzleSegmentToLowestNumberOfBoards
+    }
+}

@@ -1,0 +1,365 @@
+using System;
+using System.Collections.Generic;
+using Bellalin.Common.Models.Challenges;
+using Bellalin.Common.Models.Games;
+using Bellalin.Common.Models.Games.Modes;
+using Bellalin.Common.Models.Games.States;
+using Bellalin.Common.Models.Players;
+using Bellalin.Common.Models.Players.Profiles;
+using Bellalin.Common.Models.Resources;
+using Bellalin.Common.Models.Stats;
+using Bellalin.Common.Models.Utilities;
+
+namespace Bellalin.Common.Models.Medals
+{
+	public class MedalMaker
+	{
+		/// <summary>
+		/// This is the largest number of medals returned per player by AwardMedals.
+		/// </summary>
+		public const int MaxNumberOfMedals = 3;
+
+		private static readonly ModeType[] AllModes = new ModeType[8]
+		{
+			ModeType.Freeplay,
+			ModeType.Elimination,
+			ModeType.PuzzleRace,
+			ModeType.TugOfWar,
+			ModeType.PuzzleBossBattle,
+			ModeType.Heartbeat,
+			ModeType.InfinitePuzzle,
+			ModeType.Marathon
+		};
+
+		private static readonly ModeType[] AllMultiplayer = new ModeType[5]
+		{
+			ModeType.Freeplay,
+			ModeType.Elimination,
+			ModeType.PuzzleRace,
+			ModeType.TugOfWar,
+			ModeType.PuzzleBossBattle
+		};
+
+		private static readonly ModeType[] AllRoundBased = new ModeType[4]
+		{
+			ModeType.Elimination,
+			ModeType.PuzzleRace,
+			ModeType.TugOfWar,
+			ModeType.PuzzleBossBattle
+		};
+
+		private static readonly ModeType[] AllNonPuzzle = new ModeType[2]
+		{
+			ModeType.Elimination,
+			ModeType.Freeplay
+		};
+
+		private static readonly ModeType[] OnlyPuzzleRace = new ModeType[3]
+		{
+			ModeType.PuzzleRace,
+			ModeType.TugOfWar,
+			ModeType.PuzzleBossBattle
+		};
+
+		private static readonly ModeType[] OnlyElimination = new ModeType[1] { ModeType.Elimination };
+
+		private static readonly ModeType[] OnlyFreeplay = new ModeType[1] { ModeType.Freeplay };
+
+		private static readonly ModeType[] OnlyHeartbeat = new ModeType[1] { ModeType.Heartbeat };
+
+		private static readonly ModeType[] OnlyMarathon = new ModeType[1] { ModeType.Marathon };
+
+		private static readonly ModeType[] OnlyInfinipuzzle = new ModeType[1] { ModeType.InfinitePuzzle };
+
+		private static readonly ModeType[] AllArcade = new ModeType[3]
+		{
+			ModeType.Marathon,
+			ModeType.Heartbeat,
+			ModeType.InfinitePuzzle
+		};
+
+		private static readonly ModeType[] StoryMode = new ModeType[2]
+		{
+			ModeType.StandardStoryPuzzle,
+			ModeType.InfinitePuzzleStory
+		};
+
+		private static readonly ModeType[] OnlyPracticePuzzles = new ModeType[1] { ModeType.PracticePuzzle };
+
+		/// <summary>
+		/// Every Id in this table needs a case in GetStatForMedal, because awarding a medal whose
+		/// Id has no case throws ArgumentOutOfRangeException. WinningStreak pays 50 per streak step
+		/// and needs a streak above 2, so a streak of 3 gives 150. TripletStreak needs more than 19
+		/// consecutive matches and pays that count, so 20 matches give 20. Marksman and
+		/// BlockBreaker both need at least 30 blocks smashed. ComeBack requires PointsBehindLeader
+		/// to be greater than 2 and less than 4, which means exactly 3. EpicComeBack requires 4 or
+		/// more. The two therefore never apply to the same player. Winner also needs at least one
+		/// win and at least two players, while ThirdPlace needs at least three players.
+		/// </summary>
+		private static readonly IMedal[] PossibleMedals = new IMedal[22]
+		{
+			new CompoundMedal(ChallengeAndMedalId.Medal_Winner, StringId.WinnerMedal, 300, MedalMaker.AllMultiplayer, false, 0, 1, new IMedal[] { new AnonymousStatBasedMedal(StatType.PlaceInSession, 1), new MinNumberOfPlayersRestriction(2), new AnonymousStatBasedMedal(StatType.WinsInSession, 0, StatBasedMedal.ComparisonType.GreaterThan) }),
+			new CompoundMedal(ChallengeAndMedalId.Medal_SecondPlace, StringId.SecondPlaceMedal, 150, MedalMaker.AllMultiplayer, false, 0, 1, new IMedal[] { new AnonymousStatBasedMedal(StatType.PlaceInSession, 2), new MinNumberOfPlayersRestriction(2) }),
+			new CompoundMedal(ChallengeAndMedalId.Medal_ThirdPlace, StringId.ThirdPlaceMedal, 50, MedalMaker.AllMultiplayer, false, 0, 1, new IMedal[] { new AnonymousStatBasedMedal(StatType.PlaceInSession, 3), new MinNumberOfPlayersRestriction(3) }),
+			new StatBasedMedal(ChallengeAndMedalId.Medal_FastestFingers, StringId.FastestFingersMedal, (int score, int numPlayers) => 50f, MedalMaker.OnlyPuzzleRace, true, StatType.FastestTimeToCompletePuzzleInSession, 0, StatBasedMedal.ComparisonType.LessThan),
+			new StatBasedMedal(ChallengeAndMedalId.Medal_FlawlessRound, StringId.FlawlessRoundMedal, (int score, int numPlayers) => 25f, MedalMaker.AllRoundBased, false, StatType.FlawlessRoundInSession, 0, StatBasedMedal.ComparisonType.GreaterThan),
+			new StatBasedMedal(ChallengeAndMedalId.Medal_WinFirstRound, StringId.WinFirstRoundMedal, (int score, int numPlayers) => 20f, MedalMaker.AllRoundBased, true, StatType.FirstRoundWonInSession, 1),
+			new StatBasedMedal(ChallengeAndMedalId.Medal_RubberBander, StringId.RubberBanderMedal, (int score, int numPlayers) => 30f, MedalMaker.AllRoundBased, false, StatType.WinsWithRubberBandingAddedInSession, 0, StatBasedMedal.ComparisonType.GreaterThan),
+			new StatBasedMedal(ChallengeAndMedalId.Medal_WinningStreak, StringId.WinningStreakMedal, (int score, int numPlayers) => score * 50, MedalMaker.AllRoundBased, false, StatType.BestWinningStreakInSession, 2, StatBasedMedal.ComparisonType.GreaterThan),
+			new CompoundMedal(ChallengeAndMedalId.Medal_ShutOut, StringId.ShutOutMedal, () => 100f, MedalMaker.AllRoundBased, true, 0, 1, new IMedal[] { new AnonymousStatBasedMedal(StatType.LossesInSession, 0), new AnonymousStatBasedMedal(StatType.WinsInSession, 0, StatBasedMedal.ComparisonType.GreaterThan) }),
+			new CompoundMedal(ChallengeAndMedalId.Medal_Invincible, StringId.InvincibleMedal, () => 100f, MedalMaker.OnlyFreeplay, true, 0, 1, new IMedal[] { new AnonymousStatBasedMedal(StatType.DeathsInSession, 0), new AnonymousStatBasedMedal(StatType.CurrentWinningStreakInSession, 0, StatBasedMedal.ComparisonType.GreaterThan) }),
+			new StatBasedMedal(ChallengeAndMedalId.Medal_TripletStreak, StringId.TripletStreakMedal, (int score, int numPlayers) => score, MedalMaker.AllNonPuzzle, false, StatType.ConsecutiveMatchesInSession, 19, StatBasedMedal.ComparisonType.GreaterThan),
+			new CompoundMedal(ChallengeAndMedalId.Medal_ComeBack, StringId.ComeBackMedal, 60, MedalMaker.AllRoundBased, false, 0, 1, new IMedal[] { new AnonymousStatBasedMedal(StatType.PointsBehindLeader, 2, StatBasedMedal.ComparisonType.GreaterThan), new AnonymousStatBasedMedal(StatType.PointsBehindLeader, 4, StatBasedMedal.ComparisonType.LessThan), new AnonymousStatBasedMedal(StatType.PlaceInSession, 1) }),
+			new CompoundMedal(ChallengeAndMedalId.Medal_EpicComeBack, StringId.EpicComeBackMedal, 80, MedalMaker.AllRoundBased, false, 0, 1, new IMedal[] { new AnonymousStatBasedMedal(StatType.PointsBehindLeader, 3, StatBasedMedal.ComparisonType.GreaterThan), new AnonymousStatBasedMedal(StatType.PlaceInSession, 1) }),
+			new CompoundMedal(ChallengeAndMedalId.Medal_Marksman, StringId.MarksmanMedal, 25, MedalMaker.AllMultiplayer, true, 0, 0, new IMedal[] { new AnonymousStatBasedMedal(StatType.BlocksSmashedInSession, 29, StatBasedMedal.ComparisonType.GreaterThan), new AnonymousStatBasedMedal(StatType.AccuracyInSession, 0, StatBasedMedal.ComparisonType.GreaterThan, true) }),
+			new CompoundMedal(ChallengeAndMedalId.Medal_LongestLifespan, StringId.LongestLifespanMedal, 20, MedalMaker.OnlyElimination, true, 0, 1, new IMedal[] { new AnonymousStatBasedMedal(StatType.LongestTimeToBeDefeated, 0, StatBasedMedal.ComparisonType.GreaterThan), new AnonymousStatBasedMedal(StatType.WinsInSession, 0, StatBasedMedal.ComparisonType.GreaterThan) }),
+			new StatBasedMedal(ChallengeAndMedalId.Medal_BoardCleared, StringId.BoardClearedMedal, (int score, int numPlayers) => MedalMaker.ScoreForBoardCleared(), MedalMaker.AllArcade, false, StatType.BoardEmptiedInSession, 0, StatBasedMedal.ComparisonType.GreaterThan),
+			new SessionBasedMedal(ChallengeAndMedalId.Medal_PuzzleSolved, StringId.PuzzleSolvedMedal, 100, MedalMaker.StoryMode, (IPlayerProfile profile) => profile.GetCurrentLevelStatus().Type == LevelStatus.DifficultyType.Medium || profile.GetCurrentLevelStatus().Type == LevelStatus.DifficultyType.Hard),
+			new SessionBasedMedal(ChallengeAndMedalId.Medal_PuzzleSolvedFlawlessly, StringId.PuzzleSolvedFlawlesslyMedal, 500, MedalMaker.StoryMode, (IPlayerProfile profile) => profile.GetCurrentLevelStatus().Type == LevelStatus.DifficultyType.Hard),
+			new StatBasedMedal(ChallengeAndMedalId.Medal_BlockBreaker, StringId.BlockBreakerMedal, (int score, int numPlayers) => score, MedalMaker.AllArcade, false, StatType.BlocksSmashedInSession, 29, StatBasedMedal.ComparisonType.GreaterThan),
+			new SessionBasedMedal(ChallengeAndMedalId.Medal_PracticePuzzleSolved, StringId.PuzzleSolvedMedal, PracticePuzzleExperience, MedalMaker.OnlyPracticePuzzles, (IPlayerProfile profile) => true),
+			new SessionBasedMedal(ChallengeAndMedalId.Medal_PracticePuzzleSolvedFlawlessly, StringId.PuzzleSolvedFlawlesslyMedal, PracticePuzzleFlawlessExperience, MedalMaker.OnlyPracticePuzzles, (IPlayerProfile profile) => profile.Stats.Get(StatType.StoryPracticePuzzleResetsInSession) == 0),
+			new SessionBasedMedal(ChallengeAndMedalId.Medal_PracticePuzzleWithModifierSolved, StringId.Medal_PracticePuzzleWithModifier, PracticePuzzleModifierExperience, MedalMaker.OnlyPracticePuzzles, (IPlayerProfile profile) => profile.Stats.Get(StatType.ConsecutiveMatchPlaysUsingNoModifier) == 0)
+		};
+
+		/// <summary>
+		/// This maps a medal to the stat counting how often it was awarded. It throws for any Id
+		/// without a case.
+		/// </summary>
+		public static StatType GetStatForMedal(IMedal medal)
+		{
+			return medal.Id switch
+			{
+				ChallengeAndMedalId.Medal_Winner => StatType.Medal_Winner_Awarded, 
+				ChallengeAndMedalId.Medal_SecondPlace => StatType.Medal_SecondPlace_Awarded, 
+				ChallengeAndMedalId.Medal_ThirdPlace => StatType.Medal_ThirdPlace_Awarded, 
+				ChallengeAndMedalId.Medal_FastestFingers => StatType.Medal_FastestFingers_Awarded, 
+				ChallengeAndMedalId.Medal_FlawlessRound => StatType.Medal_FlawlessRound_Awarded, 
+				ChallengeAndMedalId.Medal_WinFirstRound => StatType.Medal_WinFirstRound_Awarded, 
+				ChallengeAndMedalId.Medal_RubberBander => StatType.Medal_RubberBander_Awarded, 
+				ChallengeAndMedalId.Medal_WinningStreak => StatType.Medal_WinningStreak_Awarded, 
+				ChallengeAndMedalId.Medal_ShutOut => StatType.Medal_ShutOut_Awarded, 
+				ChallengeAndMedalId.Medal_Invincible => StatType.Medal_Invincible_Awarded, 
+				ChallengeAndMedalId.Medal_TripletStreak => StatType.Medal_TripletStreak_Awarded, 
+				ChallengeAndMedalId.Medal_ComeBack => StatType.Medal_ComeBack_Awarded, 
+				ChallengeAndMedalId.Medal_EpicComeBack => StatType.Medal_EpicComeBack_Awarded, 
+				ChallengeAndMedalId.Medal_Marksman => StatType.Medal_Marksman_Awarded, 
+				ChallengeAndMedalId.Medal_LongestLifespan => StatType.Medal_LongestLifespan_Awarded, 
+				ChallengeAndMedalId.Medal_BoardCleared => StatType.Medal_BoardCleared_Awarded, 
+				ChallengeAndMedalId.Medal_NewHighScore => StatType.Medal_NewHighScore_Awarded, 
+				ChallengeAndMedalId.Medal_PuzzleSolved => StatType.Medal_PuzzleSolved_Awarded, 
+				ChallengeAndMedalId.Medal_PuzzleSolvedFlawlessly => StatType.Medal_PuzzleSolvedFlawlessly_Awarded, 
+				ChallengeAndMedalId.Medal_PracticePuzzleSolved => StatType.Medal_PracticePuzzleSolved_Awarded, 
+				ChallengeAndMedalId.Medal_PracticePuzzleSolvedFlawlessly => StatType.Medal_PracticePuzzleSolvedFlawlessly_Awarded, 
+				ChallengeAndMedalId.Medal_BlockBreaker => StatType.Medal_BlockBreaker_Awarded, 
+				ChallengeAndMedalId.Medal_PracticePuzzleWithModifierSolved => StatType.Medal_PracticePuzzleWithModifierSolved_Awarded, 
+				_ => throw new ArgumentOutOfRangeException(), 
+			};
+		}
+
+		/// <summary>
+		/// This maps a medal to its long description text. It throws for any Id without a case.
+		/// </summary>
+		public static StringId ToLongDescription(IMedal medal)
+		{
+			return medal.Id switch
+			{
+				ChallengeAndMedalId.Medal_Winner => StringId.Medal_Winner_Description, 
+				ChallengeAndMedalId.Medal_SecondPlace => StringId.Medal_SecondPlace_Description, 
+				ChallengeAndMedalId.Medal_ThirdPlace => StringId.Medal_ThirdPlace_Description, 
+				ChallengeAndMedalId.Medal_FastestFingers => StringId.Medal_FastestFingers_Description, 
+				ChallengeAndMedalId.Medal_FlawlessRound => StringId.Medal_FlawlessRound_Description, 
+				ChallengeAndMedalId.Medal_WinFirstRound => StringId.Medal_WinFirstRound_Description, 
+				ChallengeAndMedalId.Medal_RubberBander => StringId.Medal_RubberBander_Description, 
+				ChallengeAndMedalId.Medal_WinningStreak => StringId.Medal_WinningStreak_Description, 
+				ChallengeAndMedalId.Medal_ShutOut => StringId.Medal_ShutOut_Description, 
+				ChallengeAndMedalId.Medal_Invincible => StringId.Medal_Invincible_Description, 
+				ChallengeAndMedalId.Medal_TripletStreak => StringId.Medal_TripletStreak_Description, 
+				ChallengeAndMedalId.Medal_ComeBack => StringId.Medal_ComeBack_Description, 
+				ChallengeAndMedalId.Medal_EpicComeBack => StringId.Medal_EpicComeBack_Description, 
+				ChallengeAndMedalId.Medal_Marksman => StringId.Medal_Marksman_Description, 
+				ChallengeAndMedalId.Medal_LongestLifespan => StringId.Medal_LongestLifespan_Description, 
+				ChallengeAndMedalId.Medal_BoardCleared => StringId.Medal_BoardCleared_Description, 
+				ChallengeAndMedalId.Medal_NewHighScore => StringId.Medal_NewHighScore_Description, 
+				ChallengeAndMedalId.Medal_PuzzleSolved => StringId.Medal_PuzzleSolved_Description, 
+				ChallengeAndMedalId.Medal_PuzzleSolvedFlawlessly => StringId.Medal_PuzzleSolvedFlawlessly_Description, 
+				ChallengeAndMedalId.Medal_PracticePuzzleSolved => StringId.Medal_PracticePuzzleSolved_Description, 
+				ChallengeAndMedalId.Medal_PracticePuzzleSolvedFlawlessly => StringId.Medal_PracticePuzzleSolvedFlawlessly_Description, 
+				ChallengeAndMedalId.Medal_BlockBreaker => StringId.Medal_BlockBreaker_Description, 
+				ChallengeAndMedalId.Medal_PracticePuzzleWithModifierSolved => StringId.Medal_PracticePuzzleWithModifier_Description, 
+				_ => throw new ArgumentOutOfRangeException(), 
+			};
+		}
+
+		/// <summary>
+		/// This returns the shared static array itself, so changes made by a caller affect every
+		/// later award.
+		/// </summary>
+		public static IMedal[] GetAllMedals()
+		{
+			return PossibleMedals;
+		}
+
+		/// <summary>
+		/// Returns one entry per player, in the order of players, holding that player's top medals
+		/// after ranking. Each medal is checked only if it supports the mode and its minimum round
+		/// count is met by totalRoundsWon.
+		/// </summary>
+		public Tuple<IPlayer, IMedal[]>[] AwardMedals(ModeType modeType, int totalRoundsWon, IPlayer[] players)
+		{
+			Dictionary<IPlayer, List<IMedal>> dictionary = new Dictionary<IPlayer, List<IMedal>>();
+			for (int i = 0; i < players.Length; i++)
+			{
+				dictionary[players[i]] = new List<IMedal>();
+			}
+			for (int j = 0; j < PossibleMedals.Length; j++)
+			{
+				IMedal medal = PossibleMedals[j];
+				if (medal.IsSupportedIn(modeType) && medal.IsMinimumRoundCountSatisfied(totalRoundsWon))
+				{
+					// ShouldAward returns one flag per player, indexed the same way as players, so
+					// flag k belongs to players[k].
+					bool[] array = medal.ShouldAward(players);
+					for (int k = 0; k < array.Length; k++)
+					{
+						if (array[k])
+						{
+							dictionary[players[k]].Add(medal);
+							// The award stat is incremented for every medal earned, before the
+							// list is trimmed to three. A player who earns five medals gets five
+							// stat increments but is shown only three. GetStatForMode throws for
+							// modes it does not map, but it is reached only when a medal is
+							// actually awarded.
+							players[k].Stats.Increment(GetStatForMedal(medal), GetStatForMode(modeType));
+						}
+					}
+				}
+			}
+			// The dictionary already has an empty list for every player, so players who earned
+			// nothing come back with an empty medal array rather than being left out.
+			return ConvertToReadOnlyType(players, dictionary);
+		}
+
+		/// <summary>
+		/// Difficulty index 0 and 1 map to their own values, and any other index, including
+		/// negative ones, gives the top reward.
+		/// </summary>
+		private static int PracticePuzzleFlawlessExperience()
+		{
+			return PracticePuzzleDifficultySelectionMenu.DifficultyIndex switch
+			{
+				0 => 25, 
+				1 => 50, 
+				_ => 100, 
+			};
+		}
+
+		private static int PracticePuzzleExperience()
+		{
+			return PracticePuzzleDifficultySelectionMenu.DifficultyIndex switch
+			{
+				0 => 15, 
+				1 => 30, 
+				_ => 75, 
+			};
+		}
+
+		private static int PracticePuzzleModifierExperience()
+		{
+			return PracticePuzzleDifficultySelectionMenu.DifficultyIndex switch
+			{
+				0 => 20, 
+				1 => 40, 
+				_ => 80, 
+			};
+		}
+
+		/// <summary>
+		/// This reads the mode from the global game settings, not from the mode passed to
+		/// AwardMedals. BoardCleared is registered only for the arcade modes, so those settings
+		/// must hold an arcade mode whenever that medal's experience is computed. Any other mode
+		/// throws.
+		/// </summary>
+		private static float ScoreForBoardCleared()
+		{
+			return Game.Settings.MatchModeSettings.ModeType switch
+			{
+				ModeType.Marathon => 500f, 
+				ModeType.Heartbeat => 300f, 
+				ModeType.InfinitePuzzle => 200f, 
+				_ => throw new ArgumentException("Should not award XP for clearing board unless in an arcade game"), 
+			};
+		}
+
+		/// <summary>
+		/// Only the modes listed here can record medal stats. PracticePuzzle and both story modes
+		/// have cases because medals exist for them.
+		/// </summary>
+		private static StatType GetStatForMode(ModeType modeType)
+		{
+			switch (modeType)
+			{
+			case ModeType.Freeplay:
+				return StatType.MedalsEarnedInFreeplay;
+			case ModeType.Marathon:
+				return StatType.MedalsEarnedInMarathon;
+			case ModeType.StandardStoryPuzzle:
+				return StatType.MedalsEarnedInStoryModePuzzle;
+			case ModeType.PracticePuzzle:
+				return StatType.MedalsEarnedInPracticePuzzle;
+			case ModeType.Elimination:
+				return StatType.MedalsEarnedInElimination;
+			case ModeType.Heartbeat:
+				return StatType.MedalsEarnedInHeartbeat;
+			case ModeType.PuzzleRace:
+				return StatType.MedalsEarnedInPuzzleRace;
+			case ModeType.InfinitePuzzle:
+				return StatType.MedalsEarnedInInfinipuzzle;
+			case ModeType.PuzzleBossBattle:
+				return StatType.MedalsEarnedInStoryModeBossBattle;
+			case ModeType.TugOfWar:
+				return StatType.MedalsEarnedInTugOfWar;
+			case ModeType.InfinitePuzzleStory:
+				return StatType.MedalsEarnedInStoryModeInfinipuzzle;
+			default:
+				throw new ArgumentOutOfRangeException("modeType", modeType, null);
+			}
+		}
+
+		private Tuple<IPlayer, IMedal[]>[] ConvertToReadOnlyType(IPlayer[] players, Dictionary<IPlayer, List<IMedal>> medalsEarned)
+		{
+			int num = 0;
+			// The player count given to the comparer includes only human or robot display types.
+			// It can therefore be lower than players.Length, which affects any ranking that
+			// depends on the number of players.
+			for (int i = 0; i < players.Length; i++)
+			{
+				if (players[i].PlayerTypeForDisplay.IsHumanOrRobot())
+				{
+					num++;
+				}
+			}
+			// The array is sized by the number of dictionary entries but filled by player index.
+			// This lines up only when every player in the array is a distinct key.
+			Tuple<IPlayer, IMedal[]>[] array = new Tuple<IPlayer, IMedal[]>[medalsEarned.Count];
+			for (int j = 0; j < players.Length; j++)
+			{
+				IPlayer player = players[j];
+				List<IMedal> list = medalsEarned[player];
+				// The list is sorted in place, so the medals kept are the first ones in comparer
+				// order. For example, five earned medals keep the top three, two keep both, and
+				// none gives an empty array.
+				list.Sort(new MedalComparer(player, num));
+				// This caps the result at three medals, which matches MaxNumberOfMedals.
+				int num2 = ((list.Count <= 3) ? list.Count : 3);
+				IMedal[] array2 = new IMedal[num2];
+				for (int k = 0; k < array2.Length; k++)
+				{
+					array2[k] = list[k];
+				}
+				array[j] = new Tuple<IPlayer, IMedal[]>(player, array2);
+			}
+			return array;
+		}
+	}
+}

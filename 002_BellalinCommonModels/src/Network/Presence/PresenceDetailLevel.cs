@@ -1,0 +1,11 @@
+namespace Bellalin.Common.Models.Network.Presence
+{
+    public enum PresenceDetailLevel
+    {
+        None,
+        ShortNoString,
+        ShortScoped,
+        Short,
+        Long
+    }
+}

@@ -1,0 +1,13 @@
+namespace Bellalin.Common.Models.Notifications
+{
+    public enum NotificationType
+    {
+        NotEnoughPlayers,
+        GameModeChanged,
+        HostChanged,
+        PlayerBooted,
+        PlayerRejected,
+        PlayerUnreadied,
+        SettingChanged
+    }
+}

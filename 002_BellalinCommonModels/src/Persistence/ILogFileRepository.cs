@@ -1,0 +1,7 @@
+namespace Bellalin.Common.Models.Persistence
+{
+    public interface ILogFileRepository
+    {
+        ILogFile CurrentNetworkLogFile { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Bellalin.Common.Models.PlatformServices
+{
+    public interface IApplicationEventSink
+    {
+        void SetIsApplicationPaused(bool isPaused);
+    }
+}

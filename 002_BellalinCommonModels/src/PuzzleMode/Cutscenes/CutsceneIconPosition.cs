@@ -1,0 +1,10 @@
+namespace Bellalin.Common.Models.PuzzleMode.Cutscenes
+{
+	public enum CutsceneIconPosition
+	{
+		Above,
+		Below,
+		Right,
+		Left,
+	}
+}
