@@ -1,4 +1,3 @@
-using Material.Helpers;
 using UnityEngine;
 
 

@@ -2,8 +2,6 @@ using System;
 
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.PlatformServices;
-using TouchScript.Layers;
-using TouchScript.Hit;
 
 using UnityEngine;
 using Mindscape.Raygun4Unity;

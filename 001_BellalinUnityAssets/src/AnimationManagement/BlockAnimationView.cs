@@ -5,7 +5,6 @@ using System.Linq;
 using UnityEngine;
 using DG.Tweening;
 using UnityEngine.UI;
-using Tumblestone.Common;
 
 namespace Bellalin.Unity.Assets.AnimationManagement
 {

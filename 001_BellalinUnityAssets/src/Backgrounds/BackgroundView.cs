@@ -4,7 +4,6 @@ using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.States;
 using Bellalin.Unity.Assets.Backgrounds.Transitions;
 using Bellalin.Unity.Assets.Games;
-using Bellalin.Unity.Assets.Utils;
 using UnityEngine;
 using Object = UnityEngine.Object;
 

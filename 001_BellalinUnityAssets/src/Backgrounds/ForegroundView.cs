@@ -3,7 +3,6 @@ using Bellalin.Common;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.States;
 using Bellalin.Unity.Assets.Backgrounds.Transitions;
-using Bellalin.Unity.Assets.BoardComponents;
 using Bellalin.Unity.Assets.Boards;
 using Bellalin.Unity.Assets.Layout;
 using DG.Tweening;

@@ -2,8 +2,6 @@ namespace Bellalin.Unity.Assets.BoardPieces
 {
     using Bellalin.Common.Models;
     using Bellalin.Common.Models.BoardPieces;
-    using Bellalin.Common.Models.BoardPieces.Serialization;
-    using Bellalin.Common.Models.PickUps;
     using UnityEngine;
 
     /// <summary>

@@ -3,7 +3,6 @@ using Bellalin.Common.Models.Tweens.Easings;
 
 namespace Bellalin.Unity.Assets.BoardPieces
 {
-    using Common.Models.BoardPieces.Serialization;
     using UnityEngine;
 
     /// <summary>

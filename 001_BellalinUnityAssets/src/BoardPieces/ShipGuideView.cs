@@ -4,7 +4,6 @@ using Bellalin.Common.Models.Simulations;
 namespace Bellalin.Unity.Assets.BoardPieces
 {
     using Common.Models.BoardPieces;
-    using Common.Models.BoardPieces.Serialization;
     using UnityEngine;
 
     /// <summary>

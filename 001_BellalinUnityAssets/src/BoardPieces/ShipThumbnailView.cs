@@ -3,14 +3,10 @@ using Bellalin.Common.Models;
 namespace Bellalin.Unity.Assets.BoardPieces
 {
     using Common.Models.BoardPieces;
-    using Common.Models.BoardPieces.Serialization;
-    using Common.Models.GameModes;
-    using Common.Models.PickUps;
     using Common.Models.Boards;
     using Common.Models.Players;
     using Common.Models.Simulations;
     using AnimationManagement;
-    using UI.ModernUI.Menus;
     using UnityEngine;
 
     /// <summary>

@@ -3,7 +3,6 @@ using Bellalin.Common.Models.Simulations;
 namespace Bellalin.Unity.Assets.BoardPieces
 {
     using Common.Models.BoardPieces;
-    using Common.Models.BoardPieces.Serialization;
     using Common.Models.Players;
     using AnimationManagement;
     using UnityEngine;

@@ -2,7 +2,6 @@ using Bellalin.Common.Models.BoardPieces;
 
 namespace Bellalin.Unity.Assets.BoardPieces
 {
-    using Common.Models.BoardPieces.Serialization;
     using UnityEngine;
 
     /// <summary>

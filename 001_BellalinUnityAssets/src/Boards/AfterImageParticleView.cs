@@ -1,7 +1,6 @@
 namespace Bellalin.Unity.Assets.Boards
 {
     using Common.Models.BoardPieces;
-    using Common.Models.BoardPieces.Serialization;
     using UnityEngine;
 using Common.Models.BoardPieces.States;
     using Bellalin.Unity.Assets.BoardPieces;

@@ -1,13 +1,7 @@
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.States;
 using Bellalin.Common.Models.Resources;
-using Bellalin.Common.Models.Scripting;
 using Bellalin.Common.Models.Sounds;
-using Bellalin.Common.Scripting;
-using Bellalin.Common.UI.Components;
-using Bellalin.Core.Extensions;
-using Bellalin.Unity.Assets.Cameras;
-using Bellalin.Unity.Assets.Frustums;
 using Bellalin.Unity.Assets.UI;
 using Bellalin.Unity.Assets.UI.ModernUI;
 using TMPro;

@@ -1,6 +1,5 @@
 using System.Collections;
 using Bellalin.Common.Models.Commands;
-using Bellalin.Common.Models.Geometry;
 using DG.Tweening;
 using UnityEngine;
 

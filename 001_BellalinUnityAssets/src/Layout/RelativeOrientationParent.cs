@@ -1,4 +1,3 @@
-using Bellalin.Common.Models.Profiles;
 using Bellalin.Unity.Assets;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using System;
-using Bellalin.Common.Models.Profiles;
 using Bellalin.Unity.Assets;
 using UnityEngine;
 

@@ -4,7 +4,6 @@ using System.Text;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Stats;
-using Bellalin.Unity.Assets.Challenges;
 using Bellalin.Unity.Assets.Graphics;
 using Bellalin.Unity.Assets.Input;
 using Bellalin.Unity.Assets.Resources;

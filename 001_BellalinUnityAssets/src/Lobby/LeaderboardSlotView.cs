@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Bellalin.Common.Models.Stats;
-using Bellalin.Unity.Assets.Challenges;
 using Bellalin.Unity.Assets.Games;
 using Bellalin.Unity.Assets.Leaderboards;
 using DG.Tweening;

@@ -1,7 +1,6 @@
 using Bellalin.Common.Models.Matches;
 using Bellalin.Common.Models.Simulations;
 using Bellalin.Unity.Assets.Simulations;
-using Material.Helpers;
 using UnityEngine;
 
 

@@ -4,7 +4,6 @@ using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Tweens.Easings;
 using System;
 using System.Collections;
-using Material.Helpers;
 using UnityEngine;
 
 

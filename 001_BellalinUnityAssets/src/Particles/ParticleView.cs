@@ -1,7 +1,6 @@
 using Bellalin.Common.Models.Particles;
 using Bellalin.Common.Models.Utilities;
 using Bellalin.Unity.Assets.Games;
-using Bellalin.Unity.Assets.Games.Modes.Common;
 using Bellalin.Unity.Assets.UI.ModernUI;
 using System.Collections;
 using UnityEngine;

@@ -1,41 +1,12 @@
-using Bellalin.Common.Engine.Battles.Replays;
 using Bellalin.Common.Models.Achievements;
-using Bellalin.Common.Models.Characters;
-using Bellalin.Common.Models.Characters.Spells;
-using Bellalin.Common.Models.Characters.Traits;
-using Bellalin.Common.Models.Commerce;
-using Bellalin.Common.Models.Commerce.Catalogs;
-using Bellalin.Common.Models.Commerce.Products;
-using Bellalin.Common.Models.Commerce.Products.Currencies;
-using Bellalin.Common.Models.Commerce.Products.TreasureChests;
-using Bellalin.Common.Models.Constants;
+using static Bellalin.Common.Models.Constants;
 using Bellalin.Common.Models.Network;
 using Bellalin.Common.Models.Network.Presence;
-using Bellalin.Common.Models.Network.Rtc;
 using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.Quests;
-using Bellalin.Common.Models.Seasons;
 using Bellalin.Common.Models.Sessions;
 using System.Collections.Generic;
 using Bellalin.Common.Models.Games;
-using Bellalin.Common.Models.Games.BattleUnits;
-using Bellalin.Common.Models.Games.Items;
-using Bellalin.Common.Models.Games.Modes.Bosses;
-using Bellalin.Common.Models.Games.Modes.Common.Members;
-using Bellalin.Common.Models.Games.Modes.CrewBattle;
-using Bellalin.Common.Models.Games.Modes.Puzzles;
-using Bellalin.Common.Models.Games.Modes.Puzzles.Frenzy;
-using Bellalin.Common.Models.Games.Modes.Tournaments;
-using Bellalin.Common.Models.Games.Modes.TreasureMaps;
-using Bellalin.Common.Models.Kernels.Types;
-using Bellalin.Common.Models.Levels;
-using Bellalin.Common.Models.Maps;
-using Bellalin.Common.Models.Quests.Dialogs;
 using Bellalin.Common.Models.Utilities;
-using Bellalin.Common.Models.Clans;
-using Bellalin.Common.Models.Maintenance;
-using Bellalin.Common.Models.Games.Modes.BossBattle;
-using Bellalin.Common.Models.Games.Modes.Playoffs;
 
 namespace Bellalin.Unity.Assets.Presence
 {

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using Bellalin.Common.Events;
 using Bellalin.Common.Models;
 using UnityEngine;
 using TMPro;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using Bellalin.Unity.Assets.Backgrounds;
-using Bellalin.Unity.Assets.Games.GameView;
+using static Bellalin.Unity.Assets.Games.GameView;
 using Bellalin.Unity.Assets.Resources;
 using Bellalin.Unity.Assets.UI.ModernUI;
 using Bellalin.Common.Models;

@@ -6,7 +6,7 @@ using Bellalin.Common.Models.Sounds;
 using Bellalin.Common.Models.Tweens.Easings;
 using Bellalin.Common.Models.Utilities;
 using Bellalin.Unity.Assets.Boards;
-using Bellalin.Unity.Assets.Games.GameView;
+using static Bellalin.Unity.Assets.Games.GameView;
 using Bellalin.Unity.Assets.Input;
 using Bellalin.Unity.Assets.Layout;
 using UnityEngine;

@@ -2,7 +2,7 @@ using System.Collections;
 using Bellalin.Common.Models.Games.States;
 using Bellalin.Common.Models.PuzzleMode.Cutscenes;
 using Bellalin.Common.Models.Sounds;
-using Bellalin.Unity.Assets.Games.GameView;
+using static Bellalin.Unity.Assets.Games.GameView;
 using UnityEngine;
 
 namespace Bellalin.Unity.Assets.PuzzleMode

@@ -1,4 +1,3 @@
-using Bellalin.Common.Events;
 using Bellalin.Common.Models;
 using UnityEngine;
 using Bellalin.Common.Models.PuzzleMode.Cutscenes;

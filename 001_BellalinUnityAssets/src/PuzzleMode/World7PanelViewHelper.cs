@@ -1,8 +1,6 @@
 using Bellalin.Common.Models;
 using Bellalin.Common.Models.PuzzleMode;
 using Bellalin.Common.Models.PuzzleMode.Cutscenes;
-using Bellalin.Common.Services;
-using Bellalin.Common.Settings;
 using DG.Tweening;
 using DG.Tweening.Core;
 using DG.Tweening.Plugins.Options;

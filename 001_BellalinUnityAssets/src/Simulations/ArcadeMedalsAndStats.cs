@@ -11,7 +11,7 @@ using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Sounds;
 using Bellalin.Common.Models.Stats;
-using Bellalin.Unity.Assets.Games.GameView;
+using static Bellalin.Unity.Assets.Games.GameView;
 using Bellalin.Unity.Assets.Resources;
 using DG.Tweening;
 using UnityEngine;

@@ -3,7 +3,7 @@ using Bellalin.Common.Models.Challenges;
 using DG.Tweening;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Sounds;
-using Bellalin.Unity.Assets.Games.GameView;
+using static Bellalin.Unity.Assets.Games.GameView;
 using Bellalin.Unity.Assets.Particles;
 using Bellalin.Unity.Assets.Resources;
 using Bellalin.Unity.Assets.UI.ModernUI;

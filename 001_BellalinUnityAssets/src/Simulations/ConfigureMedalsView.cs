@@ -6,7 +6,6 @@ namespace Bellalin.Unity.Assets.Simulations
     using Common.Models.Lobby;
     using Common.Models.Medals;
     using Common.Models.Players;
-    using Common.Models.Profile;
     using Common.Models.Resources;
     using DG.Tweening;
     using Resources;

@@ -2,7 +2,7 @@ using System;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Sounds;
 using Bellalin.Common.Models.Utilities;
-using Bellalin.Unity.Assets.Games.GameView;
+using static Bellalin.Unity.Assets.Games.GameView;
 using Bellalin.Unity.Assets.Particles;
 using Bellalin.Unity.Assets.Resources;
 using TMPro;

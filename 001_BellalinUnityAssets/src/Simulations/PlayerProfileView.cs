@@ -13,7 +13,6 @@ using UnityEngine.UI;
 using Bellalin.Common.Models.Challenges;
 using Bellalin.Common.Models.Entitlements;
 using Bellalin.Common.Models.Lobby;
-using Logos.Utility;
 using Bellalin.Common.Models.Players;
 using Bellalin.Unity.Assets.Graphics;
 

@@ -1,6 +1,6 @@
 using System.Collections;
 using Bellalin.Common.Models.Simulations;
-using Bellalin.Unity.Assets.Games.GameView;
+using static Bellalin.Unity.Assets.Games.GameView;
 using UnityEngine;
 
 namespace Bellalin.Unity.Assets.Simulations

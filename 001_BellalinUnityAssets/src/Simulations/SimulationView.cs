@@ -4,7 +4,6 @@ using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Resources;
-using Bellalin.Common.Models.Rows;
 using Bellalin.Common.Models.Simulations;
 using Bellalin.Common.Models.Stats;
 using Bellalin.Unity.Assets.Boards;

@@ -3,7 +3,6 @@ using UnityEngine;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Unity.Assets.Games;
 using Bellalin.Unity.Assets.Resources;
-using Bellalin.Unity.GameInput;
 
 using TMPro;
 

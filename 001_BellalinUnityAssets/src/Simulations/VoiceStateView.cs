@@ -5,7 +5,6 @@ using UnityEngine;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Simulations;
 using Bellalin.Unity.Assets.Resources;
-using Bellalin.Unity.Assets.Shared;
 
 namespace Bellalin.Unity.Assets.Simulations
 {

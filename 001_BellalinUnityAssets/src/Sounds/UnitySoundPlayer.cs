@@ -5,9 +5,7 @@ using Bellalin.Common.Models.Sounds;
 using Bellalin.Common.Models.Utilities;
 using Bellalin.Unity.Assets.Games.States;
 using Bellalin.Unity.Assets.Layout;
-using Bellalin.Unity.Platform.SpecificPlatformImplementations;
 using UnityEngine;
-using Bellalin.Common.Models.Extensions.System;
 using UnityTime = UnityEngine.Time;
 using System.Collections;
 

@@ -1,7 +1,7 @@
 using System;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.Games.States.TrialExpired;
+using static Bellalin.Common.Models.Games.States.TrialExpired;
 using Bellalin.Common.Models.Players;
 
 namespace Bellalin.Common.Models.Achievements

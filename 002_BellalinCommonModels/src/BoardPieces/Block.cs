@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Bellalin.Common.Models.BoardPieces.ProjectionStates;
 using Bellalin.Common.Models.Boards;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Players.Profiles;

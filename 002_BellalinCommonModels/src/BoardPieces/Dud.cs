@@ -1,5 +1,4 @@
 using Bellalin.Common.Models.Boards;
-using Bellalin.Common.Models.Rectangles;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Simulations;
 using Bellalin.Common.Models.Sounds;

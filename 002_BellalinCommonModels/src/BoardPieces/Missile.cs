@@ -4,7 +4,6 @@ namespace Bellalin.Common.Models.BoardPieces
     using Bellalin.Common.Models.Games.Modes;
     using Bellalin.Common.Models.Particles;
     using Bellalin.Common.Models.Players;
-    using Bellalin.Common.Models.Players.PlayerStats;
     using Bellalin.Common.Models.Settings;
     using Bellalin.Common.Models.Sounds;
     using Bellalin.Common.Models.Utilities;

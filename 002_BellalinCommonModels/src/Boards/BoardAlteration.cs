@@ -1,5 +1,4 @@
 using Bellalin.Common.Models.BoardPieces;
-using Bellalin.Common.Models.Networking;
 using Bellalin.Common.Models.Players;
 
 namespace Bellalin.Common.Models.Boards

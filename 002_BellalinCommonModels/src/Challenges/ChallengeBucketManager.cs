@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Bellalin.Common.Models.Boards.Modifiers;
 using Bellalin.Common.Models.Players.Profiles;
 using Bellalin.Common.Models.Utilities;
 using Bellalin.Common.Models.Resources;

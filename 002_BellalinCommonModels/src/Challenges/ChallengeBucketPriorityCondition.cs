@@ -1,12 +1,9 @@
 using Bellalin.Common.Models.Utilities;
-using Bellalin.Common.Models.Boards.Modifiers;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Matches;
 using Bellalin.Common.Models.Players.Profiles;
 using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.TugOfWar;
-using Bellalin.Common.Models.Utilities.Serialization;
 
 namespace Bellalin.Common.Models.Challenges
 {

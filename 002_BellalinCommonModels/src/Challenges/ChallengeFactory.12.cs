@@ -1,7 +1,6 @@
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.Quests.Requirements.Matches;
 using Bellalin.Common.Models.Stats;
 
 namespace Bellalin.Common.Models.Challenges

@@ -1,9 +1,6 @@
 using System.Diagnostics;
-using Bellalin.Common.AnalyticsService;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;
-using Bellalin.Common.Models.Puzzles;
-using Bellalin.Common.Models.Enhancers;
 
 namespace Bellalin.Common.Models.Challenges
 {

@@ -1,6 +1,5 @@
 namespace Bellalin.Common.Models.Challenges
 {
-    using Bellalin.Common.Models.Enhancements;
     using Bellalin.Common.Models.Resources;
     using Bellalin.Common.Models.Stats;
 

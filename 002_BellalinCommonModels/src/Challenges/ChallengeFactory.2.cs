@@ -1,11 +1,6 @@
 using System.Collections.Generic;
-using Bellalin.Common.Models.Leaderboards.Configuration;
-using Bellalin.Common.Models.Levels.Configuration;
 using Bellalin.Common.Models.Medals;
-using Bellalin.Common.Models.PracticePuzzles.Configuration;
 using Bellalin.Common.Models.Stats;
-using Bellalin.Common.Models.Challenges.Configuration;
-using Bellalin.Common.Models.BoardModifiers;
 
 namespace Bellalin.Common.Models.Challenges
 {

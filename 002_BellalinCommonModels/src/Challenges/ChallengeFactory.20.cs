@@ -1,6 +1,3 @@
-using Bellalin.Common.Models.Handlers;
-using Bellalin.Common.Models.PracticePuzzles;
-using Bellalin.Common.Models.QuestMaps;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;
 

@@ -1,34 +1,11 @@
 namespace Bellalin.Common.Models.Challenges
 {
     using System.Xml.Serialization;
-    using Bellalin.Common.Models.Games.Boards.TileBoards.VirusBoards;
- 	using Bellalin.Common.Models.Games.CascadeProcessor.Recipes;
-	using Bellalin.Common.Models.Games.CascadeProcessor.Recipes.PersonalityFinders;
-    using Bellalin.Common.Models.GameModifiers;
     using Bellalin.Common.Models.Games;
-    using Bellalin.Common.Models.Games.Boards;
-    using Bellalin.Common.Models.Games.CascadeProcessor;
-    using Bellalin.Common.Models.Games.Configurations;
-    using Bellalin.Common.Models.Games.HintMaker;
     using Bellalin.Common.Models.Games.Modes;
-    using Bellalin.Common.Models.Games.MovableGridObjects;
-    using Bellalin.Common.Models.Games.Pieces;
-    using Bellalin.Common.Models.Games.Pieces.PieceCounters;
-    using Bellalin.Common.Models.Games.Pieces.RandomBags;
-    using Bellalin.Common.Models.Games.Quests.DownTheRabbitHole;
-    using Bellalin.Common.Models.Games.TileGrids;
-    using Bellalin.Common.Models.Games.TimeToRewards;
     using Bellalin.Common.Models.Players;
-    using Bellalin.Common.Models.Players.Sales;
-    using Bellalin.Common.Models.Quests;
-    using Bellalin.Common.Models.Quests.Badges;
     using Bellalin.Common.Models.Resources;
-    using Bellalin.Common.Models.Shared;
-    using Bellalin.Common.Models.Shared.Geometers;
     using Bellalin.Common.Models.Stats;
-    using Bellalin.Common.Models.Vibrations;
-	using Bellalin.Common.Models.Virus;
-	using Bellalin.Common.Se;
 
     public static partial class ChallengeFactory
 	{

@@ -1,4 +1,3 @@
-using Bellalin.Common.Models.Challenges.Enhancers;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Resources;

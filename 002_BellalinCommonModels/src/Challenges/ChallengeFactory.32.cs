@@ -2,7 +2,6 @@ using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;
-using Bellalin.Common.Models.Users;
 
 namespace Bellalin.Common.Models.Challenges
 {

@@ -10,7 +10,7 @@ namespace Bellalin.Common.Models.Challenges
     /// constructions. The incomplete one carries gameplay hooks. The completed one carries only
     /// what is needed to display the quest.
     /// </summary>
-    public static class ChallengeFactory
+    public static partial class ChallengeFactory
     {
         /// <summary>
         /// Builds the Challenge for one id from the Heartbeat (E*) and Marathon (D*) groups. When

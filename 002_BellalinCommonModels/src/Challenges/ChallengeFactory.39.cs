@@ -1,14 +1,7 @@
 using System;
-using Bellalin.Common.Models.Extensions;
 using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.Games.Themes;
-using Bellalin.Common.Models.Columns;
-using Bellalin.Common.Models.Blocks;
 using Bellalin.Common.Models.Games;
-using Bellalin.Common.Models.Interop;
-using Bellalin.Common.Models.Levels;
 using Bellalin.Common.Models.Medals;
-using Bellalin.Common.Models.Modifiers;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;

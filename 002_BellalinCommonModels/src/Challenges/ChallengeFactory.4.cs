@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Bellalin.Common.Models.ChallengeScripts;
-using Bellalin.Common.Models.MatcherScripts;
 
 namespace Bellalin.Common.Models.Challenges
 {

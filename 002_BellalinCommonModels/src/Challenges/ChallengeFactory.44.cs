@@ -2,9 +2,7 @@
 using Bellalin.Common.Models.Challenges;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;
-using Bellalin.Common.Models.Profiles;
 using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.Games.Sessions;
 using Bellalin.Common.Models.Players;
 
 namespace Bellalin.Common.Models.Challenges

@@ -1,6 +1,4 @@
 using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.Logic;
-using Bellalin.Common.Models.Logic.Goals;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;

@@ -1,9 +1,7 @@
-using Bellalin.Common.Models.Challenges.Criteria;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;
-using Bellalin.Common.Models.Games.Battling;
 
 namespace Bellalin.Common.Models.Challenges
 {

@@ -1,9 +1,5 @@
 namespace Bellalin.Common.Models.Challenges {
     using System.Xml.Serialization;
-    using Bellalin.Common.Framework.Generic;
-    using Bellalin.Common.Models.Configurations;
-    using Bellalin.Common.Models.ContentModule.Players;
-    using Bellalin.Common.Models.Games.Conditions.MismatchConditions;
     using Bellalin.Common.Models.Games.Modes;
     using Bellalin.Common.Models.Players;
     using Bellalin.Common.Models.Resources;

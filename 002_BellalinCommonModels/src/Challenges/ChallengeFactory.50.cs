@@ -9,7 +9,7 @@ namespace Bellalin.Common.Models.Challenges
     /// Static factory for the race-mode mission block. It holds no state of its own: every call
     /// builds a new Challenge from the literals in the matching case.
     /// </summary>
-    public static class ChallengeFactory
+    public static partial class ChallengeFactory
     {
         /// <summary>
         /// Returns the mission for challengeId, or null when the id is not part of this block.

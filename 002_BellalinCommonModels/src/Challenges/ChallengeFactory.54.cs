@@ -1,6 +1,5 @@
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;
-using Bellalin.Common.Models.Stats.Reward;
 
 namespace Bellalin.Common.Models.Challenges
 {

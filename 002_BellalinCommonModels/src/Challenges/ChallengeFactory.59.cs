@@ -11,7 +11,7 @@ namespace Bellalin.Common.Models.Challenges
     /// large background, the puzzle-race foreground and the puzzle-race bucket. Only the small
     /// background, points, text, parameters and tracking differ.
     /// </summary>
-    public static class ChallengeFactory
+    public static partial class ChallengeFactory
     {
         /// <summary>
         /// Returns the definition for challengeId, or null when the id is not in this group, so

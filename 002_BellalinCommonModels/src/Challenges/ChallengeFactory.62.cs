@@ -1,13 +1,5 @@
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;
-using Bellalin.Common.Models.LevelData;
-using Bellalin.Common.Models.Configurations;
-using Bellalin.Common.Models.Preferences;
-using Bellalin.Common.Models.ProfileSummaries;
-using Bellalin.Common.Models.ProfileSummaries.Achievements;
-using Bellalin.Common.Models.Preferences.ArtSchemeData;
-using Bellalin.Common.Models.Unlockables;
-using Bellalin.Enums;
 
 namespace Bellalin.Common.Models.Challenges
 {

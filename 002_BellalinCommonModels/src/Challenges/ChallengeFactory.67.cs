@@ -1,16 +1,6 @@
-using Bellalin.Common.Helpers;
-using Bellalin.Common.Models.Challenges.ChallengeStatConditions;
-using Bellalin.Common.Models.Challenges.MWeb_ChallengeCriteria;
 using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.Grids;
-using Bellalin.Common.Models.Measurements;
 using Bellalin.Common.Models.Medals;
-using Bellalin.Common.Models.Messages.EventMessages;
-using Bellalin.Common.Models.MessageType;
-using Bellalin.Common.Models.Modifiers;
 using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.Prompts;
-using Bellalin.Common.Models.QuickPlay;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;
 

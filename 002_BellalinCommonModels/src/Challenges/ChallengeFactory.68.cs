@@ -8,7 +8,7 @@ namespace Bellalin.Common.Models.Challenges
     /// Lookup table of challenge definitions, grouped by region into batches. Each batch method
     /// maps an id to a fully built Challenge.
     /// </summary>
-    public static class ChallengeFactory
+    public static partial class ChallengeFactory
     {
         #region Challenges 29b
 

@@ -1,7 +1,6 @@
 using Bellalin.Common.Models.Stats;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.GameBoards;
 using Bellalin.Common.Models.Players;
 
 namespace Bellalin.Common.Models.Challenges

@@ -1,7 +1,5 @@
 using System;
 using Bellalin.Common.Models.Resources;
-using Bellalin.Common.Models.Configurations;
-using Bellalin.Common.Models.Game;
 using Bellalin.Common.Models.Stats;
 
 namespace Bellalin.Common.Models.Challenges

@@ -1,6 +1,5 @@
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;
-using Bellalin.Common.Models.Bits;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Players;
 

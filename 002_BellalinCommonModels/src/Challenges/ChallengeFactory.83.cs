@@ -1,5 +1,3 @@
-using Bellalin.Common.Utility;
-using Bellalin.Common.Models.Rewards;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;
 

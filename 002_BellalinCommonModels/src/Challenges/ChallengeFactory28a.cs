@@ -1,16 +1,10 @@
 namespace Bellalin.Common.Models.Challenges
 {
-	using Bellalin.Common.Models.Challenges.Enhancers;
-	using Bellalin.Common.Models.Games.Bots;
-	using Bellalin.Common.Models.Games.Match;
 	using Bellalin.Common.Models.Games.Modes;
-	using Bellalin.Common.Models.Games.Settings;
-	using Bellalin.Common.Models.Maps;
 	using Bellalin.Common.Models.Players;
 	using Bellalin.Common.Models.Resources;
 	using Bellalin.Common.Models.Stats;
 	using Bellalin.Common.Models.Sessions;
-	using Bellalin.Common.Models.Users.PlayLocker;
 
 	public static partial class ChallengeFactory
 	{

@@ -1,8 +1,6 @@
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Matches;
-using Bellalin.Common.Models.Boards.Modifiers;
 using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.EndSequences;
 
 namespace Bellalin.Common.Models.Challenges
 {

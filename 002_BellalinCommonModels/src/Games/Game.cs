@@ -4,7 +4,7 @@ namespace Bellalin.Common.Models.Games
     using System.Collections.Generic;
 
     using Bellalin.Common.Models.Games.States;
-    using Bellalin.Common.Models.Games.States.TrialExpired;
+    using static Bellalin.Common.Models.Games.States.TrialExpired;
     using Bellalin.Common.Models.Input;
     using Bellalin.Common.Models.Network.Presence;
     using Bellalin.Common.Models.Notifications;

@@ -8,7 +8,6 @@ using Bellalin.Common.Models.Notifications;
 using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Profiles;
-using Bellalin.Common.Models.Players.Robot.Personalities;
 using Bellalin.Common.Models.Replays;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Sessions;
@@ -22,7 +21,6 @@ using Bellalin.Common.Models.Games.Modes.Puzzle;
 using Bellalin.Common.Models.Games.States;
 using Bellalin.Common.Models.Commands;
 using Bellalin.Common.Models.Entitlements;
-using Bellalin.Common.Models.Games.Messages;
 using Bellalin.Common.Models.Lobby;
 
 namespace Bellalin.Common.Models.Games

@@ -1,5 +1,4 @@
 using System;
-using Bellalin.Common.Models.Events;
 
 namespace Bellalin.Common.Models.Input
 {

@@ -4,7 +4,7 @@ namespace Bellalin.Common.Models.Lobby {
 	using Bellalin.Common.Models.Challenges;
 	using Bellalin.Common.Models.Entitlements;
 	using Bellalin.Common.Models.Games.Modes;
-	using Bellalin.Common.Models.Games.Versus;
+	using static Bellalin.Common.Models.Games.Versus;
 	using Bellalin.Common.Models.Input;
 	using Bellalin.Common.Models.Medals;
 	using Bellalin.Common.Models.PlatformServices;
@@ -12,7 +12,6 @@ namespace Bellalin.Common.Models.Lobby {
 	using Bellalin.Common.Models.Players.Profiles;
 	using Bellalin.Common.Models.Resources;
 	using Bellalin.Common.Models.Settings;
-	using Bellalin.Common.Models.Settings.Match;
 	using Bellalin.Common.Models.Simulations;
 	using Bellalin.Common.Models.Stats;
 

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 using Bellalin.Common.Models.Achievements;
 using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.Lobby.Configuring;
+using static Bellalin.Common.Models.Lobby.Configuring;
 using Bellalin.Common.Models.Matches.States;
 using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Players;

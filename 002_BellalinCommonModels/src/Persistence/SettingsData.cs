@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Settings;
-using Bellalin.Common.Utils;
 using System.Globalization;
 
 namespace Bellalin.Common.Models.Persistence

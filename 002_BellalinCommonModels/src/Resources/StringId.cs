@@ -1,4 +1,3 @@
-using Bellalin.Common.Models.Attributes.DataBinding;
 
 namespace Bellalin.Common.Models.Resources
 {

@@ -1,6 +1,5 @@
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Input;
-using Bellalin.Common.Models.Localization;
 using Bellalin.Common.Models.Matches;
 using Bellalin.Common.Models.Network;
 using Bellalin.Common.Models.Players;

@@ -1,20 +1,15 @@
 using System;
-using Bellalin.Common.Models.Assets;
-using Bellalin.Common.Models.Audio;
 using Bellalin.Common.Models.BoardPieces;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Games.Modes.Puzzle;
 using Bellalin.Common.Models.Matches;
-using Bellalin.Common.Models.Matches.Effects;
 using Bellalin.Common.Models.Matches.Targeters;
-using Bellalin.Common.Models.PerformanceTraces;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Profiles;
 using Bellalin.Common.Models.PuzzleMode;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Simulations;
 using Bellalin.Common.Models.Stats;
-using Bellalin.Common.Models.Walkers;
 
 namespace Bellalin.Common.Models.Settings
 {

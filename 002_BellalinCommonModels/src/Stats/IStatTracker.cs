@@ -1,6 +1,4 @@
 using System;
-using Bellalin.Common.Common;
-using Bellalin.Common.Debug;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Players.Profiles;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Bellalin.Common.Models.Achievements;
 using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.Games.States.TrialExpired;
+using static Bellalin.Common.Models.Games.States.TrialExpired;
 using Bellalin.Common.Models.Players;
 
 namespace Tumblestone.PlatformSpecific.Achievements

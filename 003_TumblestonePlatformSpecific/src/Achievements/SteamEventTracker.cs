@@ -3,7 +3,7 @@ using Steamworks;
 using Bellalin.Common.Models.Achievements;
 using Bellalin.Common.Models.Entitlements;
 using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.Games.States.TrialExpired;
+using static Bellalin.Common.Models.Games.States.TrialExpired;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Tracing;
 

@@ -3,7 +3,6 @@ using System.Collections;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.States;
 using Bellalin.Unity.Assets.Boards;
-using Bellalin.Unity.Assets.Boards.Components;
 using DG.Tweening;
 using UnityEngine;
 

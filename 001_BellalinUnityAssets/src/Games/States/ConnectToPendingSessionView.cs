@@ -1,11 +1,8 @@
-using COMMON.Constants;
 using Bellalin.Common.Models;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Unity.Assets.Input;
 using Bellalin.Unity.Assets.Resources;
-using Bellalin.Unity.Assets.Sfx;
-using Bellalin.Unity.Assets.Uis;
 using UnityEngine;
 using UnityEngine.UI;
 

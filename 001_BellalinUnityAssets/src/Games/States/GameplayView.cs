@@ -1,7 +1,5 @@
-using Bellalin.Common.Extensions;
 using Bellalin.Common.Models.Games.States;
 using Bellalin.Unity.Assets.Matches;
-using Bellalin.Unity.Assets.Cutscenes;
 using Bellalin.Unity.Assets.Input;
 using Bellalin.Unity.Assets.Resources;
 using Bellalin.Unity.Assets.UI;

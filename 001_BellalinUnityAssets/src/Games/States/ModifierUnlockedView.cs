@@ -1,8 +1,5 @@
 using Bellalin.Common.Models.Games.States;
 using Bellalin.Common.Models.Lobby;
-using Bellalin.Common.Models.Scripting;
-using Bellalin.Common.Scripting;
-using Bellalin.Unity.Assets.Cameras;
 using Bellalin.Unity.Assets.Input;
 using Bellalin.Unity.Assets.Particles;
 using Bellalin.Unity.Assets.Simulations;
@@ -10,9 +7,7 @@ using DG.Tweening;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
-using Bellalin.Common.Extensions;
 using Bellalin.Common.Models.Resources;
-using Bellalin.Unity.Assets.Animations;
 using Bellalin.Unity.Assets.Resources;
 using Bellalin.Unity.Assets.UI;
 using Bellalin.Unity.Assets.UI.ModernUI;

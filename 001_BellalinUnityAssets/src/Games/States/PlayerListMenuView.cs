@@ -1,7 +1,5 @@
-using Bellalin.Common.Extensions;
 using Bellalin.Common.Models.Commands;
 using Bellalin.Common.Models.Games.States;
-using Bellalin.Common.Models.Profiles;
 using Bellalin.Unity.Assets.Resources;
 using Bellalin.Unity.Assets.Sounds;
 using UnityEngine;

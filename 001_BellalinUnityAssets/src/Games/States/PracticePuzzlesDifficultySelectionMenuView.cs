@@ -1,6 +1,5 @@
 using Bellalin.Common.Models.Commands;
 using Bellalin.Common.Models.Games.States;
-using Bellalin.Common.Models.Profiles;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Unity.Assets.Resources;
 using Bellalin.Unity.Assets.UI.ModernUI;

@@ -1,15 +1,10 @@
 using UnityEngine;
 using TMPro;
 using DG.Tweening;
-using Bellalin.Common.Models.Games.Challenges;
 using Bellalin.Common.Models.Input;
-using Bellalin.Unity.Assets.Managers;
 using Bellalin.Common.Models.Games.States;
-using Bellalin.Unity.Assets.Sound;
 using Bellalin.Unity.Assets.Games;
-using Bellalin.Unity.Assets.Extensions;
 using Bellalin.Unity.Assets.Input;
-using Bellalin.Unity.Assets.TVSkins;
 using Rewired;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Unity.Assets.Resources;

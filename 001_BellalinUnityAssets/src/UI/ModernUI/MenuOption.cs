@@ -1,7 +1,6 @@
 using System;
 using Bellalin.Common.Models.Commands;
 using Bellalin.Common.Models.Resources;
-using Bellalin.Unity.Assets.Commands;
 using Bellalin.Unity.Assets.Layout;
 using Bellalin.Unity.Assets.Resources;
 using UnityEngine;

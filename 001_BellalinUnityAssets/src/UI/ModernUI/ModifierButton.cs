@@ -5,7 +5,6 @@ using Bellalin.Common.Models.Commands;
 using Bellalin.Common.Models.Persistence;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Settings;
-using Bellalin.Unity.Assets.Commands;
 using Bellalin.Unity.Assets.Resources;
 using TMPro;
 using UnityEngine;

@@ -3,7 +3,6 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
     using System;
     using System.Collections;
     using Common.Models.Games;
-    using Common.Models.Menu;
     using Common.Models.Resources;
     using UnityEngine;
 

@@ -1,5 +1,4 @@
 using System;
-using Bellalin.Common.Utilities.DancingAvatars;
 
 namespace Bellalin.Common.Models.DancingAvatars.Dances
 {

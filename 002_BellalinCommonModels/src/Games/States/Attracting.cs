@@ -1,12 +1,5 @@
 using System;
-using Bellalin.Common.Models.Builders.Matches.Descriptors;
-using Bellalin.Common.Models.Games.Configurations;
-using Bellalin.Common.Models.Games.Matches;
-using Bellalin.Common.Models.Games.Matches.Styles;
-using Bellalin.Common.Models.Games.Recording;
-using Bellalin.Common.Models.Games.Simulations.Grids;
 using Bellalin.Common.Models.Input;
-using Bellalin.Common.Models.Serialization;
 using Bellalin.Common.Models.Utilities;
 
 namespace Bellalin.Common.Models.Games.States

@@ -9,7 +9,6 @@ using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Lobby;
-using Bellalin.Common.Models.Object;
 using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Profiles;
@@ -17,7 +16,6 @@ using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Sounds;
 using Bellalin.Common.Models.Stats;
-using Bellalin.Common.Models.Menus;
 
 #endregion
 

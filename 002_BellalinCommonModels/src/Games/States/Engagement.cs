@@ -1,4 +1,3 @@
-using Bellalin.Common.Helpers;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Games.Modes.Puzzle;
 using Bellalin.Common.Models.PlatformServices;

@@ -1,5 +1,4 @@
 using Bellalin.Common.Models.Input;
-using Bellalin.Common.Models.Network.Profanity;
 using Bellalin.Common.Models.Network;
 using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Players;
@@ -9,7 +8,6 @@ using Bellalin.Common.Models.Replays;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Sounds;
 using Bellalin.Common.Models.Utilities;
-using Bellalin.Common.Models.Games.Messages;
 
 namespace Bellalin.Common.Models.Games.States
 {

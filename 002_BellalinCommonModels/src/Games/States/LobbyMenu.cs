@@ -4,7 +4,6 @@ namespace Bellalin.Common.Models.Games.States
     using System.Collections.Generic;
     using System.Linq;
 
-    using Bellalin.Common.Models.Assets;
     using Bellalin.Common.Models.Commands;
     using Bellalin.Common.Models.Entitlements;
     using Bellalin.Common.Models.Games.Modes;

@@ -1,17 +1,13 @@
 using System.Collections.Generic;
-using Bellalin.Common.Helpers;
 using Bellalin.Common.Models.Achievements;
 using Bellalin.Common.Models.Commands;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Games.Modes.Puzzle;
-using Bellalin.Common.Models.Input.DeviceClients;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Profiles;
 using Bellalin.Common.Models.PlatformServices;
-using Bellalin.Common.Models.Profiles.Deck;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Settings;
-using Bedrock.TypeWriter;
 
 namespace Bellalin.Common.Models.Games.States
 {

@@ -6,9 +6,7 @@ using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Lobby;
 using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.Players.Sessions;
 using Bellalin.Common.Models.Resources;
-using Bellalin.Common.Models.Serialization;
 using Bellalin.Common.Models.Sounds;
 using Bellalin.Common.Models.Stats;
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Bellalin.Common.Models.Achievements;
-using Bellalin.Common.Models.Advertisements;
-using Bellalin.Common.Models.AI;
 using Bellalin.Common.Models.Commands;
 using Bellalin.Common.Models.Entitlements;
 using Bellalin.Common.Models.Games.Modes;
@@ -12,15 +10,12 @@ using Bellalin.Common.Models.Lobby;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Simulations;
 using Bellalin.Common.Models.Matches;
-using Bellalin.Common.Models.Platform;
 using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Settings;
-using Bellalin.Common.Models.Inventory;
 using Bellalin.Common.Models.Sounds;
 using Bellalin.Common.Models.Challenges;
 using Bellalin.Common.Models.Players.Profiles;
-using Bellalin.Common.Models.Platform.Achievements;
 using Bellalin.Common.Models.Sessions;
 
 namespace Bellalin.Common.Models.Games.States

@@ -1,7 +1,6 @@
 using Bellalin.Common.Models.Commands;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Input;
-using Bellalin.Common.Models.Network.Profanity;
 using Bellalin.Common.Models.Network;
 using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Players;
@@ -11,7 +10,6 @@ using Bellalin.Common.Models.Replays;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Sounds;
 using Bellalin.Common.Models.Utilities;
-using Bellalin.Common.Models.Games.Messages;
 
 namespace Bellalin.Common.Models.Games.States
 {

@@ -1,14 +1,12 @@
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Players.Profiles;
 using Bellalin.Common.Models.Simulations;
-using Bellalin.Common.Models.Control;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Replays;
 using Bellalin.Common.Models.Sessions;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Network;
 using Bellalin.Common.Models.Sounds;
-using Bellalin.Common.Models.Players.Robot.Personalities;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Games.Modes.Puzzle;
 using Bellalin.Common.Models.Lobby;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Bellalin.Common.Models.Commands;
-using Bellalin.Common.Models.Games.Matches;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Players;

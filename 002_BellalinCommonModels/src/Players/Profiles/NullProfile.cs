@@ -4,18 +4,13 @@ using System;
 using Bellalin.Common.Models.Challenges;
 using Bellalin.Common.Models.DancingAvatars;
 using Bellalin.Common.Models.Entitlements;
-using Bellalin.Common.Models.Games.Balance;
-using Bellalin.Common.Models.Games.Events;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Network.Graphics;
 using Bellalin.Common.Models.Persistence;
 using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Players.History;
-using Bellalin.Common.Models.Players.Thresholds;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Stats;
-using Bellalin.Common.Models.Timing;
-using Bellalin.Common.Models.World;
 
 namespace Bellalin.Common.Models.Players.Profiles
 {

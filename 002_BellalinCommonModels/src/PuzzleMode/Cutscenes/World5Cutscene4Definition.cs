@@ -1,6 +1,5 @@
 using System.CodeDom;
 using Bellalin.Common.Models.Boards;
-using Bellalin.Common.Models.Portrait;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Sounds;
 

@@ -4,7 +4,6 @@ using Bellalin.Common;
 using Bellalin.Common.Models;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.PuzzleMode;
-using Bellalin.Common.Models.Scripts;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Utilities;
