@@ -6,7 +6,7 @@ namespace Bellalin.Unity.Assets.Input
 {
     public class KeyboardController : ControllerBase
     {
-        public KeyboardController() : base(ControllerId.KeyboardMouse0, PlatformType.Unknown)
+        public KeyboardController() : base(ControllerId.Keyboard, PlatformType.Keyboard)
         {
         }
 
@@ -24,100 +24,73 @@ namespace Bellalin.Unity.Assets.Input
             {
                 if (!spaceDown)
                 {
-                    AddInput(ActionType.SwitchToAction);
+                    AddInput(ActionType.KeyboardEnter);
                 }
-                AddInput(ActionType.AnyInputAction);
+                AddInput(ActionType.Fire | ActionType.SetReady | ActionType.SelectOption);
             }
             if (UnityEngine.Input.GetKeyDown(KeyCode.Escape))
             {
-                // Escape raises back/menu on press and CommandMenu on the first frame after
+                // Escape raises back/menu on press and StopLongPause on the first frame after
                 // release, which always comes at least one frame after the press.
                 isPausing = true;
-                AddInput(ActionType.GoBackAction | ActionType.ShowGameMenuAction);
+                AddInput(ActionType.KeyboardCloseMenu | ActionType.Pause);
             }
             else if (isPausing && !UnityEngine.Input.GetKey(KeyCode.Escape))
             {
-                AddInput(ActionType.CommandMenu);
+                AddInput(ActionType.StopLongPause);
                 isPausing = false;
             }
             if (UnityEngine.Input.GetKeyDown(KeyCode.Backspace) || UnityEngine.Input.GetKeyDown(KeyCode.Delete))
             {
-                // Backspace or Delete raises drop on press, and ShowNewGameAction once neither key
+                // Backspace or Delete raises drop on press, and StopDropout once neither key
                 // is held.
                 isDropping = true;
-                AddInput(ActionType.ShowContinueAction | ActionType.Keyboard_Drop);
+                AddInput(ActionType.CloseMenu | ActionType.StartDropout);
             }
             else if(isDropping && !UnityEngine.Input.GetKey(KeyCode.Backspace) && !UnityEngine.Input.GetKey(KeyCode.Delete))
             {
                 isDropping = false;
-                AddInput(ActionType.ShowNewGameAction);
+                AddInput(ActionType.StopDropout);
             }
             if (UnityEngine.Input.GetKeyDown(KeyCode.Alpha1))
             {
-                AddInput(ActionType.ShowHelpScreenAction);
+                AddInput(ActionType.Change);
             }
             if (UnityEngine.Input.GetKeyDown(KeyCode.Alpha2))
             {
-                AddInput(ActionType.ShowInformationScreenAction);
+                AddInput(ActionType.ChangeHandicap);
             }
             if (UnityEngine.Input.GetKeyDown(KeyCode.UpArrow))
             {
-                AddInput(ActionType.MoveUpAction);
+                AddInput(ActionType.MenuUp | ActionType.Fire);
             }
             if (UnityEngine.Input.GetKeyDown(KeyCode.DownArrow))
             {
-                AddInput(ActionType.MoveDownAction);
+                AddInput(ActionType.MenuDown);
             }
             if (UnityEngine.Input.GetKeyDown(KeyCode.LeftArrow))
             {
-                AddInput(ActionType.RotateCcwAction);
+                AddInput(ActionType.MoveShipLeft | ActionType.MenuLeft);
             }
             if (UnityEngine.Input.GetKeyDown(KeyCode.RightArrow))
             {
-                AddInput(ActionType.RotateCwAction);
+                AddInput(ActionType.MoveShipRight | ActionType.MenuRight);
             }
             if (UnityEngine.Input.GetKeyDown(KeyCode.A))
             {
-                AddInput(ActionType.MoveLeftAction);
+                AddInput(ActionType.MoveShipLeft | ActionType.MenuLeft);
             }
             if (UnityEngine.Input.GetKeyDown(KeyCode.D))
             {
-                AddInput(ActionType.MoveRightAction);
+                AddInput(ActionType.MoveShipRight | ActionType.MenuRight);
             }
             if (UnityEngine.Input.GetKeyDown(KeyCode.W))
             {
-                AddInput(ActionType.MenuUpAction);
+                AddInput(ActionType.MenuUp);
             }
             if (UnityEngine.Input.GetKeyDown(KeyCode.S))
             {
-                AddInput(ActionType.MoveDownAction);
-            }
-            if (UnityEngine.Input.GetKeyDown(KeyCode.Home))
-            {
-                AddInput(ActionType.Stats_testqa);
-            }
-            // Holding LeftCommand with DownArrow also raises MoveDownAction in the same frame.
-            // Likewise, LeftCommand with UpArrow below raises only the cheat.
-            if (UnityEngine.Input.GetKeyDown(KeyCode.PageUp) || (UnityEngine.Input.GetKey(KeyCode.LeftCommand) && UnityEngine.Input.GetKeyDown(KeyCode.DownArrow)))
-            {
-                AddInput(ActionType.Cheat_UnlockNextStage);
-            }
-            if (UnityEngine.Input.GetKeyDown(KeyCode.End))
-            {
-                AddInput(ActionType.ToggleDebugWhale);
-            }
-            if (UnityEngine.Input.GetKeyDown(KeyCode.PageDown) || (UnityEngine.Input.GetKey(KeyCode.LeftCommand) && UnityEngine.Input.GetKeyDown(KeyCode.UpArrow)))
-            {
-                AddInput(ActionType.Cheat_RebuyAll);
-            }
-            if (UnityEngine.Input.GetKeyDown(KeyCode.LeftControl) ||
-                UnityEngine.Input.GetKeyDown(KeyCode.RightControl))
-            {
-                AddInput(ActionType.Cheat_NextBoardType);
-            }
-            if (UnityEngine.Input.GetKeyDown(KeyCode.I))
-            {
-                AddInput(ActionType.Cheat_ExportSaveBytes);
+                AddInput(ActionType.MenuDown);
             }
         }
 

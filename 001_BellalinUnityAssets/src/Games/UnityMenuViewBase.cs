@@ -10,7 +10,7 @@ namespace Bellalin.Unity.Assets.Games
 	/// Menu view that clones a "MenuItem" prototype once per option in DataContext.Options and
 	/// mirrors DataContext.SelectedOptionsIndex as focus; -1 means nothing is selected.
 	/// </summary>
-	public class MenuViewBase<T> : ViewBase<T> where T : MenuGameStateBase
+	public class UnityMenuViewBase<T> : ViewBase<T> where T : MenuGameStateBase
 	{
 		public bool MuteColorWhenNotSelected;
 		public Vector3 PressedOptionOffset;
@@ -24,6 +24,11 @@ namespace Bellalin.Unity.Assets.Games
 		/// selection.
 		/// </summary>
 		private int selectedOptionIndex = -1;
+
+		/// <summary>
+		/// Height of the option list: one step between menu items per option.
+		/// </summary>
+		public int MenuHeight { get; private set; }
 
 		public virtual void Update()
 		{
@@ -89,6 +94,8 @@ namespace Bellalin.Unity.Assets.Games
 				backView.PressedOptionOffset = this.PressedOptionOffset;
 				((MenuItemView)backView).Initialize(showBackButton);
 			}
+
+			this.MenuHeight = Mathf.RoundToInt(DataContext.Options.Length * menuItemView.DistanceBetweenMenuItems);
 
 			// The prototype is hidden only after all clones are made, because clones copy its
 			// active state.
