@@ -186,7 +186,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
 		protected abstract void OnSetPosition();
 		void IMenuControl.Initialize(object dataContext)
 		{
-			Initialize(dataContext);
+			Initialize((AnimatedCommand)dataContext);
 		}
 
 		public virtual void OnLanguageChanged() { }
