@@ -36,7 +36,7 @@ namespace Bellalin.Common.Models.Sounds
         /// Returns the song for the given background and may advance the shared rotation for later
         /// calls.
         /// </summary>
-        public static Music ToMusic(BackgroundType background)
+        public static Music ToMusic(this BackgroundType background)
         {
             // This must be computed before lastQueried is overwritten below, or a change of stage
             // would never be detected. A change of background, a change of selected level or a
@@ -262,7 +262,7 @@ namespace Bellalin.Common.Models.Sounds
         /// Returns the ambience for a themed stage or its Puzzle variant. Any other background gets
         /// null, meaning no ambience. This reads no rotation state.
         /// </summary>
-        public static Music? ToAmbience(BackgroundType background)
+        public static Music? ToAmbience(this BackgroundType background)
         {
             switch (background)
             {

@@ -14,7 +14,7 @@ namespace Bellalin.Common.Models.Utilities
     {
         int GetIncrementingSeed(bool getNewIfNeeded);
 
-        void SetIncrementingSeed(int incrementingSeed);
+        void SetIncrementingSeed(int incrementingSeed = 0);
 
         int GetNewRandomSeed();
     }
