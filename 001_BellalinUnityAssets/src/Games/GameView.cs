@@ -52,7 +52,6 @@ namespace Bellalin.Unity.Assets.Games
     using Bragging;
     using UnityEngine;
     using Net = Common.Models.Network;
-    using PuzzleModePuzzleMode = Common.Models.Games.Modes.Puzzle.PuzzleMode;
     using Stopwatch = System.Diagnostics.Stopwatch;
 
     public class GameView : MonoBehaviour
@@ -179,7 +178,7 @@ namespace Bellalin.Unity.Assets.Games
             Trace.DefineFilters();
             RequiredRowGuideView.Glass = RequiredRowGuideView.CreateGlass(this.GlassSprite, this.GlassMaterial);
 
-            this.viewMap = new GameObject[(int)GameStateType.Last + 1];
+            this.viewMap = new GameObject[(int)GameStateType._NumberOfGameStateTypes + 1];
             this.viewMap[(int)GameStateType.Attracting] = this.AttractingPrefab;
             this.viewMap[(int)GameStateType.Challenges] = this.ChallengesPrefab;
             this.viewMap[(int)GameStateType.Configuring] = this.ConfiguringPrefab;
@@ -197,27 +196,27 @@ namespace Bellalin.Unity.Assets.Games
             this.viewMap[(int)GameStateType.OnlineSettingsMenu] = this.OnlineSettingsMenuPrefab;
             this.viewMap[(int)GameStateType.Overworld] = this.OverworldPrefab;
             this.viewMap[(int)GameStateType.Alert] = this.AlertPrefab;
-            this.viewMap[(int)GameStateType.DisplayError] = this.AlertPrefab;
-            this.viewMap[(int)GameStateType.PopupMenu] = this.PopupMenuPrefab;
-            this.viewMap[(int)GameStateType.ConfigureModifiers] = this.ConfigureModifiersMenuPrefab;
-            this.viewMap[(int)GameStateType.FreeplayConfigureModifiers] = this.ConfigureModifiersMenuPrefab;
-            this.viewMap[(int)GameStateType.ChallengeUnlocked] = this.ChallengeUnlockedMenuPrefab;
-            this.viewMap[(int)GameStateType.AvatarUnlocked] = this.AvatarUnlockedMenuPrefab;
-            this.viewMap[(int)GameStateType.PracticePuzzlesDifficultySelection] = this.PracticePuzzlesDifficultySelectionPrefab;
-            this.viewMap[(int)GameStateType.ModifierUnlocked] = this.ModifierUnlockedPrefab;
-            this.viewMap[(int)GameStateType.SkipTokenUnlocked] = this.SkipTokenUnlockedPrefab;
-            this.viewMap[(int)GameStateType.MaxModifierUnlocked] = this.MaxModifierUnlockedPrefab;
+            this.viewMap[(int)GameStateType.FatalError] = this.AlertPrefab;
+            this.viewMap[(int)GameStateType.SelectModifierFlow] = this.PopupMenuPrefab;
+            this.viewMap[(int)GameStateType.ConfigureModifiersMenu] = this.ConfigureModifiersMenuPrefab;
+            this.viewMap[(int)GameStateType.ChallengeUnlockedMenu] = this.ChallengeUnlockedMenuPrefab;
+            this.viewMap[(int)GameStateType.AvatarUnlockedMenu] = this.AvatarUnlockedMenuPrefab;
+            this.viewMap[(int)GameStateType.PracticePuzzleDifficultySelectionMenu] = this.PracticePuzzlesDifficultySelectionPrefab;
+            this.viewMap[(int)GameStateType.ModifierUnlockedMenu] = this.ModifierUnlockedPrefab;
+            this.viewMap[(int)GameStateType.SkipTokenUnlockedMenu] = this.SkipTokenUnlockedPrefab;
+            this.viewMap[(int)GameStateType.MaxModifiersUnlockedMenu] = this.MaxModifierUnlockedPrefab;
             this.viewMap[(int)GameStateType.PersonalBestMenu] = this.PersonalBestMenuPrefab;
             this.viewMap[(int)GameStateType.OptionsMenu] = this.OptionsMenuPrefab;
             this.viewMap[(int)GameStateType.CutscenePlayer] = this.CutscenePlayerPrefab;
             this.viewMap[(int)GameStateType.Credits] = this.CreditsPrefab;
             this.viewMap[(int)GameStateType.Engagement] = this.EngagementPrefab;
-            this.viewMap[(int)GameStateType.ConfirmQuit] = this.AlertPrefab;
+            this.viewMap[(int)GameStateType.ConfirmationMenu] = this.AlertPrefab;
             this.viewMap[(int)GameStateType.SigningIn] = this.SigningInPrefab;
-            this.viewMap[(int)GameStateType.BackingOut] = this.SelectModePrefab;
-            this.viewMap[(int)GameStateType.SelectArcadeMode] = this.SelectModePrefab;
-            this.viewMap[(int)GameStateType.NoOptions] = this.AlertPrefab;
-            this.viewMap[(int)GameStateType.TrialExpired] = this.ArcadeTrialExpiredPrefab;
+            this.viewMap[(int)GameStateType.AwayFromKeyboardMenu] = this.AlertPrefab;
+            this.viewMap[(int)GameStateType.PairController] = this.PairControllerPrefab;
+            this.viewMap[(int)GameStateType.SelectExtra] = this.SelectModePrefab;
+            this.viewMap[(int)GameStateType.SelectHostMultiplayer] = this.SelectMultiplayerModePrefab;
+            this.viewMap[(int)GameStateType.ArcadeTrialExpired] = this.ArcadeTrialExpiredPrefab;
             this.viewMap[(int)GameStateType.ArcadeLeaderboard] = this.ArcadeLeaderboardPrefab;
             this.viewMap[(int)GameStateType.GiveSteamKeyTitleMenu] = this.GiveSteamKeyTitleMenuPrefab;
             this.viewMap[(int)GameStateType.RateGameMenu] = this.RateGameMenuPrefab;
@@ -306,7 +305,7 @@ namespace Bellalin.Unity.Assets.Games
 
             if (gameServiceSettings.TouchOrMouseUsageAvailable)
             {
-                if (gameServiceSettings.LinkedTouchController != ControllerId.NoController)
+                if (gameServiceSettings.LinkedTouchController != ControllerId.None)
                 {
                     foreach (IController controller in controllers)
                     {
@@ -427,7 +426,7 @@ namespace Bellalin.Unity.Assets.Games
             }
             else
             {
-                this.SetCulture(Constants.DefaultCulture ?? CultureInfo.CurrentCulture);
+                this.SetCulture(Common.Models.Constants.DefaultCulture ?? CultureInfo.CurrentCulture);
             }
 
             // Create the presence manager
@@ -494,32 +493,9 @@ namespace Bellalin.Unity.Assets.Games
                 {
                     Entitlement primaryEntitlement = primaryProfile.Entitlement;
                     this.lastSeenEntitlement = primaryEntitlement.Level;
-                    switch (primaryEntitlement.Name)
-                    {
-                        case StringId.TumblestoneTitleFreemium:
-                        case StringId.TumblestoneTitleTrial:
-                        case StringId.DemoEndTitle:
-                        case StringId.ExpoEdition:
-                            DemoLoader = Resources.LoadAsync<GameObject>("UpsellAtlas");
-                            break;
-                    }
                 }
-                
-                if (primaryProfile != null && primaryProfile.Entitlement.Name == StringId.TumblestoneTitleTrial)
-                {
-                    GameStateChangeRequest expiredRequest = new GameStateChangeRequest(GameStateType.Title, GameStateChangeType.ReplaceAll);
-                    primaryProfile.CharacterIndex = 12;
-                    confirmMenu = new TrialExpired(this.soundPlayer, (IVersus)versus, primaryProfile, linkedController, e => e.Name != StringId.TumblestoneTitleTrial, null, expiredRequest, platformServices.EntitlementManager, StringId.TurnIntoFull, StringId.ReturnedToFreemium, StringId.BackIn60Days, StringId.StalkingYou, StringId.ThisIsTumblestone, StringId.ReallyGood, StringId.AllPuzzles, StringId.TrialUnlocks, new IconId[] { IconId.MapAllstarIsland, IconId.MapOurCode, IconId.MapTheInside, IconId.ModBigDropIcon, IconId.ModBombs, IconId.ModRainbows }, new StringId[] { StringId.UnlockMapAllstarIsland, StringId.UnlockMapOurCode, StringId.UnlockMapTheInside, StringId.UnlockModBigDrop, StringId.UnlockModBombs, StringId.UnlockModRainbow }, true, TrialExpired.UpsellReason.VSTimer)
-                    {
-                        Subheader = new StringDescription(StringId.ReallyGoodDetail, (int)primaryProfile.PlayerSettings.MultiplayerGamesRemaining),
-                        IsRootState = true,
-                        App = app,
-                        ConfirmState = titleScreen,
-                        Settings = this.settings,
-                        PlatformOverlay = overlay
-                    };
-                }
-                else if (primaryProfile != null && primaryProfile.CharacterIndex == 12)
+
+                if (primaryProfile != null && primaryProfile.CharacterIndex == 12)
                 {
                     primaryProfile.CharacterIndex = 0;
                 }
@@ -761,12 +737,7 @@ namespace Bellalin.Unity.Assets.Games
                 if (current.Level != this.lastSeenEntitlement && current.Level != 110 && current.Level > this.lastSeenEntitlement)
                 {
                     // Report the upgrade together with the last reason the upsell was shown.
-                    TrialExpired.UpsellReason reason = TrialExpired.UpsellReason.None;
-
-                    if (Game.LastUpsellReason != TrialExpired.UpsellReason.VSTimer)
-                    {
-                        reason = Game.LastUpsellReason;
-                    }
+                    TrialExpired.UpsellReason reason = Game.LastUpsellReason;
 
                     if (PlatformServicesView.Instance.EventTracker != null)
                     {
@@ -839,7 +810,7 @@ namespace Bellalin.Unity.Assets.Games
                     Transform parent = this.transform;
                     bool isAlert = false;
 
-                    if (currentState.GameStateType == GameStateType.ConfirmQuit || currentState.GameStateType == GameStateType.Alert || currentState.GameStateType == GameStateType.NoOptions || currentState.GameStateType == GameStateType.DisplayError)
+                    if (currentState.GameStateType == GameStateType.ConfirmationMenu || currentState.GameStateType == GameStateType.Alert || currentState.GameStateType == GameStateType.FatalError)
                     {
                         isAlert = true;
                         parent = this.popupManager.transform.parent;
@@ -851,7 +822,7 @@ namespace Bellalin.Unity.Assets.Games
                     else if (currentState.IsGui)
                     {
                         // Draw on top of everything
-                        if (currentState.IsOverlay || currentState.GameStateType == GameStateType.Title || currentState.GameStateType == GameStateType.SelectMode || currentState.GameStateType == GameStateType.SelectMultiplayerMode || currentState.GameStateType == GameStateType.BackingOut || currentState.GameStateType == GameStateType.SelectArcadeMode || currentState.GameStateType == GameStateType.GiveSteamKeyTitleMenu)
+                        if (currentState.IsOverlay || currentState.GameStateType == GameStateType.Title || currentState.GameStateType == GameStateType.SelectMode || currentState.GameStateType == GameStateType.SelectMultiplayerMode || currentState.GameStateType == GameStateType.GiveSteamKeyTitleMenu)
                         {
                             parent = this.popupRoot.transform;
                         }
@@ -1023,7 +994,7 @@ namespace Bellalin.Unity.Assets.Games
                 cultureCode = controllerCulture.Name;
             }
 
-            Constants.SetDefaultCulture(cultureCode);
+            Common.Models.Constants.SetDefaultCulture(cultureCode);
         }
 
         private void SetCulture(CultureInfo desiredCulture)
@@ -1130,7 +1101,7 @@ namespace Bellalin.Unity.Assets.Games
             foreach (var item in Trace.CrashReporters)
             {
                 item.RecordReport(TraceComponent.DeveloperServer, condition, stacktrace);
-                item.PublishReports(false);
+                this.StartCoroutine(item.PublishReports(false));
             }
         }
     }

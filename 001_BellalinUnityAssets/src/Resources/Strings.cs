@@ -432,7 +432,7 @@ namespace Bellalin.Unity.Assets.Resources
                         else
                         {
                             // args[0] is a day offset from Constants.BaseDate.
-                            var startDate = Constants.BaseDate.AddDays(startDay);
+                            var startDate = Common.Models.Constants.BaseDate.AddDays(startDay);
                             str = string.Format(CurrentCulture, str, startDate);
                         }
 
@@ -445,7 +445,7 @@ namespace Bellalin.Unity.Assets.Resources
                         }
                         else
                         {
-                            var startDate = Constants.BaseDate.AddDays(start);
+                            var startDate = Common.Models.Constants.BaseDate.AddDays(start);
                             str = string.Format(CurrentCulture, str, startDate);
                         }
 
