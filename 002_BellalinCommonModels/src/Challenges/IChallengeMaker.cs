@@ -3,6 +3,7 @@ using Bellalin.Common.Models.Persistence;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Sessions;
+using Bellalin.Common.Models.Settings;
 using System;
 using System.Collections.Generic;
 

@@ -29,7 +29,7 @@ namespace Bellalin.Common.Models.Games
 
         private readonly ISessionManager sessionManager;
         private readonly ISettings settings;
-        private readonly Stack<Tuple<IGameState, IGameState>> states;
+        private readonly Stack<Utilities.Tuple<IGameState, IGameState>> states;
         private readonly PresenceManager presenceManager;
 
         private IGameState currentMainState;
@@ -79,7 +79,7 @@ namespace Bellalin.Common.Models.Games
 
             this.input.InputDetected += OnInputDetected;
 
-            this.states = new Stack<Tuple<IGameState, IGameState>>();
+            this.states = new Stack<Utilities.Tuple<IGameState, IGameState>>();
 
             this.presenceManager = presenceManager;
 
@@ -120,7 +120,7 @@ namespace Bellalin.Common.Models.Games
             if (startingState != root
                 && root != null)
             {
-                this.states.Push(new Tuple<IGameState, IGameState>(root, null));
+                this.states.Push(new Utilities.Tuple<IGameState, IGameState>(root, null));
             }
 
             // With a starting alert, the state beneath it is saved so dismissing the alert can
@@ -128,7 +128,7 @@ namespace Bellalin.Common.Models.Games
             if (startingAlertState != null)
             {
                 this.states.Push(
-                    new Tuple<IGameState, IGameState>(
+                    new Utilities.Tuple<IGameState, IGameState>(
                         startingState != null
                             ? startingState
                             : root, null));
@@ -437,7 +437,7 @@ namespace Bellalin.Common.Models.Games
                     if (this.CurrentAlertState == null)
                     {
                         this.states.Push(
-                            new Tuple<IGameState, IGameState>(this.currentMainState, this.currentOverlayState));
+                            new Utilities.Tuple<IGameState, IGameState>(this.currentMainState, this.currentOverlayState));
                     }
 
                     AlertMenu alertMenu = this.GetAlertMenuFromEventArgs(this.currentAlertArgs);
@@ -493,7 +493,7 @@ namespace Bellalin.Common.Models.Games
 
                 if (GameStateChangeType.Push == e.ChangeType)
                 {
-                    states.Push(new Tuple<IGameState, IGameState>(
+                    states.Push(new Utilities.Tuple<IGameState, IGameState>(
                         this.currentMainState,
                         this.currentOverlayState));
 
@@ -525,7 +525,7 @@ namespace Bellalin.Common.Models.Games
                     if (this.CurrentAlertState == null)
                     {
                         this.states.Push(
-                            new Tuple<IGameState, IGameState>(this.currentMainState, this.currentOverlayState));
+                            new Utilities.Tuple<IGameState, IGameState>(this.currentMainState, this.currentOverlayState));
                     }
 
                     alertGameState = e.NextState;
@@ -594,7 +594,7 @@ namespace Bellalin.Common.Models.Games
 
             if (this.states.Count > 0)
             {
-                Tuple<IGameState, IGameState> newState = this.states.Pop();
+                Utilities.Tuple<IGameState, IGameState> newState = this.states.Pop();
 
                 // Unwinds saved frames until one whose main state (when it has no overlay) or
                 // whose overlay matches the target type. It stops early when only one frame is
@@ -605,7 +605,7 @@ namespace Bellalin.Common.Models.Games
                     && (newState.Two != null || newState.One.GameStateType != state)
                     && (newState.Two == null || newState.Two.GameStateType != state))
                 {
-                    Tuple<IGameState, IGameState> peeked = this.states.Peek();
+                    Utilities.Tuple<IGameState, IGameState> peeked = this.states.Peek();
 
                     // A state discarded during the unwind is only told to leave its below-overlay
                     // role when the next frame down no longer holds it. A state shared by adjacent
@@ -717,12 +717,12 @@ namespace Bellalin.Common.Models.Games
         /// Pops frames until it reaches one with no overlay, which gives the frame to restore
         /// beneath all overlays. It returns null when the stack is empty or no overlay is showing.
         /// </summary>
-        private Tuple<IGameState, IGameState> PopOverlays()
+        private Utilities.Tuple<IGameState, IGameState> PopOverlays()
         {
-            Tuple<IGameState, IGameState> popped = null;
+            Utilities.Tuple<IGameState, IGameState> popped = null;
             if (this.states.Count > 0 && this.CurrentOverlayState != null)
             {
-                Tuple<IGameState, IGameState> p = this.states.Pop();
+                Utilities.Tuple<IGameState, IGameState> p = this.states.Pop();
                 popped = p;
                 while (p.Two != null)
                 {
@@ -1025,7 +1025,7 @@ namespace Bellalin.Common.Models.Games
                 this.queuedAlerts.RemoveAt(0);
                 // Only reached when no alert is up, so the current screens are always saved before
                 // the alert covers them.
-                this.states.Push(new Tuple<IGameState, IGameState>(this.currentMainState, this.currentOverlayState));
+                this.states.Push(new Utilities.Tuple<IGameState, IGameState>(this.currentMainState, this.currentOverlayState));
 
                 AlertMenu alertMenu = this.GetAlertMenuFromEventArgs(this.currentAlertArgs);
                 this.UpdateStates(this.currentMainState, this.currentOverlayState, alertMenu);

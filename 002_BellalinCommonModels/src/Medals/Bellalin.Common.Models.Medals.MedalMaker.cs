@@ -205,7 +205,7 @@ namespace Bellalin.Common.Models.Medals
 		/// after ranking. Each medal is checked only if it supports the mode and its minimum round
 		/// count is met by totalRoundsWon.
 		/// </summary>
-		public Tuple<IPlayer, IMedal[]>[] AwardMedals(ModeType modeType, int totalRoundsWon, IPlayer[] players)
+		public Utilities.Tuple<IPlayer, IMedal[]>[] AwardMedals(ModeType modeType, int totalRoundsWon, IPlayer[] players)
 		{
 			Dictionary<IPlayer, List<IMedal>> dictionary = new Dictionary<IPlayer, List<IMedal>>();
 			for (int i = 0; i < players.Length; i++)
@@ -326,7 +326,7 @@ namespace Bellalin.Common.Models.Medals
 			}
 		}
 
-		private Tuple<IPlayer, IMedal[]>[] ConvertToReadOnlyType(IPlayer[] players, Dictionary<IPlayer, List<IMedal>> medalsEarned)
+		private Utilities.Tuple<IPlayer, IMedal[]>[] ConvertToReadOnlyType(IPlayer[] players, Dictionary<IPlayer, List<IMedal>> medalsEarned)
 		{
 			int num = 0;
 			// The player count given to the comparer includes only human or robot display types.
@@ -341,7 +341,7 @@ namespace Bellalin.Common.Models.Medals
 			}
 			// The array is sized by the number of dictionary entries but filled by player index.
 			// This lines up only when every player in the array is a distinct key.
-			Tuple<IPlayer, IMedal[]>[] array = new Tuple<IPlayer, IMedal[]>[medalsEarned.Count];
+			Utilities.Tuple<IPlayer, IMedal[]>[] array = new Utilities.Tuple<IPlayer, IMedal[]>[medalsEarned.Count];
 			for (int j = 0; j < players.Length; j++)
 			{
 				IPlayer player = players[j];
@@ -357,7 +357,7 @@ namespace Bellalin.Common.Models.Medals
 				{
 					array2[k] = list[k];
 				}
-				array[j] = new Tuple<IPlayer, IMedal[]>(player, array2);
+				array[j] = new Utilities.Tuple<IPlayer, IMedal[]>(player, array2);
 			}
 			return array;
 		}

@@ -11,6 +11,7 @@ using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Simulations;
 using Bellalin.Common.Models.Simulations.Animations;
+using Bellalin.Common.Models.Simulations.Games;
 using Bellalin.Common.Models.Simulations.States;
 using Bellalin.Common.Models.Sounds;
 

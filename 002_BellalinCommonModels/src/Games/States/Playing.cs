@@ -100,7 +100,7 @@ namespace Bellalin.Common.Models.Games.States
 			get => TransitionOverride ?? transitionType;
 		}
 
-		public override Bellalin.Common.Models.Games.States.ForegroundType? ForegroundType
+		public override Bellalin.Common.Models.Games.ForegroundType? ForegroundType
 		{
 			get
 			{
