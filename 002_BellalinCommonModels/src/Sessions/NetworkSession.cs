@@ -99,11 +99,11 @@ namespace Bellalin.Common.Models.Sessions {
 
 		protected ISettings Settings { get; private set; }
 
-		readonly List<Tuple<IController, IPlayerProfile, INetworkProfile>> pendingLocalPlayers;
+		readonly List<Utilities.Tuple<IController, IPlayerProfile, INetworkProfile>> pendingLocalPlayers;
 
 		readonly List<IController> pendingSignInPlayers;
 
-		readonly List<Tuple<PlayerId, bool>> pendingSwappingPlayers;
+		readonly List<Utilities.Tuple<PlayerId, bool>> pendingSwappingPlayers;
 
 		IController hostController;
 
@@ -486,9 +486,9 @@ namespace Bellalin.Common.Models.Sessions {
 			this.notificationManager = notificationManager;
 
 			supportsLocalPlayers = settings.GameServiceSettings.LocalMultiplayerAvailable;
-			pendingLocalPlayers = new List<Tuple<IController, IPlayerProfile, INetworkProfile>>();
+			pendingLocalPlayers = new List<Utilities.Tuple<IController, IPlayerProfile, INetworkProfile>>();
 			pendingSignInPlayers = new List<IController>();
-			pendingSwappingPlayers = new List<Tuple<PlayerId, bool>>();
+			pendingSwappingPlayers = new List<Utilities.Tuple<PlayerId, bool>>();
 
 			this.pictureFactory = pictureFactory;
 			
@@ -655,7 +655,7 @@ namespace Bellalin.Common.Models.Sessions {
 				}
 				networkProfile.IntroductionTick = localStateTick;
 				controller.IsJoining = true;
-				pendingLocalPlayers.Add(new Tuple<IController, IPlayerProfile, INetworkProfile>(controller, newProfile, networkProfile));
+				pendingLocalPlayers.Add(new Utilities.Tuple<IController, IPlayerProfile, INetworkProfile>(controller, newProfile, networkProfile));
 				newInputSinceLastNetworkMessage = true;
 			}
 			return false;
@@ -676,7 +676,7 @@ namespace Bellalin.Common.Models.Sessions {
 					AddLocalPlayerProfile(controller, newProfile);
 				} else {
 					controller.IsJoining = true;
-					pendingLocalPlayers.Add(new Tuple<IController, IPlayerProfile, INetworkProfile>(controller, newProfile, networkProfile));
+					pendingLocalPlayers.Add(new Utilities.Tuple<IController, IPlayerProfile, INetworkProfile>(controller, newProfile, networkProfile));
 					NetworkMessage message = networkMessageFactory.CreateNetworkJoinSession(SessionId, new PlayerId[] { newProfile.PlayerId }, new int[] { newProfile.Challenges.Progress.Level });
 					networkTransport.SendServiceMessage(message);
 				}
@@ -862,7 +862,7 @@ namespace Bellalin.Common.Models.Sessions {
 					MatchAction(this, new MatchActionEventArgs(matchAction, roundId));
 				}
 			} else {
-				pendingSwappingPlayers.Add(new Tuple<PlayerId, bool>(player.Profile.PlayerId, moveRight));
+				pendingSwappingPlayers.Add(new Utilities.Tuple<PlayerId, bool>(player.Profile.PlayerId, moveRight));
 				NetworkMessage message = this.networkMessageFactory.CreateMatchAction(
 						LocalProfile.PlayerId,
 						player.Profile.PlayerId,
@@ -1198,7 +1198,7 @@ namespace Bellalin.Common.Models.Sessions {
 									stateMessages.Add(CreateIntroductionForProfile(playerState.Profile));
 								}
 							}
-							foreach (Tuple<IController, IPlayerProfile, INetworkProfile> pendingEntry in pendingLocalPlayers) {
+							foreach (Utilities.Tuple<IController, IPlayerProfile, INetworkProfile> pendingEntry in pendingLocalPlayers) {
 								INetworkProfile pendingProfile = pendingEntry.Three;
 								if (ackManager.StateAckTick < pendingProfile.IntroductionTick && !profiles.Contains(pendingProfile)) {
 									stateMessages.Add(CreateIntroductionForProfile(pendingProfile));
@@ -1373,7 +1373,7 @@ namespace Bellalin.Common.Models.Sessions {
 				profile.MachineId = machineId;
 			} else {
 				bool ensureUniqueGuests = false;
-				foreach (Tuple<IController, IPlayerProfile, INetworkProfile> pendingEntry in pendingLocalPlayers) {
+				foreach (Utilities.Tuple<IController, IPlayerProfile, INetworkProfile> pendingEntry in pendingLocalPlayers) {
 					if (pendingEntry.Two.PlayerId == playerId) {
 						profile = pendingEntry.Three;
 						break;
@@ -1390,7 +1390,7 @@ namespace Bellalin.Common.Models.Sessions {
 							this.networkTransport.SendServiceMessage(removeMessage);
 							Notification banner = this.notificationFactory.CreatePlayerRejectedNotification();
 							notificationManager.AddNotification(banner);
-							Tuple<IController, IPlayerProfile, INetworkProfile> removeEntry = null;
+							Utilities.Tuple<IController, IPlayerProfile, INetworkProfile> removeEntry = null;
 							for (int index = 0; index < pendingLocalPlayers.Count; ++index) {
 								if (pendingLocalPlayers[index].Two.PlayerId == playerId) {
 									removeEntry = pendingLocalPlayers[index];
@@ -1660,7 +1660,7 @@ namespace Bellalin.Common.Models.Sessions {
 					}
 				}
 
-				foreach (Tuple<IController, IPlayerProfile, INetworkProfile> entry in pendingLocalPlayers) {
+				foreach (Utilities.Tuple<IController, IPlayerProfile, INetworkProfile> entry in pendingLocalPlayers) {
 					if (entry.Two.PlayerId.PlayerType == PlayerType.Network) {
 						playerIds.Add(entry.Two.PlayerId);
 					}
@@ -1713,7 +1713,7 @@ namespace Bellalin.Common.Models.Sessions {
 			foreach (IController controller in pendingSignInPlayers) {
 				controller.IsJoining = false;
 			}
-			foreach (Tuple<IController, IPlayerProfile, INetworkProfile> entry in pendingLocalPlayers) {
+			foreach (Utilities.Tuple<IController, IPlayerProfile, INetworkProfile> entry in pendingLocalPlayers) {
 				entry.One.IsJoining = false;
 			}
 			localPlayerStates.Clear();
@@ -1885,7 +1885,7 @@ namespace Bellalin.Common.Models.Sessions {
 		void OnGameStartMessage(RoundStateNetworkMessage message) {
 			IPlayerProfile sender = GetProfile(message.Sender);
 			if (sender != null && HostProfile.PlayerId == sender.PlayerId) {
-				foreach (Tuple<PlayerId, bool> entry in pendingSwappingPlayers) {
+				foreach (Utilities.Tuple<PlayerId, bool> entry in pendingSwappingPlayers) {
 					if (MatchAction != null) {
 						IPlayer player = GetPlayer(entry.One);
 						if (player != null) {
@@ -2337,7 +2337,7 @@ namespace Bellalin.Common.Models.Sessions {
 										SendMessageReliable(message2, host);
 									}
 								} else if (host == LocalProfile.PlayerId) {
-									Tuple<IController, IPlayerProfile, INetworkProfile> tuple = null;
+									Utilities.Tuple<IController, IPlayerProfile, INetworkProfile> tuple = null;
 									for (int index = 0; index < pendingLocalPlayers.Count; ++index) {
 										if (pendingLocalPlayers[index].Two.PlayerId == message.Player) {
 											tuple = pendingLocalPlayers[index];
@@ -2482,7 +2482,7 @@ namespace Bellalin.Common.Models.Sessions {
 						targetPlayer = SwapPlayers(message.SourcePlayer, message.TargetSlot);
 					}
 
-					Tuple<PlayerId, bool> playerToRemove = null;
+					Utilities.Tuple<PlayerId, bool> playerToRemove = null;
 					for (int index = 0; index < pendingSwappingPlayers.Count; ++index) {
 						if (pendingSwappingPlayers[index].One.Equals(message.SourcePlayer)) {
 							playerToRemove = pendingSwappingPlayers[index];
@@ -2649,7 +2649,7 @@ namespace Bellalin.Common.Models.Sessions {
 				if (SessionState == SessionState.InLobby) {
 					if (IsLocalPlayerHost) {
 						Settings.DisableLockedModifiers(HostProfile.UnlockableSettings.UnlockedModifiers);
-						foreach (Tuple<PlayerId, bool> entry in pendingSwappingPlayers) {
+						foreach (Utilities.Tuple<PlayerId, bool> entry in pendingSwappingPlayers) {
 							IPlayer player = GetPlayer(entry.One);
 							if (player != null) {
 								MoveSimulation(player, entry.Two);
@@ -2657,7 +2657,7 @@ namespace Bellalin.Common.Models.Sessions {
 						}
 						pendingSwappingPlayers.Clear();
 					} else {
-						foreach (Tuple<PlayerId, bool> entry in pendingSwappingPlayers) {
+						foreach (Utilities.Tuple<PlayerId, bool> entry in pendingSwappingPlayers) {
 							NetworkMessage swapMessage = networkMessageFactory.CreateMatchAction(
 							LocalProfile.PlayerId,
 								entry.One,
@@ -2786,7 +2786,7 @@ namespace Bellalin.Common.Models.Sessions {
 			}
 
 			if (hostDirected || ofPlayer) {
-				Tuple<IController, IPlayerProfile, INetworkProfile> removeEntry = null;
+				Utilities.Tuple<IController, IPlayerProfile, INetworkProfile> removeEntry = null;
 				for (int index = 0; index < pendingLocalPlayers.Count; ++index) {
 					if (pendingLocalPlayers[index].Two.PlayerId == message.Player) {
 						removeEntry = pendingLocalPlayers[index];
@@ -2909,7 +2909,7 @@ namespace Bellalin.Common.Models.Sessions {
 							updateProfiles = true;
 						}
 					} else {
-						Tuple<IController, IPlayerProfile, INetworkProfile> introducedEntry = null;
+						Utilities.Tuple<IController, IPlayerProfile, INetworkProfile> introducedEntry = null;
 						for (int suppliedIndex = 0; suppliedIndex < pendingLocalPlayers.Count; ++suppliedIndex) {
 							if (pendingLocalPlayers[suppliedIndex].Two.PlayerId == id) {
 								introducedEntry = pendingLocalPlayers[suppliedIndex];
@@ -3402,7 +3402,7 @@ namespace Bellalin.Common.Models.Sessions {
 						} else if (sessionProfile.IsLocal) {
 							IController controller = null;
 							int arrayIndex = 0;
-							foreach (Tuple<IController, IPlayerProfile, INetworkProfile> entry in pendingLocalPlayers) {
+							foreach (Utilities.Tuple<IController, IPlayerProfile, INetworkProfile> entry in pendingLocalPlayers) {
 								if (entry.Two.PlayerId == sessionProfile.PlayerId) {
 									controller = entry.One;
 									controller.IsJoining = false;
@@ -3495,7 +3495,7 @@ namespace Bellalin.Common.Models.Sessions {
 						bool alreadyAsLocal = false;
 						if (newNetworkController == null && profile.IsLocal) {
 							int arrayIndex = 0;
-							foreach (Tuple<IController, IPlayerProfile, INetworkProfile> entry in pendingLocalPlayers) {
+							foreach (Utilities.Tuple<IController, IPlayerProfile, INetworkProfile> entry in pendingLocalPlayers) {
 								if (entry.Two.PlayerId == profile.PlayerId) {
 									entry.One.IsJoining = false;
 									alreadyAsLocal = true;
