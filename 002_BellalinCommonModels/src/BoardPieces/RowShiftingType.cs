@@ -8,5 +8,7 @@ namespace Bellalin.Common.Models.BoardPieces
         BelowRowShiftingPiece,
         RowShiftingPiece,
         AboveRowShiftingPiece,
+        DoesNotShiftWithRow,
+        ShiftFallsWhereBlockFell,
     }
 }

@@ -2982,7 +2982,7 @@ namespace Bellalin.Common.Models.Boards
                                 hasMovableBlock = true;
                                 maxShiftingRow = Math.Max(maxShiftingRow, this.Columns[c][r].Row);
                             }
-                            else if (this.Columns[c][r].RowShiftingType == RowShiftingType.Undetermined)
+                            else if (this.Columns[c][r].RowShiftingType == RowShiftingType.ShiftFallsWhereBlockFell)
                             {
                                 minNonShiftingRow = Math.Min(minNonShiftingRow, this.Columns[c][r].Row - 1);
                             }
@@ -3069,7 +3069,7 @@ namespace Bellalin.Common.Models.Boards
                                 {
                                     maxShiftingRow = Math.Max(maxShiftingRow, this.Columns[c][r].Row + 1);
                                 }
-                                else if (this.Columns[c][r].RowShiftingType == RowShiftingType.Undetermined)
+                                else if (this.Columns[c][r].RowShiftingType == RowShiftingType.ShiftFallsWhereBlockFell)
                                 {
                                     minNonShiftingRow = Math.Min(minNonShiftingRow, this.Columns[c][r].Row);
                                 }

@@ -308,7 +308,7 @@ namespace Bellalin.Common.Models.Boards
 						}
 						else if (board.Columns[col][row] != null &&
 							board.Columns[col][row].Row == (Row + 1) &&
-							board.Columns[col][row].RowShiftingType == RowShiftingType.Normal &&
+							board.Columns[col][row].RowShiftingType == RowShiftingType.ShiftFallsWhereBlockFell &&
 							!board.Columns[col][row].BlockType.IsFloatingBlocker())
 						{
 							shouldRemove = false;

@@ -161,7 +161,7 @@ namespace Bellalin.Common.Models.Boards
 						// to find the first launched block that is after a softblocker that always goes below the puzzle block
 						for (int rowIndex = segmentNum + 1; rowIndex < board.Columns[columnIndex].Count; rowIndex++)
 						{
-							if (board.Columns[columnIndex][rowIndex].RowShiftingType == RowShiftingType.Normal)
+							if (board.Columns[columnIndex][rowIndex].RowShiftingType == RowShiftingType.ShiftFallsWhereBlockFell)
 							{
 								firstLaunchBlockIndex = rowIndex;
 								break;

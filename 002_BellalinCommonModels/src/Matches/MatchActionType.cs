@@ -12,6 +12,9 @@ namespace Bellalin.Common.Models.Matches
         ShowSimulation,
         SwapSimulations,
         SwapSimulationsLeft,
-        BonusCheckpoint
+        BonusCheckpoint,
+        MoveFall,
+        PuzzleOver,
+        StartGame
     }
 }

@@ -18,6 +18,7 @@ namespace Bellalin.Common.Models.Players
         HomecomingKing,
         QueenOfHearts,
         TheKing,
-        GrayBlob
+        GrayBlob,
+        NotSpecified
     }
 }

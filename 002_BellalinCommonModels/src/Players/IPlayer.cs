@@ -184,6 +184,7 @@ namespace Bellalin.Common.Models.Players
 		ForRespawn,
 		RoundChange,
 		SegmentCleared,
+		Reset,
 	}
 	/// <summary>
 	/// The robot members run from RobotBeginner to RobotNightmare. Code that steps through types
@@ -220,5 +221,7 @@ namespace Bellalin.Common.Models.Players
 		OpenPublic,
 		OpenPublicIfNotBot,
 		Used,
+		None,
+		Closed,
 	}
 }

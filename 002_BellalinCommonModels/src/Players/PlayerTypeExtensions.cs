@@ -11,12 +11,12 @@ namespace Bellalin.Common.Models.Players
         }
 
         /// <summary>
-        /// Relies on enum order: every value from Local through Beta counts. New PlayerType values
+        /// Relies on enum order: every value from Local through Network counts. New PlayerType values
         /// must be placed with this range in mind.
         /// </summary>
         public static bool IsHumanOrRobot(this PlayerType playerType)
         {
-            return playerType >= PlayerType.Local && playerType <= PlayerType.Beta;
+            return playerType >= PlayerType.Local && playerType <= PlayerType.Network;
         }
 
         /// <summary>

@@ -33,6 +33,8 @@ namespace Bellalin.Common.Models.Sessions
         ErrorDoesNotExist,
         ErrorSuspended,
         ErrorForcedOutOfSessionToJoinInvite,
+        ErrorLeftSignIn,
+        ErrorLeftNetwork,
     }
 
     /// <summary>

@@ -446,7 +446,7 @@ namespace Bellalin.Common.Models.Sessions
 
       if (RoundChange != null)
       {
-        RoundChange(this, new RoundChangeEventArgs(gameTimeEnded ? RoundChangeType.RoundOverTime : RoundChangeType.RoundOver, winner, taunt, 0));
+        RoundChange(this, new RoundChangeEventArgs(gameTimeEnded ? RoundChangeType.GameOver : RoundChangeType.RoundOver, winner, taunt, 0));
       }
     }
 

@@ -1631,10 +1631,10 @@ namespace Bellalin.Common.Models.Sessions {
 		}
 
 		void UpdateOpenStates() {
-			OpenState state = supportsLocalPlayers ? OpenState.Open : OpenState.None;
+			OpenState state = supportsLocalPlayers ? OpenState.OpenLocal : OpenState.None;
 			switch (sessionPrivacy) {
 				case SessionPrivacy.Public:
-					state = treatBotSlotsAsClosed ? OpenState.Friends : OpenState.Public;
+					state = treatBotSlotsAsClosed ? OpenState.OpenFriends : OpenState.OpenPublic;
 					break;
 				case SessionPrivacy.FriendsOnly:
 					state = treatBotSlotsAsClosed ? OpenState.Closed : OpenState.None;
@@ -2600,7 +2600,7 @@ namespace Bellalin.Common.Models.Sessions {
 			switch (error) {
 				case SessionState.ErrorWrongVersion:
 				case SessionState.ErrorFull:
-				case SessionState.ErrorNotFound:
+				case SessionState.ErrorDoesNotExist:
 				case SessionState.ErrorBooted:
 				case SessionState.ErrorLeftSignIn:
 				case SessionState.ErrorLeftNetwork:
@@ -3916,6 +3916,7 @@ namespace Bellalin.Common.Models.Sessions {
 			if (profile.PlayerId.PlayerType == PlayerType.Network) {
 				NetworkMessage message = this.networkMessageFactory.CreateChatAddPlayer(profile.PlayerId);
 				this.networkTransport.SendServiceMessage(message);
+				profile.MultiplayerProfileState |= MultiplayerProfileState.InChat;
 			}
 		}
 
@@ -3923,6 +3924,7 @@ namespace Bellalin.Common.Models.Sessions {
 			if (profile.PlayerId.PlayerType == PlayerType.Network && MultiplayerProfileState.InChat == (profile.MultiplayerProfileState & MultiplayerProfileState.InChat)) {
 				NetworkMessage message = this.networkMessageFactory.CreateChatRemovePlayer(profile.PlayerId);
 				this.networkTransport.SendServiceMessage(message);
+				profile.MultiplayerProfileState &= ~MultiplayerProfileState.InChat;
 			}
 		}
 

@@ -284,7 +284,7 @@ namespace Bellalin.Common.Models.Sessions
 		/// </summary>
 		public bool UpdateGameState(int gameStateToUpdate)
 		{
-			if(this.profile != null && MultiplayerProfileState.IsSlotLocal == (this.profile.MultiplayerProfileState & MultiplayerProfileState.IsSlotLocal) && gameStateToUpdate == this.profile.Slot)
+			if(this.profile != null && MultiplayerProfileState.Slot == (this.profile.MultiplayerProfileState & MultiplayerProfileState.Slot) && gameStateToUpdate == this.profile.Slot)
 			{
 				bool flag;
 				this.player.SerializeOutGameState(ref this.gameState, out flag);

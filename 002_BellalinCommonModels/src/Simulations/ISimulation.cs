@@ -62,6 +62,10 @@ namespace Bellalin.Common.Models.Simulations
         DelayBeforeResetSmall = 0x40,
         DelayBeforeResetMedium = 0x80,
         DelayBeforeResetBig = 0x100,
+
+        AllPieces = 0x200,
+        IfHostLosing = 0x400,
+        WhenNearEmpty = 0x800,
     }
 
     /// <summary>

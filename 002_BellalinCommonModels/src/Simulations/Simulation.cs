@@ -691,7 +691,7 @@ namespace Bellalin.Common.Models.Simulations
 				Stop(RestartReason.Restarting);
 			}
 			
-			SimulationState = waitToJoin ? SimulationState.WaitingToJoin : (waitForHasData ? SimulationState.WaitingForData : SimulationState.ReadyToConfigure);
+			SimulationState = waitToJoin ? SimulationState.WaitingToJoin : (waitForHasData ? SimulationState.WaitingForData : SimulationState.Configuring);
 			SetAttackers();
 
 			if(isPlaying)

@@ -7,5 +7,7 @@ namespace Bellalin.Common.Models.Players.History
 	{
 		PuzzleSegment,
 		BonusAtWildcards,
+		None,
+		Pending,
 	}
 }

@@ -135,7 +135,7 @@ namespace Bellalin.Common.Models.Players.History
             UInt32 historyInSpot = this.HistoryDataUsed;
             this.LastResetPosition = historyInSpot;
 
-            if (info.CheckpointType != CheckpointType.NotCheckpoint)
+            if (info.CheckpointType != CheckpointType.None)
             {
                 // 10xxxxxx
                 this.HistoryData[historyInSpot++] = (byte)(128 + ((info.IsPatternVirtual ? 1 : 0)));
@@ -310,11 +310,11 @@ namespace Bellalin.Common.Models.Players.History
                             usesPlayingAction = true;
                             break;
                         case HistoryType.MoveAndMiss:
-                            action = (ActionType)((1 << encodedValue) << 16) | ActionType.Fire | ActionType.MissFlag;
+                            action = (ActionType)((1 << encodedValue) << 16) | ActionType.Fire | ActionType.FireAndMiss;
                             usesPlayingAction = true;
                             break;
                         case HistoryType.MoveAndWhiff:
-                            action = (ActionType)((1 << encodedValue) << 16) | ActionType.Fire | ActionType.WhiffFlag;
+                            action = (ActionType)((1 << encodedValue) << 16) | ActionType.Fire | ActionType.FireAndWhiff;
                             usesPlayingAction = true;
                             break;
                         case HistoryType.AddRows:

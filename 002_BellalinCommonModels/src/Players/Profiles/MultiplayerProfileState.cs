@@ -13,5 +13,6 @@ namespace Bellalin.Common.Models.Players.Profiles
 		InPlayer = 2,
 		CharacterIndex = 4,
 		Slot = 8,
+		InChat = 16,
 	}
 }

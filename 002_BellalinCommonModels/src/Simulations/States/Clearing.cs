@@ -45,7 +45,7 @@ namespace Bellalin.Common.Models.Simulations.States {
             board.Clear();
             // Respawn and full reset clear the player differently, chosen by the flag given to
             // Reset.
-            player.Clear(clearForRespawn ? PlayerClearReason.Respawn : PlayerClearReason.Reset);
+            player.Clear(clearForRespawn ? PlayerClearReason.ForRespawn : PlayerClearReason.Reset);
             simulationStalemate.Clear();
         }
 

@@ -166,7 +166,7 @@ namespace Bellalin.Common.Models.Players.Brains.States
                 // The snap action is actually going the wrong way, so switch us the other direction.
                 directionOfTravel = directionOfTravel * -1;
             }
-            var directionAction = directionOfTravel > 0 ? ActionType.Right : ActionType.Left;
+            var directionAction = directionOfTravel > 0 ? ActionType.MoveShipRight : ActionType.MoveShipLeft;
 
             // If we are not handling the case where we got to the column, move over.
             if (currentColumn != destinationColumn)
