@@ -9,7 +9,7 @@ namespace Bellalin.Common.Models.Persistence
     /// and up attempted, 1000000 and up cleared and replayed.
     /// </summary>
     [DataContract]
-    public class LevelStatus : IComparable<LevelStatus>
+    public class LevelStatus : IComparable<LevelStatus>, ILevelStatus
     {
         public const int Locked = 0;
         public const int Attempted = 100;
