@@ -254,7 +254,7 @@ namespace Bellalin.Common.Models.DancingAvatars
             this.ClearAndStopDanceQueue();
             // The queue is cleared before this is added, so the match-point pose plays for 5
             // seconds and then the figure returns to the default set above.
-            this.AddDanceMotionToQueue(lastPlace ? DanceMotionType.MatchPointNoMatch : DanceMotionType.MatchPointWithMatch, 5, DancingAvatar.MinimumTransitionTime);
+            this.AddDanceMotionToQueue(DanceMotionType.MatchPointDance, 5, DancingAvatar.MinimumTransitionTime);
         }
 
         public void OnVictory(bool isReady)
@@ -467,7 +467,7 @@ namespace Bellalin.Common.Models.DancingAvatars
         /// </summary>
         private DanceMotionType GetDefaultMotion(bool isReady)
         {
-            if ((AvatarType)this.CharacterIndex == AvatarType.Sausage && this.EmotionType != EmotionType.Neutral)
+            if ((AvatarType)this.CharacterIndex == AvatarType.SausageKing && this.EmotionType != EmotionType.Neutral)
             {
                 switch (this.EmotionType)
                 {

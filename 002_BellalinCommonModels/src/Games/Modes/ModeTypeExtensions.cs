@@ -28,7 +28,7 @@ namespace Bellalin.Common.Models.Games.Modes
         public static bool IsMultiplayer(this ModeType modeType)
         {
             return modeType == ModeType.Elimination ||
-                   modeType == ModeType.Multiplayer ||
+                   modeType == ModeType.Freeplay ||
                    modeType == ModeType.TugOfWar ||
                    modeType == ModeType.PuzzleRace;
         }
