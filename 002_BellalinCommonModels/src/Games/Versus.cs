@@ -382,7 +382,7 @@ namespace Bellalin.Common.Models.Games
                 case GameStateType.MaxModifiersUnlockedMenu:
                     return new MaxModifiersUnlockedMenu(profileManager.PrimaryProfile);
                 case GameStateType.Credits:
-                    return new Credits(soundPlayer, GameServiceSettings, true);
+                    return new States.Credits(soundPlayer, GameServiceSettings, true);
                 default:
                     throw new System.ArgumentException($"GameStateType {gameStateType} is not implemented in Versus.CreateGameState");
             }

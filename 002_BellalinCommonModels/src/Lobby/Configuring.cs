@@ -76,7 +76,7 @@ namespace Bellalin.Common.Models.Lobby {
             this.soundPlayer = soundPlayer;
             this.numberOfSlots = 0;
             this.medalMaker = new MedalMaker();
-            this.backgroundType = BackgroundType.Default;
+            this.backgroundType = Games.BackgroundType.Default;
             this.platformServices = platformServices;
             this.scoreboardService = scoreboardService;
             this.platformOverlay = platformOverlay;

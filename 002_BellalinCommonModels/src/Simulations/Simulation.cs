@@ -432,7 +432,7 @@ namespace Bellalin.Common.Models.Simulations
 			}
 			else
 			{
-				RowGuide = new NullRequiredRowGuide();
+				RowGuide = new Games.NullRequiredRowGuide();
 			}
 
 			Slot = slot;

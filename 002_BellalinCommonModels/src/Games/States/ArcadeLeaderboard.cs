@@ -25,7 +25,7 @@ namespace Bellalin.Common.Models.Games.States
             this.soundPlayer = soundPlayer;
         }
 
-        public override Music? Music => Music.Default;
+        public override Music? Music => Sounds.Music.Default;
 
         public IScoreboard Scoreboard => scoreboard;
 

@@ -203,7 +203,7 @@ namespace Bellalin.Common.Models.Games.States
 
 			NavigateWithConfirmation(StringId.AreYouSureLobby, (IVersus versus) =>
 			{
-				return new GameStateChangeRequest(Models.Games.GameStateType.Configuring, Models.Games.GameStateChangeType.ReplaceNonOverlay);
+				return new GameStateChangeRequest(Models.Games.GameStateType.Configuring, Models.Games.States.GameStateChangeType.ReplaceNonOverlay);
 			});
 		}
 
@@ -225,7 +225,7 @@ namespace Bellalin.Common.Models.Games.States
 		{
 			FlushPendingChallenges();
 
-			var defaultRequest = new GameStateChangeRequest(Models.Games.GameStateType.Overworld, Models.Games.GameStateChangeType.Pop);
+			var defaultRequest = new GameStateChangeRequest(Models.Games.GameStateType.Overworld, Models.Games.States.GameStateChangeType.Pop);
 
 			var stateRequest = defaultRequest;
 
@@ -255,7 +255,7 @@ namespace Bellalin.Common.Models.Games.States
 				FlushPendingChallenges();
 
 				var defaultRequest = new GameStateChangeRequest(settings.MatchPlayerSettings.OnlineSession ? GameStateType.SelectOnlineMode : GameStateType.SelectMode,
-																Models.Games.GameStateChangeType.Pop);
+																Models.Games.States.GameStateChangeType.Pop);
 
 				var stateRequest = defaultRequest;
 

@@ -37,7 +37,7 @@ namespace Bellalin.Common.Models.Games.States
         }
 
         public override bool IsOverlay => IsPracticePuzzleModifierSelectionScreen();
-        public override Music? Music => IsOverlay ? null : new Music?(Music.Title);
+        public override Music? Music => IsOverlay ? null : new Music?(Sounds.Music.Title);
         public override bool IsGui => true;
         public override bool UsesStrip => true;
 

@@ -90,29 +90,29 @@ namespace Bellalin.Common.Models.Games.States
                 switch (this.ActiveProfile.SelectedWorld)
                 {
                     case 0:
-                        return BackgroundType.QueenOfTheNilePuzzle;
+                        return Games.BackgroundType.QueenOfTheNilePuzzle;
                     case 1:
-                        return BackgroundType.GoblinKingPuzzle;
+                        return Games.BackgroundType.GoblinKingPuzzle;
                     case 2:
-                        return BackgroundType.SeaQueenPuzzle;
+                        return Games.BackgroundType.SeaQueenPuzzle;
                     case 3:
-                        return BackgroundType.SausageKingPuzzle;
+                        return Games.BackgroundType.SausageKingPuzzle;
                     case 4:
-                        return BackgroundType.QueenBeePuzzle;
+                        return Games.BackgroundType.QueenBeePuzzle;
                     case 5:
-                        return BackgroundType.JungleKingPuzzle;
+                        return Games.BackgroundType.JungleKingPuzzle;
                     case 6:
-                        return BackgroundType.SnowQueenPuzzle;
+                        return Games.BackgroundType.SnowQueenPuzzle;
                     case 7:
-                        return BackgroundType.LichKingPuzzle;
+                        return Games.BackgroundType.LichKingPuzzle;
                     case 8:
-                        return BackgroundType.QueenOfHeartsPuzzle;
+                        return Games.BackgroundType.QueenOfHeartsPuzzle;
                     case 9:
-                        return BackgroundType.HomecomingKingPuzzle;
+                        return Games.BackgroundType.HomecomingKingPuzzle;
                     case 10:
-                        return BackgroundType.DancingQueenPuzzle;
+                        return Games.BackgroundType.DancingQueenPuzzle;
                     case 11:
-                        return BackgroundType.TheKingPuzzle;
+                        return Games.BackgroundType.TheKingPuzzle;
                     default:
                         throw new ArgumentException("SelectedWorld is not a valid index: " + ActiveProfile.SelectedWorld);
                 }
