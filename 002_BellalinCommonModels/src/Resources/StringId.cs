@@ -2487,6 +2487,22 @@ namespace Bellalin.Common.Models.Resources
         OutOfLivesTitle,
         OutOfLivesDescription,
         BuyMoreLives,
+        ModeUpgrade,
+        UpgradeToArcadeModeAndPlayMultiplayer,
+        LocalPlayerVoice,
+        PlayerVoice,
+        PlayerMuted,
+        OpenLocalNameDisabled,
+        LocalMultiplayerIfConnectedToWiFi,
+        AreYouSureQuitMatch,
+        AreYouSureQuitOnlineMatch,
+        SettingsChangedTitle,
+        AlexSchearer,
+        JuliaSchearer,
+        JustinNafziger,
+        MarioCastaneda,
+        StephanieNafziger,
+        TyTaylor,
         #endregion
     }
 }
