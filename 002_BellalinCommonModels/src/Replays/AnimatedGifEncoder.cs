@@ -76,7 +76,7 @@ namespace Bellalin.Common.Models.Replays {
                 TumbleColor32[] recordframe = this.frames[framenumber];
                 this.RenderFrame(recordframe);
                 framenumber = ((framenumber + 1) + maxframes) % maxframes;
-            } while (framenumber != this.newestFrame);
+            } while (framenumber != ((this.newestFrame + 1) % maxframes));
             // GIF trailer; the stream comes back positioned after it.
             this.fs.WriteByte(0x3b);
             return this.fs;

@@ -90,6 +90,12 @@ namespace Bellalin.Common.Models.Players.Profiles
         {
         }
 
+        public virtual INetworkProfile CreateNetworkProfile(PlayerId playerId)
+        {
+            // A remote player: no repository, so nothing of it is saved on this machine.
+            return new NetworkProfile(playerId, string.Empty, null, this.EntitlementManager);
+        }
+
         public void ResetProfiles()
         {
             PrimaryProfileUsed = false;
