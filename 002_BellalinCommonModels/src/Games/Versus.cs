@@ -337,7 +337,7 @@ namespace Bellalin.Common.Models.Games
                 case GameStateType.LobbySettings:
                     // Versus and Elimination get the battle-specific settings screen; all other
                     // modes share the generic lobby settings.
-                    if (settings.MatchModeSettings.ModeType == ModeType.Versus || settings.MatchModeSettings.ModeType == ModeType.Elimination)
+                    if (settings.MatchModeSettings.ModeType == ModeType.Freeplay || settings.MatchModeSettings.ModeType == ModeType.Elimination)
                     {
                         return new BattleSettings(inputController, soundPlayer, this, settings, profileManager.PrimaryProfile);
                     }

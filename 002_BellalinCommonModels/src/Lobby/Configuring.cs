@@ -149,8 +149,7 @@ namespace Bellalin.Common.Models.Lobby {
                 if (this.Players != null) {
                     foreach (IPlayer player in this.Players) {
                         if (player.LocalController != null && player.PlayerType == PlayerType.Local) {
-                            if (player.LocalController.PlatformInputType == PlatformType.Touch
-                            || player.LocalController.PlatformInputType == PlatformType.None) {
+                            if (player.LocalController.PlatformInputType == PlatformType.Touch) {
                                 return true;
                             }
                         }
@@ -480,7 +479,7 @@ namespace Bellalin.Common.Models.Lobby {
 
             this.IsNavigatingToSettings = false;
 
-            ConfiguringState configState = ShowChallenges ? ConfiguringState.ShowingChallenges : ConfiguringState.ShowingSettings;
+            ConfiguringState configState = ShowChallenges ? ConfiguringState.ShowingStats : ConfiguringState.ShowingOptions;
 
             // Results are processed only when a match exists and challenges are being shown, which
             // means this is the return from a finished game.
@@ -608,9 +607,9 @@ namespace Bellalin.Common.Models.Lobby {
                 int playerSlot = 0;
                 IPlayer host = this.versus.SessionManager.CurrentSession.Host;
                 foreach (IPlayer player in this.Players) {
-                    ConfiguringState lobbyState = ConfiguringState.ShowingSettings;
-                    if (configState == ConfiguringState.ShowingChallenges) {
-                        lobbyState = ConfiguringState.ShowingChallenges;
+                    ConfiguringState lobbyState = ConfiguringState.ShowingOptions;
+                    if (configState == ConfiguringState.ShowingStats) {
+                        lobbyState = ConfiguringState.ShowingStats;
                     }
                     // A player whose place equals the number of humans is flagged as last. Players
                     // without a medal entry get an empty medal array.
@@ -1212,7 +1211,7 @@ namespace Bellalin.Common.Models.Lobby {
                             // Touch or no-input devices cannot use Pause, so Back opens the lobby
                             // menu or returns to the map instead.
                             if (this.settings.MatchPlayerSettings.IsMultiplayer && configuringPlayer != null
-                            && (configuringPlayer.LocalController.PlatformInputType == PlatformType.None || configuringPlayer.LocalController.PlatformInputType == PlatformType.Touch)) {
+                            && configuringPlayer.LocalController.PlatformInputType == PlatformType.Touch) {
                                 if (this.settings.MatchModeSettings.MatchPlayerSettings.ShowMultiplayerMenu) {
                                     this.IsNavigatingToSettings = true;
                                     IGameState settingsState = this.versus.CreateGameState(GameStateType.LobbyMenu);

@@ -48,7 +48,7 @@ namespace Bellalin.Common.Models.Lobby {
 		/// <summary>
 		/// Only a local human may change selection, and only from the None or ShowingStats states.
 		/// </summary>
-		public bool CanChangeSelection { get { return this.Player.IsHuman && this.Player.PlayerType == PlayerType.Local && (this.CurrentConfiguringState == ConfiguringState.None || this.CurrentConfiguringState == ConfiguringState.ShowingStats); } }
+		public bool CanChangeSelection { get { return this.Player.IsHuman && this.Player.PlayerType == PlayerType.Local && (this.CurrentConfiguringState == ConfiguringState.ShowingOptions || this.CurrentConfiguringState == ConfiguringState.ShowingStats); } }
 		public ConfiguringState CurrentConfiguringState { get; private set; }
 		public IMedal[] Medals { get; private set; }
 		public IStatTracker Stats { get; private set; }

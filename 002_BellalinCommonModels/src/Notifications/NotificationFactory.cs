@@ -56,7 +56,7 @@ namespace Bellalin.Common.Models.Notifications
         {
             // Online settings use a different title; the description formats the setting name and
             // its new value.
-            return CreateNotification(NotificationType.SettingChanged, onlineSetting ? StringId.GameSettingsChangedTitle : StringId.SettingsChangedTitle, new object[] { settings.MatchModeSettings.ModeName }, StringId.SettingsChangedDescription, new object[] { settingName, settingValue });
+            return CreateNotification(NotificationType.SettingChanged, onlineSetting ? StringId.GameSettingsChanged : StringId.SettingsChangedTitle, new object[] { settings.MatchModeSettings.ModeName }, StringId.SettingsChangedDescription, new object[] { settingName, settingValue });
         }
 
         private Notification CreateNotification(NotificationType type, StringId titleFormat, object[] titleArguments, StringId descriptionFormat, object[] descriptionArguments)

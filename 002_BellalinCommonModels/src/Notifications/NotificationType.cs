@@ -8,6 +8,7 @@ namespace Bellalin.Common.Models.Notifications
         PlayerBooted,
         PlayerRejected,
         PlayerUnreadied,
-        SettingChanged
+        SettingChanged,
+        Default
     }
 }

@@ -100,7 +100,7 @@ namespace Bellalin.Common.Models.Games.States
 
             // Both modes are indexed by their ModeType value, so MatchModesAvailable must be
             // ordered to match that enum.
-            MatchModeSettings modeTimed = this.settings.MatchModesAvailable[(int)ModeType.Timed];
+            MatchModeSettings modeTimed = this.settings.MatchModesAvailable[(int)ModeType.Freeplay];
             MatchModeSettings modeRounded = this.settings.MatchModesAvailable[(int)ModeType.Elimination];
 
             // The toggle is on when the current mode is Elimination; switching it goes through
@@ -162,7 +162,7 @@ namespace Bellalin.Common.Models.Games.States
 
         private void UpdateBattleMode(ArgumentCommand<bool> sender, bool argument)
         {
-            ModeType modeType = argument ? ModeType.Elimination : ModeType.Timed;
+            ModeType modeType = argument ? ModeType.Elimination : ModeType.Freeplay;
 
             LobbyMenu.ChangeMode(modeType,
                                  this.settings,
@@ -194,7 +194,7 @@ namespace Bellalin.Common.Models.Games.States
 
         private void UpdateRubberBanding(ArgumentCommand<bool> sender, bool isEnabled)
         {
-            MatchModeSettings modeTimed = this.settings.MatchModesAvailable[(int)ModeType.Timed];
+            MatchModeSettings modeTimed = this.settings.MatchModesAvailable[(int)ModeType.Freeplay];
             MatchModeSettings modeRounded = this.settings.MatchModesAvailable[(int)ModeType.Elimination];
 
             // Same-boards and catch-up choices are kept identical in both modes, so switching mode
@@ -206,7 +206,7 @@ namespace Bellalin.Common.Models.Games.States
 
         private void UpdateSameBoards(ArgumentCommand<bool> sender, bool isEnabled)
         {
-            MatchModeSettings modeTimed = this.settings.MatchModesAvailable[(int)ModeType.Timed];
+            MatchModeSettings modeTimed = this.settings.MatchModesAvailable[(int)ModeType.Freeplay];
             MatchModeSettings modeRounded = this.settings.MatchModesAvailable[(int)ModeType.Elimination];
 
             modeTimed.MatchLimitSetting.UseSameBoards = isEnabled;
@@ -219,7 +219,7 @@ namespace Bellalin.Common.Models.Games.States
         /// </summary>
         private void UpdatePlayerSettings()
         {
-            MatchModeSettings modeTimed = this.settings.MatchModesAvailable[(int)ModeType.Timed];
+            MatchModeSettings modeTimed = this.settings.MatchModesAvailable[(int)ModeType.Freeplay];
             MatchModeSettings modeRounded = this.settings.MatchModesAvailable[(int)ModeType.Elimination];
 
             this.playerProfile.UpdatePlayerSettings(modeTimed);

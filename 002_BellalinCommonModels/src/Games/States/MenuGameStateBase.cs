@@ -86,7 +86,7 @@ namespace Bellalin.Common.Models.Games.States {
                 var stateType = this.GameStateType;
                 return stateType == GameStateType.Title
                     || stateType == GameStateType.SelectMode
-                    || stateType == GameStateType.SelectMultiplayer
+                    || stateType == GameStateType.SelectMultiplayerMode
                     || stateType == GameStateType.SelectExtra
                     || stateType == GameStateType.SelectHostMultiplayer;
             }

@@ -254,7 +254,7 @@ namespace Bellalin.Common.Models.Games.States
 			{
 				FlushPendingChallenges();
 
-				var defaultRequest = new GameStateChangeRequest(settings.MatchPlayerSettings.OnlineSession ? GameStateType.SelectOnlineMode : GameStateType.SelectMode,
+				var defaultRequest = new GameStateChangeRequest(settings.MatchPlayerSettings.OnlineSession ? GameStateType.SelectMultiplayerMode : GameStateType.SelectMode,
 																Models.Games.States.GameStateChangeType.Pop);
 
 				var stateRequest = defaultRequest;

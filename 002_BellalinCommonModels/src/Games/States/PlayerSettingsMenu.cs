@@ -51,8 +51,8 @@ namespace Bellalin.Common.Models.Games.States
             TitleChanged = true;
             this.isHost = GetIsHost();
             Title = this.isHost
-                ? StringId.Host
-                : (GuestId > 0 ? StringId.GuestMenuTitle : StringId.PlayerMenuTitle);
+                ? StringId.HostFormat
+                : (GuestId > 0 ? StringId.GuestName : StringId.PlayerName);
 
             // Same two format arguments as the player list, name then guest id.
             AdditionalTitleInfo = new object[] { PlayerName, GuestId };

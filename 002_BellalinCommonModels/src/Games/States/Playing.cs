@@ -71,7 +71,7 @@ namespace Bellalin.Common.Models.Games.States
 			if (settings.MatchModeSettings.ModeType.IsStoryMode())
 				transitionType = TransitionType.Zoom;
 			else
-				transitionType = TransitionType.Normal;
+				transitionType = TransitionType.CrossFade;
 
 			// The command's state follows PauseState, so the touch menu button is hidden, disabled
 			// or enabled without any separate bookkeeping.
@@ -147,7 +147,7 @@ namespace Bellalin.Common.Models.Games.States
 					IPlayer player = versus.Match.Players[index];
 					if (player != null && player.LocalController != null)
 					{
-						if (player.LocalController.PlatformInputType == PlatformType.Touch || player.LocalController.PlatformInputType == PlatformType.Mouse)
+						if (player.LocalController.PlatformInputType == PlatformType.Touch || player.LocalController.PlatformInputType == PlatformType.Keyboard)
 							return true;
 					}
 				}
@@ -384,8 +384,8 @@ namespace Bellalin.Common.Models.Games.States
 					// An online drop that was not caused by falling below MinPlayers goes back to
 					// the lobby. Otherwise the game returns to the title.
 					bool forceToLobby = !removedOnlineDroppedPlayer && settings.MatchPlayerSettings.OnlineSession;
-					var javaChangeType = forceToLobby? GameStateChangeType.AddAndReplace : GameStateChangeType.Replace;
-					var javaState = forceToLobby? GameStateType.Lobby : GameStateType.Title;
+					var javaChangeType = forceToLobby? GameStateChangeType.Replace : GameStateChangeType.Replace;
+					var javaState = forceToLobby? GameStateType.Configuring : GameStateType.Title;
 					var gameStateChangeRequest = new GameStateChangeRequest(javaState, javaChangeType, disconnectedController);
 					
 					var javaGameStateChangeRequest = gameStateChangeRequest;
@@ -763,8 +763,8 @@ namespace Bellalin.Common.Models.Games.States
 				{
 					// Cancelling during the countdown goes to the story map in story modes and to
 					// the title otherwise.
-					GameStateChangeType changeType  = settings.MatchModeSettings.ModeType.IsStoryMode() ? GameStateChangeType.AddAndReplace : GameStateChangeType.Replace;
-					GameStateType gameStateType = settings.MatchModeSettings.ModeType.IsStoryMode() ? GameStateType.StoryMap : GameStateType.Title;
+					GameStateChangeType changeType  = settings.MatchModeSettings.ModeType.IsStoryMode() ? GameStateChangeType.Replace : GameStateChangeType.Replace;
+					GameStateType gameStateType = settings.MatchModeSettings.ModeType.IsStoryMode() ? GameStateType.Overworld : GameStateType.Title;
 
 					GameStateChangeRequest gameStateChangeRequest = new GameStateChangeRequest(gameStateType, changeType);
 

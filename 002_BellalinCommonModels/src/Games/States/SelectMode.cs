@@ -98,9 +98,9 @@ namespace Bellalin.Common.Models.Games.States {
             // Labels are read once, when Enter calls GetOptions. A later entitlement change is
             // only reflected through RefreshSelf.
             var upgradeOption = canUpgradeArcade && !profileManager.PrimaryProfile.Entitlement.CanUpgradeForStory ? StringId.UpgradeToArcadeModeAndPlayMultiplayer : StringId.ModeUpgrade;
-            var marathonOption = canUpgradeArcade ? StringId.ModeMarathonExcitement : StringId.ModeMarathon;
-            var heartbeatOption = canUpgradeArcade ? StringId.ModeHeartbeatExcitement : StringId.ModeHeartbeat;
-            var infinipuzzleOption = canUpgradeArcade ? StringId.ModeInfinipuzzleExcitement : StringId.ModeInfinipuzzle;
+            var marathonOption = canUpgradeArcade ? StringId.TryMarathon : StringId.Marathon;
+            var heartbeatOption = canUpgradeArcade ? StringId.TryHeartbeat : StringId.Heartbeat;
+            var infinipuzzleOption = canUpgradeArcade ? StringId.TryInfinipuzzle : StringId.Infinipuzzle;
 
             return new ICommand[] {
                 /* 0 */

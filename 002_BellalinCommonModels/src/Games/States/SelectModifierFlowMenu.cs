@@ -149,7 +149,7 @@ namespace Bellalin.Common.Models.Games.States
             commands.Add(configurationModifierCommand);
             // The final row always starts the flow; its label names the practice puzzle menu when
             // this screen comes before a practice puzzle.
-            commands.Add(new SimpleCommand(IsPracticePuzzleModifierSelectionScreen() ? StringId.SelectPracticePuzzleMenuTitle : StringId.Ready, StartGame));
+            commands.Add(new SimpleCommand(IsPracticePuzzleModifierSelectionScreen() ? StringId.PracticePuzzles : StringId.Ready, StartGame));
 
             return commands.ToArray();
         }

@@ -109,7 +109,7 @@ namespace Bellalin.Common.Models.Games.States
 
         protected override ICommand[] GetOptions()
         {
-            var localMultiplayerStringID = settings.GameServiceSettings.LocalMultiplayerAvailable ? StringId.LocalMultiplayerIfConnectedToWiFi : StringId.LocalMultiplayer;
+            var localMultiplayerStringID = settings.GameServiceSettings.LocalMultiplayerAvailable ? StringId.LocalMultiplayerIfConnectedToWiFi : StringId.CreateLocalGame;
 
             // The key-sharing option is hidden unless the primary profile's entitlement is
             // Unlocked and the settings support key sharing. The other options are always enabled.
@@ -376,7 +376,7 @@ namespace Bellalin.Common.Models.Games.States
             LimitSettings.UpdateMatchModeLimitSettings(profile.FreeplaySettings, settings.MatchModesAvailable[(int)ModeType.Freeplay].MatchLimitSetting);
             LimitSettings.UpdateMatchModeLimitSettings(profile.EliminationSettings, settings.MatchModesAvailable[(int)ModeType.Elimination].MatchLimitSetting);
             LimitSettings.UpdateMatchModeLimitSettings(profile.PuzzleRaceSettings, settings.MatchModesAvailable[(int)ModeType.PuzzleRace].MatchLimitSetting);
-            LimitSettings.UpdateMatchModeLimitSettings(profile.TugOfWarSettings, settings.MatchModesAvailable[(int)ModeType.Mojo].MatchLimitSetting);
+            LimitSettings.UpdateMatchModeLimitSettings(profile.TugOfWarSettings, settings.MatchModesAvailable[(int)ModeType.TugOfWar].MatchLimitSetting);
             
             if (modifierOfTheDay)
             {

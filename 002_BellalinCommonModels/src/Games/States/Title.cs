@@ -267,12 +267,12 @@ namespace Bellalin.Common.Models.Games.States
             else
             {
                 startStoryModeStringId =
-                    (this.ActiveProfile != null && this.ActiveProfile.Stats.Get(StatType.TotalMatchVictoriesStoryLevel) > 0) ? StringId.EnterChapters : StringId.StartPuzzle;
+                    (this.ActiveProfile != null && this.ActiveProfile.Stats.Get(StatType.TotalMatchVictoriesStoryLevel) > 0) ? StringId.PlayPuzzleModeContinue : StringId.PlayPuzzleModeNewGame;
             }
 
-            StringId arcadeStringId = this.ActiveProfile.Entitlement.CanPlayArcade == FeatureAvailability.TrialOnly ? StringId.DemoArcadeUpgradePrompt : StringId.StartArcade;
+            StringId arcadeStringId = this.ActiveProfile.Entitlement.CanPlayArcade == FeatureAvailability.TrialOnly ? StringId.TryArcadeMode : StringId.StartArcade;
 
-            var challengesCommandState = (this.ActiveProfile.Entitlement.CanViewQuests == FeatureAvailability.Unlocked && this.settings.ExpoSettings.AllowChallenges) ? CommandState.Enabled : CommandState.DisabledDynamic;
+            var challengesCommandState = (this.ActiveProfile.Entitlement.CanViewQuests == FeatureAvailability.Unlocked && this.settings.ExpoSettings.AllowChallenges) ? CommandState.Enabled : CommandState.Disabled;
             var showUnlockEverything = false;
             var showExit = false;
             if (!this.settings.ExpoSettings.NeverShowExitOption)

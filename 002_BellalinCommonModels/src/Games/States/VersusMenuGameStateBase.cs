@@ -129,8 +129,7 @@ namespace Bellalin.Common.Models.Games.States
             {
                 switch (this.settings.MatchModeSettings.ModeType)
                 {
-                    case ModeType.Puzzle:
-                    case ModeType.PuzzleBoss:
+                    case ModeType.StandardStoryPuzzle:
                     case ModeType.PuzzleBossBattle:
                     case ModeType.InfinitePuzzleStory:
                     {
