@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using Bellalin.Common.Models.DancingAvatars;
 using Bellalin.Common.Models.Games.Modes.Puzzle;
 using Bellalin.Common.Models.Games.States;
 using Bellalin.Common.Models.Input;
@@ -66,7 +68,16 @@ namespace Bellalin.Common.Models.Games
         /// <summary>
         /// Builds the state for the given type on behalf of the given controller.
         /// </summary>
-        IGameState CreateGameState(GameStateType gameStateType, IController controller);
+        IGameState CreateGameState(GameStateType gameStateType, IController controller = null);
         void SetPartyMode(bool enabled);
+
+        /// <summary>
+        /// The avatars, fireworks and playing flag shared by every match.
+        /// </summary>
+        List<DancingAvatar> DancingAvatars { get; }
+        bool CanShowFireworks { get; set; }
+        int FireworksToLaunch { get; set; }
+        bool IsPlaying { get; set; }
+        void HideAvatars();
     }
 }

@@ -96,11 +96,17 @@ namespace Bellalin.Common.Models.Games
             PresenceFactory = presenceFactory;
             this.random = random;
             this.recordingRepository = recordingRepository;
+            Current = this;
         }
 
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// The versus object built last; the game states reach it through their Versus property.
+        /// </summary>
+        public static IVersus Current { get; private set; }
 
         public static int FireworksToLaunch { get; set; }
 
@@ -201,6 +207,14 @@ namespace Bellalin.Common.Models.Games
 
         public ISoundPlayer SoundPlayer => soundPlayer;
 
+        List<DancingAvatar> IVersus.DancingAvatars => DancingAvatars;
+
+        bool IVersus.CanShowFireworks { get => CanShowFireworks; set => CanShowFireworks = value; }
+
+        int IVersus.FireworksToLaunch { get => FireworksToLaunch; set => FireworksToLaunch = value; }
+
+        bool IVersus.IsPlaying { get => IsPlaying; set => IsPlaying = value; }
+
         /// <summary>
         /// Keeps the IsHost flag on exactly one controller: the previous host is cleared before the
         /// new one is flagged. Assigning the same reference does nothing.
@@ -238,6 +252,11 @@ namespace Bellalin.Common.Models.Games
                 var avatar = DancingAvatars[i];
                 avatar.ShouldHide = true;
             }
+        }
+
+        void IVersus.HideAvatars()
+        {
+            HideAvatars();
         }
 
         /// <summary>
@@ -301,7 +320,7 @@ namespace Bellalin.Common.Models.Games
         /// chosen one, and the result becomes the host. Unknown state types throw
         /// ArgumentException.
         /// </summary>
-        public IGameState CreateGameState(GameStateType gameStateType, IController controller)
+        public IGameState CreateGameState(GameStateType gameStateType, IController controller = null)
         {
             var inputController = controller;
             if (inputController == null || inputController.Equals(NullController.Instance))
@@ -381,6 +400,8 @@ namespace Bellalin.Common.Models.Games
                     return new SkipTokenUnlockedMenu(profileManager.PrimaryProfile);
                 case GameStateType.MaxModifiersUnlockedMenu:
                     return new MaxModifiersUnlockedMenu(profileManager.PrimaryProfile);
+                case GameStateType.Title:
+                    return new Title(Title.Application, inputManager, this, settings, soundPlayer, profileManager, Game.ScoreboardService, platformServices.PlatformOverlay, platformServices);
                 case GameStateType.Credits:
                     return new States.Credits(soundPlayer, GameServiceSettings, true);
                 default:

@@ -48,6 +48,12 @@ namespace Bellalin.Common.Models.Games.States
 
 		private EntitlementRequest pendingRequest;
 
+        /// <summary>
+        /// The application the title screen quits through, as last given to a title; titles built
+        /// by Versus use it.
+        /// </summary>
+        public static IApplication Application { get; private set; }
+
         public static bool IsFirstRun
         {
             get { return isFirstRun; }
@@ -123,6 +129,7 @@ namespace Bellalin.Common.Models.Games.States
             : base(GameStateType.Title, NullController.Instance, soundPlayer, settings.GameServiceSettings.PlatformServicesType, StringId.Null)
         {
             this.app = app;
+            Application = app;
             this.inputManager = inputManager;
             this.settings = settings;
             this.soundPlayer = soundPlayer;
