@@ -82,8 +82,8 @@ namespace Bellalin.Common.Models.Challenges
 				StatType[] statsToWatch,
 				ChallengeGameplayEnhancer enhancer,
 				StatType startingStat,
-				CalculateStartingValueDelegate calculateStartingValue,
-				TestCompletedDelegate testCompleted)
+				CalculateStartingValueDelegate calculateStartingValue = null,
+				TestCompletedDelegate testCompleted = null)
         {
             Id = id;
             IconBackgroundBigTexture = iconBackgroundBigTexture;
@@ -103,6 +103,156 @@ namespace Bellalin.Common.Models.Challenges
             StartingStat = startingStat;
             CalculateStartingValue = calculateStartingValue;
             TestCompleted = testCompleted;
+        }
+
+        /// <summary>
+        /// Display-only form (completed challenges): no stats, enhancer or tests; -1 means no
+        /// story-level prerequisite.
+        /// </summary>
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture,
+                int xp, StringId description, ContentString? descriptionContent0, ContentString? descriptionContent1, ContentString? descriptionContent2,
+                ContentString? descriptionContent3, ContentString? descriptionContent4, ChallengeBucketId challengeBucketId, int minimumCompletedStoryLevelIdPrerequisite = -1)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, descriptionContent0, descriptionContent1, descriptionContent2,
+                descriptionContent3, descriptionContent4, challengeBucketId, minimumCompletedStoryLevelIdPrerequisite, null, null, StatType.Null)
+        {
+        }
+
+        /// <summary>
+        /// A prerequisite given as a challenge id: Null means none.
+        /// </summary>
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture,
+                int xp, StringId description, ContentString? descriptionContent0, ContentString? descriptionContent1, ContentString? descriptionContent2,
+                ContentString? descriptionContent3, ContentString? descriptionContent4, ChallengeBucketId challengeBucketId, ChallengeAndMedalId minimumCompletedStoryLevelIdPrerequisite,
+                StatType[] statsToWatch, ChallengeGameplayEnhancer enhancer, StatType startingStat, CalculateStartingValueDelegate calculateStartingValue, TestCompletedDelegate testCompleted)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, descriptionContent0, descriptionContent1, descriptionContent2,
+                descriptionContent3, descriptionContent4, challengeBucketId, minimumCompletedStoryLevelIdPrerequisite == ChallengeAndMedalId.Null ? -1 : (int)minimumCompletedStoryLevelIdPrerequisite,
+                statsToWatch, enhancer, startingStat, calculateStartingValue, testCompleted)
+        {
+        }
+
+        // The forms below take the arguments under the names other factory pieces give them; each
+        // name stands in the place of the parameter of the first constructor at the same position.
+
+        /// <summary>Two description contents; the level prerequisite is called displayQueueIndex.</summary>
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture,
+                int subParameterId, StringId titleStringId, ContentString? parameterString, ChallengeBucketId bucketId, int displayQueueIndex, ContentString? parameterString2 = null,
+                StatType[] requiredStats = null, ChallengeGameplayEnhancer gameplayEnhancer = null, StatType statToReset = StatType.Null,
+                CalculateStartingValueDelegate statToResetStartingValueFunction = null, TestCompletedDelegate testFn = null)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, subParameterId, titleStringId, parameterString, parameterString2, null, null, null,
+                bucketId, displayQueueIndex, requiredStats, gameplayEnhancer, statToReset, statToResetStartingValueFunction, testFn)
+        {
+        }
+
+        /// <summary>One description content, all arguments named.</summary>
+        public Challenge(ChallengeAndMedalId challengeId, ChallengeImage questBackgroundBigImageId, ChallengeImage badgeBackgroundImageId, ChallengeImage badgeForegroundImageId,
+                int challengeStrengthLevel, StringId modeSpecificChallengeTitleStringId, ContentString? modeSpecificConfigurationStringIds, ChallengeBucketId challengeBucketId,
+                int modeCountRequirement, StatType[] nextChallengeStats = null, ChallengeGameplayEnhancer nextEnhancement = null, StatType statType = StatType.Null,
+                CalculateStartingValueDelegate valueBeforeChallengeIsComplete = null, TestCompletedDelegate conditionForCompletion = null)
+            : this(challengeId, questBackgroundBigImageId, badgeBackgroundImageId, badgeForegroundImageId, challengeStrengthLevel, modeSpecificChallengeTitleStringId,
+                modeSpecificConfigurationStringIds, null, null, null, null, challengeBucketId, modeCountRequirement, nextChallengeStats, nextEnhancement, statType,
+                valueBeforeChallengeIsComplete, conditionForCompletion)
+        {
+        }
+
+        /// <summary>One description content; bucket and prerequisite named bucket and sortOrder.</summary>
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture,
+                int xp, StringId description, ContentString? descriptionContent0, int sortOrder, ChallengeBucketId bucket, StatType[] complexStatsStarter = null,
+                ChallengeGameplayEnhancer complexStatsChecker = null, StatType statType = StatType.Null, CalculateStartingValueDelegate startingValue = null,
+                TestCompletedDelegate completionChecker = null)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, descriptionContent0, null, null, null, null,
+                bucket, sortOrder, complexStatsStarter, complexStatsChecker, statType, startingValue, completionChecker)
+        {
+        }
+
+        /// <summary>Two to four description contents, then named bucket, prerequisite and tests.</summary>
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture,
+                int xp, StringId description, ContentString? descriptionContent0, ContentString? descriptionContent1, ContentString? descriptionContent2 = null,
+                ContentString? descriptionContent3 = null, ChallengeBucketId bucketId = ChallengeBucketId.PuzzleRaceBucket, int questTypeSortOrder = -1,
+                StatType[] statType1 = null, ChallengeGameplayEnhancer enhancer1 = null, StatType statType3 = StatType.Null,
+                CalculateStartingValueDelegate startingValue3 = null, TestCompletedDelegate testMethod3 = null)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, descriptionContent0, descriptionContent1, descriptionContent2,
+                descriptionContent3, null, bucketId, questTypeSortOrder, statType1, enhancer1, statType3, startingValue3, testMethod3)
+        {
+        }
+
+        /// <summary>No prerequisite (-1); stats, enhancer and test named, then starting value and stat.</summary>
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture,
+                int xp, StringId description, ContentString? descriptionContent0, ContentString? descriptionContent1, ContentString? descriptionContent2,
+                ContentString? descriptionContent3, ContentString? descriptionContent4, ChallengeBucketId challengeBucketId, StatType[] gameplayStatsTracker,
+                ChallengeGameplayEnhancer gameplayEnhancer, TestCompletedDelegate aiLogicEnhancer, CalculateStartingValueDelegate aiStatBeforeLogicEnhancer = null,
+                StatType statisticTypeUltimatelyEnforcingChallenge = StatType.Null)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, descriptionContent0, descriptionContent1, descriptionContent2,
+                descriptionContent3, descriptionContent4, challengeBucketId, -1, gameplayStatsTracker, gameplayEnhancer, statisticTypeUltimatelyEnforcingChallenge,
+                aiStatBeforeLogicEnhancer, aiLogicEnhancer)
+        {
+        }
+
+        /// <summary>No prerequisite (-1); stats, enhancer, stat, starting value and test named.</summary>
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture,
+                int xp, StringId description, ContentString? descriptionContent0, ContentString? descriptionContent1, ContentString? descriptionContent2,
+                ContentString? descriptionContent3, ContentString? descriptionContent4, ChallengeBucketId challengeBucketId, StatType[] statFrom,
+                ChallengeGameplayEnhancer valueEnhancer, StatType statType, CalculateStartingValueDelegate startingValue, TestCompletedDelegate maximumValue)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, descriptionContent0, descriptionContent1, descriptionContent2,
+                descriptionContent3, descriptionContent4, challengeBucketId, -1, statFrom, valueEnhancer, statType, startingValue, maximumValue)
+        {
+        }
+
+        /// <summary>Prerequisite named challengeSortOrder, the rest named after it.</summary>
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture,
+                int xp, StringId description, ContentString? descriptionContent0, ContentString? descriptionContent1, ContentString? descriptionContent2,
+                ContentString? descriptionContent3, ContentString? descriptionContent4, ChallengeBucketId challengeBucketId, int challengeSortOrder,
+                StatType TotalStatType = StatType.Null, StatType[] getStatTotal = null, ChallengeGameplayEnhancer shouldShowEnhancer = null,
+                CalculateStartingValueDelegate startingValue = null, TestCompletedDelegate testStat = null)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, descriptionContent0, descriptionContent1, descriptionContent2,
+                descriptionContent3, descriptionContent4, challengeBucketId, challengeSortOrder, getStatTotal, shouldShowEnhancer, TotalStatType, startingValue, testStat)
+        {
+        }
+
+        /// <summary>
+        /// The last two contents, bucket and prerequisite named in their places (prerequisite as
+        /// moneyReward, a long so this form differs from the first), the rest after them.
+        /// </summary>
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture,
+                int xp, StringId description, ContentString? descriptionContent0, ContentString? descriptionContent1, ContentString? descriptionContent2,
+                ContentString? contentStringBonus, ContentString? contentStringBonus2, ChallengeBucketId challengeBucketId, long moneyReward,
+                StatType[] statChainTotalIfPassTest = null, ChallengeGameplayEnhancer enhancer = null, StatType intStatChainReportedAndTested = StatType.Null,
+                CalculateStartingValueDelegate intStatChainStartingValue = null, TestCompletedDelegate intStatChainTestStatAndValue = null)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, descriptionContent0, descriptionContent1, descriptionContent2,
+                contentStringBonus, contentStringBonus2, challengeBucketId, (int)moneyReward, statChainTotalIfPassTest, enhancer, intStatChainReportedAndTested,
+                intStatChainStartingValue, intStatChainTestStatAndValue)
+        {
+        }
+
+        /// <summary>Id first, every other argument named (prerequisite as challengeId).</summary>
+        public Challenge(ChallengeAndMedalId id, ChallengeBucketId challengeDisplayBucket, int challengeId, ChallengeImage savedImageBgBig, ChallengeImage savedImageBg,
+                ChallengeImage savedImageFg, int priorityRating, StringId quest, ContentString? param0, ContentString? param1, ContentString? param2, ContentString? param3,
+                ContentString? param4, StatType[] statsProgress, ChallengeGameplayEnhancer enhancer, StatType reqStat, CalculateStartingValueDelegate reqStatValueMinimum,
+                TestCompletedDelegate testChallengeComplete)
+            : this(id, savedImageBgBig, savedImageBg, savedImageFg, priorityRating, quest, param0, param1, param2, param3, param4, challengeDisplayBucket, challengeId,
+                statsProgress, enhancer, reqStat, reqStatValueMinimum, testChallengeComplete)
+        {
+        }
+
+        /// <summary>Every argument named.</summary>
+        public Challenge(ChallengeAndMedalId challengeId, int sortOrder, ChallengeBucketId bucketId, ChallengeImage backgroundBigImage, ChallengeImage backgroundSmallImage,
+                ChallengeImage foregroundImage, int points, StringId tokenPrimaryContentStringId, ContentString? tokenIconAllBackingContentString,
+                ContentString? tokenPrimaryValueContentString, ContentString? tokenSecondaryContentString, ContentString? tokenTertiaryContentString,
+                ContentString? tokenQuaternaryContentString, StatType[] gameplayEnhancer = null, ChallengeGameplayEnhancer gameplayEnhancerModifier = null,
+                StatType statType = StatType.Null, CalculateStartingValueDelegate startingValue = null, TestCompletedDelegate testFunc = null)
+            : this(challengeId, backgroundBigImage, backgroundSmallImage, foregroundImage, points, tokenPrimaryContentStringId, tokenIconAllBackingContentString,
+                tokenPrimaryValueContentString, tokenSecondaryContentString, tokenTertiaryContentString, tokenQuaternaryContentString, bucketId, sortOrder,
+                gameplayEnhancer, gameplayEnhancerModifier, statType, startingValue, testFunc)
+        {
+        }
+
+        /// <summary>One to three description contents named subject, object_ and complement.</summary>
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture,
+                int xp, StringId description, ContentString? subject, ChallengeBucketId bucketId, int backgroundState, ContentString? object_ = null, ContentString? complement = null,
+                StatType[] doAccumulateStats = null, ChallengeGameplayEnhancer enhancer = null, StatType testStat = StatType.Null,
+                CalculateStartingValueDelegate startingValueThreshold = null, TestCompletedDelegate testStatAsStandEnhancer = null)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, subject, object_, complement, null, null,
+                bucketId, backgroundState, doAccumulateStats, enhancer, testStat, startingValueThreshold, testStatAsStandEnhancer)
+        {
         }
         #endregion
 

@@ -62,5 +62,40 @@ namespace Bellalin.Common.Models.Challenges
 
             Value = value;
         }
+
+        // The forms below take the arguments under the names other factory pieces give them; each
+        // name stands in the place of the parameter of the first constructor at the same position.
+
+        /// <summary>Mode as an optional value; no competitor requirement.</summary>
+        public ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType enhancerTyper, NullableWithNone<ModeType> modeType, int enablerSubParameterId, bool enablerValue,
+            ushort min, ushort max, byte third, bool shouldUpdateTimerSubParameter, PlayerType playerType, int fromUIValue)
+            : this(enhancerTyper, modeType, enablerSubParameterId, enablerValue, min, max, third, shouldUpdateTimerSubParameter, playerType, false, 0, fromUIValue)
+        {
+        }
+
+        /// <summary>A countdown against a number of competitors of a player type; no modifiers.</summary>
+        public ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType enhancerTyper, ModeType modeType, int storyLevelId, bool trueIfNoMismatchesAndLevelMustComplete,
+            int sessionTimeRemainingSeconds, int countdownSessionTimerPlayerPosition, PlayerType countdownTimerBotType)
+            : this(enhancerTyper, modeType, storyLevelId, trueIfNoMismatchesAndLevelMustComplete, 0, 0, 0, false, countdownTimerBotType, false,
+                countdownSessionTimerPlayerPosition, sessionTimeRemainingSeconds)
+        {
+        }
+
+        /// <summary>Every argument after the story level named.</summary>
+        public ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType enhancerTyper, ModeType modeType, int storyLevelId, int countdownTimerValue, bool isMultiplayer,
+            ushort modifierBits, ushort blockVolatility, byte blockVolatilityMax, bool hasComputer, PlayerType computerType, bool countdownComputerPlayer, int lockTop)
+            : this(enhancerTyper, modeType, storyLevelId, isMultiplayer, modifierBits, blockVolatility, blockVolatilityMax, hasComputer, computerType,
+                countdownComputerPlayer, lockTop, countdownTimerValue)
+        {
+        }
+
+        /// <summary>Every argument named.</summary>
+        public ChallengeGameplayEnhancer(ModeType modeType, ChallengeGameplayEnhancerType challengeGameplayEnhancerType, int tileCount, bool isModifierEnabled,
+            ushort randomSeed, ushort blockLockProbability, byte columnsAllowed, bool rubberBandingEnabled, PlayerType playerTypeToEnhance, bool hotSpotsEnabled,
+            int hotSpotSize, int countdownTimerSeconds)
+            : this(challengeGameplayEnhancerType, modeType, tileCount, isModifierEnabled, randomSeed, blockLockProbability, columnsAllowed, rubberBandingEnabled,
+                playerTypeToEnhance, hotSpotsEnabled, hotSpotSize, countdownTimerSeconds)
+        {
+        }
     }
 }
