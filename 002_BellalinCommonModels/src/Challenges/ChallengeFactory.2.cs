@@ -184,6 +184,22 @@ namespace Bellalin.Common.Models.Challenges
         }
 
         /// <summary>
+        /// The same test with the required modifier bits given as pattern flags.
+        /// </summary>
+        private static Challenge.TestCompletedDelegate TestCompletedPracticePuzzle(StatType statType, int worldIndex, bool canReset, PatternMatrix requiredModifiers)
+        {
+            return TestCompletedPracticePuzzle(statType, worldIndex, canReset, (ushort)requiredModifiers);
+        }
+
+        /// <summary>
+        /// The same test with the world index given unsigned.
+        /// </summary>
+        private static Challenge.TestCompletedDelegate TestCompletedPracticePuzzle(StatType statType, uint worldIndex, bool canReset)
+        {
+            return TestCompletedPracticePuzzle(statType, (int)worldIndex, canReset);
+        }
+
+        /// <summary>
         /// The test stat is checked only after scoreStat exceeds scoreToTestStat. The comparison is
         /// strict: with scoreToTestStat 1000, a score of exactly 1000 still counts as below the
         /// gate.

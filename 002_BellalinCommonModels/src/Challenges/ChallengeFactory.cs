@@ -1394,6 +1394,30 @@ namespace Bellalin.Common.Models.Challenges
         }
 
         /// <summary>
+        /// The same test with the value the 4th stat must equal given explicitly.
+        /// </summary>
+        private static Challenge.TestCompletedDelegate TestStat(
+            StatType statTypeA,
+            Int32 minimumValueA,
+            StatType statTypeB,
+            Int32 minimumValueB,
+            StatType statTypeC,
+            Int32 minimumValueC,
+            StatType statWhichMustEqualValue,
+            Int32 requiredValue
+            )
+        {
+            return delegate(Challenge challenge, IPlayerProfile profile)
+            {
+                return 
+                    TestStatInternal(challenge, profile, statTypeA, minimumValueA) && 
+                    profile.Stats.Get(statTypeB) >= minimumValueB &&
+                    profile.Stats.Get(statTypeC) >= minimumValueC &&
+                    profile.Stats.Get(statWhichMustEqualValue) == requiredValue;
+            };
+        }
+
+        /// <summary>
         /// Generates a challenge test delegate where the given stat type must
         /// be at least the given minimum value
         /// and updates the starting stat values to the profile stats when queried.
