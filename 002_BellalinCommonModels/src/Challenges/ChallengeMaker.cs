@@ -67,7 +67,7 @@ namespace Bellalin.Common.Models.Challenges
                 {
                     // Loads the challenge on demand so completed entries that were never active
                     // can still be listed.
-                    Challenge challenge = challengeBucketManager.GetChallenge( id, loadIfNotLoaded: true );
+                    Challenge challenge = challengeBucketManager.GetChallenge( id, isCompleted: true );
                     yield return challenge;
                 }
             }
@@ -207,7 +207,7 @@ namespace Bellalin.Common.Models.Challenges
                                                 PlayerType enhancerCompetitorType = activeChallenges[i].Enhancer.MinimumCompetitorLevel;
                                                 // PlayerType.Empty means the enhancer has no
                                                 // competitor requirement.
-                                                if ( enhancerCompetitorType != PlayerType.Empty )
+                                                if ( enhancerCompetitorType != PlayerType.None )
                                                 {
                                                     int qualifyingOpponentNumber = 0;
 
@@ -215,7 +215,7 @@ namespace Bellalin.Common.Models.Challenges
                                                     foreach ( IPlayer player in allPlayersInMatch )
                                                     {
                                                         // Ignore current player...
-                                                        if ( !player.Equals( activePlayer ) && player.PlayerState != PlayerState.Empty )
+                                                        if ( !player.Equals( activePlayer ) && player.PlayerState != PlayerState.None )
                                                         {
                                                             // Is an ordinary opponent, not a band mate?
                                                             if ( enhancerCompetitorType.IsRobot() )
