@@ -10,7 +10,7 @@ namespace Bellalin.Common.Models.Medals
     /// </summary>
     class AnonymousStatBasedMedal : StatBasedMedal
     {
-        public AnonymousStatBasedMedal(StatType stat, int targetValue, ComparisonType comparison) : this(stat, targetValue, comparison, false){}
+        public AnonymousStatBasedMedal(StatType stat, int targetValue, ComparisonType comparison = ComparisonType.Equals) : this(stat, targetValue, comparison, false){}
 
         public AnonymousStatBasedMedal(StatType stat, int targetValue, ComparisonType comparison, bool isExclusive)
             : base(ChallengeAndMedalId.Null, StringId.Null, null, null, isExclusive, stat, targetValue, comparison)

@@ -129,33 +129,33 @@ namespace Bellalin.Common.Models.Medals
 		/// </summary>
 		public static StatType GetStatForMedal(IMedal medal)
 		{
-			return medal.Id switch
+			switch (medal.Id)
 			{
-				ChallengeAndMedalId.Medal_Winner => StatType.Medal_Winner_Awarded, 
-				ChallengeAndMedalId.Medal_SecondPlace => StatType.Medal_SecondPlace_Awarded, 
-				ChallengeAndMedalId.Medal_ThirdPlace => StatType.Medal_ThirdPlace_Awarded, 
-				ChallengeAndMedalId.Medal_FastestFingers => StatType.Medal_FastestFingers_Awarded, 
-				ChallengeAndMedalId.Medal_FlawlessRound => StatType.Medal_FlawlessRound_Awarded, 
-				ChallengeAndMedalId.Medal_WinFirstRound => StatType.Medal_WinFirstRound_Awarded, 
-				ChallengeAndMedalId.Medal_RubberBander => StatType.Medal_RubberBander_Awarded, 
-				ChallengeAndMedalId.Medal_WinningStreak => StatType.Medal_WinningStreak_Awarded, 
-				ChallengeAndMedalId.Medal_ShutOut => StatType.Medal_ShutOut_Awarded, 
-				ChallengeAndMedalId.Medal_Invincible => StatType.Medal_Invincible_Awarded, 
-				ChallengeAndMedalId.Medal_TripletStreak => StatType.Medal_TripletStreak_Awarded, 
-				ChallengeAndMedalId.Medal_ComeBack => StatType.Medal_ComeBack_Awarded, 
-				ChallengeAndMedalId.Medal_EpicComeBack => StatType.Medal_EpicComeBack_Awarded, 
-				ChallengeAndMedalId.Medal_Marksman => StatType.Medal_Marksman_Awarded, 
-				ChallengeAndMedalId.Medal_LongestLifespan => StatType.Medal_LongestLifespan_Awarded, 
-				ChallengeAndMedalId.Medal_BoardCleared => StatType.Medal_BoardCleared_Awarded, 
-				ChallengeAndMedalId.Medal_NewHighScore => StatType.Medal_NewHighScore_Awarded, 
-				ChallengeAndMedalId.Medal_PuzzleSolved => StatType.Medal_PuzzleSolved_Awarded, 
-				ChallengeAndMedalId.Medal_PuzzleSolvedFlawlessly => StatType.Medal_PuzzleSolvedFlawlessly_Awarded, 
-				ChallengeAndMedalId.Medal_PracticePuzzleSolved => StatType.Medal_PracticePuzzleSolved_Awarded, 
-				ChallengeAndMedalId.Medal_PracticePuzzleSolvedFlawlessly => StatType.Medal_PracticePuzzleSolvedFlawlessly_Awarded, 
-				ChallengeAndMedalId.Medal_BlockBreaker => StatType.Medal_BlockBreaker_Awarded, 
-				ChallengeAndMedalId.Medal_PracticePuzzleWithModifierSolved => StatType.Medal_PracticePuzzleWithModifierSolved_Awarded, 
-				_ => throw new ArgumentOutOfRangeException(), 
-			};
+				case ChallengeAndMedalId.Medal_Winner: return StatType.Medal_Winner_Awarded;
+				case ChallengeAndMedalId.Medal_SecondPlace: return StatType.Medal_SecondPlace_Awarded;
+				case ChallengeAndMedalId.Medal_ThirdPlace: return StatType.Medal_ThirdPlace_Awarded;
+				case ChallengeAndMedalId.Medal_FastestFingers: return StatType.Medal_FastestFingers_Awarded;
+				case ChallengeAndMedalId.Medal_FlawlessRound: return StatType.Medal_FlawlessRound_Awarded;
+				case ChallengeAndMedalId.Medal_WinFirstRound: return StatType.Medal_WinFirstRound_Awarded;
+				case ChallengeAndMedalId.Medal_RubberBander: return StatType.Medal_RubberBander_Awarded;
+				case ChallengeAndMedalId.Medal_WinningStreak: return StatType.Medal_WinningStreak_Awarded;
+				case ChallengeAndMedalId.Medal_ShutOut: return StatType.Medal_ShutOut_Awarded;
+				case ChallengeAndMedalId.Medal_Invincible: return StatType.Medal_Invincible_Awarded;
+				case ChallengeAndMedalId.Medal_TripletStreak: return StatType.Medal_TripletStreak_Awarded;
+				case ChallengeAndMedalId.Medal_ComeBack: return StatType.Medal_ComeBack_Awarded;
+				case ChallengeAndMedalId.Medal_EpicComeBack: return StatType.Medal_EpicComeBack_Awarded;
+				case ChallengeAndMedalId.Medal_Marksman: return StatType.Medal_Marksman_Awarded;
+				case ChallengeAndMedalId.Medal_LongestLifespan: return StatType.Medal_LongestLifespan_Awarded;
+				case ChallengeAndMedalId.Medal_BoardCleared: return StatType.Medal_BoardCleared_Awarded;
+				case ChallengeAndMedalId.Medal_NewHighScore: return StatType.Medal_NewHighScore_Awarded;
+				case ChallengeAndMedalId.Medal_PuzzleSolved: return StatType.Medal_PuzzleSolved_Awarded;
+				case ChallengeAndMedalId.Medal_PuzzleSolvedFlawlessly: return StatType.Medal_PuzzleSolvedFlawlessly_Awarded;
+				case ChallengeAndMedalId.Medal_PracticePuzzleSolved: return StatType.Medal_PracticePuzzleSolved_Awarded;
+				case ChallengeAndMedalId.Medal_PracticePuzzleSolvedFlawlessly: return StatType.Medal_PracticePuzzleSolvedFlawlessly_Awarded;
+				case ChallengeAndMedalId.Medal_BlockBreaker: return StatType.Medal_BlockBreaker_Awarded;
+				case ChallengeAndMedalId.Medal_PracticePuzzleWithModifierSolved: return StatType.Medal_PracticePuzzleWithModifierSolved_Awarded;
+				default: throw new ArgumentOutOfRangeException();
+			}
 		}
 
 		/// <summary>
@@ -163,33 +163,33 @@ namespace Bellalin.Common.Models.Medals
 		/// </summary>
 		public static StringId ToLongDescription(IMedal medal)
 		{
-			return medal.Id switch
+			switch (medal.Id)
 			{
-				ChallengeAndMedalId.Medal_Winner => StringId.Medal_Winner_Description, 
-				ChallengeAndMedalId.Medal_SecondPlace => StringId.Medal_SecondPlace_Description, 
-				ChallengeAndMedalId.Medal_ThirdPlace => StringId.Medal_ThirdPlace_Description, 
-				ChallengeAndMedalId.Medal_FastestFingers => StringId.Medal_FastestFingers_Description, 
-				ChallengeAndMedalId.Medal_FlawlessRound => StringId.Medal_FlawlessRound_Description, 
-				ChallengeAndMedalId.Medal_WinFirstRound => StringId.Medal_WinFirstRound_Description, 
-				ChallengeAndMedalId.Medal_RubberBander => StringId.Medal_RubberBander_Description, 
-				ChallengeAndMedalId.Medal_WinningStreak => StringId.Medal_WinningStreak_Description, 
-				ChallengeAndMedalId.Medal_ShutOut => StringId.Medal_ShutOut_Description, 
-				ChallengeAndMedalId.Medal_Invincible => StringId.Medal_Invincible_Description, 
-				ChallengeAndMedalId.Medal_TripletStreak => StringId.Medal_TripletStreak_Description, 
-				ChallengeAndMedalId.Medal_ComeBack => StringId.Medal_ComeBack_Description, 
-				ChallengeAndMedalId.Medal_EpicComeBack => StringId.Medal_EpicComeBack_Description, 
-				ChallengeAndMedalId.Medal_Marksman => StringId.Medal_Marksman_Description, 
-				ChallengeAndMedalId.Medal_LongestLifespan => StringId.Medal_LongestLifespan_Description, 
-				ChallengeAndMedalId.Medal_BoardCleared => StringId.Medal_BoardCleared_Description, 
-				ChallengeAndMedalId.Medal_NewHighScore => StringId.Medal_NewHighScore_Description, 
-				ChallengeAndMedalId.Medal_PuzzleSolved => StringId.Medal_PuzzleSolved_Description, 
-				ChallengeAndMedalId.Medal_PuzzleSolvedFlawlessly => StringId.Medal_PuzzleSolvedFlawlessly_Description, 
-				ChallengeAndMedalId.Medal_PracticePuzzleSolved => StringId.Medal_PracticePuzzleSolved_Description, 
-				ChallengeAndMedalId.Medal_PracticePuzzleSolvedFlawlessly => StringId.Medal_PracticePuzzleSolvedFlawlessly_Description, 
-				ChallengeAndMedalId.Medal_BlockBreaker => StringId.Medal_BlockBreaker_Description, 
-				ChallengeAndMedalId.Medal_PracticePuzzleWithModifierSolved => StringId.Medal_PracticePuzzleWithModifier_Description, 
-				_ => throw new ArgumentOutOfRangeException(), 
-			};
+				case ChallengeAndMedalId.Medal_Winner: return StringId.Medal_Winner_Description;
+				case ChallengeAndMedalId.Medal_SecondPlace: return StringId.Medal_SecondPlace_Description;
+				case ChallengeAndMedalId.Medal_ThirdPlace: return StringId.Medal_ThirdPlace_Description;
+				case ChallengeAndMedalId.Medal_FastestFingers: return StringId.Medal_FastestFingers_Description;
+				case ChallengeAndMedalId.Medal_FlawlessRound: return StringId.Medal_FlawlessRound_Description;
+				case ChallengeAndMedalId.Medal_WinFirstRound: return StringId.Medal_WinFirstRound_Description;
+				case ChallengeAndMedalId.Medal_RubberBander: return StringId.Medal_RubberBander_Description;
+				case ChallengeAndMedalId.Medal_WinningStreak: return StringId.Medal_WinningStreak_Description;
+				case ChallengeAndMedalId.Medal_ShutOut: return StringId.Medal_ShutOut_Description;
+				case ChallengeAndMedalId.Medal_Invincible: return StringId.Medal_Invincible_Description;
+				case ChallengeAndMedalId.Medal_TripletStreak: return StringId.Medal_TripletStreak_Description;
+				case ChallengeAndMedalId.Medal_ComeBack: return StringId.Medal_ComeBack_Description;
+				case ChallengeAndMedalId.Medal_EpicComeBack: return StringId.Medal_EpicComeBack_Description;
+				case ChallengeAndMedalId.Medal_Marksman: return StringId.Medal_Marksman_Description;
+				case ChallengeAndMedalId.Medal_LongestLifespan: return StringId.Medal_LongestLifespan_Description;
+				case ChallengeAndMedalId.Medal_BoardCleared: return StringId.Medal_BoardCleared_Description;
+				case ChallengeAndMedalId.Medal_NewHighScore: return StringId.Medal_NewHighScore_Description;
+				case ChallengeAndMedalId.Medal_PuzzleSolved: return StringId.Medal_PuzzleSolved_Description;
+				case ChallengeAndMedalId.Medal_PuzzleSolvedFlawlessly: return StringId.Medal_PuzzleSolvedFlawlessly_Description;
+				case ChallengeAndMedalId.Medal_PracticePuzzleSolved: return StringId.Medal_PracticePuzzleSolved_Description;
+				case ChallengeAndMedalId.Medal_PracticePuzzleSolvedFlawlessly: return StringId.Medal_PracticePuzzleSolvedFlawlessly_Description;
+				case ChallengeAndMedalId.Medal_BlockBreaker: return StringId.Medal_BlockBreaker_Description;
+				case ChallengeAndMedalId.Medal_PracticePuzzleWithModifierSolved: return StringId.Medal_PracticePuzzleWithModifier_Description;
+				default: throw new ArgumentOutOfRangeException();
+			}
 		}
 
 		/// <summary>
@@ -247,32 +247,32 @@ namespace Bellalin.Common.Models.Medals
 		/// </summary>
 		private static int PracticePuzzleFlawlessExperience()
 		{
-			return PracticePuzzleDifficultySelectionMenu.DifficultyIndex switch
+			switch (PracticePuzzleDifficultySelectionMenu.DifficultyIndex)
 			{
-				0 => 25, 
-				1 => 50, 
-				_ => 100, 
-			};
+				case 0: return 25;
+				case 1: return 50;
+				default: return 100;
+			}
 		}
 
 		private static int PracticePuzzleExperience()
 		{
-			return PracticePuzzleDifficultySelectionMenu.DifficultyIndex switch
+			switch (PracticePuzzleDifficultySelectionMenu.DifficultyIndex)
 			{
-				0 => 15, 
-				1 => 30, 
-				_ => 75, 
-			};
+				case 0: return 15;
+				case 1: return 30;
+				default: return 75;
+			}
 		}
 
 		private static int PracticePuzzleModifierExperience()
 		{
-			return PracticePuzzleDifficultySelectionMenu.DifficultyIndex switch
+			switch (PracticePuzzleDifficultySelectionMenu.DifficultyIndex)
 			{
-				0 => 20, 
-				1 => 40, 
-				_ => 80, 
-			};
+				case 0: return 20;
+				case 1: return 40;
+				default: return 80;
+			}
 		}
 
 		/// <summary>
@@ -283,13 +283,13 @@ namespace Bellalin.Common.Models.Medals
 		/// </summary>
 		private static float ScoreForBoardCleared()
 		{
-			return Game.Settings.MatchModeSettings.ModeType switch
+			switch (Game.Settings.MatchModeSettings.ModeType)
 			{
-				ModeType.Marathon => 500f, 
-				ModeType.Heartbeat => 300f, 
-				ModeType.InfinitePuzzle => 200f, 
-				_ => throw new ArgumentException("Should not award XP for clearing board unless in an arcade game"), 
-			};
+				case ModeType.Marathon: return 500f;
+				case ModeType.Heartbeat: return 300f;
+				case ModeType.InfinitePuzzle: return 200f;
+				default: throw new ArgumentException("Should not award XP for clearing board unless in an arcade game");
+			}
 		}
 
 		/// <summary>

@@ -25,6 +25,15 @@ namespace Bellalin.Common.Models.Medals
         }
 
         /// <summary>
+        /// Fixed-experience form.
+        /// </summary>
+        public CompoundMedal(ChallengeAndMedalId challengeAndMedalId, StringId name, int xp,
+            ModeType[] supportedModes, bool isExclusive, int indexOfMedalForArgs, int minimumRoundCount, params IMedal[] medals)
+            : this(challengeAndMedalId, name, () => xp, supportedModes, isExclusive, indexOfMedalForArgs, minimumRoundCount, medals)
+        {
+        }
+
+        /// <summary>
         /// Starts every entry at true, so an empty medals array awards all players. Each sub-result
         /// must be at least players.Length long.
         /// </summary>

@@ -32,7 +32,7 @@ namespace Bellalin.Common.Models.Medals
         protected readonly ComparisonType Comparison;
         private readonly int targetValue;
 
-        public StatBasedMedal(ChallengeAndMedalId challengeAndMedalId, StringId name, CalculateXp xp, ModeType[] supportedModes, bool isExclusive, StatType stat, int targetValue, ComparisonType comparison)
+        public StatBasedMedal(ChallengeAndMedalId challengeAndMedalId, StringId name, CalculateXp xp, ModeType[] supportedModes, bool isExclusive, StatType stat, int targetValue, ComparisonType comparison = ComparisonType.Equals)
             : base(challengeAndMedalId, name, isExclusive, supportedModes, 0)
         {
             this.Xp = xp;
