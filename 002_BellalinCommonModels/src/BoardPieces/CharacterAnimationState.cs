@@ -7,6 +7,7 @@ namespace Bellalin.Common.Models.BoardPieces
     {
         Idle,
         JustShot,
-        Shooting
+        Shooting,
+        Celebrate
     }
 }

@@ -17,6 +17,15 @@ namespace Bellalin.Common.Models.Persistence
         public const int ClearedFlawlessly = 4;
         public const int Replayed = 1000000;
 
+        /// <summary>
+        /// How hard a clear was: a clear after attempts, or a clear at the first try.
+        /// </summary>
+        public static class DifficultyType
+        {
+            public const int Medium = Cleared;
+            public const int Hard = ClearedFlawlessly;
+        }
+
         [DataMember]
         public int Id { get; set; }
 

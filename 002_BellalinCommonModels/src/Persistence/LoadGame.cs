@@ -287,7 +287,7 @@ namespace Bellalin.Common.Models.Persistence
             // and stat-less challenges are skipped.
             for(int i = 0; i < Challenges.ActiveChallenges.Length; ++i)
             {
-                if(Challenges.ActiveChallenges[i] != null && !Challenges.ActiveChallenges[i].HasBeenCompleted && Challenges.ActiveChallenges[i].StartingStat != StatName.Null)
+                if(Challenges.ActiveChallenges[i] != null && !Challenges.ActiveChallenges[i].HasBeenCompleted && Challenges.ActiveChallenges[i].StartingStat != StatType.Null)
                 {
                     if(Challenges.ActiveChallenges[i].StartingValue > Stats.Get(Challenges.ActiveChallenges[i].StartingStat))
                     {

@@ -207,8 +207,8 @@ namespace Bellalin.Common.Models.Persistence
             WriteLimitSettings(settings.InfinipuzzleSettings, settings.InfinipuzzleSettingsVersion, writer);
             WriteLimitSettings(settings.PracticePuzzleSettings, settings.PracticePuzzleSettingsVersion, writer);
 
-            // 0 marks absent MultiplayerSettings, and ReadSettings rebuilds null for it. Freeplay,
-            // Elimination and TugOfWar are 1..3, and any other default mode is also written as 0.
+            // 0 marks absent MultiplayerSettings or the default mode PuzzleRace, and ReadSettings
+            // rebuilds PuzzleRace for it. Freeplay, Elimination and TugOfWar are 1..3.
             int multiplayerType = 0;
             // With no multiplayer settings the battle bit is still written, so the bit layout is
             // the same either way.
@@ -223,8 +223,8 @@ namespace Bellalin.Common.Models.Persistence
                 default: multiplayerType = 0; break;
                 }
 
-                // Only Elimination survives as a battle mode. Any other value is stored as false
-                // and reads back as ModeType.None.
+                // The battle modes are Elimination and Freeplay: Elimination is stored as true,
+                // anything else as false, which reads back as Freeplay.
                 multiplayerBattleMode = settings.MultiplayerSettings.BattleModeLastPlayed == ModeType.Elimination;
             }
             writer.WriteLSB(multiplayerType, 2);
@@ -340,9 +340,9 @@ namespace Bellalin.Common.Models.Persistence
                 StatType type = StatTracker.PersistedStats2[i];
                 int value;
                 int delta;
-                // StatType.None entries in PersistedStats2 always write a false bit, keeping every
+                // StatType.Null entries in PersistedStats2 always write a false bit, keeping every
                 // later stat at its index.
-                if (type != StatType.None && stats.TryGet(type, out value, out delta))
+                if (type != StatType.Null && stats.TryGet(type, out value, out delta))
                 {
                     ++numStats;
                     writer.WriteBit(true);
@@ -671,7 +671,7 @@ namespace Bellalin.Common.Models.Persistence
                     binaryPlayerSettings.MultiplayerSettings = new MultiplayerSettings { DefaultModeType = ModeType.TugOfWar };
                     break;
                 default:
-                    binaryPlayerSettings.MultiplayerSettings = null;
+                    binaryPlayerSettings.MultiplayerSettings = new MultiplayerSettings { DefaultModeType = ModeType.PuzzleRace };
                     break;
             }
 
@@ -681,7 +681,7 @@ namespace Bellalin.Common.Models.Persistence
             if( binaryPlayerSettings.MultiplayerSettings != null )
             {
                 ++settingsRead;
-                binaryPlayerSettings.MultiplayerSettings.BattleModeLastPlayed = multiplayerBattleMode ? ModeType.Elimination : ModeType.None;
+                binaryPlayerSettings.MultiplayerSettings.BattleModeLastPlayed = multiplayerBattleMode ? ModeType.Elimination : ModeType.Freeplay;
             }
 
             binaryPlayerSettings.MultiplayerSettingsVersion = reader.ReadUInt(MaxBitsPerField);

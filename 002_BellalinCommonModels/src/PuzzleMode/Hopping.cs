@@ -73,9 +73,8 @@ namespace Bellalin.Common.Models.PuzzleMode
             {
                 // The settle depth differs by stage type. Boss stages keep the avatar at 0, so it
                 // does not sink.
-                case LevelType.Bonus: deltaPosition = -0.05f; break;
                 case LevelType.BossBattle: deltaPosition = 0; break;
-                case LevelType.Normal:
+                case LevelType.Standard:
                 default: deltaPosition = -0.1f; break;
             }
         }

@@ -8,6 +8,15 @@ namespace Bellalin.Common.Models.PuzzleMode
     /// </summary>
     public class Level
     {
+        public const int PracticePuzzleLevelIndex = World.PracticePuzzleLevelIndex;
+
+        public const int NumberOfLevels = World.LevelsPerWorld;
+
+        /// <summary>
+        /// A level's id is IdToWorldOffset * (world index + 1) + its index in the world.
+        /// </summary>
+        public const int IdToWorldOffset = 100;
+
         readonly CutsceneDefinition[] cutsceneFactories;
 
         Cutscene[] cutscenes;

@@ -204,8 +204,8 @@ namespace Bellalin.Common.Models.Games.States
 			return new Cutscene(
 				cutscenes[0].Id,
 				cutscenes[0].Music,
-				showCloseButton: true,
-				iconPosition: CutsceneIconPosition.Above,
+				playBeforeLevel: true,
+				position: CutsceneIconPosition.Above,
 				panels: panels);
 		}
 		
@@ -221,11 +221,11 @@ namespace Bellalin.Common.Models.Games.States
 			// overworld, zoom into play.
 			if (nextState.NextStateType == GameStateType.Overworld)
 			{
-				this.Overworld.TransitionOverride = TransitionType.CrossFade;
+				Overworld.TransitionOverride = TransitionType.CrossFade;
 			}
 			else
 			{
-				this.Playing.TransitionOverride = TransitionType.Zoom;
+				Playing.TransitionOverride = TransitionType.Zoom;
 			}
 		}
 		
@@ -357,10 +357,8 @@ namespace Bellalin.Common.Models.Games.States
 		{
 			var sound = CurrentCaption.SoundBeginning;
 			
-			// Only the static-noise range and AvatarIntroDumb are played here; other beginning
-			// sounds are ignored.
-			if ((sound >= SoundEffect.StaticMicrophone && sound <= SoundEffect.StaticNoise)
-			    || sound == SoundEffect.AvatarIntroDumb)
+			// Only AvatarIntroDumb is played here; other beginning sounds are ignored.
+			if (sound == SoundEffect.AvatarIntroDumb)
 			{
 				soundPlayer.Play(CurrentCaption.SoundBeginning);
 			}
@@ -371,8 +369,7 @@ namespace Bellalin.Common.Models.Games.States
 			var sound = CurrentCaption.SoundEnd;
 			
 			// The end sound also allows HangUp, unlike the beginning sound.
-			if ((sound >= SoundEffect.StaticMicrophone && sound <= SoundEffect.StaticNoise)
-			    || sound == SoundEffect.HangUp
+			if (sound == SoundEffect.HangUp
 				|| sound == SoundEffect.AvatarIntroDumb)
 			{
 				soundPlayer.Play(CurrentCaption.SoundEnd);
@@ -404,7 +401,7 @@ namespace Bellalin.Common.Models.Games.States
 				var secondSpeaker = CutscenePlayerHelper.GetSecondSpeaker(CurrentCaption.Speaker);
 				
 				// Captions with a paired speaker play both voices at once.
-				if (secondSpeaker != Speaker.None)
+				if (secondSpeaker != Speaker.Unknown)
 				{
 					second = CutscenePlayerHelper.SpeakerToSound(secondSpeaker);
 				}

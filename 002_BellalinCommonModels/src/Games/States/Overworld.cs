@@ -1322,7 +1322,7 @@ namespace Bellalin.Common.Models.Games.States
 
             switch (SelectedLevel.LevelType)
             {
-                case Models.PuzzleMode.LevelType.Normal:
+                case Models.PuzzleMode.LevelType.Standard:
                     correction = new Vector2(0f, ((-0.5f) + 0.05f)); // To center the player on the square.
                     if (isCleared)
                     {
@@ -1750,7 +1750,7 @@ namespace Bellalin.Common.Models.Games.States
                 }
 
                 puzzleSettings.PuzzleFormat = SelectedWorld.LevelSpecificMatchModeSettings[CurrentLevel].PuzzleFormat;
-                if (this.SelectedWorld.Levels[CurrentLevel].LevelType == LevelType.Normal)
+                if (this.SelectedWorld.Levels[CurrentLevel].LevelType == LevelType.Standard)
                 {
                     versus.PuzzleFactory.PreloadPuzzle(puzzleSettings, SelectedWorld.LevelSpecificMatchModeSettings[CurrentLevel].MatchLimitSetting.ConfigurationModifierSettings);
                 }

@@ -18,11 +18,11 @@ namespace Bellalin.Common.Models.PuzzleMode.Cutscenes
             Speaker speaker,
             StringId text,
             float speakerOffset,
-            bool showOnBottom,
-            SoundEffect startSound,
-            SoundEffect endSound,
-            CaptionEffect effect,
-            float timeBetweenLetters
+            bool showOnBottom = false,
+            SoundEffect startSound = SoundEffect.None,
+            SoundEffect endSound = SoundEffect.None,
+            CaptionEffect effect = CaptionEffect.None,
+            float timeBetweenLetters = DefaultTimeBetweenLetters
             )
         {
             Speaker = speaker;
@@ -36,6 +36,20 @@ namespace Bellalin.Common.Models.PuzzleMode.Cutscenes
             // about 1 second to appear.
             TimeBetweenLetters = timeBetweenLetters;
         }
+
+        /// <summary>
+        /// The form some definitions call with named arguments: sound or soundEffect is the start
+        /// sound, soundTwo the end sound, captionEffect or effect the effect, and
+        /// secondsPerCharacterCount the letter delay; isHighPitched is the fourth flag. The
+        /// nullable offset lets calls without these names bind to the constructor above.
+        /// </summary>
+        public Caption(Speaker speaker, StringId text, float? speakerOffset, bool isHighPitched = false, SoundEffect sound = SoundEffect.None, SoundEffect soundTwo = SoundEffect.None,
+            CaptionEffect captionEffect = CaptionEffect.None, float secondsPerCharacterCount = DefaultTimeBetweenLetters, SoundEffect soundEffect = SoundEffect.None, CaptionEffect effect = CaptionEffect.None)
+            : this(speaker, text, speakerOffset.Value, isHighPitched, sound != SoundEffect.None ? sound : soundEffect, soundTwo, captionEffect != CaptionEffect.None ? captionEffect : effect, secondsPerCharacterCount)
+        {
+        }
+
+        public const float DefaultTimeBetweenLetters = 0.025f;
 
         public Speaker Speaker { get; private set; }
 
