@@ -54,12 +54,12 @@ namespace Bellalin.Unity.Assets
 			// it is deferred until the requests ahead of it finish.
 			if (pendingRequests.Count == 0)
 			{
-				ResourceRequest request = Resources.LoadAsync<T>(path);
+				ResourceRequest request = UnityEngine.Resources.LoadAsync<T>(path);
 				scope.Request.Request = request;
 			}
 			else
 			{
-				scope.Request.FetchAction = () => Resources.LoadAsync<T>(path);
+				scope.Request.FetchAction = () => UnityEngine.Resources.LoadAsync<T>(path);
 			}
 
 			pendingRequests.Add(scope.Request);
@@ -123,7 +123,7 @@ namespace Bellalin.Unity.Assets
 				if (assets[i].Request.IsDone && assets[i].ShouldUnloadAsset(game))
 				{
 					ResourcesPendingUnload++;
-					Resources.UnloadAsset(assets[i].Request.Asset);
+					UnityEngine.Resources.UnloadAsset(assets[i].Request.Asset);
 					assets.RemoveAt(i);
 					// Step back so the element shifted into slot i is not skipped.
 					--i;
@@ -270,9 +270,6 @@ namespace Bellalin.Unity.Assets
 				return false;
 			}
 
-			if (game.CurrentState.GameStateType == GameStateType.COMBAT || game.CurrentState.GameStateType == GameStateType.OVERWORLD_LOADING || game.CurrentState.GameStateType == GameStateType.QUEST)
-				return false;
-
 			return game.CurrentBackground != currentBackground;
 		}
 	}
@@ -295,9 +292,6 @@ namespace Bellalin.Unity.Assets
 			if (game.ActiveTransitionCount > 0) {
 				return false;
 			}
-
-			if (game.CurrentState.GameStateType == GameStateType.COMBAT_LOADING)
-				return true;
 
 			return currentLevel != overworld.SelectedLevelId;
 		}

@@ -45,7 +45,7 @@ namespace Bellalin.Unity.Assets
             if (LayoutManager.Instance.IsInPortraitMode() || !hasActivatedPromo)
             {
                 opacity = 0;
-                if (!hasActivatedPromo && Input.GetKey(KeyCode.T) && Input.GetKey(KeyCode.Y))
+                if (!hasActivatedPromo && UnityEngine.Input.GetKey(KeyCode.T) && UnityEngine.Input.GetKey(KeyCode.Y))
                 {
                     hasActivatedPromo = true;
                 }

@@ -39,7 +39,7 @@ namespace Bellalin.Unity.Assets
                     countingDown = GameView.Versus.Match.CountingDown;
                 }
             }
-            if (Input.GetKeyDown(KeyCode.R) && GameView.Versus != null)
+            if (UnityEngine.Input.GetKeyDown(KeyCode.R) && GameView.Versus != null)
             {
                 GameView.Versus.SessionManager.CreateLocalSession(Common.Models.Input.NullController.Instance);
                 GameView.Versus.CreateMatch();

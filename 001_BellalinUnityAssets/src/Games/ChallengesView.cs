@@ -6,6 +6,7 @@ using Bellalin.Common.Models.Stats;
 using Bellalin.Unity.Assets.Input;
 using Bellalin.Unity.Assets.Leaderboards;
 using Bellalin.Unity.Assets.Lobby;
+using Bellalin.Unity.Assets.UI.ModernUI;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;

@@ -18,6 +18,14 @@ namespace Bellalin.Unity.Assets.Games
 			base.OnInitialize();
 		}
 
+		/// <summary>
+		/// Relabels the options in the language just loaded.
+		/// </summary>
+		public void OnLanguageChanged()
+		{
+			this.RefreshCommands();
+		}
+
 		public override void Update()
 		{
 			base.Update();

@@ -92,7 +92,7 @@ namespace Bellalin.Unity.Assets.Games
                 {
                     // Assets load one at a time from Resources/PlatformSpecific. Only GameObjects
                     // are instantiated.
-                    var resourceLoader = Resources.LoadAsync ("PlatformSpecific/" + resourcesToPreLoad[i]);
+                    var resourceLoader = UnityEngine.Resources.LoadAsync ("PlatformSpecific/" + resourcesToPreLoad[i]);
                     yield return resourceLoader;
                     if (resourceLoader.asset != null && resourceLoader.asset is GameObject)
                     {

@@ -1,5 +1,6 @@
 using Bellalin.Common.Models.Games.States;
 using Bellalin.Unity.Assets.Lobby;
+using Bellalin.Unity.Assets.UI.ModernUI;
 using DG.Tweening;
 using UnityEngine;
 

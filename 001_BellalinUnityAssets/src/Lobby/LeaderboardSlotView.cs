@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Bellalin.Common.Models.Stats;
 using Bellalin.Unity.Assets.Games;
 using Bellalin.Unity.Assets.Leaderboards;
+using Bellalin.Unity.Assets.UI.ModernUI;
 using DG.Tweening;
 using TMPro;
 using UnityEngine;

@@ -16,17 +16,8 @@ namespace Bellalin.Unity.Assets.Lobby
 		public void CreateMedalEntry(IMedal medal, int timesEarned)
 		{
 			this.DescriptionText.text = Strings.Localize(MedalMaker.ToLongDescription(medal), new object[0]);
-			// Medal ids map to sprite indices by subtracting 1954; two ids are overridden to fixed
-			// slots 18 and 20.
+			// Medal ids map to sprite indices by subtracting 1954.
 			int num = (int)medal.Id - 1954;
-			if (medal.Id == MedalId.FIRST_ORDER_OF_THE_SUN)
-			{
-				num = 18;
-			}
-			else if (medal.Id == MedalId.THE_EMBLEM_OF_KNOWLEDGE)
-			{
-				num = 20;
-			}
 			// Out-of-range indices leave the previous sprite in place instead of throwing.
 			if (num < Atlases.Instance.MedalSprites.Length && num >= 0)
 			{

@@ -413,7 +413,7 @@ namespace Bellalin.Unity.Assets.Sounds
 		{
 			// The resource path is built from the enum name plus "0", for example Cheer3 becomes
 			// "Sounds/CrowdCheers/Cheer30".
-			var soundEffect = Resources.LoadAsync<AudioClip>($"Sounds/CrowdCheers/{sound}0");
+			var soundEffect = UnityEngine.Resources.LoadAsync<AudioClip>($"Sounds/CrowdCheers/{sound}0");
 			yield return soundEffect;
 			// The volume is read when loading finishes, not when the cheer was requested. Cheers
 			// share one source through PlayOneShot, so they can overlap rather than using the

@@ -11,6 +11,7 @@ using System.Collections;
 using System.Collections.Generic;
 using TMPro;
 using UnityEngine;
+using Vector2 = UnityEngine.Vector2;
 
 namespace Bellalin.Unity.Assets.Games.States
 {

@@ -11,13 +11,7 @@ using Bellalin.Unity.Assets.Resources;
 
 using Bellalin.Unity.Assets;
 
-using PlatformMessageData = Bellalin.Common.Models.Platform.Messages.MessageData;
-using PlatformMessageResult = Bellalin.Common.Models.Platform.Messages.MessageResult;
-using PlatformMessageMeta = Bellalin.Common.Models.Platform.Messages.SharedMessageMeta;
-using PlatformMessageType = Bellalin.Common.Models.Platform.Messages.MessageType;
-using PlatformMessageButton = Bellalin.Common.Models.Platform.Messages.MessageButton;
 
-using CrushChallenge = Bellalin.Common.Models.Games.Challenges.IChallenge;
 namespace Bellalin.Unity.Assets.Games.States {
   /// <summary>
   /// In charge of simply associating a menu server-side model with the client view and game logic that utilizes it. 

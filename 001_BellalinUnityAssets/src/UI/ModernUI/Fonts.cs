@@ -32,7 +32,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
         /// </summary>
         public static void ForceLoadSimplifiedChinese()
         {
-            var fallbackMain = Resources.Load<TMP_FontAsset>(string.Format("LocaleSpecific/{0}_MainFont", "zh-CN"));
+            var fallbackMain = UnityEngine.Resources.Load<TMP_FontAsset>(string.Format("LocaleSpecific/{0}_MainFont", "zh-CN"));
             TMP_Settings.instance.priorityFontAsset = fallbackMain;
             Instance.SupportsBold = false;
         }
@@ -56,7 +56,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
                 if (cultureInfo.Name == "ja-JP") fontName = "MainFont";
                 if (cultureInfo.Name == "zh-HK") fontName = "MainFont";
 
-                var fallbackMainLoader = Resources.LoadAsync<TMP_FontAsset>(string.Format("LocaleSpecific/{0}_{1}", cultureInfo.Name, fontName));
+                var fallbackMainLoader = UnityEngine.Resources.LoadAsync<TMP_FontAsset>(string.Format("LocaleSpecific/{0}_{1}", cultureInfo.Name, fontName));
                 // Waits until the load completes before the asset is read.
                 yield return fallbackMainLoader;
                 // Null if the asset is missing or of another type. The priority font is then

@@ -120,7 +120,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
             CopyFromModel();
 
             // Recursively set the layer of the game object and its children
-            gameObject.SetLayerRecursively(gameObject.layer);
+            GameObjectPlus.SetLayerRecursively(gameObject, gameObject.layer);
         }
 
         private void CreateLabelForModifier()

@@ -4,7 +4,6 @@ using Bellalin.Unity.Assets.Layout;
 using Bellalin.Unity.Assets.Resources;
 using TMPro;
 using UnityEngine;
-using Resources = Bellalin.Unity.Assets.Resources.Resources;
 
 namespace Bellalin.Unity.Assets.UI.ModernUI
 {

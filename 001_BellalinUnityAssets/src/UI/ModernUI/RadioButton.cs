@@ -3,6 +3,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
     using Common.Models.Commands;
     using Common.Models.Resources;
     using Input;
+    using Layout;
     using UnityEngine;
     using UnityEngine.UI;
 

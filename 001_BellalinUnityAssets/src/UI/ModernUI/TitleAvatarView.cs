@@ -4,6 +4,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
     using System.Collections;
     using Common.Models.Games;
     using Common.Models.Resources;
+    using Layout;
     using UnityEngine;
 
     /// <summary>
