@@ -16,6 +16,7 @@ namespace Bellalin.Common.Models.BoardPieces
         ShotBlocker,
         FloatingBlockerEven,
         FloatingBlockerOdd,
-        FloatingBlockerCountdown
+        FloatingBlockerCountdown,
+        TitleDot
     }
 }
