@@ -91,7 +91,9 @@ namespace Bellalin.Common.Models.Tracing
         ThirdPartyServices,
         FirstPartyServices,
         PracticePuzzles,
-        FloatingBlocker
+        FloatingBlocker,
+        Core,
+        Popups
     }
 
     #endregion

@@ -27,5 +27,6 @@ namespace Bellalin.Common.Models.Games.Modes
         PuzzleBossBattle,
         TugOfWar,
         InfinitePuzzleStory,
+        Unknown,
     }
 }
