@@ -698,9 +698,8 @@ namespace Bellalin.Common.Models.BoardPieces
         /// <returns>new block instance</returns>
         private IBlock CreateBlock(IBoard pieces, int column, int row, BlockType blockType, bool isThumbnail)
         {
-            // New blocks come from the pool neither alive nor active. Particles are held only in
-            // Marathon.
-            return PoolManager.GetNewBlock(settings, player.Profile, column, row, pieces, pieces.ParticleContainer, blockType, isAlive: false, isActive: false, holdParticles: settings.MatchModeSettings.ModeType == ModeType.Marathon, isThumbnail: isThumbnail);
+            // Wildcards are built in colour segments only in Marathon.
+            return PoolManager.GetNewBlock(settings, player.Profile, column, row, pieces, pieces.ParticleContainer, blockType, isPuzzleSegmentDivider: false, isPassThrough: false, isBlockCreatedInModeThatUsesSegmentedWildcards: settings.MatchModeSettings.ModeType == ModeType.Marathon, isThumbnail: isThumbnail, isBonusBlock: false);
         }
 
         private IBlock CreateBlock(IBoard pieces, int column, int row, BlockType blockType, byte blockTypeMask, bool isThumbnail)

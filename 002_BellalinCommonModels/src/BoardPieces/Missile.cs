@@ -64,7 +64,7 @@ namespace Bellalin.Common.Models.BoardPieces
         /// <param name="player">The player passed to keep track of player stats.</param>
         /// <param name="settings">The settings passed used for game related variables.</param>
         /// <param name="isFinalShot">A value indicating whether it is the final shot.</param>
-        public Missile(ISettings settings, int col, int row, byte missileColorMask, IBoard pieces, IBoardPiece boardPieceToDestroy, int targetedBlockRow, PieceType pieceType, ISoundPlayer soundPlayer, IPlayer player, bool isFinalShot)
+        public Missile(ISettings settings, int col, int row, byte missileColorMask, IBoard pieces, IBoardPiece boardPieceToDestroy, int targetedBlockRow, PieceType pieceType, ISoundPlayer soundPlayer, IPlayer player = null, bool isFinalShot = false)
            : base(col, row, false, pieces, pieceType)
         {
             this.missileSettings = settings.MissileSettings;

@@ -23,7 +23,7 @@ namespace Bellalin.Common.Models.Matches
         /// <summary>
         /// The arrays are stored by reference, not copied.
         /// </summary>
-        public MatchAction(MatchActionType matchActionType, uint tick, byte[] gameState, int[] scores, IPlayer sourcePlayer, IPlayer targetPlayer, int additionalInfo1, int additionalInfo2)
+        public MatchAction(MatchActionType matchActionType, uint tick, byte[] gameState, int[] scores, IPlayer sourcePlayer, IPlayer targetPlayer, int additionalInfo1 = 0, int additionalInfo2 = 0)
         {
             this.MatchActionType = matchActionType;
             this.Tick = tick;

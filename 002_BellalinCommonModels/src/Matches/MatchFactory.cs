@@ -64,7 +64,7 @@ namespace Bellalin.Common.Models.Matches
             }
 
             var countingDownFactory = new CountingDownFactory(this.settings, this.soundPlayer);
-            var match = new Match(session, this.settings, this.simulationFactory, countingDownFactory, new ScoreKeeper(this.scoreboardService, this.settings.CalculateScoreboardId()), this.soundPlayer, this.recordingRepository, this.eventTracker);
+            var match = new Match(session, this.settings, this.simulationFactory, countingDownFactory, new ScoreKeeper(this.scoreboardService, CalculateScoreboardId(this.settings)), this.soundPlayer, this.recordingRepository, this.eventTracker);
             var startTimes = new List<float>();
 
             // Entry times start at the base and grow by one step per player; for example base 1,

@@ -7,6 +7,6 @@ namespace Bellalin.Common.Models.Players
         /// <summary>
         /// Returns the character index to use for the given slot, starting from the current one.
         /// </summary>
-        int GetCharacterIndex(int currentCharacterIndex, int slot);
+        int GetCharacterIndex(int currentCharacterIndex = 0, int slot = 0);
     }
 }

@@ -144,12 +144,12 @@ namespace Bellalin.Common.Models.Players
 		}
 		event EventHandler<ActionEventArgs> ActionTaken;
 		event EventHandler<EventArgs> ProfileChanged;
-		void UpdateControllerHint(IController controller, bool hintOnly);
+		void UpdateControllerHint(IController controller, bool hintOnly = true);
 		/// <summary>
 		/// A null position leaves placement to the implementation.
 		/// </summary>
-		void MakeLocal(IPlayerProfile profile, IController controller, int? position);
-		void MakeNetwork(IPlayerProfile profile, IController controller, int? position);
+		void MakeLocal(IPlayerProfile profile, IController controller, int? position = null);
+		void MakeNetwork(IPlayerProfile profile, IController controller, int? position = null);
 		void MakeRobot();
 		void Confirm();
 		void Unconfirm();

@@ -8,7 +8,7 @@ namespace Bellalin.Common.Models.Players
 	/// </summary>
 	public interface IPlayerFactory
 	{
-		IPlayer Create(IPlayerProfile profile, PlayerType playerType, IController controller, int? position);
+		IPlayer Create(IPlayerProfile profile, PlayerType playerType, IController controller, int? position = null);
 		void Reset();
 	}
 }

@@ -13,7 +13,7 @@ namespace Bellalin.Common.Models.Sessions
 
         public readonly int RoundId;
 
-        public MatchActionEventArgs(MatchAction matchAction, int roundId)
+        public MatchActionEventArgs(MatchAction matchAction, int roundId = 0)
         {
             this.MatchAction = matchAction;
             this.RoundId = roundId;

@@ -3106,7 +3106,7 @@ namespace Bellalin.Common.Models.Sessions {
 				uint uncompressedDataSize = this.microphone.TranslateRemoteVoiceData(compressedData, compressedDataSize, uncompressedVoiceData);
 				if (uncompressedDataSize > 0) {
 					if (networkProfile.VoiceChannel == null) {
-						networkProfile.VoiceChannel = this.voiceChannelFactory.CreateVoiceChannel((int)Settings.AudioSettings.VoiceSampleRate);
+						networkProfile.VoiceChannel = this.voiceChannelFactory.CreateVoiceChannel(Settings.AudioSettings.VoiceSampleRate);
 					}
 					networkProfile.NetworkVoiceState = VoiceState.Talking;
 					networkProfile.VoiceState = VoiceState.Talking;

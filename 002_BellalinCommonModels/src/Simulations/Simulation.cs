@@ -243,7 +243,7 @@ namespace Bellalin.Common.Models.Simulations
 				// The score is hidden while the bottom row is occupied, while blockers reach row
 				// 12 or below, after defeat, or during a clear. In Standard mode a clear during a
 				// respawn still shows the score.
-				return MessageQueue.IsLastRowOccupied || board.LowestRowWithBlockers >= 12f || SimulationState == SimulationState.Defeated || (isClearing && (settings.MatchModeSettings.ModeType != ModeType.Standard || SimulationState != SimulationState.Respawning));
+				return MessageQueue.IsLastRowOccupied || board.LowestRowWithBlockers >= 12f || SimulationState == SimulationState.Defeated || (isClearing && (settings.MatchModeSettings.ModeType != ModeType.Freeplay || SimulationState != SimulationState.Respawning));
 			}
 		}
 
@@ -1872,7 +1872,7 @@ namespace Bellalin.Common.Models.Simulations
 				{
 					Defeated(this, EventArgs.Empty);
 				}
-				if (settings.MatchModeSettings.ModeType == ModeType.Standard)
+				if (settings.MatchModeSettings.ModeType == ModeType.Freeplay)
 				{
 					SetRubberBanding();
 				}
@@ -2244,7 +2244,7 @@ namespace Bellalin.Common.Models.Simulations
 						AddColorIdentifierParticlesEverywherePossible();
 					}
 				}
-				soundPlayer.Play(speak ? SoundEffect.MismatchRetry : SoundEffect.MatchError);
+				soundPlayer.Play(speak ? SoundEffect.MatchErrorBlocked : SoundEffect.MatchError);
 				if (IsPuzzleMode)
 				{
 					soundPlayer.Play(SoundEffect.RestartDueToMistmach);
@@ -2677,7 +2677,7 @@ namespace Bellalin.Common.Models.Simulations
 			bool shouldShowWaitForRound = (SimulationState == SimulationState.WaitingToJoin || SimulationState == SimulationState.WaitingForData);
 			if (shouldShowWaitForRound && !MessageQueue.Contains(SimulationMessageType.WaitForRound))
 			{
-                object argument = SimulationState == SimulationState.WaitingToJoin ? StringId.WaitingToJoin : new StringDescription(StringId.PlayerName, Player.Name);
+                object argument = SimulationState == SimulationState.WaitingToJoin ? (object)StringId.WaitingToJoin : new StringDescription(StringId.PlayerName, Player.Name);
 				MessageQueue.Show(new SpeechBubble()
 				{
 					Name = SimulationMessageType.WaitForRound,
@@ -2789,7 +2789,7 @@ namespace Bellalin.Common.Models.Simulations
 					currentRubberBandType = RubberBandingType.ExtraBlocksFactor5;
 				}
 			}
-			else if (settings.MatchModeSettings.ModeType == ModeType.Standard)
+			else if (settings.MatchModeSettings.ModeType == ModeType.Freeplay)
 			{
 				var lowestScores = Player.Stats.Get(StatType.ScoreGreaterThanLowestScore);
 				// In Standard mode, rubber-banding only lengthens the respawn delay. It starts

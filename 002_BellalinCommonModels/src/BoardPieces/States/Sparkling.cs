@@ -90,7 +90,7 @@ namespace Bellalin.Common.Models.BoardPieces.States
                 this.delayTimer -= elapsedTime;
                 if (this.delayTimer <= 0)
                 {
-                    this.soundPlayer.Play(this.isFinalShot ? SoundEffect.FinalShot : SoundEffect.SpecialHintTick);
+                    this.soundPlayer.Play(this.isFinalShot ? SoundEffect.HintThree : SoundEffect.HintOne);
                 }
                 // The frame that ends the delay does not spin, and its leftover time is dropped.
                 return;

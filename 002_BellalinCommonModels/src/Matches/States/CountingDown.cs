@@ -368,7 +368,7 @@ namespace Bellalin.Common.Models.Matches.States
 					avatar.CharacterIndex = (int)avatarType;
 					avatar.EmotionType = EmotionType.Happy;
 					avatar.AddDanceMotionToQueue(DanceMotionType.MarchStandard, 0.5f, 0.5f);
-					avatar.SetDefaultDanceMotion((avatarType == AvatarType.SausageKing) ? DanceMotionType.GreenBoomShake : DanceMotionType.GreenBoomRock, 0.5f);
+					avatar.SetDefaultDanceMotion((avatarType == AvatarType.SausageKing) ? DanceMotionType.SausagePointDance : DanceMotionType.MatchPointDance, 0.5f);
 					avatar.IsEnabled = true;
 
 					avatars.Add(avatar);

@@ -8,6 +8,8 @@ namespace Bellalin.Common.Models.Players.History
     /// </summary>
     public class HistoryAckManager : IHistoryAckManager
     {
+        private readonly List<HistoryAck> acks;
+
         public HistoryAckManager()
         {
             this.acks = new List<HistoryAck>(4);
