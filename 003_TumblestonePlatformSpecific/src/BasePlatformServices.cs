@@ -28,6 +28,8 @@ using Bellalin.Common.Models.Network.Presence;
 
 namespace Tumblestone.PlatformSpecific
 {
+    using Bellalin.Common.Models.Utilities;
+
     /// <summary>
     /// Default platform services for local play: four gamepads, no online permission checks, and
     /// local crash, analytics and log stores.
@@ -103,7 +105,7 @@ namespace Tumblestone.PlatformSpecific
             this.GameServiceSettings = gameServiceSettings;
             ControllerList = new List<IController>();
             IsBackgroundMusicPlaying = false;
-            InitializationError = StringId.None;
+            InitializationError = StringId.Empty;
             PendingPopupEvents = new List<GenericPopupEventArgs>();
             // Null-object default, so callers can use EntitlementManager without a null check
             // until Dispose clears it.
@@ -142,17 +144,15 @@ namespace Tumblestone.PlatformSpecific
             {
                 switch(this.GameServiceSettings.PlatformType)
                 {
-                    case PlatformType.PlayStationExclusive:
-                        break;
                     default:
                         // 4 Fake Xbox controllers
                         {
                             PlatformType platformType = this.GameServiceSettings.PlatformType;
 
-                            ControllerList.Add(controllerFactory.Create(ControllerId.Controller1, "Xbox1", platformType, null, null));
-                            ControllerList.Add(controllerFactory.Create(ControllerId.Controller2, "Xbox2", platformType, null, null));
-                            ControllerList.Add(controllerFactory.Create(ControllerId.Controller3, "Xbox3", platformType, null, null));
-                            ControllerList.Add(controllerFactory.Create(ControllerId.Controller4, "Xbox4", platformType, null, null));
+                            ControllerList.Add(controllerFactory.Create(ControllerId.Gamepad1, "Xbox1", platformType, null, null));
+                            ControllerList.Add(controllerFactory.Create(ControllerId.Gamepad2, "Xbox2", platformType, null, null));
+                            ControllerList.Add(controllerFactory.Create(ControllerId.Gamepad3, "Xbox3", platformType, null, null));
+                            ControllerList.Add(controllerFactory.Create(ControllerId.Gamepad4, "Xbox4", platformType, null, null));
                         }
                         break;
                 }
@@ -183,10 +183,7 @@ namespace Tumblestone.PlatformSpecific
                 {
                     switch (controller.PlatformInputType)
                     {
-                        case PlatformType.Windows:
-                        case PlatformType.XBox:
-                        case PlatformType.Mac:
-                        case PlatformType.Native:
+                        case PlatformType.Xbox:
                             // Only the first native-type controller is kept; a second one sets the
                             // flag so that no controller is picked for the player.
                             if (defaultController == null)
@@ -197,16 +194,6 @@ namespace Tumblestone.PlatformSpecific
                             {
                                 hasMultipleXBoxControllers = true;
                             }
-                            break;
-
-                        case PlatformType.Generic:
-                            // Overwritten on each match, so this holds the last connected Generic
-                            // controller.
-                            firstXBoxControllerFound = controller;
-                            break;
-
-                        case PlatformType.PlayStationExclusive:
-                            firstControllerFound = controller;
                             break;
 
                         default:

@@ -24,6 +24,11 @@ namespace Bellalin.Unity.Assets.Trials
         public TMP_Text CloseButtonText;
 
         /// <summary>
+        /// Address the key is requested from; it points at this machine.
+        /// </summary>
+        public string KeyServerUrl = "http://127.0.0.1/get_key.php";
+
+        /// <summary>
         /// True if the key downloaded successfully. This is a measure of whether or not the copy buffer should contain a key.
         /// </summary>
         private bool downloadedKeySuccessfully = false;
@@ -94,7 +99,7 @@ namespace Bellalin.Unity.Assets.Trials
                 headers["Authorization-Token"] = System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(
                     string.Format("{0}|{1}", DataContext.PlayerId, "YOUR-SECRET-KEY")));
 
-                WWW www = new WWW("http://203.0.113.10/get_key.php", System.Text.Encoding.UTF8.GetBytes(":)"), headers);
+                WWW www = new WWW(this.KeyServerUrl, System.Text.Encoding.UTF8.GetBytes(":)"), headers);
 
                 yield return www;
                 if (string.IsNullOrEmpty(www.error))

@@ -17,18 +17,18 @@ namespace Tumblestone.PlatformSpecific.Achievements
         /// </summary>
         private static readonly AchievementId[] AchievementIdForWorldId =
         {
-            AchievementId.World1_Complete,
-            AchievementId.World2_Complete,
-            AchievementId.World3_Complete,
-            AchievementId.World4_Complete,
-            AchievementId.World5_Complete,
-            AchievementId.World6_Complete,
-            AchievementId.World7_Complete,
-            AchievementId.World8_Complete,
-            AchievementId.World9_Complete,
-            AchievementId.World10_Complete,
-            AchievementId.World11_Complete,
-            AchievementId.StoryComplete
+            AchievementId.CompleteWorld1,
+            AchievementId.CompleteWorld2,
+            AchievementId.CompleteWorld3,
+            AchievementId.CompleteWorld4,
+            AchievementId.CompleteWorld5,
+            AchievementId.CompleteWorld6,
+            AchievementId.CompleteWorld7,
+            AchievementId.CompleteWorld8,
+            AchievementId.CompleteWorld9,
+            AchievementId.CompleteWorld10,
+            AchievementId.CompleteWorld11,
+            AchievementId.CompleteStory
         };
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace Tumblestone.PlatformSpecific.Achievements
         {
             // Only the primary player, and only when it has this PlayerType, is reported. Events
             // for anyone else are ignored.
-            if (this.primaryPlayerId == playerId && playerId.PlayerType == PlayerType.XBoxLive)
+            if (this.primaryPlayerId == playerId && playerId.PlayerType == PlayerType.Network)
             {
                 var achievementName = GetAchievementName(achievementId);
                 Trace.Log(TraceLevel.Info, TraceComponent.Achievements, "Achievements: Unlocking achievement {0} {1}", achievementName, this.hasStats);
@@ -107,7 +107,7 @@ namespace Tumblestone.PlatformSpecific.Achievements
 
         public void BoardEmptied(PlayerId playerId, ModeType modeType)
         {
-            if (this.primaryPlayerId == playerId && playerId.PlayerType == PlayerType.XBoxLive)
+            if (this.primaryPlayerId == playerId && playerId.PlayerType == PlayerType.Network)
             {
                 Trace.Log(TraceLevel.Info, TraceComponent.Achievements, "Stats: Updating BoardEmptied {0} {1}", modeType, this.hasStats);
                 if (this.hasStats)
@@ -125,7 +125,7 @@ namespace Tumblestone.PlatformSpecific.Achievements
             int onlinePlayerCount,
             int nightmareBotCount)
         {
-            if (this.primaryPlayerId == playerId && playerId.PlayerType == PlayerType.XBoxLive && this.hasStats)
+            if (this.primaryPlayerId == playerId && playerId.PlayerType == PlayerType.Network && this.hasStats)
             {
                 // Matches with no online players never count towards any stat.
                 if (onlinePlayerCount > 0)
@@ -159,7 +159,7 @@ namespace Tumblestone.PlatformSpecific.Achievements
         
         public void PracticePuzzleCompleted(PlayerId playerId, int levelId, int moves, int difficulty, float timeInSeconds)
         {
-            if (this.primaryPlayerId == playerId && playerId.PlayerType == PlayerType.XBoxLive && this.hasStats)
+            if (this.primaryPlayerId == playerId && playerId.PlayerType == PlayerType.Network && this.hasStats)
             {
                 this.IncrementStat(SteamStatType.PracticePuzzleWon);
             }
@@ -167,7 +167,7 @@ namespace Tumblestone.PlatformSpecific.Achievements
 
         public void RankCompleted(PlayerId playerId, int completedRank)
         {
-            if (this.primaryPlayerId == playerId && playerId.PlayerType == PlayerType.XBoxLive)
+            if (this.primaryPlayerId == playerId && playerId.PlayerType == PlayerType.Network)
             {
                 var canAchieve = this.AllowedToGeneralAchievements();
                 Trace.Log(TraceLevel.Info, TraceComponent.Achievements, "Achievements: Updating Rank={0}  hasStats={1} canAchieve={2}", completedRank, this.hasStats, canAchieve);
@@ -188,7 +188,7 @@ namespace Tumblestone.PlatformSpecific.Achievements
 
         public void QuestCompleted(PlayerId playerId, int completedQuestCount, int totalQuests, int completedLevelCount, int completedWorldsCount)
         {
-            if (this.primaryPlayerId == playerId && playerId.PlayerType == PlayerType.XBoxLive)
+            if (this.primaryPlayerId == playerId && playerId.PlayerType == PlayerType.Network)
             {
                 var canAchieve = this.AllowedToGeneralAchievements();
                 Trace.Log(TraceLevel.Info, TraceComponent.Achievements, "Achievements: Updating Quest progress {0} hasStats={1} canAchieve={2}", completedQuestCount, this.hasStats, canAchieve);
@@ -199,7 +199,7 @@ namespace Tumblestone.PlatformSpecific.Achievements
                         // Same rule as ranks: progress is shown only while the count is below 25.
                         if (completedQuestCount < 25)
                         {
-                            SteamUserStats.IndicateAchievementProgress(GetAchievementName(AchievementId.Complete25Quests), (uint)completedQuestCount, 25);
+                            SteamUserStats.IndicateAchievementProgress(GetAchievementName(AchievementId.Complete25Challenges), (uint)completedQuestCount, 25);
                         }
                     }
                 }
@@ -216,7 +216,7 @@ namespace Tumblestone.PlatformSpecific.Achievements
             int completedLevelCount,
             int completedWorldsCount)
         {
-            if (this.primaryPlayerId == playerId && playerId.PlayerType == PlayerType.XBoxLive)
+            if (this.primaryPlayerId == playerId && playerId.PlayerType == PlayerType.Network)
             {
                 // Worked example: levelId 305 gives subId (306 % 100) = 6 and worldId 3 - 1 = 2,
                 // which is logged as "World 3-6".
@@ -297,29 +297,29 @@ namespace Tumblestone.PlatformSpecific.Achievements
         {
             switch (achievementId)
             {
-                case AchievementId.World1_Complete:
+                case AchievementId.CompleteWorld1:
                     return "CompleteWorld1";
-                case AchievementId.World2_Complete:
+                case AchievementId.CompleteWorld2:
                     return "CompleteWorld2";
-                case AchievementId.World3_Complete:
+                case AchievementId.CompleteWorld3:
                     return "CompleteWorld3";
-                case AchievementId.World4_Complete:
+                case AchievementId.CompleteWorld4:
                     return "CompleteWorld4";
-                case AchievementId.World5_Complete:
+                case AchievementId.CompleteWorld5:
                     return "CompleteWorld5";
-                case AchievementId.World6_Complete:
+                case AchievementId.CompleteWorld6:
                     return "CompleteWorld6";
-                case AchievementId.World7_Complete:
+                case AchievementId.CompleteWorld7:
                     return "CompleteWorld7";
-                case AchievementId.World8_Complete:
+                case AchievementId.CompleteWorld8:
                     return "CompleteWorld8";
-                case AchievementId.World9_Complete:
+                case AchievementId.CompleteWorld9:
                     return "CompleteWorld9";
-                case AchievementId.World10_Complete:
+                case AchievementId.CompleteWorld10:
                     return "CompleteWorld10";
-                case AchievementId.World11_Complete:
+                case AchievementId.CompleteWorld11:
                     return "CompleteWorld11";
-                case AchievementId.StoryComplete:
+                case AchievementId.CompleteStory:
                     return "CompleteStory";
                 case AchievementId.Complete3StarPuzzle:
                     return "Complete3StarPuzzle";
@@ -337,21 +337,21 @@ namespace Tumblestone.PlatformSpecific.Achievements
                     return "WinOnlineTugOfWar";
                 case AchievementId.WinTugOfWarAgainst3NightmareBots:
                     return "WinTugOfWarAgainst3NightmareBots";
-                case AchievementId.Infinipuzzle_3_3_3_Achievement:
+                case AchievementId.Heartbeat333:
                     return "Heartbeat333";
-                case AchievementId.Infinipuzzle_Clear_Board_Under_60:
+                case AchievementId.HeartbeatClearBoard:
                     return "HeartbeatClearBoard";
-                case AchievementId.Infinipuzzle_500_Achievement:
+                case AchievementId.Infinipuzzle500:
                     return "Infinipuzzle500";
-                case AchievementId.Infinipuzzle_Modifier_333:
+                case AchievementId.InfinipuzzleModifier333:
                     return "InfinipuzzleModifier333";
-                case AchievementId.Marathon_1234_Achievement:
+                case AchievementId.Marathon1234:
                     return "Marathon1234";
-                case AchievementId.Marathon_Clear_Board_Under_60:
+                case AchievementId.MarathonClearBoard:
                     return "MarathonClearBoard";
                 case AchievementId.Rank25:
                     return "Rank25";
-                case AchievementId.Complete25Quests:
+                case AchievementId.Complete25Challenges:
                     return "Complete25Challenges";
                 default:
                     throw new ArgumentException("Unexpected value of AchievementId");
@@ -389,12 +389,12 @@ namespace Tumblestone.PlatformSpecific.Achievements
 
         private bool AllowedToGeneralAchievements()
         {
-            return this.entitlementManager.GetEntitlementFor(this.primaryPlayerId).CanAwardGeneralAchievements == FeatureAvailability.Yes;
+            return this.entitlementManager.GetEntitlementFor(this.primaryPlayerId).CanAwardGeneralAchievements == FeatureAvailability.Unlocked;
         }
 
         private bool AllowedToStoryAchievements()
         {
-            return this.entitlementManager.GetEntitlementFor(this.primaryPlayerId).CanAwardStoryAchievements == FeatureAvailability.Yes;
+            return this.entitlementManager.GetEntitlementFor(this.primaryPlayerId).CanAwardStoryAchievements == FeatureAvailability.Unlocked;
         }
 
         private void UpdateCachedStatsFromServer()

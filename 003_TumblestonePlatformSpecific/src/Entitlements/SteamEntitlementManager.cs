@@ -144,7 +144,7 @@ namespace Tumblestone.PlatformSpecific.Entitlements
 
         private void OnDlcInstalled(DlcInstalled_t installed)
         {
-            Trace.Log(TraceLevel.Info, TraceComponent.Entitlement, "Steam DLC installed");
+            Trace.Log(TraceLevel.Info, TraceComponent.Entitlements, "Steam DLC installed");
         }
     }
 }

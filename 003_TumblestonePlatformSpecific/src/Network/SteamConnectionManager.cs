@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Bellalin.Common.Models.Network;
 using Bellalin.Common.Models.Tracing;
 using Steamworks;
+using Tumblestone.PlatformSpecific.Players;
 
 namespace Tumblestone.PlatformSpecific.Network
 {
@@ -50,7 +51,7 @@ namespace Tumblestone.PlatformSpecific.Network
             foreach(CSteamID remoteID in this.connectedSteamIds)
             {
                 bool success = SteamNetworking.CloseP2PSessionWithUser(remoteID);
-                Trace.Log(TraceLevel.Verbose, TraceComponent.Network, "Close P2P [user={0} result={1}]",
+                Trace.Log(TraceLevel.Debug, TraceComponent.Network, "Close P2P [user={0} result={1}]",
                     (ulong)remoteID,
                     success);
             }
@@ -65,7 +66,7 @@ namespace Tumblestone.PlatformSpecific.Network
         public void DisconnectUser(Bellalin.Common.Models.Players.PlayerId playerId)
         {
             // Ids that are not Steam players cannot have a session here and are ignored.
-            if (playerId.PlayerType == Bellalin.Common.Models.Players.PlayerType.SteamPlayer)
+            if (playerId.PlayerType == Bellalin.Common.Models.Players.PlayerType.Network)
             {
                 CSteamID steamID = playerId.ToSteamId();
 
@@ -76,7 +77,7 @@ namespace Tumblestone.PlatformSpecific.Network
                     this.connectedSteamIds.Remove(steamID);
 
                     bool success = SteamNetworking.CloseP2PSessionWithUser(steamID);
-                    Trace.Log(TraceLevel.Verbose, TraceComponent.Network, "Close P2P [user={0} result={1}]",
+                    Trace.Log(TraceLevel.Debug, TraceComponent.Network, "Close P2P [user={0} result={1}]",
                         (ulong)steamID,
                         success);
                 }
@@ -121,7 +122,7 @@ namespace Tumblestone.PlatformSpecific.Network
         /// <param name="args">Session arguments.</param>
         private void OnSessionConnectFail(P2PSessionConnectFail_t args)
         {
-            Trace.Log(TraceLevel.Verbose, TraceComponent.Network, "P2P Error [user={0} error={1}]",
+            Trace.Log(TraceLevel.Debug, TraceComponent.Network, "P2P Error [user={0} error={1}]",
                 (ulong)args.m_steamIDRemote,
                 ((EP2PSessionError)args.m_eP2PSessionError).ToString());
         }
@@ -135,7 +136,7 @@ namespace Tumblestone.PlatformSpecific.Network
             // Every incoming request is accepted without checks; the user is tracked only if Steam
             // accepted it.
             bool success = SteamNetworking.AcceptP2PSessionWithUser(args.m_steamIDRemote);
-            Trace.Log(TraceLevel.Verbose, TraceComponent.Network, "Accept P2P [user={0} result={1}]",
+            Trace.Log(TraceLevel.Debug, TraceComponent.Network, "Accept P2P [user={0} result={1}]",
                 (ulong)args.m_steamIDRemote,
                 success);
 

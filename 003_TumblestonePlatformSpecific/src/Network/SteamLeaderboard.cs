@@ -76,7 +76,7 @@ namespace Tumblestone.PlatformSpecific.Network
                 case ScoreboardId.InfinipuzzleDoubleShot:
                     leaderboardName = "InfinipuzzleDoubleShot";
                     break;
-                case ScoreboardId.InfinipuzzleRepeatedColorLocks:
+                case ScoreboardId.InfinipuzzleRepeatedColorLock:
                     leaderboardName = "InfinipuzzleRepeatedColorLocks";
                     break;
                 case ScoreboardId.InfinipuzzleSprouts:
@@ -91,7 +91,7 @@ namespace Tumblestone.PlatformSpecific.Network
                 case ScoreboardId.InfinipuzzleSecondShotPassThrough:
                     leaderboardName = "InfinipuzzleSecondShotPassThrough";
                     break;
-                case ScoreboardId.InfinipuzzleNoRepeatedColumn3:
+                case ScoreboardId.InfinipuzzleNoRepeatedColumns3:
                     leaderboardName = "InfinipuzzleNoRepeatedColumn3";
                     break;
                 case ScoreboardId.InfinipuzzleRowShift:

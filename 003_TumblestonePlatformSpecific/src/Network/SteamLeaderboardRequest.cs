@@ -50,7 +50,7 @@ namespace Tumblestone.PlatformSpecific.Network
             this.networkMessageFactory = networkMessageFactory;
 
             // Only score uploads are marked blocking; queries and score lists are not.
-            this.IsBlockingMessage = message.MessageType == NetworkMessageType.AddScore;
+            this.IsBlockingMessage = message.MessageType == NetworkMessageType.NetworkScoreAdd;
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace Tumblestone.PlatformSpecific.Network
                     List<NetworkScoreNetworkMessage> scores = new List<NetworkScoreNetworkMessage>();
 
                     NetworkMessage response = this.networkMessageFactory.CreateNetworkScoreList(
-                        ScoreboardResultState.Failure,
+                        ScoreboardResultState.Error,
                         scores,
                         message.ScoreboardId,
                         message.ScoreboardType);
@@ -115,10 +115,10 @@ namespace Tumblestone.PlatformSpecific.Network
                     List<NetworkScoreNetworkMessage> scores = new List<NetworkScoreNetworkMessage>();
 
                     NetworkMessage response = this.networkMessageFactory.CreateNetworkScoreList(
-                        ScoreboardResultState.Failure,
+                        ScoreboardResultState.Error,
                         scores,
                         message.ScoreboardId,
-                        ScoreboardType.Manual);
+                        ScoreboardType.PersonalBest);
 
                     this.parentLeaderboard.OnMessageRecieved(response);
                 }
@@ -140,13 +140,13 @@ namespace Tumblestone.PlatformSpecific.Network
 
             switch (this.NetworkMessage.MessageType)
             {
-                case NetworkMessageType.AddScore:
+                case NetworkMessageType.NetworkScoreAdd:
 
                     this.AddScoreInternal(leaderboardHandle);
 
                     break;
 
-                case NetworkMessageType.QueryScores:
+                case NetworkMessageType.NetworkQueryScores:
 
                     this.QueryScoresInternal(leaderboardHandle);
 
@@ -154,7 +154,7 @@ namespace Tumblestone.PlatformSpecific.Network
 
                 // A score list is already a result, so nothing is sent to Steam and no callback
                 // will complete this request.
-                case NetworkMessageType.ScoreList:
+                case NetworkMessageType.NetworkScoreList:
 
                     break;
 
@@ -206,7 +206,7 @@ namespace Tumblestone.PlatformSpecific.Network
             // plain global range.
             switch(message.ScoreboardType)
             {
-                case ScoreboardType.Friend:
+                case ScoreboardType.Friends:
                     leaderboardDataRequest = ELeaderboardDataRequest.k_ELeaderboardDataRequestFriends;
                     break;
 
@@ -246,7 +246,7 @@ namespace Tumblestone.PlatformSpecific.Network
 
             if (failure || this.leaderboardHandle != scoresDownloaded.m_hSteamLeaderboard)
             {
-                playerStatus = ScoreboardResultState.Failure;
+                playerStatus = ScoreboardResultState.Error;
             }
             else
             {
@@ -345,7 +345,7 @@ namespace Tumblestone.PlatformSpecific.Network
             // reports Success, but with an empty list.
             if (failure || scoreUploaded.m_bSuccess == 0 || this.leaderboardHandle != scoreUploaded.m_hSteamLeaderboard)
             {
-                submitStatus = ScoreboardResultState.Failure;
+                submitStatus = ScoreboardResultState.Error;
             }
             else if (scoreUploaded.m_bScoreChanged != 0)
             {
@@ -366,7 +366,7 @@ namespace Tumblestone.PlatformSpecific.Network
                 submitStatus,
                 scores,
                 message.ScoreboardId,
-                ScoreboardType.Manual);
+                ScoreboardType.PersonalBest);
 
             this.parentLeaderboard.OnMessageRecieved(response);
             this.parentLeaderboard.RemoveMessage(this);

@@ -117,7 +117,6 @@ namespace Tumblestone.PlatformSpecific.Network
                 if (!SteamNetworking.ReadP2PPacket(bufferToRead, (uint)bufferToRead.Length, out messageSize, out sender))
                 {
                     Trace.Log(TraceLevel.Error, TraceComponent.Network, "Did not have a network packet when expected {0}", packetSize);
-                    Trace.Log(TraceLevel.Network, TraceComponent.Network, "Did not have a network packet when expected");
                     // Stop reading for this frame if Steam reported a packet but could not deliver
                     // it.
                     break;
@@ -139,7 +138,6 @@ namespace Tumblestone.PlatformSpecific.Network
                     PlayerId eventSource = sender.ToPlayerId();
                     string b64Stream = Convert.ToBase64String(bufferToRead, 0, (int)messageSize, Base64FormattingOptions.None);
                     Trace.Log(TraceLevel.Error, TraceComponent.Network, "Received unexpected sized packet [user={0} message={1} size={2}/{3}] {4}", eventSource.ToString(), bufferToRead[0], packetSize, messageSize, b64Stream);
-                    Trace.Log(TraceLevel.Network, TraceComponent.Network, "Received unexpected sized packet");
                     continue;
                 }
 
@@ -213,7 +211,6 @@ namespace Tumblestone.PlatformSpecific.Network
             {
                 string b64Stream = Convert.ToBase64String(this.buffer[bufferToUse], 0, (int)messageSize, Base64FormattingOptions.None);
                 Trace.Log(TraceLevel.Error, TraceComponent.Network, "Received bad NetworkMessage [user={0} message={1} exception={2}] {3}", eventSource.ToString(), this.buffer[bufferToUse][0], ex.ToString(), b64Stream);
-                Trace.Log(TraceLevel.Network, TraceComponent.Network, "Received bad NetworkMessage");
             }
 
             if (message != null)

@@ -95,62 +95,50 @@ namespace Tumblestone.PlatformSpecific.Network
 		public void SendServiceMessage(NetworkMessage message)
 		{
 			switch (message.MessageType) {
-				case NetworkMessageType.SessionCreate:
+				case NetworkMessageType.NetworkCreateSession:
 					this.CreateSession(message as NetworkSessionNetworkMessage);
 					break;
-				case NetworkMessageType.SessionJoin:
+				case NetworkMessageType.NetworkJoinSession:
 					this.JoinSession(message as NetworkSessionNetworkMessage);
 					break;
-				case NetworkMessageType.SessionLeave:
+				case NetworkMessageType.NetworkLeaveSession:
 					this.LeaveSession(message as NetworkSessionNetworkMessage);
 					break;
-				case NetworkMessageType.PresenceChange:
+				case NetworkMessageType.NetworkPresenceChange:
 					this.PresenceChange(message as NetworkPlayerNetworkMessage);
 					break;
-				case NetworkMessageType.ScoreQuery:
+				case NetworkMessageType.NetworkQueryScores:
 					this.QueryScores(message as QueryScoresNetworkMessage);
 					break;
-				case NetworkMessageType.SessionQuery:
+				case NetworkMessageType.NetworkQuerySessions:
 					this.QuerySessions(message as NetworkSessionNetworkMessage);
 					break;
-				case NetworkMessageType.SessionQueryCancel:
+				case NetworkMessageType.NetworkQuerySessionsCancel:
 					this.CancelSessions(message as NetworkSessionNetworkMessage);
 					break;
-				case NetworkMessageType.ScoreAdd:
+				case NetworkMessageType.NetworkScoreAdd:
 					this.AddScore(message as NetworkScoreNetworkMessage);
 					break;
-				case NetworkMessageType.SessionDataChange:
+				case NetworkMessageType.NetworkSessionDataChange:
 					this.SessionDataChange(message as NetworkSessionNetworkMessage);
 					break;
-				case NetworkMessageType.SessionHostChange:
+				case NetworkMessageType.NetworkSessionHostChange:
 					this.SessionHostChange(message as NetworkPlayerNetworkMessage);
 					break;
-				case NetworkMessageType.SessionMemberChange:
+				case NetworkMessageType.NetworkSessionMemberChange:
 					this.SessionMemberChange(message as NetworkSessionNetworkMessage);
 					break;
-				case NetworkMessageType.SessionRankChange:
+				case NetworkMessageType.NetworkSessionRankChange:
 					this.SessionRankChange(message as NetworkSessionNetworkMessage);
 					break;
 
-				case NetworkMessageType.PlayerConnected:
-				case NetworkMessageType.PlayerDataChange:
-				case NetworkMessageType.PlayerDisconnected:
-				case NetworkMessageType.SessionConnected:
-				case NetworkMessageType.SessionDisconnected:
-				case NetworkMessageType.SessionQueryResults:
+				case NetworkMessageType.NetworkPlayerConnected:
+				case NetworkMessageType.NetworkPlayerDataChange:
+				case NetworkMessageType.NetworkPlayerDisconnected:
+				case NetworkMessageType.NetworkSessionConnected:
+				case NetworkMessageType.NetworkSessionDisconnected:
+				case NetworkMessageType.NetworkSessionList:
 					throw new NotSupportedException(message.MessageType.ToString());
-
-				// These types are accepted here but dropped: Steam lobbies have no handler for
-				// them.
-				case NetworkMessageType.ChatMessage:
-				case NetworkMessageType.PlayerDataBroadcastRequest:
-				case NetworkMessageType.SessionDataBroadcastRequest:
-				case NetworkMessageType.SetPlayerRole:
-				case NetworkMessageType.EndSession:
-				case NetworkMessageType.QuestionMessage:
-				case NetworkMessageType.AnswerMessage:
-				case NetworkMessageType.QnAEndSession:
-					break;
 
 				// Types not listed here are not matchmaking messages and pass straight through to
 				// the wrapped transport.
@@ -163,40 +151,29 @@ namespace Tumblestone.PlatformSpecific.Network
 		public void SendDirectMessage(NetworkMessage message, PlayerId playerId)
 		{
 			switch (message.MessageType) {
-				case NetworkMessageType.SessionCreate:
-				case NetworkMessageType.SessionJoin:
-				case NetworkMessageType.SessionLeave:
-				case NetworkMessageType.SessionDataChange:
-				case NetworkMessageType.SessionQuery:
-				case NetworkMessageType.SessionHostChange:
-				case NetworkMessageType.SessionMemberChange:
-				case NetworkMessageType.PresenceChange:
-				case NetworkMessageType.ScoreQuery:
-				case NetworkMessageType.ScoreAdd:
-				case NetworkMessageType.SessionQueryCancel:
-				case NetworkMessageType.ChatMessage:
-				case NetworkMessageType.PlayerDataBroadcastRequest:
-				case NetworkMessageType.SessionDataBroadcastRequest:
-				case NetworkMessageType.SetPlayerRole:
-				case NetworkMessageType.EndSession:
-				case NetworkMessageType.QuestionMessage:
-				case NetworkMessageType.AnswerMessage:
-				case NetworkMessageType.QnAEndSession:
-				case NetworkMessageType.SessionRankChange:
+				case NetworkMessageType.NetworkCreateSession:
+				case NetworkMessageType.NetworkJoinSession:
+				case NetworkMessageType.NetworkLeaveSession:
+				case NetworkMessageType.NetworkSessionDataChange:
+				case NetworkMessageType.NetworkQuerySessions:
+				case NetworkMessageType.NetworkSessionHostChange:
+				case NetworkMessageType.NetworkSessionMemberChange:
+				case NetworkMessageType.NetworkPresenceChange:
+				case NetworkMessageType.NetworkQueryScores:
+				case NetworkMessageType.NetworkScoreAdd:
+				case NetworkMessageType.NetworkQuerySessionsCancel:
+				case NetworkMessageType.NetworkSessionRankChange:
 					// Session and score messages go through SendServiceMessage only, never to a
 					// single player.
 					throw new ArgumentException("Network messages should be broadcast", "message");
 
-				case NetworkMessageType.PlayerConnected:
-				case NetworkMessageType.PlayerDataChange:
-				case NetworkMessageType.PlayerDisconnected:
-				case NetworkMessageType.ScoreQueryResults:
-				case NetworkMessageType.SessionConnected:
-				case NetworkMessageType.SessionDisconnected:
-				case NetworkMessageType.SessionQueryResults:
-				case NetworkMessageType.QnASessionDataChange:
-				case NetworkMessageType.QnASessionDisconnected:
-				case NetworkMessageType.QnASetPlayerRole:
+				case NetworkMessageType.NetworkPlayerConnected:
+				case NetworkMessageType.NetworkPlayerDataChange:
+				case NetworkMessageType.NetworkPlayerDisconnected:
+				case NetworkMessageType.NetworkScoreList:
+				case NetworkMessageType.NetworkSessionConnected:
+				case NetworkMessageType.NetworkSessionDisconnected:
+				case NetworkMessageType.NetworkSessionList:
 					throw new NotSupportedException(message.MessageType.ToString());
 
 				default:
@@ -238,7 +215,7 @@ namespace Tumblestone.PlatformSpecific.Network
 			// Leaving clears the session and its settings, then republishes rich presence so the
 			// connect string becomes empty.
 			if (this.currentSessionId.IsValid()) {
-				Trace.Log(TraceLevel.Information, TraceComponent.Network, "Lobby {0} LEAVING", (ulong)this.currentSessionId);
+				Trace.Log(TraceLevel.Info, TraceComponent.Network, "Lobby {0} LEAVING", (ulong)this.currentSessionId);
 				SteamMatchmaking.LeaveLobby(this.currentSessionId.ToSteamId());
 				this.currentSessionId = SessionId.Empty;
 				this.networkSessionSettings = null;
@@ -334,7 +311,7 @@ namespace Tumblestone.PlatformSpecific.Network
 
             this.averageRank = NetworkSession.CalculateAverageRank(message.Players, message.Ranks);
 
-			Trace.Log(TraceLevel.Information, TraceComponent.Network, "Lobby CREATING");
+			Trace.Log(TraceLevel.Info, TraceComponent.Network, "Lobby CREATING");
 			this.networkSessionSettings = message.Settings;
 
 			SteamAPICall_t callHandle = SteamMatchmaking.CreateLobby(ELobbyType.k_ELobbyTypePrivate, message.Settings.MaxTotalPlayers);
@@ -355,7 +332,7 @@ namespace Tumblestone.PlatformSpecific.Network
 
 			// The rank computed from the local players is replaced by the lobby's published rank
 			// once the join succeeds.
-			Trace.Log(TraceLevel.Information, TraceComponent.Network, "Lobby {0} JOINING", (ulong)message.SessionId);
+			Trace.Log(TraceLevel.Info, TraceComponent.Network, "Lobby {0} JOINING", (ulong)message.SessionId);
 			SteamAPICall_t callHandle = SteamMatchmaking.JoinLobby(message.SessionId.ToSteamId());
 			this.callResultLobbyEntered = new CallResult<LobbyEnter_t>(this.OnLobbyEntered, callHandle);
 		}
@@ -386,7 +363,7 @@ namespace Tumblestone.PlatformSpecific.Network
         private void CancelSessions(NetworkSessionNetworkMessage message)
         {
             if (this.callResultLobbyList != null) {
-                Trace.Log(TraceLevel.Information, TraceComponent.Network, "Query CANCEL");
+                Trace.Log(TraceLevel.Info, TraceComponent.Network, "Query CANCEL");
                 this.callResultLobbyList.Cancel();
                 this.callResultLobbyList = null;
             }
@@ -543,14 +520,14 @@ namespace Tumblestone.PlatformSpecific.Network
 				NetworkMessage message = this.networkMessageFactory.CreateNetworkSessionConnected(this.currentSessionId, this.GetHostFromNetwork(), playerIds, networkIds, this.GetMaxNetworkPlayers(), this.networkSessionSettings);
 				this.OnNetworkMessageReceived(message);
 			} else {
-                Trace.Log(TraceLevel.Information, TraceComponent.Network, "Lobby creation failed [IO: {0} Result: {1}]", failure, args.m_eResult);
+                Trace.Log(TraceLevel.Info, TraceComponent.Network, "Lobby creation failed [IO: {0} Result: {1}]", failure, args.m_eResult);
 
-				SessionState sessionState = SessionState.DisconnectedFromServer;
+				SessionState sessionState = SessionState.Error;
 				// No connection maps to OfflineServer. Every other error counts as a server
 				// disconnect and is recorded in analytics.
 				switch (args.m_eResult) {
 					case KnetErrorCode.k_EResultNoConnection:
-						sessionState = SessionState.OfflineServer;
+						sessionState = SessionState.ErrorNoNetworkConnectivity;
 						break;
 
 					default:
@@ -573,7 +550,7 @@ namespace Tumblestone.PlatformSpecific.Network
 			// Pay attention to parameters that can mutate.
 			if ((ulong)this.currentSessionId == args.m_ulSteamIDLobby && (ulong)this.currentSessionId == args.m_ulSteamIDMember) {
 				int lobbyDataCount = SteamMatchmaking.GetLobbyDataCount(this.currentSessionId.ToSteamId());
-                Trace.Log(TraceLevel.Information, TraceComponent.Network, "Lobby {0} data count: {1}", (ulong)this.currentSessionId, lobbyDataCount);
+                Trace.Log(TraceLevel.Info, TraceComponent.Network, "Lobby {0} data count: {1}", (ulong)this.currentSessionId, lobbyDataCount);
 
 				// The settings are read before the rank, and the cached settings are replaced only
 				// after the rank has been updated.
@@ -602,7 +579,7 @@ namespace Tumblestone.PlatformSpecific.Network
 				// reported as a plain disconnect. A version mismatch gets its own state, and in
 				// both cases the session id is not stored.
 				if (networkSessionSettings == null || networkSessionSettings.VersionMismatch) {
-					message = this.networkMessageFactory.CreateNetworkSessionDisconnected(networkSessionSettings != null ? SessionState.FailedVersionMismatch : SessionState.DisconnectedFromServer, 0);
+					message = this.networkMessageFactory.CreateNetworkSessionDisconnected(networkSessionSettings != null ? SessionState.ErrorWrongVersion : SessionState.Error, 0);
 				} else {
 					this.UpdateRankFromNetwork(sessionId);
 
@@ -621,26 +598,26 @@ namespace Tumblestone.PlatformSpecific.Network
 
 				this.OnNetworkMessageReceived(message);
 			} else {
-                Trace.Log(TraceLevel.Information, TraceComponent.Network, "Lobby enter failed [IO: {0} Result: {1}]", failure, args.m_EChatRoomEnterResponse);
+                Trace.Log(TraceLevel.Info, TraceComponent.Network, "Lobby enter failed [IO: {0} Result: {1}]", failure, args.m_EChatRoomEnterResponse);
 				Analytics.AddEvent("SteamEnterLobbyError-{0}", args.m_EChatRoomEnterResponse);
 
-				SessionState sessionState = SessionState.DisconnectedFromServer;
+				SessionState sessionState = SessionState.Error;
 				// Blocks and bans in either direction are all reported as banned. Any other
 				// response is reported as DisconnectedFromServer.
 				switch ((KnetChatRoomEnterResponse)args.m_EChatRoomEnterResponse) {
 					case KnetChatRoomEnterResponse.k_EChatRoomEnterResponseDoesntExist:
-						sessionState = SessionState.FailedSessionGone;
+						sessionState = SessionState.ErrorDoesNotExist;
 						break;
 
 					case KnetChatRoomEnterResponse.k_EChatRoomEnterResponseFull:
-						sessionState = SessionState.FailedSessionFull;
+						sessionState = SessionState.ErrorFull;
 						break;
 
 					case KnetChatRoomEnterResponse.k_EChatRoomEnterResponseBanned:
 					case KnetChatRoomEnterResponse.k_EChatRoomEnterResponseCommunityBan:
 					case KnetChatRoomEnterResponse.k_EChatRoomEnterResponseMemberBlockedYou:
 					case KnetChatRoomEnterResponse.k_EChatRoomEnterResponseYouBlockedMember:
-						sessionState = SessionState.FailedSessionBanned;
+						sessionState = SessionState.ErrorBanned;
 						break;
 				}
 
@@ -658,10 +635,10 @@ namespace Tumblestone.PlatformSpecific.Network
             this.callResultLobbyList = null;
 
             if (failure) {
-                Trace.Log(TraceLevel.Information, TraceComponent.Network, "Lobby list failed");
+                Trace.Log(TraceLevel.Info, TraceComponent.Network, "Lobby list failed");
                 Analytics.AddEvent("SteamListLobbyError");
 
-                NetworkMessage message = this.networkMessageFactory.CreateNetworkSessionDisconnected(SessionState.DisconnectedFromServer, 0);
+                NetworkMessage message = this.networkMessageFactory.CreateNetworkSessionDisconnected(SessionState.Error, 0);
                 this.OnNetworkMessageReceived(message);
                 return;
             }
@@ -691,36 +668,25 @@ namespace Tumblestone.PlatformSpecific.Network
 		private void OnMessageReceived(object sender, NetworkMessageEventArgs args)
 		{
 			switch (args.Message.MessageType) {
-				case NetworkMessageType.PlayerConnected:
-				case NetworkMessageType.PlayerDataChange:
-				case NetworkMessageType.PlayerDisconnected:
-				case NetworkMessageType.ScoreQueryResults:
-				case NetworkMessageType.SessionConnected:
-				case NetworkMessageType.SessionDisconnected:
-				case NetworkMessageType.SessionQueryResults:
-				case NetworkMessageType.SessionCreate:
-				case NetworkMessageType.SessionJoin:
-				case NetworkMessageType.SessionLeave:
-				case NetworkMessageType.SessionDataChange:
-				case NetworkMessageType.SessionQuery:
-				case NetworkMessageType.SessionHostChange:
-				case NetworkMessageType.SessionMemberChange:
-				case NetworkMessageType.PresenceChange:
-				case NetworkMessageType.ScoreQuery:
-				case NetworkMessageType.ScoreAdd:
-				case NetworkMessageType.SessionQueryCancel:
-				case NetworkMessageType.ChatMessage:
-				case NetworkMessageType.PlayerDataBroadcastRequest:
-				case NetworkMessageType.SessionDataBroadcastRequest:
-				case NetworkMessageType.SetPlayerRole:
-				case NetworkMessageType.EndSession:
-				case NetworkMessageType.SessionRankChange:
-                case NetworkMessageType.QuestionMessage:
-                case NetworkMessageType.AnswerMessage:
-                case NetworkMessageType.QnASessionDataChange:
-                case NetworkMessageType.QnASessionDisconnected:
-                case NetworkMessageType.QnASetPlayerRole:
-                case NetworkMessageType.QnAEndSession:
+				case NetworkMessageType.NetworkPlayerConnected:
+				case NetworkMessageType.NetworkPlayerDataChange:
+				case NetworkMessageType.NetworkPlayerDisconnected:
+				case NetworkMessageType.NetworkScoreList:
+				case NetworkMessageType.NetworkSessionConnected:
+				case NetworkMessageType.NetworkSessionDisconnected:
+				case NetworkMessageType.NetworkSessionList:
+				case NetworkMessageType.NetworkCreateSession:
+				case NetworkMessageType.NetworkJoinSession:
+				case NetworkMessageType.NetworkLeaveSession:
+				case NetworkMessageType.NetworkSessionDataChange:
+				case NetworkMessageType.NetworkQuerySessions:
+				case NetworkMessageType.NetworkSessionHostChange:
+				case NetworkMessageType.NetworkSessionMemberChange:
+				case NetworkMessageType.NetworkPresenceChange:
+				case NetworkMessageType.NetworkQueryScores:
+				case NetworkMessageType.NetworkScoreAdd:
+				case NetworkMessageType.NetworkQuerySessionsCancel:
+				case NetworkMessageType.NetworkSessionRankChange:
 					throw new NotSupportedException(args.Message.MessageType.ToString());
 
 				default:
@@ -738,7 +704,7 @@ namespace Tumblestone.PlatformSpecific.Network
 		private void OnLeaderboardMessageReceived(object sender, NetworkMessageEventArgs args)
 		{
 			switch (args.Message.MessageType) {
-				case NetworkMessageType.ScoreQueryResults:
+				case NetworkMessageType.NetworkScoreList:
 					if (this.MessageReceived != null) {
 						this.MessageReceived(sender, args);
 					}
@@ -752,7 +718,7 @@ namespace Tumblestone.PlatformSpecific.Network
 		private void OnNetworkMessageReceived(NetworkMessage message)
 		{
 			if (this.MessageReceived != null) {
-				Trace.Log(TraceLevel.Information, TraceComponent.Network, "Receive Service [service={0} message={1}]", this.currentSessionId, message.MessageType);
+				Trace.Log(TraceLevel.Info, TraceComponent.Network, "Receive Service [service={0} message={1}]", this.currentSessionId, message.MessageType);
 				this.MessageReceived(this, new NetworkMessageEventArgs(message));
 			}
 		}
@@ -825,13 +791,13 @@ namespace Tumblestone.PlatformSpecific.Network
 			CSteamID steamId = this.currentSessionId.ToSteamId();
 
 			int playerCount = SteamMatchmaking.GetNumLobbyMembers(steamId);
-            Trace.Log(TraceLevel.Information, TraceComponent.Network, "Lobby {0} player count: {1}", (ulong)steamId, playerCount);
+            Trace.Log(TraceLevel.Info, TraceComponent.Network, "Lobby {0} player count: {1}", (ulong)steamId, playerCount);
 
 			PlayerId[] playerIds = new PlayerId[playerCount];
 
 			for (int i = 0; i < playerCount; i++) {
 				CSteamID memberId = SteamMatchmaking.GetLobbyMemberByIndex(steamId, i);
-                Trace.Log(TraceLevel.Information, TraceComponent.Network, "Lobby {0} player ({1}/{2}): {3}", (ulong)steamId, i + 1, playerCount, (ulong)memberId);
+                Trace.Log(TraceLevel.Info, TraceComponent.Network, "Lobby {0} player ({1}/{2}): {3}", (ulong)steamId, i + 1, playerCount, (ulong)memberId);
 
 				playerIds[i] = memberId.ToPlayerId();
 			}
@@ -859,7 +825,7 @@ namespace Tumblestone.PlatformSpecific.Network
             }
 
             if (this.averageRank != rank) {
-                Trace.Log(TraceLevel.Information, TraceComponent.Network, "Lobby {0} setting rank changed: {1}->{2}", sessionId.NetworkId, this.averageRank, rank);
+                Trace.Log(TraceLevel.Info, TraceComponent.Network, "Lobby {0} setting rank changed: {1}->{2}", sessionId.NetworkId, this.averageRank, rank);
                 this.averageRank = rank;
             }
         }
@@ -867,7 +833,7 @@ namespace Tumblestone.PlatformSpecific.Network
 		private NetworkSessionSettings GetNetworkSessionSettings(SessionId sessionId)
 		{
 			string version = this.GetSessionData(sessionId, NetworkSession.LobbyDataVersion);
-            Trace.Log(TraceLevel.Information, TraceComponent.Network, "Lobby {0} data Version=\"{1}\"", (ulong)sessionId, version);
+            Trace.Log(TraceLevel.Info, TraceComponent.Network, "Lobby {0} data Version=\"{1}\"", (ulong)sessionId, version);
 			// A version mismatch returns settings flagged as mismatched instead of null, so
 			// callers can tell it apart from broken data. No other fields are read in that case.
 			if (version != NetworkSession.MatchmakingVersion) {
@@ -875,13 +841,13 @@ namespace Tumblestone.PlatformSpecific.Network
 			}
 
 			string modeType = this.GetSessionData(sessionId, NetworkSession.LobbyDataModeType);
-            Trace.Log(TraceLevel.Information, TraceComponent.Network, "Lobby {0} data ModeType=\"{1}\"", (ulong)sessionId, modeType);
+            Trace.Log(TraceLevel.Info, TraceComponent.Network, "Lobby {0} data ModeType=\"{1}\"", (ulong)sessionId, modeType);
 			// Enum.Parse throws if the mode string is missing or unknown. Unlike the numeric
 			// fields, it does not return null.
 			ModeType modeTypeEnum = (ModeType)Enum.Parse(typeof(ModeType), modeType);
 
 			string maxPlayers = this.GetSessionData(sessionId, NetworkSession.LobbyDataMaxPlayers);
-            Trace.Log(TraceLevel.Information, TraceComponent.Network, "Lobby {0} data MaxPlayers=\"{1}\"", (ulong)sessionId, maxPlayers);
+            Trace.Log(TraceLevel.Info, TraceComponent.Network, "Lobby {0} data MaxPlayers=\"{1}\"", (ulong)sessionId, maxPlayers);
 			int maxPlayersValue;
 			// Any field that can't be parsed makes the whole read return null.
 			if (!Int32.TryParse(maxPlayers, out maxPlayersValue)) {
@@ -889,14 +855,14 @@ namespace Tumblestone.PlatformSpecific.Network
 			}
 
 			string sessionPrivacy = this.GetSessionData(sessionId, NetworkSession.LobbyDataSessionPrivacy);
-            Trace.Log(TraceLevel.Information, TraceComponent.Network, "Lobby {0} data SessionPrivacy=\"{1}\"", (ulong)sessionId, sessionPrivacy);
+            Trace.Log(TraceLevel.Info, TraceComponent.Network, "Lobby {0} data SessionPrivacy=\"{1}\"", (ulong)sessionId, sessionPrivacy);
 			int sessionPrivacyEnum;
 			if (!Int32.TryParse(sessionPrivacy, out sessionPrivacyEnum)) {
 				return null;
 			}
 
 			string treatSlotsClosed = this.GetSessionData(sessionId, NetworkSession.LobbyDataTreatBotSlotsAsClosed);
-            Trace.Log(TraceLevel.Information, TraceComponent.Network, "Lobby {0} data TreatBotSlotsAsClosed=\"{1}\"", (ulong)sessionId, treatSlotsClosed);
+            Trace.Log(TraceLevel.Info, TraceComponent.Network, "Lobby {0} data TreatBotSlotsAsClosed=\"{1}\"", (ulong)sessionId, treatSlotsClosed);
 			bool treatSlotsClosedValue;
 			if (!Boolean.TryParse(treatSlotsClosed, out treatSlotsClosedValue)) {
 				return null;
@@ -953,7 +919,7 @@ namespace Tumblestone.PlatformSpecific.Network
 
         private void UpdateNetworkRank()
         {
-            Trace.Log(TraceLevel.Information, TraceComponent.Network, "Lobby {0} setting rank: {1}", (ulong)this.currentSessionId, this.averageRank);
+            Trace.Log(TraceLevel.Info, TraceComponent.Network, "Lobby {0} setting rank: {1}", (ulong)this.currentSessionId, this.averageRank);
             this.SetSessionData(NetworkSession.LobbyDataRank, this.averageRank.ToString());
         }
     }

@@ -40,7 +40,7 @@ namespace Tumblestone.PlatformSpecific.Persistence {
         }
 
         protected override void LoadLocalData(LoadGame load) {
-            Trace.Log(TraceLevel.Verbose, TraceComponent.Persistence, "Reading local data.");
+            Trace.Log(TraceLevel.Debug, TraceComponent.Persistence, "Reading local data.");
 
             // Cleared only once the success callback has returned. Any earlier exception, or a
             // directory that can't be created, sends the read to the working folder.
@@ -77,7 +77,7 @@ namespace Tumblestone.PlatformSpecific.Persistence {
         /// Loads the profile data from Steam Cloud.
         /// </summary>
         protected override void LoadNetworkData(INetworkGameLoader load) {
-            Trace.Log(TraceLevel.Verbose, TraceComponent.Persistence, "Reading network data.");
+            Trace.Log(TraceLevel.Debug, TraceComponent.Persistence, "Reading network data.");
 
             // Defaults are built up front so a player with no cloud file still gets a successful
             // read with fresh data.
@@ -99,22 +99,22 @@ namespace Tumblestone.PlatformSpecific.Persistence {
                         SteamRemoteStorage.FileRead(fullFileName, buffer, bufferLength);
 
                         PlayerRepositorySharedUtilities.LoadFromSaveBinary(buffer, load.Profile, load.PlayerId, out settings, out stats, out challenges);
-                        Trace.Log(TraceLevel.Verbose, TraceComponent.Persistence, "Steam network save found.");
+                        Trace.Log(TraceLevel.Debug, TraceComponent.Persistence, "Steam network save found.");
                         load.OnNetworkReadSucceeded(settings, stats, challenges);
                     }
                     else {
-                        Trace.Log(TraceLevel.Verbose, TraceComponent.Persistence, "Steam network file found but file size is zero.");
-                        load.OnNetworkReadFailed(importantDataLost: true);
+                        Trace.Log(TraceLevel.Debug, TraceComponent.Persistence, "Steam network file found but file size is zero.");
+                        load.OnNetworkReadFailed(isNetworkSaveFileCorrupted: true);
                     }
                 }
                 catch (Exception e) {
                     Trace.Log(TraceLevel.Warning, TraceComponent.Persistence, "Error deserializing Steam network file. {0}", e.Message);
                     Trace.Log(TraceLevel.Error, TraceComponent.Persistence, "Error deserializing Steam network file");
-                    load.OnNetworkReadFailed(importantDataLost: true);
+                    load.OnNetworkReadFailed(isNetworkSaveFileCorrupted: true);
                 }
             }
             else {
-                Trace.Log(TraceLevel.Verbose, TraceComponent.Persistence, "No Steam network save found.");
+                Trace.Log(TraceLevel.Debug, TraceComponent.Persistence, "No Steam network save found.");
                 load.OnNetworkReadSucceeded(settings, stats, challenges);
             }
         }
@@ -169,13 +169,13 @@ namespace Tumblestone.PlatformSpecific.Persistence {
         }
 
         protected override bool DeleteLocalData(IPlayerProfile profile, PlayerId playerId) {
-            Trace.Log(TraceLevel.Verbose, TraceComponent.Persistence, "Deleting Steam local data.");
+            Trace.Log(TraceLevel.Debug, TraceComponent.Persistence, "Deleting Steam local data.");
             // Only SaveDirectory is targeted, not the working folder.
             return PlayerRepositorySharedUtilities.DeleteFile(playerId, SaveDirectory, LocalExtension);
         }
 
         protected override bool DeleteNetworkData(IPlayerProfile profile, PlayerId playerId) {
-            Trace.Log(TraceLevel.Verbose, TraceComponent.Persistence, "Deleting Steam network data.");
+            Trace.Log(TraceLevel.Debug, TraceComponent.Persistence, "Deleting Steam network data.");
             return SteamRemoteStorage.FileDelete(string.Format("{0}.{1}", playerId.NetworkId, NetworkExtension));
         }
 

@@ -57,7 +57,7 @@ namespace Tumblestone.PlatformSpecific.PlatformInterop
         public void ShowProfileUX(IController controller, IPlayerProfile viewerProfile, IPlayerProfile profileToView)
         {
             PlayerId profilePlayerId = profileToView.PlayerId;
-            if (profilePlayerId.PlayerType == PlayerType.Steam)
+            if (profilePlayerId.PlayerType == PlayerType.Network)
             {
                 CSteamID steamId = profilePlayerId.ToSteamId();
                 SteamFriends.ActivateGameOverlayToUser(ProfilePageString, steamId);

@@ -12,12 +12,12 @@ namespace Tumblestone.PlatformSpecific.Players
         public static PlayerId ToPlayerId(this CSteamID steamId)
         {
             // The third PlayerId argument is always 0 for Steam players.
-            return new PlayerId(PlayerType.Steam, (ulong)steamId, 0);
+            return new PlayerId(PlayerType.Network, (ulong)steamId, 0);
         }
 
         public static bool HasSteamId(this PlayerId playerId)
         {
-            return PlayerType.Steam == playerId.PlayerType;
+            return PlayerType.Network == playerId.PlayerType;
         }
 
         /// <summary>

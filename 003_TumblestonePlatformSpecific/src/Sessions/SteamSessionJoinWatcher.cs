@@ -39,7 +39,7 @@ namespace Tumblestone.PlatformSpecific.Sessions
             if (lobbyId != CSteamID.Nil)
             {
                 m_lobbyId = lobbyId;
-                Trace.Log(TraceLevel.Verbose, TraceComponent.Network, "Pending at parse: {0}", m_lobbyId.m_SteamID);
+                Trace.Log(TraceLevel.Debug, TraceComponent.Network, "Pending at parse: {0}", m_lobbyId.m_SteamID);
 
                 FirePendingSessionAvailable();
             }
@@ -82,7 +82,7 @@ namespace Tumblestone.PlatformSpecific.Sessions
         void OnGameLobbyJoinRequested(GameLobbyJoinRequested_t args)
         {
             m_lobbyId = args.m_steamIDLobby;
-            Trace.Log(TraceLevel.Verbose, TraceComponent.Network, "Pending at glj: {0}", m_lobbyId.m_SteamID);
+            Trace.Log(TraceLevel.Debug, TraceComponent.Network, "Pending at glj: {0}", m_lobbyId.m_SteamID);
 
             FirePendingSessionAvailable();
         }
@@ -93,7 +93,7 @@ namespace Tumblestone.PlatformSpecific.Sessions
         /// </summary>
         void OnGameRichPresenceJoinRequested(GameRichPresenceJoinRequested_t args)
         {
-            Trace.Log(TraceLevel.Verbose, TraceComponent.Network, "Rich presence: {0}", args.m_rgchConnect);
+            Trace.Log(TraceLevel.Debug, TraceComponent.Network, "Rich presence: {0}", args.m_rgchConnect);
             CheckStringForPendingSessions(args.m_rgchConnect);
         }
 

@@ -59,7 +59,7 @@ namespace Tumblestone.PlatformSpecific.Sessions
                 m_commandLineProcessed = true;
                 string commandLineArgs = Environment.CommandLine;
 
-                Trace.Log(TraceLevel.Verbose, TraceComponent.Network, "Launched with: {0}", commandLineArgs);
+                Trace.Log(TraceLevel.Debug, TraceComponent.Network, "Launched with: {0}", commandLineArgs);
                 m_sessionJoinWatcher.CheckStringForPendingSessions(commandLineArgs);
             }
         }
@@ -105,7 +105,7 @@ namespace Tumblestone.PlatformSpecific.Sessions
             // successfully.
             if (m_steamServiceNetworkTransport.IsInSession(m_sessionJoinWatcher.PendingSesionId))
             {
-                Trace.Log(TraceLevel.Verbose, TraceComponent.Network, "Ignoring join request since already in session");
+                Trace.Log(TraceLevel.Debug, TraceComponent.Network, "Ignoring join request since already in session");
                 m_sessionJoinWatcher.DetachLobbyId();
                 return;
             }
