@@ -246,7 +246,10 @@ namespace Bellalin.Common.Models.Matches
             this.UpdateScoresAboveLowest();
             foreach (ISimulation simulation in this.Simulations)
             {
-                simulation.Start(this.Players);
+                if (simulation.Player.PlayerType.IsHumanOrRobot())
+                {
+                    simulation.Start(this.Players);
+                }
             }
 
             this.roundSimulations = this.Simulations.FindAll(simulation => simulation.IsActivelyPlaying);
@@ -401,9 +404,13 @@ namespace Bellalin.Common.Models.Matches
                 this.session.SimulationTargeter.Update(gameTime);
             }
 
-            foreach (IPlayer player in this.Players.ToArray())
+            // Once shut down, the players already belong to the next match.
+            if (this.MatchState != MatchState.Destroying)
             {
-                player.Update(gameTime);
+                foreach (IPlayer player in this.Players.ToArray())
+                {
+                    player.Update(gameTime);
+                }
             }
 
             foreach (ISimulation simulation in this.Simulations.ToArray())
