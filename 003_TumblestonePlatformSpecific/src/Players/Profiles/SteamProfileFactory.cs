@@ -31,6 +31,8 @@ namespace Tumblestone.PlatformSpecific.Players.Profiles
             : base(pictureFactory, settings, playerRepository, entitlementManager)
         {
             this.platformServicesType = platformServicesType;
+            // The base constructor made the primary profile before the line above had run.
+            ((INetworkProfile)this.PrimaryProfile).SetPlatformServicesType(platformServicesType);
          }
 
         /// <summary>

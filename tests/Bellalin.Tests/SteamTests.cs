@@ -1,0 +1,144 @@
+using System;
+using System.IO;
+using Bellalin.Common.Models.Achievements;
+using Bellalin.Common.Models.Entitlements;
+using Bellalin.Common.Models.Network.Messages;
+using Bellalin.Common.Models.Persistence;
+using Bellalin.Common.Models.PlatformServices;
+using Bellalin.Common.Models.Players;
+using Bellalin.Common.Models.Players.Profiles;
+using Bellalin.Common.Models.Settings;
+using Bellalin.Common.Models.Stats;
+using Steamworks;
+using Tumblestone.PlatformSpecific.Achievements;
+using Tumblestone.PlatformSpecific.Entitlements;
+using Tumblestone.PlatformSpecific.Network;
+using Tumblestone.PlatformSpecific.Persistence;
+using Tumblestone.PlatformSpecific.Players;
+using Tumblestone.PlatformSpecific.Players.Profiles;
+using Xunit;
+
+namespace Bellalin.Tests
+{
+    /// <summary>
+    /// Part 003's Steam services on the Steam stand-in, each test in folders of its own.
+    /// </summary>
+    public class SteamTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "SteamTests-" + Guid.NewGuid().ToString("N"));
+        private readonly PlayerId me = SteamUser.GetSteamID().ToPlayerId();
+
+        public SteamTests()
+        {
+            SteamAPI.DataFolder = Path.Combine(this.folder, "steam");
+            SteamAPI.NetworkFolder = Path.Combine(this.folder, "network");
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(this.folder, true);
+        }
+
+        /// <summary>
+        /// Asks the tier straight from the Steam ownership answers, past the manager's cache.
+        /// </summary>
+        private sealed class EntitlementProbe : SteamEntitlementManager
+        {
+            public Entitlement For(PlayerId playerId)
+            {
+                return this.GetPlayersEntitlement(playerId);
+            }
+        }
+
+        [Fact]
+        public void ProfileSavedBySteamPlayerRepositoryLoadsBack()
+        {
+            SteamPlayerRepository repository;
+            var saver = this.PrimaryProfile(out repository);
+            saver.PlayerSettings.MusicVolume = 3;
+            bool saved = false;
+            repository.Save(saver, saver.PlayerId, () => saved = true, true);
+            for (int frame = 0; frame < 20 && !saved; frame++)
+            {
+                repository.Update(0.1f);
+            }
+
+            Assert.True(saved);
+            Assert.True(SteamRemoteStorage.FileExists(this.me.NetworkId + ".cloud"));
+            Assert.Equal(3, this.PrimaryProfile(out repository).PlayerSettings.MusicVolume);
+        }
+
+        [Fact]
+        public void EntitlementIsUnpaidUntilTheTestGrantsTheApps()
+        {
+            var entitlements = new EntitlementProbe();
+            Assert.Same(Entitlement.ViralEntitlement, entitlements.For(this.me));
+
+            SteamApps.SetOwned(new AppId_t(484910), true);
+            SteamApps.SetOwned(new AppId_t(484920), true);
+            try
+            {
+                Assert.Same(Entitlement.FullEntitlement, entitlements.For(this.me));
+            }
+            finally
+            {
+                SteamApps.SetOwned(new AppId_t(484910), false);
+                SteamApps.SetOwned(new AppId_t(484920), false);
+            }
+        }
+
+        [Fact]
+        public void CompletedAchievementReachesTheAchievementsFile()
+        {
+            var tracker = new SteamEventTracker(new SteamEntitlementManager());
+            tracker.SetPrimaryUser(this.me);
+            SteamAPI.RunCallbacks();
+
+            tracker.AchievementComplete(this.me, AchievementId.Heartbeat333);
+            tracker.Update(0.1f);
+
+            Assert.Contains("Heartbeat333", File.ReadAllLines(SteamUserStats.AchievementsFile));
+        }
+
+        [Fact]
+        public void AddedScoreReachesTheLeaderboardFile()
+        {
+            var leaderboards = new SteamLeaderboardManager(new NetworkMessageFactory());
+            NetworkMessage answer = null;
+            leaderboards.MessageReceived += (sender, args) => answer = args.Message;
+
+            leaderboards.AddScore(new NetworkScoreNetworkMessage(this.me, 2, PlatformServicesType.SteamLinux, ScoreboardId.Marathon, 0, 1234));
+            SteamAPI.RunCallbacks();
+            SteamAPI.RunCallbacks();
+
+            Assert.Equal(this.me.NetworkId + " 1234 2 " + (int)PlatformServicesType.SteamLinux, File.ReadAllText(SteamUserStats.LeaderboardFile("Marathon")).Trim());
+            Assert.Equal(NetworkMessageType.NetworkScoreList, answer.MessageType);
+        }
+
+        [Fact]
+        public void TwoTransportsExchangeANetworkMessage()
+        {
+            var messages = new NetworkMessageFactory();
+            var sender = new SteamNetworkTransport(messages, null);
+            var receiver = new SteamNetworkTransport(messages, null);
+            NetworkMessage received = null;
+            receiver.MessageReceived += (source, args) => received = args.Message;
+
+            sender.SendDirectMessage(messages.CreateRemoveProfile(this.me, this.me), this.me);
+            receiver.Update(0.1f);
+
+            Assert.Equal(this.me, ((RemoveProfileNetworkMessage)received).Player);
+        }
+
+        /// <summary>
+        /// The primary profile as the game makes it: loaded through a new Steam repository.
+        /// </summary>
+        private IPlayerProfile PrimaryProfile(out SteamPlayerRepository repository)
+        {
+            repository = new SteamPlayerRepository(Path.Combine(this.folder, "saves"), GameServiceSettings.GetNullGameServiceSettings());
+            var factory = new SteamProfileFactory(null, null, repository, PlatformServicesType.SteamLinux, new SteamEntitlementManager(), null);
+            repository.Update(0.1f);
+            return factory.ProfileManager.PrimaryProfile;
+        }
+    }
+}
