@@ -50,7 +50,7 @@ namespace Bellalin.Unity.Assets.Trials
                     // copy to clipboard
                     GUIUtility.systemCopyBuffer = KeyText.text;
 
-                    CopyButtonText.text = Strings.Localize(StringId.CopiedToClipboard);
+                    CopyButtonText.text = Strings.Localize(StringId.SteamKeyCopiedToClipboard);
 
                     if (PlatformServicesView.Instance.EventTracker != null)
                     {
@@ -62,16 +62,16 @@ namespace Bellalin.Unity.Assets.Trials
 
         protected override void OnInitialize()
         {
-            TitleText.text = Strings.Localize(StringId.GenerateKeyTitle);
-            DescriptionText.text = Strings.Localize(StringId.GenerateKeyDescription);
-            CopyButtonText.text = Strings.Localize(StringId.CopyToClipboard, DataContext.PlatformType, DataContext.PlatformServiceType);
-            CloseButtonText.text = Strings.Localize(StringId.CloseMenu, DataContext.PlatformType, DataContext.PlatformServiceType);
+            TitleText.text = Strings.Localize(StringId.GiveSteamKeyTitle);
+            DescriptionText.text = Strings.Localize(StringId.GiveSteamKeyDescription);
+            CopyButtonText.text = Strings.Localize(StringId.CopySteamKeyToClipboard, DataContext.PlatformType, DataContext.PlatformServiceType);
+            CloseButtonText.text = Strings.Localize(StringId.GiveSteamKeyCancel, DataContext.PlatformType, DataContext.PlatformServiceType);
 
             gameObject.GetComponent<RectTransform>().SetAsLastSibling();
 
             ChallengesView.RegisterButtons(
                 new GameObject[] { CloseButtonText.transform.parent.gameObject, CopyButtonText.transform.parent.gameObject },
-                new ActionType[] { ActionType.PauseActive, ActionType.PauseSpecial });
+                new ActionType[] { ActionType.CloseMenu, ActionType.SelectOption });
 
             if (PlatformServicesView.Instance.EventTracker != null)
             {
@@ -87,7 +87,7 @@ namespace Bellalin.Unity.Assets.Trials
 
         public IEnumerator Start()
         {
-            KeyText.text = Strings.Localize(StringId.GenerateKeyLoading);
+            KeyText.text = Strings.Localize(StringId.WaitingForData);
 
             // give a moment for scaling
             yield return new WaitForSeconds(0.2f);
@@ -109,7 +109,7 @@ namespace Bellalin.Unity.Assets.Trials
                 }
                 else
                 {
-                    KeyText.text = Strings.Localize(StringId.GenerateKeyError);
+                    KeyText.text = Strings.Localize(StringId.GiveSteamKeyFailed);
                 }
 
                 KeyText.gameObject.SetActive(true);
