@@ -141,7 +141,7 @@ namespace Bellalin.Unity.Assets.Games
 
 		private void GoBack()
 		{
-			base.DataContext.OnInput(TouchController.Instance, ActionType.Back);
+			base.DataContext.OnInput(TouchController.Instance, ActionType.CloseMenu);
 		}
 
 		public static void RegisterArrows(GameObject upArrow, GameObject downArrow, GameObject rightArrow, GameObject leftArrow)
@@ -220,27 +220,27 @@ namespace Bellalin.Unity.Assets.Games
 
 		private static void OnDownClicked()
 		{
-			TouchController.Instance.AddInput(ActionType.Down);
+			TouchController.Instance.AddInput(ActionType.MenuDown);
 		}
 
 		private static void OnUpClicked()
 		{
-			TouchController.Instance.AddInput(ActionType.Up);
+			TouchController.Instance.AddInput(ActionType.MenuUp);
 		}
 
 		private static void OnRightArrowClicked()
 		{
-			TouchController.Instance.AddInput(ActionType.Right);
+			TouchController.Instance.AddInput(ActionType.MenuRight);
 		}
 
 		private static void OnLeftArrowClicked()
 		{
-			TouchController.Instance.AddInput(ActionType.Left);
+			TouchController.Instance.AddInput(ActionType.MenuLeft);
 		}
 
 		private static void OnBackClicked()
 		{
-			TouchController.Instance.AddInput(ActionType.Back);
+			TouchController.Instance.AddInput(ActionType.CloseMenu);
 		}
 
 		/// <summary>

@@ -229,18 +229,6 @@ namespace Bellalin.Unity.Assets.Games
             // Set up pools and caching with the desired configuration
             PoolManager.Initialize(platformServices.GameServiceSettings);
 
-            switch (platformServices.GameServiceSettings.PlatformServicesType)
-            {
-                case PlatformServicesType.ForaSports:
-                case PlatformServicesType.GaiaOnline:
-                case PlatformServicesType.Wazoonga:
-                case PlatformServicesType.PokkiStore:
-                case PlatformServicesType.PokkiOpenDownload:
-                case PlatformServicesType.PokkiSteam:
-                    File.WriteAllText("TumblestoneLogs.txt", string.Format("Version: {0}. Starting on: {1}\r\n", FileVersionInfo.Version, DateTime.UtcNow));
-                    break;
-            }
-            
             // Create settings and load the previous session
             this.settings = new Settings(platformServices.GameServiceSettings);
 
@@ -468,7 +456,7 @@ namespace Bellalin.Unity.Assets.Games
 
             Title titleScreen = new Title(app, inputManager, (IVersus)versus, this.settings, this.soundPlayer, manager, scoreboardService, overlay, platformServices);
 
-            if (startupError != StringId.None)
+            if (startupError != StringId.Empty)
             {
                 confirmMenu = titleScreen;
                 displayError = new FatalError((IVersus)versus, overlay, app, linkedController, this.soundPlayer, this.settings, startupError, titleScreen);
@@ -506,7 +494,7 @@ namespace Bellalin.Unity.Assets.Games
             
             if (Application.systemLanguage == SystemLanguage.ChineseSimplified || Application.systemLanguage == SystemLanguage.Chinese)
             {
-                if (startupError == StringId.None)
+                if (startupError == StringId.Empty)
                 {
                     Fonts.ForceLoadSimplifiedChinese();
                     displayError = new AlertMenu(linkedController, this.soundPlayer, (IVersus)versus, overlay, settings.GameServiceSettings.PlatformServicesType, StringId.FontIssueTitle, new ContentString(StringId.FontIssue));
@@ -544,7 +532,7 @@ namespace Bellalin.Unity.Assets.Games
             GameObject.Find("PopupCanvas").SendMessage("Initialize", notificationManager);
 
             // If there were no startup errors, see if there are any cached sessions we know of that failed to get into online service
-            if (startupError == StringId.None)
+            if (startupError == StringId.Empty)
             {
                 sessionManager.CheckForPendingSessions();
             }
@@ -566,7 +554,7 @@ namespace Bellalin.Unity.Assets.Games
         {
             for (int i = 0; i < (int)WorldIndex.Last; i++)
             {
-                World world = Overworld.GetWorld(i, host.Entitlement.CanPlayStory == FeatureAvailability.Available);
+                World world = Overworld.GetWorld(i, host.Entitlement.CanPlayStory == FeatureAvailability.Unlocked);
 
                 for (int j = 0; j < world.Levels.Length; j++)
                 {
@@ -586,7 +574,7 @@ namespace Bellalin.Unity.Assets.Games
             host.PlayerSettings.EliminationSettings = new LimitSettings() { BlockBadMoves = true, IsRubberBandingEnabled = false, SelectedOptionIndex = 1, SlowDownFinalShot = false, UseSameBoards = true };
             host.PlayerSettings.PuzzleRaceSettings = new LimitSettings() { BlockBadMoves = true, IsRubberBandingEnabled = false, SelectedOptionIndex = 1, SlowDownFinalShot = false, UseSameBoards = true };
             host.PlayerSettings.TugOfWarSettings = new LimitSettings() { BlockBadMoves = true, IsRubberBandingEnabled = false, SelectedOptionIndex = 1, SlowDownFinalShot = false, UseSameBoards = true };
-            host.PlayerSettings.MultiplayerSettings = new MultiplayerSettings() { DefaultModeType = ModeType.Freeform, BattleModeLastPlayed = ModeType.Invalid };
+            host.PlayerSettings.MultiplayerSettings = new MultiplayerSettings() { DefaultModeType = ModeType.Freeplay, BattleModeLastPlayed = ModeType.Unknown };
         }
 
         public void OnApplicationPause(bool isPaused)
@@ -861,12 +849,12 @@ namespace Bellalin.Unity.Assets.Games
         {
             IPuzzleModeFactory factory = new PuzzleModeFactory((PuzzleModeFactory.PuzzleLoader)this.puzzleLoader.Load, this.puzzleLoader);
 
-            this.DoPuzzleModeFactoryIndexMapLoad(factory, PuzzleFormat.Story, "PuzzleData/StoryMainData");
+            this.DoPuzzleModeFactoryIndexMapLoad(factory, PuzzleFormat.StoryMain, "PuzzleData/StoryMainData");
             this.DoPuzzleModeFactoryIndexMapLoad(factory, PuzzleFormat.StoryInfinipuzzle, "PuzzleData/StoryInfinipuzzleData");
-            this.DoPuzzleModeFactoryIndexMapLoad(factory, PuzzleFormat.PracticeDifficult, "PuzzleData/DifficultPracticePuzzlesData");
-            this.DoPuzzleModeFactoryIndexMapLoad(factory, PuzzleFormat.Arcade, "PuzzleData/InfinipuzzleData");
-            this.DoPuzzleModeFactoryIndexMapLoad(factory, PuzzleFormat.Versus, "PuzzleData/MultiplayerData");
-            this.DoPuzzleModeFactoryIndexMapLoad(factory, PuzzleFormat.AllStarChallenge, "PuzzleData/TugOfWarData");
+            this.DoPuzzleModeFactoryIndexMapLoad(factory, PuzzleFormat.DifficultPracticePuzzles, "PuzzleData/DifficultPracticePuzzlesData");
+            this.DoPuzzleModeFactoryIndexMapLoad(factory, PuzzleFormat.ArcadeInfinipuzzle, "PuzzleData/InfinipuzzleData");
+            this.DoPuzzleModeFactoryIndexMapLoad(factory, PuzzleFormat.Multiplayer, "PuzzleData/MultiplayerData");
+            this.DoPuzzleModeFactoryIndexMapLoad(factory, PuzzleFormat.TugOfWar, "PuzzleData/TugOfWarData");
 
             return factory;
         }
@@ -1100,7 +1088,7 @@ namespace Bellalin.Unity.Assets.Games
 
             foreach (var item in Trace.CrashReporters)
             {
-                item.RecordReport(TraceComponent.DeveloperServer, condition, stacktrace);
+                item.RecordReport(TraceComponent.Crash, condition, stacktrace);
                 this.StartCoroutine(item.PublishReports(false));
             }
         }

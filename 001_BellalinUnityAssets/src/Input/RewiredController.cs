@@ -91,7 +91,7 @@ namespace Bellalin.Unity.Assets.Input
                         Guid deviceGuid = player.controllers.Joysticks[i].hardwareTypeGuid;
                         if (deviceGuid == Xbox360)
                         {
-                            currentControllerType = PlatformType.X360;
+                            currentControllerType = PlatformType.Xbox;
                             break;
                         }
                         else if (deviceGuid == XboxOne)
@@ -101,17 +101,17 @@ namespace Bellalin.Unity.Assets.Input
                         }
                         else if (deviceGuid == PS3)
                         {
-                            currentControllerType = PlatformType.PS3;
+                            currentControllerType = PlatformType.PlayStation3;
                             break;
                         }
                         else if (deviceGuid == PS4)
                         {
-                            currentControllerType = PlatformType.PS4;
+                            currentControllerType = PlatformType.PlayStation4;
                             break;
                         }
                         else if (deviceGuid == AmazonFireGameController)
                         {
-                            currentControllerType = PlatformType.AmazonFire;
+                            currentControllerType = PlatformType.FireTVController;
                             break;
                         }
                         else
@@ -141,14 +141,14 @@ namespace Bellalin.Unity.Assets.Input
             // throws.
             switch (inputType)
             {
-                case InputType.LeftX:
-                case InputType.RightX:
+                case InputType.LeftArrow:
+                case InputType.RightArrow:
                     axisName1 = horizontal1AxisName;
                     axisName2 = horizontal2AxisName;
                     axisName3 = horizontal3AxisName;
                     break;
-                case InputType.LeftY:
-                case InputType.RightY:
+                case InputType.UpArrow:
+                case InputType.DownArrow:
                     axisName1 = vertical1AxisName;
                     axisName2 = vertical2AxisName;
                     axisName3 = vertical3AxisName;
@@ -192,12 +192,6 @@ namespace Bellalin.Unity.Assets.Input
                     break;
                 case InputType.BButton:
                     buttonIndex = 8;
-                    break;
-                case InputType.LeftButton:
-                    buttonIndex = 7;
-                    break;
-                case InputType.RightButton:
-                    buttonIndex = 6;
                     break;
                 default:
                     return false;

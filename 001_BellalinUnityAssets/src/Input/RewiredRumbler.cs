@@ -77,10 +77,7 @@ namespace Bellalin.Unity.Assets.Input
                     elapsedRumbleTime = 0f;
                     force = 0.0f;
                     break;
-                case RumbleLevel.VeryLight:
-                    force = 0.25f;
-                    break;
-                case RumbleLevel.Light:
+                case RumbleLevel.Small:
                     force = 0.5f;
                     break;
                 case RumbleLevel.Medium:

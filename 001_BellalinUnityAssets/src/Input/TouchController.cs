@@ -7,7 +7,7 @@ namespace Bellalin.Unity.Assets.Input
     using UnityEngine;
 
     /// <summary>
-    /// The single touch and mouse input source. Equality is decided by ControllerId.Touch only.
+    /// The single touch and mouse input source. Equality is decided by ControllerId.TouchOrMouse only.
     /// </summary>
     public class TouchController : IEquatable<IController>, IController
     {
@@ -31,7 +31,7 @@ namespace Bellalin.Unity.Assets.Input
 
         public ControllerId Id
         {
-            get { return ControllerId.Touch; }
+            get { return ControllerId.TouchOrMouse; }
         }
 
         public bool IsConnected
@@ -41,7 +41,7 @@ namespace Bellalin.Unity.Assets.Input
 
         public PlatformType PlatformInputType
         {
-            get { return PlatformType.PC; }
+            get { return PlatformType.Touch; }
         }
 
         public bool IsHost { get; set; }
@@ -144,7 +144,7 @@ namespace Bellalin.Unity.Assets.Input
         public bool Equals(IController other)
         {
             if (other == null) return false;
-            return other.Id == ControllerId.Touch;
+            return other.Id == ControllerId.TouchOrMouse;
         }
 
         public bool TestForControllerConnected()
@@ -200,7 +200,7 @@ namespace Bellalin.Unity.Assets.Input
             // having a built-in back button.
             if (PlatformServicesView.Instance.GameServiceSettings.IsTabletOrPhoneWithBuiltInBackButton && Input.GetKeyDown(KeyCode.Escape))
             {
-                this.AddInput(this, ActionType.Back);
+                this.AddInput(this, ActionType.CloseMenu);
             }
 
             clearActions = true;

@@ -91,26 +91,26 @@ namespace Bellalin.Unity.Assets.Input
             // read a single axis with no fallback.
             switch (inputType)
             {
-                case InputType.Horizontal1:
-                case InputType.Horizontal2:
+                case InputType.LeftArrow:
+                case InputType.RightArrow:
                     joyName = this.horizontal1AxisName;
                     gpName = this.horizontal2AxisName;
                     mkbName = this.horizontal3AxisName;
                     break;
-                case InputType.Vertical1:
-                case InputType.Vertical2:
+                case InputType.UpArrow:
+                case InputType.DownArrow:
                     joyName = this.vertical1AxisName;
                     gpName = this.vertical2AxisName;
                     mkbName = this.vertical3AxisName;
                     break;
-                case InputType.Trigger1:
-                case InputType.Trigger2:
+                case InputType.LeftTrigger:
+                case InputType.RightTrigger:
                     joyName = this.triggerAxisName;
                     gpName = null;
                     mkbName = null;
                     break;
-                case InputType.Bumper1:
-                case InputType.Bumper2:
+                case InputType.LeftBumper:
+                case InputType.RightBumper:
                     joyName = this.bumperAxisName;
                     gpName = null;
                     mkbName = null;
@@ -143,26 +143,26 @@ namespace Bellalin.Unity.Assets.Input
             string buttonName;
             switch (inputType)
             {
-                case InputType.Start:
+                case InputType.StartButton:
                     buttonName = this.startGameAxisName;
                     break;
-                case InputType.Back:
+                case InputType.BackButton:
                     buttonName = this.backGameAxisName;
                     break;
-                case InputType.Action:
+                case InputType.AButton:
                     buttonName = this.fireAxisName;
                     break;
-                case InputType.Alternate:
+                case InputType.YButton:
                     buttonName = this.changeAxisName;
                     break;
-                case InputType.Options:
+                case InputType.XButton:
                     buttonName = this.settingsAxisName;
                     break;
-                case InputType.Cancel:
+                case InputType.BButton:
                     buttonName = this.cancelAxisName;
                     break;
                 // The cheat code is a chord of inputs, not a single button.
-                case InputType.CheatCode:
+                case InputType.JumpToTitleCheatCode:
                     return this.TestForCheatCode();
                 default:
                     throw new ArgumentOutOfRangeException("inputType", "InputType is not a valid button input");

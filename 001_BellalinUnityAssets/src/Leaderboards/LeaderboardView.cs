@@ -236,7 +236,7 @@ namespace Bellalin.Unity.Assets.Leaderboards
                         if (DataContext.SelectedScoreIndex == touchedIndex)
                         {
                             // Select
-                            TouchController.Instance.AddInput(TouchController.Instance, ActionType.Win);
+                            TouchController.Instance.AddInput(TouchController.Instance, ActionType.SelectOption);
                         }
                         else if (touchedIndex >= 0 && touchedIndex < DataContext.Scores.Count)
                         {

@@ -59,7 +59,7 @@ namespace Bellalin.Unity.Assets.Lobby
                                                                     DataContext.Profile.PlatformServicesType );
 
             ChallengesView.RegisterButtons( new GameObject[] { BackOptionText.gameObject },
-                                            Common.Models.Input.ActionType.B );
+                                            Common.Models.Input.ActionType.CloseMenu );
 
             base.OnInitialize();
         }

@@ -62,7 +62,7 @@ namespace Bellalin.Unity.Assets.Lobby
             base.OnInitialize();
 
             ChallengesView.RegisterButtons( new GameObject[] { BackOption.gameObject },
-                                            ActionType.B );
+                                            ActionType.CloseMenu );
         }
 
         protected override bool    ShouldShowUpArrow()

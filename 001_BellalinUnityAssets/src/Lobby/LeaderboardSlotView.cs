@@ -99,15 +99,15 @@ namespace Bellalin.Unity.Assets.Lobby
                                                             DataContext.Profile.PlatformServicesType );
                 SelectText.text = selectString;
                 ChallengesView.RegisterButtons( new GameObject[] { BackText.gameObject, SelectText.gameObject },
-                                                Common.Models.Input.ActionType.Y,
-                                                Common.Models.Input.ActionType.B );
+                                                Common.Models.Input.ActionType.Change,
+                                                Common.Models.Input.ActionType.CloseMenu );
             }
             else
             {
                 BackText.text = selectString;
                 SelectText.text = string.Empty;
                 ChallengesView.RegisterButtons( new GameObject[] { BackText.gameObject },
-                                                Common.Models.Input.ActionType.B );
+                                                Common.Models.Input.ActionType.CloseMenu );
             }
 
             ChangeBoardText.text = Resources.Strings.Localize( Common.Models.Resources.StringId.Promo_CrossPromoScreen_ExploreNewGamesPrompt,
@@ -145,7 +145,7 @@ namespace Bellalin.Unity.Assets.Lobby
                                            LeftArrow );
 
             ChallengesView.RegisterButtons( new GameObject[] { ChangeBoardText.transform.parent.gameObject },
-                                            Common.Models.Input.ActionType.X );
+                                            Common.Models.Input.ActionType.ChangeHandicap );
         }
 
         void OnEnable()

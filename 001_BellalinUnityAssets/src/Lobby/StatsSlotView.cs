@@ -76,7 +76,7 @@ namespace Bellalin.Unity.Assets.Lobby
             // Arrows and the back button are registered here and unregistered in SoftDestroy; the
             // two must stay paired.
             ChallengesView.RegisterArrows(null, null, RightArrow, LeftArrow);
-            ChallengesView.RegisterButtons(new GameObject[]{ this.BackOption.gameObject }, new ActionType[] { ActionType.StatsExit });
+            ChallengesView.RegisterButtons(new GameObject[]{ this.BackOption.gameObject }, new ActionType[] { ActionType.CloseMenu });
         }
 
         private void LoadNotPlayed()

@@ -201,25 +201,25 @@ namespace Bellalin.Unity.Assets.Resources
         }
 
         /// <summary>
-        /// A STATIC_STRING id means ValueString is literal text and is returned unformatted.
+        /// A Null id means ValueString is literal text and is returned unformatted.
         /// </summary>
         public static string Localize(this ContentString contentString, params object[] args)
         {
-            if (contentString.ValueId == StringId.STATIC_STRING)
+            if (contentString.ValueId == StringId.Null)
             {
                 return contentString.ValueString;
             }
 
             // With no ValueString, AltValueString0..2 are string ids appended after the caller's
-            // args, and the first STATIC_STRING among them ends the list.
+            // args, and the first Null among them ends the list.
             if (string.IsNullOrEmpty(contentString.ValueString))
             {
-                if (contentString.AltValueString0 == StringId.STATIC_STRING)
+                if (contentString.AltValueString0 == StringId.Null)
                 {
                     return contentString.ValueId.Localize(args);
                 }
 
-                if (contentString.AltValueString1 == StringId.STATIC_STRING)
+                if (contentString.AltValueString1 == StringId.Null)
                 {
                     return contentString.ValueId.LocalizeDirect(
                         ArgsMerge(
@@ -227,7 +227,7 @@ namespace Bellalin.Unity.Assets.Resources
                             contentString.AltValueString0.Localize()));
                 }
 
-                if (contentString.AltValueString2 == StringId.STATIC_STRING)
+                if (contentString.AltValueString2 == StringId.Null)
                 {
                     return contentString.ValueId.LocalizeDirect(
                         ArgsMerge(
@@ -264,13 +264,6 @@ namespace Bellalin.Unity.Assets.Resources
                 // However, there are a few edge cases where this is acceptable
                 // (such as resource requests failed) and so we log nothing here.
                 return string.Empty;
-            }
-
-            // ACTION_TYPE still needs an entry in Strings to get past the key check above,
-            // although its text comes from LocalizeActionType.
-            if (id == StringId.ACTION_TYPE)
-            {
-                return LocalizeActionType(args);
             }
 
             var str = LocalizedStrings.Strings[id];
@@ -409,101 +402,6 @@ namespace Bellalin.Unity.Assets.Resources
 
                 switch (id)
                 {
-                    case StringId.FRIENDLY_TIME:
-                        // args[0] is a count of seconds.
-                        var timeElapsed = (int)args[0];
-                        str = timeElapsed.ToFriendlyTime();
-                        break;
-                    case StringId.LEVEL_NUMBER:
-                        str = ((int)args[0]).ToLevelId();
-                        break;
-                    case StringId.SHORT_TIME:
-                        // args[0] is milliseconds: 2500 gives 2.5 seconds.
-                        float seconds = (int)args[0] / 1000.0f;
-                        return StringId.SHORT_SECONDS.Localize(seconds);
-                    case StringId.SINGLE_PLAYER_WEEKLY_CHALLENGE_START_DATE:
-                        var startDay = (int)args[0];
-                        // int.MaxValue marks a challenge with no start date. It has to be caught
-                        // before AddDays, which would go past the DateTime range and throw.
-                        if (startDay == int.MaxValue)
-                        {
-                            str = LocalizedStrings.Strings[StringId.SINGLE_PLAYER_WEEKLY_CHALLENGE_START_TIME_NEVER];
-                        }
-                        else
-                        {
-                            // args[0] is a day offset from Constants.BaseDate.
-                            var startDate = Common.Models.Constants.BaseDate.AddDays(startDay);
-                            str = string.Format(CurrentCulture, str, startDate);
-                        }
-
-                        break;
-                    case StringId.WEEKLY_CHALLENGE_START_DATE:
-                        var start = (int)args[0];
-                        if (start == int.MaxValue)
-                        {
-                            str = LocalizedStrings.Strings[StringId.WEEKLY_CHALLENGE_START_TIME_NEVER];
-                        }
-                        else
-                        {
-                            var startDate = Common.Models.Constants.BaseDate.AddDays(start);
-                            str = string.Format(CurrentCulture, str, startDate);
-                        }
-
-                        break;
-                    case StringId.MODE_NAME:
-                        return ((int)args[0]).ToModeName();
-                    case StringId.TIME:
-                        return ConvertDecisecondsToString(args);
-                    case StringId.MODIFIER_NAME:
-                        var configurationModifier = (ConfigurationModifier)(int)args[0];
-                        return configurationModifier.ModifierToString();
-                    case StringId.CHALLENGE:
-                        var challenge = (Challenge)args[0];
-                        return challenge.Localize();
-                    case StringId.LEADERBOARD_FRESHNESS_ONE_HOUR:
-                    case StringId.LEADERBOARD_FRESHNESS_HOURS:
-                        var freshness = (int)args[0];
-                        // Freshness is in tenths of an hour: 25 gives 2.5 hours.
-                        var hours = freshness / 10.0f;
-                        str = string.Format(CurrentCulture, str, hours);
-                        break;
-                    case StringId.MULTIPLAYER_ALERT_MATCH_FOUND_BODY:
-                        var multiplayerModeType = (MultiplayerModeType)(int)args[0];
-                        switch (multiplayerModeType)
-                        {
-                            case MultiplayerModeType.Sputnik:
-                                args[0] = StringId.MULTIPLAYER_MODE_SPUTNIK_SHORT_NAME.Localize();
-                                break;
-                            case MultiplayerModeType.KFactor:
-                                args[0] = StringId.MULTIPLAYER_MODE_K_FACTOR_SHORT_NAME.Localize();
-                                break;
-                            case MultiplayerModeType.Extinction:
-                                args[0] = StringId.MULTIPLAYER_MODE_EXTINCTION_SHORT_NAME.Localize();
-                                break;
-                            default:
-                                // Only the three listed modes have short names; any other value
-                                // throws.
-                                throw new ArgumentException($"Don't know how to convert MultiplayerModeType to string: {multiplayerModeType}");
-                        }
-
-                        str = string.Format(CurrentCulture, str, args);
-                        break;
-
-                    case StringId.PLAYER_LEVEL:
-                        // args[0] is experience points, not a level.
-                        var playerExperience = (int)args[0];
-                        var playerLevel = Progress.CalculateLevelForExperience(playerExperience);
-                        str = string.Format(CurrentCulture, str, playerLevel);
-                        break;
-                    case StringId.ACTIVATE_CONTROLLERS_FOR_PAIR:
-                        {
-                            var pairInputType = (PlatformType)(int)args[0];
-
-                            // The text is the input type's own string, so this id's own entry is
-                            // not used and no further arguments are applied.
-                            str = String.Format(Localize(pairInputType.ToStringId()), new object[] {});
-                            break;
-                        }
                     default:
                         {
                             str = string.Format(CurrentCulture, str, args);
@@ -512,133 +410,6 @@ namespace Bellalin.Unity.Assets.Resources
                 }
             }
             return str;
-        }
-
-        private static string LocalizeActionType(object[] args)
-        {
-            // The unbox to ulong requires ActionType's underlying type to be ulong; a boxed value
-            // of any other type throws InvalidCastException.
-            var actionType = (ActionType)(ulong)args[0];
-            var platformInputType = (PlatformType)(int)args[1];
-
-            // Touch has no button sprites, so actions map to tap gestures. Fire and MoveLeft both
-            // become a single tap, and any other action, SnapLeft included, throws.
-            if (platformInputType == PlatformType.Touch)
-            {
-                StringId actionId = StringId.STATIC_STRING;
-
-                switch (actionType)
-                {
-                    case ActionType.Fire:
-                        actionId = StringId.ANY_TAP;
-                        break;
-                    case ActionType.MoveLeft:
-                        actionId = StringId.ANY_TAP;
-                        break;
-                    case ActionType.ResetPuzzle:
-                        actionId = StringId.ANY_DOUBLE_TAP;
-                        break;
-                    default:
-                        throw new ArgumentException("Unexpected ActionType: " + actionType);
-                }
-                return Localize(actionId);
-            }
-
-            string action;
-            switch (actionType)
-            {
-                case ActionType.Fire:
-                    action = "Fire";
-                    break;
-                case ActionType.MoveLeft:
-                    action = "MoveLeft";
-                    break;
-                case ActionType.SnapLeft:
-                    action = "SnapLeft";
-                    break;
-                case ActionType.ResetPuzzle:
-                    action = "ResetPuzzle";
-                    break;
-                default:
-                    throw new ArgumentException("Unexpected ActionType: " + actionType);
-            }
-
-            string input;
-            string image;
-            // input picks the sprite asset and image picks the sprite inside it, so controller
-            // variants such as the inverted and Wii U pads share one asset.
-            switch (platformInputType)
-            {
-                case PlatformType.Keyboard:
-                    input = "Keyboard";
-                    image = "Keyboard";
-                    break;
-                case PlatformType.Xbox:
-                    input = "Xbox";
-                    image = "Xbox";
-                    break;
-                case PlatformType.Touch:
-                    input = "Touch";
-                    image = "Touch";
-                    break;
-                case PlatformType.Wii:
-                    input = "WiiU";
-                    image = "WiiU";
-                    break;
-                case PlatformType.WiiMote:
-                    input = "WiiU";
-                    image = "WiiURemote";
-                    break;
-                case PlatformType.XboxOne:
-                    input = "XboxOne";
-                    image = "XboxOne";
-                    break;
-                case PlatformType.PS4:
-                    input = "PS4";
-                    image = "PS4";
-                    break;
-                case PlatformType.PS3:
-                    input = "PS3";
-                    image = "PS3";
-                    break;
-                case PlatformType.PSVita:
-                    input = "PSVita";
-                    image = "PSVita";
-                    break;
-                case PlatformType.PS4Inverted:
-                    input = "PS4";
-                    image = "PS4Inverted";
-                    break;
-                case PlatformType.PS3Inverted:
-                    input = "PS3";
-                    image = "PS3Inverted";
-                    break;
-                case PlatformType.PSVitaInverted:
-                    input = "PSVita";
-                    image = "PSVitaInverted";
-                    break;
-                case PlatformType.FireTVRemote:
-                    input = "FireTV";
-                    image = "FireTVRemote";
-                    break;
-                case PlatformType.FireTVController:
-                    input = "FireTV";
-                    image = "FireTVController";
-                    break;
-                case PlatformType.WiiUPro:
-                    input = "WiiU";
-                    image = "WiiUPro";
-                    break;
-                case PlatformType.WiiUClassic:
-                    input = "WiiU";
-                    image = "WiiUClassic";
-                    break;
-                default:
-                    throw new ArgumentException("Unexpected platform input type: " + platformInputType);
-            }
-
-            // Example: PS4Inverted with Fire gives <sprite="PS4Buttons" name="PS4Inverted_Fire">.
-            return $"<sprite=\"{input}Buttons\" name=\"{image}_{action}\">";
         }
 
         /// <summary>
@@ -676,136 +447,19 @@ namespace Bellalin.Unity.Assets.Resources
         /// </summary>
         private static string ModifierToString(this ConfigurationModifier modifier)
         {
-            switch(modifier)
-            {
-                case ConfigurationModifier.Default:
-                    return StringId.NONE.Localize();
-                case ConfigurationModifier.Easier:
-                    return StringId.EASIER.Localize();
-                case ConfigurationModifier.Easiest:
-                    return StringId.EASIEST.Localize();
-                case ConfigurationModifier.Harder:
-                    return StringId.HARDER.Localize();
-                case ConfigurationModifier.Hardest:
-                    return StringId.HARDEST.Localize();
-                case ConfigurationModifier.Backfire:
-                    return StringId.BACKFIRE.Localize();
-                case ConfigurationModifier.MegaFall:
-                    return StringId.MEGA_FALL.Localize();
-                case ConfigurationModifier.AntiClogging:
-                    return StringId.ANTI_CLOGGING.Localize();
-                case ConfigurationModifier.Chomp:
-                    return StringId.CHOMP.Localize();
-                case ConfigurationModifier.AvoidanceOne:
-                    return StringId.AVOIDANCE_ONE.Localize();
-                case ConfigurationModifier.AvoidanceTwo:
-                    return StringId.AVOIDANCE_TWO.Localize();
-                case ConfigurationModifier.Unblockable:
-                    return StringId.UNBLOCKABLE.Localize();
-            }
-
             throw new ArgumentException($"Don't know how to localize modifier: {modifier}");
-        }
-
-        /// <summary>
-        /// args[0] is in deciseconds. Example: 754 gives 75.4 s, which becomes 1 minute and 15.4
-        /// seconds. Under 60 s only the seconds are shown, so 300 gives 30.
-        /// </summary>
-        private static string ConvertDecisecondsToString(object[] args)
-        {
-            var seconds = (int)args[0] / 10.0f;
-            float leftOverSeconds = seconds % 60;
-            float minutes = seconds / 60;
-            if (seconds < 60)
-            {
-                return string.Format(CurrentCulture, LocalizedStrings.Strings[StringId.TIME_SECONDS], leftOverSeconds);
-            }
-
-            return string.Format(CurrentCulture, LocalizedStrings.Strings[StringId.TIME_MINUTES], (int)Math.Floor(minutes), leftOverSeconds);
-        }
-
-        /// <summary>
-        /// A negative id means no mode and shows NONE; any id outside the listed modes throws.
-        /// </summary>
-        private static string ToModeName(this int modeId)
-        {
-            if (modeId < 0)
-            {
-                return StringId.NONE.Localize();
-            }
-
-            switch ((ModeType)modeId)
-            {
-                case ModeType.CannonLab:
-                    return LocalizedStrings.Strings[StringId.CHALLENGE_TYPE_CANNON_LAB];
-                case ModeType.Classic:
-                    return LocalizedStrings.Strings[StringId.CHALLENGE_TYPE_CLASSIC];
-                case ModeType.Story:
-                    return LocalizedStrings.Strings[StringId.CHALLENGE_TYPE_STORY];
-                case ModeType.KFactor:
-                    return LocalizedStrings.Strings[StringId.MULTIPLAYER_MODE_K_FACTOR_SHORT_NAME];
-                case ModeType.Extinction:
-                    return LocalizedStrings.Strings[StringId.MULTIPLAYER_MODE_EXTINCTION_SHORT_NAME];
-                case ModeType.Sputnik:
-                    return LocalizedStrings.Strings[StringId.MULTIPLAYER_MODE_SPUTNIK_SHORT_NAME];
-                case ModeType.Tournament:
-                    return LocalizedStrings.Strings[StringId.MODE_TOURNAMENT];
-                case ModeType.Unknown:
-                    return LocalizedStrings.Strings[StringId.MODE_UNKNOWN];
-            }
-
-            throw new ArgumentException("Unexpected mode type");
-        }
-
-        /// <summary>
-        /// Packs the act in the hundreds and a zero-based level in the last two digits: 203 gives
-        /// "2-4", and 5 gives "0-6". Zero means no progress and shows NONE.
-        /// </summary>
-        private static string ToLevelId(this int furthestStory)
-        {
-            if (furthestStory == 0)
-            {
-                return StringId.NONE.Localize();
-            }
-
-            var act = (furthestStory / 100);
-            var level = (furthestStory % 100) + 1;
-
-            return string.Format(CurrentCulture, "{0}-{1}", act, level);
-
-        }
-        /// <summary>
-        /// The input is in seconds and only the largest whole unit is shown: 7300 gives 2 hours,
-        /// 150 gives 2 minutes, and 45 gives 45 seconds. Hours and minutes are truncated by integer
-        /// division.
-        /// </summary>
-        private static string ToFriendlyTime(this int time)
-        {
-            float seconds = time % 60;
-            var minutes = (time / 60);
-            var hours = minutes / 60;
-            if (hours > 0)
-            {
-                return StringId.FRIENDLY_TIME_HOURS.Localize(hours);
-            }
-            if (minutes > 0)
-            {
-                return StringId.FRIENDLY_TIME_MINUTES.Localize(minutes);
-            }
-
-            return StringId.FRIENDLY_TIME_SECONDS.Localize(seconds);
         }
 
         private static string Localize(ColorMode colorMode)
         {
             switch (colorMode)
             {
-                case ColorMode.Default:
-                    return StringId.COLOR_MODE_DEFAULT.Localize();
-                case ColorMode.Protanopia:
-                    return StringId.COLOR_MODE_PROTANOPIA.Localize();
-                case ColorMode.Tritanopia:
-                    return StringId.COLOR_MODE_TRITANOPIA.Localize();
+                case ColorMode.Normal:
+                    return StringId.NormalColorMode.Localize();
+                case ColorMode.ColorBlindRedGreen:
+                    return StringId.RedGreenColorMode.Localize();
+                case ColorMode.ColorBlindBlueGreen:
+                    return StringId.BlueGreenColorMode.Localize();
                 default:
                     throw new ArgumentException("ColorMode not supported");
             }
@@ -819,34 +473,28 @@ namespace Bellalin.Unity.Assets.Resources
         {
             switch (platformServicesType)
             {
-                case PlatformServicesType.Gamecenter:
-                    return PlatformNetworkType.Gamecenter;
-                case PlatformServicesType.GooglePlayServices:
-                    return PlatformNetworkType.GooglePlayServices;
-                case PlatformServicesType.NintendoNetwork:
+                case PlatformServicesType.IosIPad:
+                case PlatformServicesType.IosIPhone:
+                case PlatformServicesType.IosOther:
+                    return PlatformNetworkType.AppleGameCenter;
+                case PlatformServicesType.AndroidGoogle:
+                    return PlatformNetworkType.GooglePlay;
+                case PlatformServicesType.WiiU:
                     return PlatformNetworkType.NintendoNetwork;
-                case PlatformServicesType.PlayStationNetwork:
-                case PlatformServicesType.PlayStation3:
-                case PlatformServicesType.PlayStation4:
-                    return PlatformNetworkType.PlayStationNetwork;
-                case PlatformServicesType.Steam:
-                case PlatformServicesType.Origin:
-                case PlatformServicesType.Uplay:
-                    return PlatformNetworkType.PcNetwork;
-                case PlatformServicesType.XboxLive:
+                case PlatformServicesType.PlaystationVita:
+                case PlatformServicesType.Playstation3:
+                case PlatformServicesType.Playstation4:
+                    return PlatformNetworkType.PlaystationNetwork;
+                case PlatformServicesType.SteamWindows:
+                case PlatformServicesType.SteamMac:
+                case PlatformServicesType.SteamLinux:
+                    return PlatformNetworkType.Steam;
+                case PlatformServicesType.Xbox360:
                 case PlatformServicesType.XboxOne:
-                case PlatformServicesType.UniversalWindows:
+                case PlatformServicesType.WindowsUniversal:
                     return PlatformNetworkType.XboxLive;
-                case PlatformServicesType.Discord:
-                    return PlatformNetworkType.Discord;
-                case PlatformServicesType.EpicOnlineServices:
-                case PlatformServicesType.AppleTV:
-                case PlatformServicesType.AmazonFireOS:
-                case PlatformServicesType.GoG:
-                case PlatformServicesType.Itch:
-                    return PlatformNetworkType.Generic;
                 default:
-                    return PlatformNetworkType.Default;
+                    return PlatformNetworkType.UnknownNetwork;
             }
         }
     }

@@ -94,7 +94,7 @@ namespace Bellalin.Unity.Assets.Games.States
 			if (TouchController.Instance.PointsOfFirstContact.Count > 0)
 			{
 				var nullController = NullController.Instance as IController;
-				DataContext.OnInput(nullController, ActionType.InitialInput);
+				DataContext.OnInput(nullController, ActionType.SelectOption);
 			}
 		}
 	}

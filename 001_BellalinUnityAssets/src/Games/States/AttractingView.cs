@@ -29,11 +29,11 @@ namespace Bellalin.Unity.Assets.Games.States
 			var opacity = ((Mathf.Sin(this.startTime) * 0.4f) + 0.6f);
 			this.startTextGameObject.SetOpacity(opacity);
 
-			// A new touch sends ContinueInput, unlike the alert screen's InitialInput.
+			// A new touch sends SetReady, unlike the alert screen's SelectOption.
 			if (TouchController.Instance.PointsOfFirstContact.Count > 0)
 			{
 				var nullController = NullController.Instance as IController;
-				this.DataContext.OnInput(nullController, ActionType.ContinueInput);
+				this.DataContext.OnInput(nullController, ActionType.SetReady);
 			}
 		}
 	}

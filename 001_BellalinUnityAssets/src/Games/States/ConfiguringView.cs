@@ -544,7 +544,7 @@ namespace Bellalin.Unity.Assets.Games.States
             var controller = this.DataContext.Simulations[index].Controller;
             if( controller.PlatformInputType == PlatformType.Touch )
             {
-                TouchController.Instance.AddInput( controller, ActionType.CUSTOM0 );
+                TouchController.Instance.AddInput( controller, ActionType.Change );
             }
         }
 
@@ -706,11 +706,11 @@ namespace Bellalin.Unity.Assets.Games.States
         {
             if ( this.DataContext.IsMultiplayerMenu )
             {
-                this.DataContext.OnInput( TouchController.Instance, ActionType.CANCEL );
+                this.DataContext.OnInput( TouchController.Instance, ActionType.CloseMenu );
             }
             else
             {
-                this.DataContext.OnInput( TouchController.Instance, ActionType.MENU );
+                this.DataContext.OnInput( TouchController.Instance, ActionType.CloseMenu );
             }
         }
     }

@@ -42,7 +42,7 @@ namespace Bellalin.Unity.Assets.Games.States
 			bool flag = TouchController.Instance.PointsOfLastContact.Count > 0;
 			if (flag && !ignoreTouchUntilReleased)
 			{
-				TouchController.Instance.AddInput(TouchController.Instance, ActionType.Back);
+				TouchController.Instance.AddInput(TouchController.Instance, ActionType.CloseMenu);
 			}
 			else if (!flag && ignoreTouchUntilReleased)
 			{

@@ -70,7 +70,7 @@ namespace Bellalin.Unity.Assets.Games.States
 			// handled below, goes straight to OnInput.
 			if (TouchController.Instance.PointsOfLastContact.Count > 0 && DataContext.CanAdvance)
 			{
-				TouchController.Instance.AddInput(TouchController.Instance, ActionType.Advance);
+				TouchController.Instance.AddInput(TouchController.Instance, ActionType.SelectOption);
 			}
 			if (ResourceLoader.ResourcesPendingUnload > 0 && DataContext.ShouldUnload)
 			{
@@ -78,7 +78,7 @@ namespace Bellalin.Unity.Assets.Games.States
 			}
 			if (TouchController.Instance.PointsOfFirstContact.Count > 0)
 			{
-				DataContext.OnInput(NullController.Instance, ActionType.Advance);
+				DataContext.OnInput(NullController.Instance, ActionType.SelectOption);
 			}
 		}
 

@@ -72,7 +72,7 @@ namespace Bellalin.Unity.Assets.Games.States
 			// screen like the controller button does.
 			if(TouchController.Instance.PointsOfLastContact.Count > 0)
 			{
-				TouchController.Instance.AddInput(TouchController.Instance, Common.Models.Input.ActionType.BUTTON_NORTH);
+				TouchController.Instance.AddInput(TouchController.Instance, Common.Models.Input.ActionType.SelectOption);
 			}
 		}
 

@@ -75,7 +75,7 @@ namespace Bellalin.Unity.Assets.Games.States
 			// tapping.
 			if(TouchController.Instance.PointsOfLastContact.Count > 0)
 			{
-				TouchController.Instance.AddInput(TouchController.Instance, Common.Models.Input.ActionType.BUTTON_NORTH);
+				TouchController.Instance.AddInput(TouchController.Instance, Common.Models.Input.ActionType.SelectOption);
 			}
 		}
 

@@ -31,7 +31,7 @@ namespace Bellalin.Unity.Assets.Games.States
 					ResourceLoader.LoadResource<Sprite>(PanelViewHelper.PanelIdToName(panelId), PanelViewHelper.ToPath(panelId), new SelectedLevelResourceScope(DataContext), true);
 					MenuItemView.BindActionToMenu(base.gameObject, "Play", DataContext.IsTouch, delegate
 					{
-						TouchController.Instance.AddInput(ActionType.Play);
+						TouchController.Instance.AddInput(ActionType.SelectOption);
 					});
 				}
 				else
@@ -53,7 +53,7 @@ namespace Bellalin.Unity.Assets.Games.States
 
 		private void GoBack()
 		{
-			DataContext.OnInput(TouchController.Instance, ActionType.Back);
+			DataContext.OnInput(TouchController.Instance, ActionType.CloseMenu);
 		}
 	}
 }

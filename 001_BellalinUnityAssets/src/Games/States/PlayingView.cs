@@ -53,7 +53,7 @@ namespace Bellalin.Unity.Assets.Games.States
         {
             // Restart is routed as a touch input so it goes through the same input path as other
             // play actions.
-            TouchController.Instance.AddInput(TouchController.Instance, ActionType.PlayingRestart);
+            TouchController.Instance.AddInput(TouchController.Instance, ActionType.ResetPuzzle);
         }
     }
 }

@@ -52,8 +52,8 @@ namespace Bellalin.Unity.Assets.Games.States {
           this.RateButtonText.transform.parent.gameObject,
         },
         new ActionType[] {
-          ActionType.TVMenuCancel,
-          ActionType.TVMenuOk,
+          ActionType.CloseMenu,
+          ActionType.SelectOption,
         }
       );
 

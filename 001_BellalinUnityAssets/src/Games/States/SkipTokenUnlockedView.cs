@@ -38,7 +38,7 @@ namespace Bellalin.Unity.Assets.Games.States
                 TouchController.Instance.PointsOfLastContact.Count > 0;
             if (shouldDismissCommonItem)
             {
-                TouchController.Instance.AddInput(TouchController.Instance, ActionType.Ui_DismissCommonItem);
+                TouchController.Instance.AddInput(TouchController.Instance, ActionType.SelectOption);
             }
         }
 
