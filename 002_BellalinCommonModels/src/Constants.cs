@@ -13,11 +13,12 @@ namespace Bellalin.Common.Models
         public static readonly DateTime BaseDate = new DateTime(2015, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
         /// <summary>
-        /// The cultures a player can pick, in the order their index is saved (index + 1, 0 meaning
-        /// the system culture).
+        /// The cultures a player can pick (one per language option), in the order their index is
+        /// saved (index + 1, 0 meaning the system culture).
         /// </summary>
         public static readonly CultureInfo[] SupportedCultures =
         {
+            CultureInfo.GetCultureInfo("ar-AE"),
             CultureInfo.GetCultureInfo("cs-CZ"),
             CultureInfo.GetCultureInfo("da-DK"),
             CultureInfo.GetCultureInfo("de-DE"),
@@ -33,10 +34,12 @@ namespace Bellalin.Common.Models
             CultureInfo.GetCultureInfo("nn-NO"),
             CultureInfo.GetCultureInfo("pl-PL"),
             CultureInfo.GetCultureInfo("pt-BR"),
+            CultureInfo.GetCultureInfo("ro-RO"),
             CultureInfo.GetCultureInfo("ru-RU"),
             CultureInfo.GetCultureInfo("sv-SE"),
             CultureInfo.GetCultureInfo("th-TH"),
             CultureInfo.GetCultureInfo("tr-TR"),
+            CultureInfo.GetCultureInfo("uk-UA"),
             CultureInfo.GetCultureInfo("zh-CN"),
             CultureInfo.GetCultureInfo("zh-HK"),
         };

@@ -53,7 +53,7 @@ namespace Bellalin.Common.Models.Resources
         /// <summary>
         /// Unmapped modes return StringId.Null, so callers must handle a missing key.
         /// </summary>
-        public static StringId ToStringId(ModeType modeType)
+        public static StringId ToStringId(this ModeType modeType)
         {
             switch(modeType)
             {
