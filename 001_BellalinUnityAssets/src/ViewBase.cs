@@ -82,7 +82,7 @@ namespace Bellalin.Unity.Assets
         /// </summary>
         public virtual void SoftDestroyChildren()
         {
-            foreach (Transform child in this.GetComponentsInChildren<Transform>(true))
+            foreach (Transform child in this.GetComponentsInChildren<Transform>())
             {
                 if (child != this.transform && ViewFactory.IsPooled(child.gameObject))
                 {

@@ -190,7 +190,7 @@ namespace Bellalin.Unity.Assets.Games
 		/// actions must have at least as many entries as buttons. Each closure captures its own
 		/// copy of the action.
 		/// </summary>
-		public static void RegisterButtons(GameObject[] buttons, ActionType[] actions)
+		public static void RegisterButtons(GameObject[] buttons, params ActionType[] actions)
 		{
 			for (int i = 0; i < buttons.Length; i++)
 			{

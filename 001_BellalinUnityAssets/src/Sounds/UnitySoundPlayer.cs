@@ -321,13 +321,13 @@ namespace Bellalin.Unity.Assets.Sounds
 
 		public bool Play(SoundEffect sound)
 		{
-			return Play(sound, SoundSource.Both);
+			return Play(sound, SoundSource.None);
 		}
 
 		public bool Play(SoundEffect sound, SoundSource source)
 		{
 			// Nothing counts as handled without playing.
-			if (sound == SoundEffect.Nothing)
+			if (sound == SoundEffect.None)
 			{
 				return true;
 			}
@@ -349,18 +349,18 @@ namespace Bellalin.Unity.Assets.Sounds
 			// serialized clip arrays.
 			switch (sound)
 			{
-			case SoundEffect.Cheer1:
-			case SoundEffect.Cheer2:
-			case SoundEffect.Cheer3:
-			case SoundEffect.Cheer4:
-			case SoundEffect.Cheer5:
-			case SoundEffect.Cheer6:
-			case SoundEffect.Cheer7:
-			case SoundEffect.Cheer8:
-			case SoundEffect.Cheer9:
-			case SoundEffect.Cheer10:
-			case SoundEffect.Cheer11:
-			case SoundEffect.Cheer12:
+			case SoundEffect.GoblinKingCrowdCheer:
+			case SoundEffect.SkullKingCrowdCheer:
+			case SoundEffect.KingOfTheJungleCrowdCheer:
+			case SoundEffect.SausageKingCrowdCheer:
+			case SoundEffect.QueenBeeCrowdCheer:
+			case SoundEffect.QueenOfTheNileCrowdCheer:
+			case SoundEffect.SeaQueenCrowdCheer:
+			case SoundEffect.IceQueenCrowdCheer:
+			case SoundEffect.DancingQueenCrowdCheer:
+			case SoundEffect.PromKingCrowdCheer:
+			case SoundEffect.QueenOfHeartsCrowdCheer:
+			case SoundEffect.TheKingCrowdCheer:
 				PlayCheer(sound);
 				return true;
 			}
@@ -411,8 +411,8 @@ namespace Bellalin.Unity.Assets.Sounds
 
 		private IEnumerator PlayCheerAsync(SoundEffect sound) 
 		{
-			// The resource path is built from the enum name plus "0", for example Cheer3 becomes
-			// "Sounds/CrowdCheers/Cheer30".
+			// The resource path is built from the enum name plus "0", for example SeaQueenCrowdCheer
+			// becomes "Sounds/CrowdCheers/SeaQueenCrowdCheer0".
 			var soundEffect = UnityEngine.Resources.LoadAsync<AudioClip>($"Sounds/CrowdCheers/{sound}0");
 			yield return soundEffect;
 			// The volume is read when loading finishes, not when the cheer was requested. Cheers
@@ -557,15 +557,15 @@ namespace Bellalin.Unity.Assets.Sounds
 			// Panning stays within plus or minus 0.5, so one side is never fully silent.
 			switch (source)
 			{
-				case SoundSource.Both:
+				case SoundSource.None:
 					return 0f;
-				case SoundSource.Left:
+				case SoundSource.Board1:
 					return -0.5f;
-				case SoundSource.MostlyLeft:
+				case SoundSource.Board2:
 					return -0.25f;
-				case SoundSource.MostlyRight:
+				case SoundSource.Board3:
 					return 0.25f;
-				case SoundSource.Right:
+				case SoundSource.Board4:
 					return 0.5f;
 			}
 
@@ -574,33 +574,33 @@ namespace Bellalin.Unity.Assets.Sounds
 		}
 
 		/// <summary>
-		/// Maps an event to its clip array. Several events share one array: BlockCrushed uses the
-		/// purple block clips, FillPanel and ShiftColumn both slide left, and Scratch and
-		/// RecordScratch are the same. Anything unlisted returns null.
+		/// Maps an event to its clip array. Several events share one array: BlockDestroyed uses the
+		/// purple block clips, and SlideLeft and SlideRight both slide left. Anything unlisted
+		/// returns null.
 		/// </summary>
 		private AudioClip[] GetSoundFor(SoundEffect sound)
 		{
 			switch (sound)
 			{
-				case SoundEffect.PurpleBlockCrushed:
+				case SoundEffect.PurpleBlockDestroyed:
 					return PurpleBlockDestroyed;
 
-				case SoundEffect.BlueBlockCrushed:
+				case SoundEffect.BlueBlockDestroyed:
 					return BlueBlockDestroyed;
 
-				case SoundEffect.YellowBlockCrushed:
+				case SoundEffect.YellowBlockDestroyed:
 					return YellowBlockDestroyed;
 
-				case SoundEffect.WildcardBlockCrushed:
+				case SoundEffect.WildcardBlockDestroyed:
 					return WildcardBlockDestroyed;
 
-				case SoundEffect.RedBlockCrushed:
+				case SoundEffect.RedBlockDestroyed:
 					return RedBlockDestroyed;
 
-				case SoundEffect.GreenBlockCrushed:
+				case SoundEffect.GreenBlockDestroyed:
 					return GreenBlockDestroyed;
 
-				case SoundEffect.BlockCrushed:
+				case SoundEffect.BlockDestroyed:
 					return PurpleBlockDestroyed;
 
 				case SoundEffect.BoardStart:
@@ -612,7 +612,7 @@ namespace Bellalin.Unity.Assets.Sounds
 				case SoundEffect.BoardPuzzleFailed:
 					return BoardPuzzleFailed;
 
-				case SoundEffect.GoblinKingFireWeapon:
+				case SoundEffect.GoblinFireWeapon:
 					return GoblinFireWeapon;
 
 				case SoundEffect.GrayBlobFireWeapon:
@@ -621,10 +621,10 @@ namespace Bellalin.Unity.Assets.Sounds
 				case SoundEffect.LichFireWeapon:
 					return LichFireWeapon;
 
-				case SoundEffect.JungleKingFireWeapon:
+				case SoundEffect.JungleFireWeapon:
 					return JungleFireWeapon;
 
-				case SoundEffect.SausageKingFireWeapon:
+				case SoundEffect.SausageFireWeapon:
 					return SausageFireWeapon;
 
 				case SoundEffect.QueenBeeFireWeapon:
@@ -651,28 +651,28 @@ namespace Bellalin.Unity.Assets.Sounds
 				case SoundEffect.TheKingFireWeapon:
 					return TheKingFireWeapon;
 
-				case SoundEffect.InvalidMove:
+				case SoundEffect.MatchError:
 					return MatchError;
 
-				case SoundEffect.SwapNotStarted:
+				case SoundEffect.MatchErrorBlocked:
 					return MatchErrorBlocked;
 
-				case SoundEffect.ValidMove:
+				case SoundEffect.MatchSuccess:
 					return MatchSuccess;
 
-				case SoundEffect.StageWon:
+				case SoundEffect.Victory:
 					return Victory;
 
-				case SoundEffect.MultiplayerWin:
+				case SoundEffect.MultiplayerVictory:
 					return MultiplayerVictory;
 
-				case SoundEffect.Countdown1:
+				case SoundEffect.CountdownOne:
 					return CountdownOne;
 
-				case SoundEffect.Countdown2:
+				case SoundEffect.CountdownTwo:
 					return CountdownTwo;
 
-				case SoundEffect.Countdown3:
+				case SoundEffect.CountdownThree:
 					return CountdownThree;
 
 				case SoundEffect.CountdownGo:
@@ -738,10 +738,10 @@ namespace Bellalin.Unity.Assets.Sounds
 				case SoundEffect.ChallengeCompleted:
 					return ChallengeCompleted;
 
-				case SoundEffect.FillPanel:
+				case SoundEffect.SlideLeft:
 					return SlideLeft;
 
-				case SoundEffect.ShiftColumn:
+				case SoundEffect.SlideRight:
 					return SlideLeft;
 
 				case SoundEffect.AvatarSelected:
@@ -755,9 +755,6 @@ namespace Bellalin.Unity.Assets.Sounds
 
 				case SoundEffect.BusySignal:
 					return BusySignal;
-
-				case SoundEffect.Scratch:
-					return RecordScratch;
 
 				case SoundEffect.RecordScratch:
 					return RecordScratch;
@@ -783,8 +780,6 @@ namespace Bellalin.Unity.Assets.Sounds
 				case SoundEffect.DancingQueenSpeech:
 					return DancingQueenSpeech;
 
-				// ElectresSpeech shares the Queen of the Nile clips.
-				case SoundEffect.ElectresSpeech:
 				case SoundEffect.QueenOfTheNileSpeech:
 					return QueenOfTheNileSpeech;
 
@@ -803,8 +798,6 @@ namespace Bellalin.Unity.Assets.Sounds
 				case SoundEffect.TheKingSpeech:
 					return TheKingSpeech;
 
-				// GoblinSpeech shares the Goblin King clips.
-				case SoundEffect.GoblinSpeech:
 				case SoundEffect.GoblinKingSpeech:
 					return GoblinKingSpeech;
 
@@ -886,7 +879,7 @@ namespace Bellalin.Unity.Assets.Sounds
 				case SoundEffect.GrayBlobMoves:
 					return GrayBlobMoves;
 
-				case SoundEffect.RestartDueToMismatch:
+				case SoundEffect.RestartDueToMistmach:
 					return RestartDueToMismatch;
 
 				case SoundEffect.RestartDueToPlayer:
@@ -895,7 +888,7 @@ namespace Bellalin.Unity.Assets.Sounds
 				case SoundEffect.StartLevel:
 					return StartLevel;
 
-				case SoundEffect.SproutsAppear:
+				case SoundEffect.SproutAppear:
 					return SproutAppear;
 
 				case SoundEffect.RowShifted:
@@ -964,7 +957,7 @@ namespace Bellalin.Unity.Assets.Sounds
 				case SoundEffect.BoardDisappear:
 					return BoardDisappear;
 
-				case SoundEffect.BoardFull:
+				case SoundEffect.BoardFullFailed:
 					return BoardFullFailed;
 
 				case SoundEffect.SegmentCleared:
@@ -1003,12 +996,10 @@ namespace Bellalin.Unity.Assets.Sounds
 				case SoundEffect.ModifierUnlocked:
 					return ModifierUnlocked;
 
-				// ElectresTextScroll and GoblinTextScroll map to the Queen of the Nile and Goblin
-				// King text-scroll clips.
-				case SoundEffect.ElectresTextScroll:
+				case SoundEffect.QueenOfTheNileTextScroll:
 					return QueenOfTheNileTextScroll;
 
-				case SoundEffect.GoblinTextScroll:
+				case SoundEffect.GoblinKingTextScroll:
 					return GoblinKingTextScroll;
 
 				case SoundEffect.SeaQueenTextScroll:
@@ -1064,18 +1055,14 @@ namespace Bellalin.Unity.Assets.Sounds
 		}
 
 		/// <summary>
-		/// Returns true only for the mode select, difficulty, pause menu, puzzle end and status
-		/// states.
+		/// Returns true only for the mode select and pause menu states.
 		/// </summary>
 		private bool ShouldUnloadSounds(GameStateType state)
 		{
 			switch (state)
 			{
-				case GameStateType.ModeSelect:
-				case GameStateType.Difficulty:
-				case GameStateType.PauseMenu:
-				case GameStateType.PuzzleEnd:
-				case GameStateType.Status:
+				case GameStateType.SelectMode:
+				case GameStateType.Pausing:
 					return true;
 			}
 

@@ -6,14 +6,14 @@ namespace Bellalin.Unity.Assets.Stats
 {
     /// <summary>
     /// Local result that holds at most the one stored high score. Offset is always 0 and the state
-    /// is always Successful.
+    /// is always Success.
     /// </summary>
     public class UnityScoreboardResult : IScoreboardGetResult
     {
         public UnityScoreboardResult(UnityScoreboardService scoreboardService, ScoreboardId scoreboardId, ScoreboardType scoreboardType, PlayerId playerId)
         {
             Offset = 0;
-            ScoreboardResultState = ScoreboardResultState.Successful;
+            ScoreboardResultState = ScoreboardResultState.Success;
             ScoreboardId = scoreboardId;
             ScoreboardType = scoreboardType;
             PlayerId = playerId;

@@ -6,11 +6,11 @@ namespace Bellalin.Unity.Assets.Stats
     {
         /// <summary>
         /// score is the best score after the save. It is the earlier score when isNewHighScore is
-        /// false. The state is always Successful.
+        /// false. The state is always Success.
         /// </summary>
         public UnityScoreboardSetResult(ScoreboardId scoreboardId, bool isNewHighScore, IScore score)
         {
-            ScoreboardResultState = ScoreboardResultState.Successful;
+            ScoreboardResultState = ScoreboardResultState.Success;
             ScoreboardId = scoreboardId;
             IsNewHighScore = isNewHighScore;
             Score = score;
