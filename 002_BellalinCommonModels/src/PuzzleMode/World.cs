@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Players;
+using Bellalin.Common.Models.PuzzleMode.Cutscenes;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Sounds;
 using Bellalin.Common.Models.Stats;
@@ -164,5 +165,84 @@ namespace Bellalin.Common.Models.PuzzleMode
         /// Zero-based, so the practice puzzle is tied to the twentieth level.
         /// </summary>
         public const int PracticePuzzleUnlockedLevelIndex = 19;
+
+        /// <summary>
+        /// The levels that hold a world's four cutscenes: the first level, the first two bosses
+        /// and the last boss.
+        /// </summary>
+        protected static readonly int[] CutsceneLevelIndices = { 0, 9, 19, 29 };
+
+        /// <summary>
+        /// The road to the practice puzzle, half a tile from the practice tile towards the level
+        /// it connects to, on its right.
+        /// </summary>
+        protected static readonly Vector2 PracticePuzzleRoad = new Vector2(0.6f, 0f);
+
+        private const int FirstRow = 2;
+
+        private const int LevelsPerRow = 10;
+
+        /// <summary>
+        /// Level types in play order: puzzles, with bosses at 9, 19 and 29 and the endless puzzle
+        /// of the given type at 28.
+        /// </summary>
+        protected static LevelType[] CreateLayout(LevelType endlessType)
+        {
+            LevelType[] layout = Enumerable.Repeat(LevelType.Standard, LevelsPerWorld).ToArray();
+            layout[9] = layout[19] = layout[29] = LevelType.BossBattle;
+            layout[28] = endlessType;
+            return layout;
+        }
+
+        /// <summary>
+        /// Lays the levels along three rows of ten, the path turning at each row's end, so it runs
+        /// in from the left and out to the right. Each cutscene goes to the level at the same
+        /// place in cutsceneLevelIndices. The first trialLevels levels play their own story
+        /// puzzle even in a trial.
+        /// </summary>
+        protected static List<Level> CreateLevels(int index, LevelType[] layout, int[] cutsceneLevelIndices, CutsceneDefinition[] cutscenes, int trialLevels = 0)
+        {
+            var levels = new List<Level>();
+            for (int i = 0; i < layout.Length; i++)
+            {
+                int row = i / LevelsPerRow;
+                int column = row % 2 == 0 ? i % LevelsPerRow : LevelsPerRow - 1 - (i % LevelsPerRow);
+                int cutscene = Array.IndexOf(cutsceneLevelIndices, i);
+                CutsceneDefinition[] levelCutscenes = cutscene < 0 ? new CutsceneDefinition[0] : new[] { cutscenes[cutscene] };
+                int id = (Level.IdToWorldOffset * (index + 1)) + i;
+                levels.Add(new Level(id, i < trialLevels ? (index * LevelsPerWorld) + i : -1, -1, column, FirstRow + row, layout[i], 0, levelCutscenes));
+            }
+
+            return levels;
+        }
+
+        /// <summary>
+        /// The practice puzzle sits left of the level it connects to, the twentieth.
+        /// </summary>
+        protected static PracticePuzzleInfo CreatePracticePuzzle(int index, ConfigurationModifierSettings configurationModifierSettings, bool showModifierSelectionBeforeStarting)
+        {
+            var level = new Level((Level.IdToWorldOffset * (index + 1)) + Level.PracticePuzzleLevelIndex, -1, FirstRow + 1, LevelType.PracticePuzzle, 0);
+            return new PracticePuzzleInfo(PracticePuzzleUnlockedLevelIndex, level, configurationModifierSettings, showModifierSelectionBeforeStarting);
+        }
+
+        /// <summary>
+        /// Arrows beside the first level, back to the previous world, and beside the last, on to
+        /// the next.
+        /// </summary>
+        protected static List<WorldTransitionArrow> CreateWorldTransitionArrows(bool hasPreviousWorld, bool hasNextWorld)
+        {
+            var arrows = new List<WorldTransitionArrow>();
+            if (hasPreviousWorld)
+            {
+                arrows.Add(new WorldTransitionArrow(-WorldTransitionArrow.TileOffset, FirstRow, WorldTransitionArrow.Direction.Left, false));
+            }
+
+            if (hasNextWorld)
+            {
+                arrows.Add(new WorldTransitionArrow(LevelsPerRow - 1 + WorldTransitionArrow.TileOffset, FirstRow + 2, WorldTransitionArrow.Direction.Right, true));
+            }
+
+            return arrows;
+        }
     }
 }

@@ -101,6 +101,22 @@ namespace Bellalin.Common.Models.Settings
 			this.ScoreboardId = scoreboardId;
 		}
 
+		/// <summary>
+		/// The rules a story level sets for itself: its mode, where its puzzles come from, its
+		/// limits and twists, the stats it feeds, and for a boss battle its players and their
+		/// avatars. The level is played in its mode's settings with these put in.
+		/// </summary>
+		protected MatchModeSettings(ModeType modeType, PuzzleFormat puzzleFormat, MatchModeLimitSettings matchModeLimitSettings, MatchModeStatSettings matchModeStatSettings,
+			MatchPlayerSettings matchPlayerSettings = null, IAvatarSelector avatarSelector = null)
+		{
+			this.ModeType = modeType;
+			this.PuzzleFormat = puzzleFormat;
+			this.MatchLimitSetting = matchModeLimitSettings;
+			this.MatchStatSettings = matchModeStatSettings;
+			this.MatchPlayerSettings = matchPlayerSettings;
+			this.AvatarSelector = avatarSelector;
+		}
+
 		public ModeType ModeType { get; set; }
 		public StringId ModeName { get; set; }
 		public StringId ModeWinLimit { get; set; }

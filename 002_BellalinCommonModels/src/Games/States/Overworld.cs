@@ -888,6 +888,22 @@ namespace Bellalin.Common.Models.Games.States
                     }
                 }
 
+                // A level is played in its mode's settings with its own limits, twists, stats and,
+                // for a boss battle, its players put in.
+                if (CurrentLevel < SelectedWorld.Levels.Length)
+                {
+                    MatchModeSettings levelSettings = puzzleSettings.SelectedLevelSettings;
+                    MatchModeSettings modeSettings = settings.MatchModesAvailable[(int)levelSettings.ModeType];
+                    MatchModeStatSettings statSettings = modeSettings.MatchStatSettings;
+                    statSettings.TotalPlaytime = levelSettings.MatchStatSettings.TotalPlaytime;
+                    statSettings.TotalResetseBeforeSolving = levelSettings.MatchStatSettings.TotalResetseBeforeSolving;
+                    modeSettings.MatchStatSettings = statSettings;
+                    modeSettings.MatchLimitSetting = levelSettings.MatchLimitSetting;
+                    modeSettings.MatchPlayerSettings = levelSettings.MatchPlayerSettings ?? modeSettings.MatchPlayerSettings;
+                    modeSettings.AvatarSelector = levelSettings.AvatarSelector ?? modeSettings.AvatarSelector;
+                    settings.MatchModeSettings = modeSettings;
+                }
+
                 versus.SessionManager.CreateLocalSession(hostController);
 
                 // The practice puzzle gets a session but no match. Its menus set up the match
@@ -924,7 +940,7 @@ namespace Bellalin.Common.Models.Games.States
                 if (CurrentLevel == Level.PracticePuzzleLevelIndex)
                 {
                     this.settings.MatchModeSettings.MatchLimitSetting.ConfigurationModifierSettings = this.SelectedWorld.PracticePuzzleInfo.ConfigurationModifierSettings;
-                    NavigateTo(versus.CreateGameState(this.SelectedWorld.PracticePuzzleInfo.ShowModifierSelectionBeforStarting ? GameStateType.PracticePuzzleModifierSelectionMenu : GameStateType.PracticePuzzleDifficultySelectionMenu, hostController), GameStateChangeType.Push);
+                    NavigateTo(versus.CreateGameState(this.SelectedWorld.PracticePuzzleInfo.ShowModifierSelectionBeforStarting ? GameStateType.SelectModifierFlow : GameStateType.PracticePuzzleDifficultySelectionMenu, hostController), GameStateChangeType.Push);
                 }
                 else
                 {
@@ -1770,7 +1786,7 @@ namespace Bellalin.Common.Models.Games.States
             if (profile.Entitlement.Name == StringId.ViralSku)
             {
                 NavigateTo(new TrialExpired(this.soundPlayer, this.versus, this.profile, this.hostController, e => e.CanPlayStory == FeatureAvailability.Unlocked, newAction, cancelAction, entitlementManager,
-                                            StringId.TrialStoryExpired, profile.Entitlement.Name == StringId.ViralSku ? StringId.TrialViralStoryExpired : StringId.TrialStoryExpiredPart1, StringId.TrialStoryDismiss,
+                                            StringId.TrialStoryExpired, profile.Entitlement.Name == StringId.ViralSku ? StringId.TrialStoryExplanationViral : StringId.TrialStoryExplanation, StringId.TrialStoryDismiss,
                                             new IconId[] { IconId.UpsellStory, IconId.UpsellArcade, IconId.UpsellModifiers, IconId.UpsellExtras },
                                             new StringId[] { StringId.TrialStoryBlurb, StringId.TrialArcadeBlurb, StringId.TrialModifiersBlurb, StringId.TrialExtrasBlurb }, true
                                             , TrialExpired.UpsellReason.StoryModeComplete), GameStateChangeType.Push);

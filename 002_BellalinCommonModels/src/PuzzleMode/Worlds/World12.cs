@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using Bellalin.Common.Models.Games;
+using Bellalin.Common.Models.PuzzleMode.Cutscenes;
 using Bellalin.Common.Models.Settings;
+using Bellalin.Common.Models.Sounds;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Stats;
 
@@ -8,6 +11,33 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
 {
     public class World12 : World
     {
+        /// <summary>
+        /// The last world, the King's map, where every twist comes back. Its seven cutscenes play
+        /// in order along the path, the last one after the final boss, which leads to the credits.
+        /// Its practice puzzle lets the player choose the twists.
+        /// </summary>
+        public World12()
+            : base(
+                11,
+                AvatarType.TheKing,
+                BackgroundType.TheKingPuzzle,
+                TransitionType.SlideRight,
+                TransitionType.SlideLeft,
+                GetLevelSpecificMatchModeSettings(),
+                CreateLevels(
+                    11,
+                    CreateLayout(LevelType.InfinipuzzleTwelveSegments),
+                    new[] { 0, 9, 18, 19, 27, 28, 29 },
+                    World12CutscenesHelper.SceneForLevel(CutsceneId.World12Cutscene1, CutsceneId.World12Cutscene2, CutsceneId.World12Cutscene3, CutsceneId.World12Cutscene4, CutsceneId.World12Cutscene5, CutsceneId.World12Cutscene6, CutsceneId.World12Cutscene8)),
+                CreatePracticePuzzle(11, new ConfigurationModifierSettings(), true),
+                CreateWorldTransitionArrows(true, false),
+                StatType.DateWorld12Completed,
+                PracticePuzzleRoad,
+                WorldTransitionArrow.Direction.Right,
+                Music.TheKingMap)
+        {
+        }
+
         /// <summary>
         /// Builds this world's lineup in play order. The list index is each level's position, so
         /// inserting or removing an entry shifts every later level, including the three boss

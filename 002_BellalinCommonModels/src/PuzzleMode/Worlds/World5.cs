@@ -1,0 +1,39 @@
+using Bellalin.Common.Models.Games;
+using Bellalin.Common.Models.Players;
+using Bellalin.Common.Models.PuzzleMode.Cutscenes;
+using Bellalin.Common.Models.Settings;
+using Bellalin.Common.Models.Sounds;
+using Bellalin.Common.Models.Stats;
+
+namespace Bellalin.Common.Models.PuzzleMode.Worlds
+{
+    /// <summary>
+    /// World 5, the Queen Bee's map. Its levels play with RepeatedColorLock, and its boss
+    /// battles are against the Jungle King.
+    /// </summary>
+    public class World5 : World
+    {
+        public World5()
+            : base(
+                4,
+                AvatarType.QueenBee,
+                BackgroundType.QueenBeePuzzle,
+                TransitionType.SlideRight,
+                TransitionType.SlideLeft,
+                new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.RepeatedColorLock), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld5, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld5, StatType.DateWorld5Started, StatType.EasiestWorld5Puzzle, StatType.EasiestWorld5PuzzleAttempts, StatType.HardestWorld5Puzzle, StatType.HardestWorld5PuzzleAttempts),
+                new InfinipuzzleSettings(new ConfigurationModifierSettings(ConfigurationModifier.RepeatedColorLock), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld5, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld5),
+                new BossBattleSettings(
+                    new ConfigurationModifierSettings(ConfigurationModifier.RepeatedColorLock), new AvatarType?[] { AvatarType.QueenBee, AvatarType.JungleKing }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
+                    StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld5,
+                    StatType.ResetsBeforeSolvingInStoryModePuzzleWorld5),
+                CreateLevels(4, CreateLayout(LevelType.InfinipuzzleThreeSegment), CutsceneLevelIndices, World5CutscenesHelper.SceneForLevel(CutsceneId.World5Cutscene1, CutsceneId.World5Cutscene2, CutsceneId.World5Cutscene3, CutsceneId.World5Cutscene4)),
+                CreatePracticePuzzle(4, new ConfigurationModifierSettings(ConfigurationModifier.RepeatedColorLock), false),
+                CreateWorldTransitionArrows(true, true),
+                StatType.DateWorld5Completed,
+                PracticePuzzleRoad,
+                WorldTransitionArrow.Direction.Right,
+                Music.QueenBeeMap)
+        {
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using Bellalin.Common.Models.Games;
+using Bellalin.Common.Models.Players;
+using Bellalin.Common.Models.PuzzleMode.Cutscenes;
+using Bellalin.Common.Models.Settings;
+using Bellalin.Common.Models.Sounds;
+using Bellalin.Common.Models.Stats;
+
+namespace Bellalin.Common.Models.PuzzleMode.Worlds
+{
+    /// <summary>
+    /// World 6, the Jungle King's map. Its levels play with Sprouts, and its boss
+    /// battles are against the Snow Queen.
+    /// </summary>
+    public class World6 : World
+    {
+        public World6()
+            : base(
+                5,
+                AvatarType.JungleKing,
+                BackgroundType.JungleKingPuzzle,
+                TransitionType.SlideRight,
+                TransitionType.SlideLeft,
+                new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.Sprouts), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld6, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld6, StatType.DateWorld6Started, StatType.EasiestWorld6Puzzle, StatType.EasiestWorld6PuzzleAttempts, StatType.HardestWorld6Puzzle, StatType.HardestWorld6PuzzleAttempts),
+                new InfinipuzzleSettings(new ConfigurationModifierSettings(ConfigurationModifier.Sprouts), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld6, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld6),
+                new BossBattleSettings(
+                    new ConfigurationModifierSettings(ConfigurationModifier.Sprouts), new AvatarType?[] { AvatarType.JungleKing, AvatarType.SnowQueen }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
+                    StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld6,
+                    StatType.ResetsBeforeSolvingInStoryModePuzzleWorld6),
+                CreateLevels(5, CreateLayout(LevelType.InfinipuzzleThreeSegment), CutsceneLevelIndices, World6CutscenesHelper.SceneForLevel(CutsceneId.World6Cutscene1, CutsceneId.World6Cutscene2, CutsceneId.World6Cutscene3, CutsceneId.World6Cutscene4)),
+                CreatePracticePuzzle(5, new ConfigurationModifierSettings(ConfigurationModifier.Sprouts), false),
+                CreateWorldTransitionArrows(true, true),
+                StatType.DateWorld6Completed,
+                PracticePuzzleRoad,
+                WorldTransitionArrow.Direction.Right,
+                Music.JungleKingMap)
+        {
+        }
+    }
+}

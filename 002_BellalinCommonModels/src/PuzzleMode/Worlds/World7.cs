@@ -1,0 +1,39 @@
+using Bellalin.Common.Models.Games;
+using Bellalin.Common.Models.Players;
+using Bellalin.Common.Models.PuzzleMode.Cutscenes;
+using Bellalin.Common.Models.Settings;
+using Bellalin.Common.Models.Sounds;
+using Bellalin.Common.Models.Stats;
+
+namespace Bellalin.Common.Models.PuzzleMode.Worlds
+{
+    /// <summary>
+    /// World 7, the Snow Queen's map. Its levels play with StaggeredBlockLock, and its boss
+    /// battles are against the Lich King.
+    /// </summary>
+    public class World7 : World
+    {
+        public World7()
+            : base(
+                6,
+                AvatarType.SnowQueen,
+                BackgroundType.SnowQueenPuzzle,
+                TransitionType.SlideRight,
+                TransitionType.SlideLeft,
+                new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.StaggeredBlockLock), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld7, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld7, StatType.DateWorld7Started, StatType.EasiestWorld7Puzzle, StatType.EasiestWorld7PuzzleAttempts, StatType.HardestWorld7Puzzle, StatType.HardestWorld7PuzzleAttempts),
+                new InfinipuzzleSettings(new ConfigurationModifierSettings(ConfigurationModifier.StaggeredBlockLock), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld7, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld7),
+                new BossBattleSettings(
+                    new ConfigurationModifierSettings(ConfigurationModifier.StaggeredBlockLock), new AvatarType?[] { AvatarType.SnowQueen, AvatarType.LichKing }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
+                    StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld7,
+                    StatType.ResetsBeforeSolvingInStoryModePuzzleWorld7),
+                CreateLevels(6, CreateLayout(LevelType.InfinipuzzleThreeSegment), CutsceneLevelIndices, World7CutscenesHelper.SceneForLevel(CutsceneId.World7Cutscene1, CutsceneId.World7Cutscene2, CutsceneId.World7Cutscene3, CutsceneId.World7Cutscene4)),
+                CreatePracticePuzzle(6, new ConfigurationModifierSettings(ConfigurationModifier.StaggeredBlockLock), false),
+                CreateWorldTransitionArrows(true, true),
+                StatType.DateWorld7Completed,
+                PracticePuzzleRoad,
+                WorldTransitionArrow.Direction.Right,
+                Music.SnowQueenMap)
+        {
+        }
+    }
+}

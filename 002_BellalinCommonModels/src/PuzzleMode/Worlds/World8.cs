@@ -1,0 +1,39 @@
+using Bellalin.Common.Models.Games;
+using Bellalin.Common.Models.Players;
+using Bellalin.Common.Models.PuzzleMode.Cutscenes;
+using Bellalin.Common.Models.Settings;
+using Bellalin.Common.Models.Sounds;
+using Bellalin.Common.Models.Stats;
+
+namespace Bellalin.Common.Models.PuzzleMode.Worlds
+{
+    /// <summary>
+    /// World 8, the Lich King's map. Its levels play with ColumnFlip, and its boss
+    /// battles are against the Queen of Hearts.
+    /// </summary>
+    public class World8 : World
+    {
+        public World8()
+            : base(
+                7,
+                AvatarType.LichKing,
+                BackgroundType.LichKingPuzzle,
+                TransitionType.SlideRight,
+                TransitionType.SlideLeft,
+                new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.ColumnFlip), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld8, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld8, StatType.DateWorld8Started, StatType.EasiestWorld8Puzzle, StatType.EasiestWorld8PuzzleAttempts, StatType.HardestWorld8Puzzle, StatType.HardestWorld8PuzzleAttempts),
+                new InfinipuzzleSettings(new ConfigurationModifierSettings(ConfigurationModifier.ColumnFlip), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld8, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld8),
+                new BossBattleSettings(
+                    new ConfigurationModifierSettings(ConfigurationModifier.ColumnFlip), new AvatarType?[] { AvatarType.LichKing, AvatarType.QueenOfHearts }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
+                    StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld8,
+                    StatType.ResetsBeforeSolvingInStoryModePuzzleWorld8),
+                CreateLevels(7, CreateLayout(LevelType.InfinipuzzleThreeSegment), CutsceneLevelIndices, World8CutscenesHelper.SceneForLevel(CutsceneId.World8Cutscene1, CutsceneId.World8Cutscene2, CutsceneId.World8Cutscene3, CutsceneId.World8Cutscene4)),
+                CreatePracticePuzzle(7, new ConfigurationModifierSettings(ConfigurationModifier.ColumnFlip), false),
+                CreateWorldTransitionArrows(true, true),
+                StatType.DateWorld8Completed,
+                PracticePuzzleRoad,
+                WorldTransitionArrow.Direction.Right,
+                Music.LichKingMap)
+        {
+        }
+    }
+}
