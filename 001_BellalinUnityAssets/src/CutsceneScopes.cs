@@ -50,7 +50,7 @@ namespace Bellalin.Unity.Assets
             else
             {
                 // Just unload whenever we stop cutscene-ing
-                return game.CurrentState.GameStateType != GameStateType.CUTSCENE;
+                return game.CurrentState.GameStateType != GameStateType.CutscenePlayer;
             }
         }
     }

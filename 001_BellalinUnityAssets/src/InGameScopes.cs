@@ -29,23 +29,19 @@ namespace Bellalin.Unity.Assets
 
             // These states may still show or return to the world map, so leaving the map alone
             // does not free it; any other state frees it at once.
-            if (game.CurrentState.GameStateType != GameStateType.OVERWORLD &&
-                game.CurrentState.GameStateType != GameStateType.WIN_MULTIPLAYER_GAME &&
-                game.CurrentState.GameStateType != GameStateType.TILE_OVERWORLD_CONVEYOR_BELT_CUTSCENE &&
-                game.CurrentState.GameStateType != GameStateType.TILE_OVERWORLD_ROCKET_GIRL_CUTSCENE &&
-                game.CurrentState.GameStateType != GameStateType.CUTSCENE &&
-                game.CurrentState.GameStateType != GameStateType.BOOT_GAME)
+            if (game.CurrentState.GameStateType != GameStateType.Overworld &&
+                game.CurrentState.GameStateType != GameStateType.CutscenePlayer)
             {
                 return true;
             }
-            else if (game.CurrentState.GameStateType == GameStateType.OVERWORLD)
+            else if (game.CurrentState.GameStateType == GameStateType.Overworld)
             {
                 // Don't unload if we have nearby overworlds
                 int desiredWorldIndex = ToWorldIndex(background);
                 int currentWorldIndex = ToWorldIndex(game.CurrentBackground);
                 // Neighbours are judged by world index, not enum order, so maps one index apart
-                // stay loaded, e.g. OVERWORLD_4 (3) and OVERWORLD_5 (4) differ by 1 and are kept,
-                // while OVERWORLD_1 (1) and OVERWORLD_2 (7) differ by 6 and are freed.
+                // stay loaded, e.g. SausageKing (3) and QueenBee (4) differ by 1 and are kept,
+                // while QueenOfTheNile (1) and GoblinKing (7) differ by 6 and are freed.
                 return Math.Abs(currentWorldIndex - desiredWorldIndex) > 1;
             }
             else
@@ -59,35 +55,35 @@ namespace Bellalin.Unity.Assets
         /// <summary>
         /// Maps each world map to its position in the world order, which differs from the enum
         /// numbering. Non-map backgrounds throw, so the current background must be a world map
-        /// whenever the state is OVERWORLD.
+        /// whenever the state is Overworld.
         /// </summary>
         private int ToWorldIndex(BackgroundType backgroundType)
         {
             switch (backgroundType)
             {
-                case BackgroundType.OVERWORLD_1:
+                case BackgroundType.QueenOfTheNile:
                     return 1;
-                case BackgroundType.OVERWORLD_2:
+                case BackgroundType.GoblinKing:
                     return 7;
-                case BackgroundType.OVERWORLD_3:
+                case BackgroundType.SeaQueen:
                     return 5;
-                case BackgroundType.OVERWORLD_4:
+                case BackgroundType.SausageKing:
                     return 3;
-                case BackgroundType.OVERWORLD_5:
+                case BackgroundType.QueenBee:
                     return 4;
-                case BackgroundType.OVERWORLD_6:
+                case BackgroundType.JungleKing:
                     return 0;
-                case BackgroundType.OVERWORLD_7:
+                case BackgroundType.SnowQueen:
                     return 2;
-                case BackgroundType.OVERWORLD_8:
+                case BackgroundType.LichKing:
                     return 6;
-                case BackgroundType.OVERWORLD_9:
+                case BackgroundType.QueenOfHearts:
                     return 10;
-                case BackgroundType.OVERWORLD_10:
+                case BackgroundType.HomecomingKing:
                     return 9;
-                case BackgroundType.OVERWORLD_11:
+                case BackgroundType.DancingQueen:
                     return 8;
-                case BackgroundType.OVERWORLD_12:
+                case BackgroundType.TheKing:
                     return 11;
                 default:
                     throw new ArgumentException("Cannot convert background to world index: " + backgroundType);
@@ -96,8 +92,7 @@ namespace Bellalin.Unity.Assets
     }
 
     /// <summary>
-    /// Keeps a story level's assets while the background is its world map, its level background or
-    /// the EASY_HARD screen.
+    /// Keeps a story level's assets while the background is its world map or its level background.
     /// </summary>
     public class StoryResourceScope : ResourceScope
     {
@@ -124,8 +119,7 @@ namespace Bellalin.Unity.Assets
                 // Based only on the background, not the state type, so any state showing one of
                 // the three backgrounds keeps the assets.
                 return game.CurrentBackground != currentOverworld &&
-                    game.CurrentBackground != currentGame &&
-                    game.CurrentBackground != BackgroundType.EASY_HARD;
+                    game.CurrentBackground != currentGame;
             }
         }
 
@@ -136,54 +130,54 @@ namespace Bellalin.Unity.Assets
         {
             switch (currentWorld)
             {
-                case BackgroundType.OVERWORLD_1:
-                    return BackgroundType.OVERWORLD_1_GAME;
-                case BackgroundType.OVERWORLD_2:
-                    return BackgroundType.OVERWORLD_2_GAME;
-                case BackgroundType.OVERWORLD_3:
-                    return BackgroundType.OVERWORLD_3_GAME;
-                case BackgroundType.OVERWORLD_4:
-                    return BackgroundType.OVERWORLD_4_GAME;
-                case BackgroundType.OVERWORLD_5:
-                    return BackgroundType.OVERWORLD_5_GAME;
-                case BackgroundType.OVERWORLD_6:
-                    return BackgroundType.OVERWORLD_6_GAME;
-                case BackgroundType.OVERWORLD_7:
-                    return BackgroundType.OVERWORLD_7_GAME;
-                case BackgroundType.OVERWORLD_8:
-                    return BackgroundType.OVERWORLD_8_GAME;
-                case BackgroundType.OVERWORLD_9:
-                    return BackgroundType.OVERWORLD_9_GAME;
-                case BackgroundType.OVERWORLD_10:
-                    return BackgroundType.OVERWORLD_10_GAME;
-                case BackgroundType.OVERWORLD_11:
-                    return BackgroundType.OVERWORLD_11_GAME;
-                case BackgroundType.OVERWORLD_12:
-                    return BackgroundType.OVERWORLD_12_GAME;
-                case BackgroundType.OVERWORLD_1_GAME:
-                    return BackgroundType.OVERWORLD_1;
-                case BackgroundType.OVERWORLD_2_GAME:
-                    return BackgroundType.OVERWORLD_2;
-                case BackgroundType.OVERWORLD_3_GAME:
-                    return BackgroundType.OVERWORLD_3;
-                case BackgroundType.OVERWORLD_4_GAME:
-                    return BackgroundType.OVERWORLD_4;
-                case BackgroundType.OVERWORLD_5_GAME:
-                    return BackgroundType.OVERWORLD_5;
-                case BackgroundType.OVERWORLD_6_GAME:
-                    return BackgroundType.OVERWORLD_6;
-                case BackgroundType.OVERWORLD_7_GAME:
-                    return BackgroundType.OVERWORLD_7;
-                case BackgroundType.OVERWORLD_8_GAME:
-                    return BackgroundType.OVERWORLD_8;
-                case BackgroundType.OVERWORLD_9_GAME:
-                    return BackgroundType.OVERWORLD_9;
-                case BackgroundType.OVERWORLD_10_GAME:
-                    return BackgroundType.OVERWORLD_10;
-                case BackgroundType.OVERWORLD_11_GAME:
-                    return BackgroundType.OVERWORLD_11;
-                case BackgroundType.OVERWORLD_12_GAME:
-                    return BackgroundType.OVERWORLD_12;
+                case BackgroundType.QueenOfTheNile:
+                    return BackgroundType.QueenOfTheNilePuzzle;
+                case BackgroundType.GoblinKing:
+                    return BackgroundType.GoblinKingPuzzle;
+                case BackgroundType.SeaQueen:
+                    return BackgroundType.SeaQueenPuzzle;
+                case BackgroundType.SausageKing:
+                    return BackgroundType.SausageKingPuzzle;
+                case BackgroundType.QueenBee:
+                    return BackgroundType.QueenBeePuzzle;
+                case BackgroundType.JungleKing:
+                    return BackgroundType.JungleKingPuzzle;
+                case BackgroundType.SnowQueen:
+                    return BackgroundType.SnowQueenPuzzle;
+                case BackgroundType.LichKing:
+                    return BackgroundType.LichKingPuzzle;
+                case BackgroundType.QueenOfHearts:
+                    return BackgroundType.QueenOfHeartsPuzzle;
+                case BackgroundType.HomecomingKing:
+                    return BackgroundType.HomecomingKingPuzzle;
+                case BackgroundType.DancingQueen:
+                    return BackgroundType.DancingQueenPuzzle;
+                case BackgroundType.TheKing:
+                    return BackgroundType.TheKingPuzzle;
+                case BackgroundType.QueenOfTheNilePuzzle:
+                    return BackgroundType.QueenOfTheNile;
+                case BackgroundType.GoblinKingPuzzle:
+                    return BackgroundType.GoblinKing;
+                case BackgroundType.SeaQueenPuzzle:
+                    return BackgroundType.SeaQueen;
+                case BackgroundType.SausageKingPuzzle:
+                    return BackgroundType.SausageKing;
+                case BackgroundType.QueenBeePuzzle:
+                    return BackgroundType.QueenBee;
+                case BackgroundType.JungleKingPuzzle:
+                    return BackgroundType.JungleKing;
+                case BackgroundType.SnowQueenPuzzle:
+                    return BackgroundType.SnowQueen;
+                case BackgroundType.LichKingPuzzle:
+                    return BackgroundType.LichKing;
+                case BackgroundType.QueenOfHeartsPuzzle:
+                    return BackgroundType.QueenOfHearts;
+                case BackgroundType.HomecomingKingPuzzle:
+                    return BackgroundType.HomecomingKing;
+                case BackgroundType.DancingQueenPuzzle:
+                    return BackgroundType.DancingQueen;
+                case BackgroundType.TheKingPuzzle:
+                    return BackgroundType.TheKing;
                 default:
                     throw new ArgumentException("Cannot convert BackgroundType to game background: " + currentWorld);
             }

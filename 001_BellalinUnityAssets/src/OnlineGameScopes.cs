@@ -14,18 +14,8 @@ namespace Bellalin.Unity.Assets
         {
             switch (game.CurrentState.GameStateType)
             {
-                case GameStateType.POST_MULTIPLAYER:
-                case GameStateType.QUIT_MULTIPLAYER:
-                case GameStateType.WIN_MULTIPLAYER_GAME:
-                case GameStateType.QUIT_HOTSEAT_MP_SCREEN_TRANSITIONER:
+                case GameStateType.Overworld:
                     return true;
-                case GameStateType.OVERWORLD:
-                    // Cast relies on OVERWORLD states always being Overworld instances; otherwise
-                    // this throws.
-                    Overworld overworld = (Overworld) game.CurrentState;
-                    // Assets are kept while a multiplayer level is selected on the map, so going
-                    // back to the map to pick another match does not free them.
-                    return overworld.SelectedLevel.LevelType != LevelType.MULTIPLAYER;
                 default:
                     return false;
             }
@@ -42,11 +32,7 @@ namespace Bellalin.Unity.Assets
         {
             switch (game.CurrentState.GameStateType)
             {
-                case GameStateType.OVERWORLD:
-                case GameStateType.POST_MULTIPLAYER:
-                case GameStateType.QUIT_MULTIPLAYER:
-                case GameStateType.WIN_MULTIPLAYER_GAME:
-                case GameStateType.QUIT_HOTSEAT_MP_SCREEN_TRANSITIONER:
+                case GameStateType.Overworld:
                     return true;
                 default:
                     return false;
