@@ -438,7 +438,6 @@ namespace Bellalin.Common.Models.Settings
                                     false,
                                     true,
                                     false,  
-                                    false,
                                     30000000,  
                                     PresenceDetailLevel.None,  
                                     0.0f,  
