@@ -8,8 +8,8 @@ using Bellalin.Common.Models.Stats;
 namespace Bellalin.Common.Models.PuzzleMode.Worlds
 {
     /// <summary>
-    /// World 1, the Queen of the Nile's map. Its levels play with Wildcards, and its boss
-    /// battles are against the Goblin King.
+    /// World 1, the Queen of the Nile's map. Its levels play with DoubleShot, the modifier it unlocks,
+    /// and its boss battles are against the Goblin King.
     /// </summary>
     public class World1 : World
     {
@@ -20,14 +20,14 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
                 BackgroundType.QueenOfTheNilePuzzle,
                 TransitionType.SlideRight,
                 TransitionType.SlideLeft,
-                new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.Wildcards), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld1, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld1, StatType.DateWorld1Started, StatType.EasiestWorld1Puzzle, StatType.EasiestWorld1PuzzleAttempts, StatType.HardestWorld1Puzzle, StatType.HardestWorld1PuzzleAttempts),
-                new InfinipuzzleSettings(new ConfigurationModifierSettings(ConfigurationModifier.Wildcards), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld1, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld1),
+                new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.DoubleShot), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld1, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld1, StatType.DateWorld1Started, StatType.EasiestWorld1Puzzle, StatType.EasiestWorld1PuzzleAttempts, StatType.HardestWorld1Puzzle, StatType.HardestWorld1PuzzleAttempts),
+                new InfinipuzzleSettings(new ConfigurationModifierSettings(ConfigurationModifier.DoubleShot), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld1, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld1),
                 new BossBattleSettings(
-                    new ConfigurationModifierSettings(ConfigurationModifier.Wildcards), new AvatarType?[] { AvatarType.QueenOfTheNile, AvatarType.GoblinKing }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
+                    new ConfigurationModifierSettings(ConfigurationModifier.DoubleShot), new AvatarType?[] { AvatarType.QueenOfTheNile, AvatarType.GoblinKing }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
                     StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld1,
                     StatType.ResetsBeforeSolvingInStoryModePuzzleWorld1),
                 CreateLevels(0, CreateLayout(LevelType.InfinipuzzleThreeSegment), CutsceneLevelIndices, World1CutscenesHelper.SceneForLevel(CutsceneId.World1Cutscene1, CutsceneId.World1Cutscene2, CutsceneId.World1Cutscene3, CutsceneId.World1Cutscene4)),
-                CreatePracticePuzzle(0, new ConfigurationModifierSettings(ConfigurationModifier.Wildcards), false),
+                CreatePracticePuzzle(0, new ConfigurationModifierSettings(ConfigurationModifier.DoubleShot), false),
                 CreateWorldTransitionArrows(false, true),
                 StatType.DateWorld1Completed,
                 PracticePuzzleRoad,

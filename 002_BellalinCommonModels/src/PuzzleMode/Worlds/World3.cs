@@ -8,8 +8,8 @@ using Bellalin.Common.Models.Stats;
 namespace Bellalin.Common.Models.PuzzleMode.Worlds
 {
     /// <summary>
-    /// World 3, the Sea Queen's map. Its levels play with FloatingBlockers, and its boss
-    /// battles are against the Sausage King.
+    /// World 3, the Sea Queen's map. Its levels play with Sprouts, the modifier it unlocks,
+    /// and its boss battles are against the Sausage King.
     /// </summary>
     public class World3 : World
     {
@@ -20,14 +20,14 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
                 BackgroundType.SeaQueenPuzzle,
                 TransitionType.SlideRight,
                 TransitionType.SlideLeft,
-                new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.FloatingBlockers), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld3, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld3, StatType.DateWorld3Started, StatType.EasiestWorld3Puzzle, StatType.EasiestWorld3PuzzleAttempts, StatType.HardestWorld3Puzzle, StatType.HardestWorld3PuzzleAttempts),
-                new InfinipuzzleSettings(new ConfigurationModifierSettings(ConfigurationModifier.FloatingBlockers), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld3, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld3),
+                new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.Sprouts), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld3, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld3, StatType.DateWorld3Started, StatType.EasiestWorld3Puzzle, StatType.EasiestWorld3PuzzleAttempts, StatType.HardestWorld3Puzzle, StatType.HardestWorld3PuzzleAttempts),
+                new InfinipuzzleSettings(new ConfigurationModifierSettings(ConfigurationModifier.Sprouts), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld3, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld3),
                 new BossBattleSettings(
-                    new ConfigurationModifierSettings(ConfigurationModifier.FloatingBlockers), new AvatarType?[] { AvatarType.SeaQueen, AvatarType.SausageKing }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
+                    new ConfigurationModifierSettings(ConfigurationModifier.Sprouts), new AvatarType?[] { AvatarType.SeaQueen, AvatarType.SausageKing }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
                     StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld3,
                     StatType.ResetsBeforeSolvingInStoryModePuzzleWorld3),
                 CreateLevels(2, CreateLayout(LevelType.InfinipuzzleThreeSegment), CutsceneLevelIndices, World3CutscenesHelper.SceneForLevel(CutsceneId.World3Cutscene1, CutsceneId.World3Cutscene2, CutsceneId.World3Cutscene3, CutsceneId.World3Cutscene4)),
-                CreatePracticePuzzle(2, new ConfigurationModifierSettings(ConfigurationModifier.FloatingBlockers), false),
+                CreatePracticePuzzle(2, new ConfigurationModifierSettings(ConfigurationModifier.Sprouts), false),
                 CreateWorldTransitionArrows(true, true),
                 StatType.DateWorld3Completed,
                 PracticePuzzleRoad,

@@ -8,8 +8,8 @@ using Bellalin.Common.Models.Stats;
 namespace Bellalin.Common.Models.PuzzleMode.Worlds
 {
     /// <summary>
-    /// World 5, the Queen Bee's map. Its levels play with RepeatedColorLock, and its boss
-    /// battles are against the Jungle King.
+    /// World 5, the Queen Bee's map. Its levels play with ColumnFlip, the modifier it unlocks,
+    /// and its boss battles are against the Jungle King.
     /// </summary>
     public class World5 : World
     {
@@ -20,14 +20,14 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
                 BackgroundType.QueenBeePuzzle,
                 TransitionType.SlideRight,
                 TransitionType.SlideLeft,
-                new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.RepeatedColorLock), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld5, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld5, StatType.DateWorld5Started, StatType.EasiestWorld5Puzzle, StatType.EasiestWorld5PuzzleAttempts, StatType.HardestWorld5Puzzle, StatType.HardestWorld5PuzzleAttempts),
-                new InfinipuzzleSettings(new ConfigurationModifierSettings(ConfigurationModifier.RepeatedColorLock), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld5, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld5),
+                new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.ColumnFlip), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld5, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld5, StatType.DateWorld5Started, StatType.EasiestWorld5Puzzle, StatType.EasiestWorld5PuzzleAttempts, StatType.HardestWorld5Puzzle, StatType.HardestWorld5PuzzleAttempts),
+                new InfinipuzzleSettings(new ConfigurationModifierSettings(ConfigurationModifier.ColumnFlip), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld5, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld5),
                 new BossBattleSettings(
-                    new ConfigurationModifierSettings(ConfigurationModifier.RepeatedColorLock), new AvatarType?[] { AvatarType.QueenBee, AvatarType.JungleKing }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
+                    new ConfigurationModifierSettings(ConfigurationModifier.ColumnFlip), new AvatarType?[] { AvatarType.QueenBee, AvatarType.JungleKing }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
                     StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld5,
                     StatType.ResetsBeforeSolvingInStoryModePuzzleWorld5),
                 CreateLevels(4, CreateLayout(LevelType.InfinipuzzleThreeSegment), CutsceneLevelIndices, World5CutscenesHelper.SceneForLevel(CutsceneId.World5Cutscene1, CutsceneId.World5Cutscene2, CutsceneId.World5Cutscene3, CutsceneId.World5Cutscene4)),
-                CreatePracticePuzzle(4, new ConfigurationModifierSettings(ConfigurationModifier.RepeatedColorLock), false),
+                CreatePracticePuzzle(4, new ConfigurationModifierSettings(ConfigurationModifier.ColumnFlip), false),
                 CreateWorldTransitionArrows(true, true),
                 StatType.DateWorld5Completed,
                 PracticePuzzleRoad,

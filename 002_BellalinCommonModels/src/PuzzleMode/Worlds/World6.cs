@@ -8,8 +8,8 @@ using Bellalin.Common.Models.Stats;
 namespace Bellalin.Common.Models.PuzzleMode.Worlds
 {
     /// <summary>
-    /// World 6, the Jungle King's map. Its levels play with Sprouts, and its boss
-    /// battles are against the Snow Queen.
+    /// World 6, the Jungle King's map. Its levels play with SecondShotPassThrough, the modifier it unlocks,
+    /// and its boss battles are against the Snow Queen.
     /// </summary>
     public class World6 : World
     {
@@ -20,14 +20,14 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
                 BackgroundType.JungleKingPuzzle,
                 TransitionType.SlideRight,
                 TransitionType.SlideLeft,
-                new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.Sprouts), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld6, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld6, StatType.DateWorld6Started, StatType.EasiestWorld6Puzzle, StatType.EasiestWorld6PuzzleAttempts, StatType.HardestWorld6Puzzle, StatType.HardestWorld6PuzzleAttempts),
-                new InfinipuzzleSettings(new ConfigurationModifierSettings(ConfigurationModifier.Sprouts), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld6, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld6),
+                new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.SecondShotPassThrough), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld6, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld6, StatType.DateWorld6Started, StatType.EasiestWorld6Puzzle, StatType.EasiestWorld6PuzzleAttempts, StatType.HardestWorld6Puzzle, StatType.HardestWorld6PuzzleAttempts),
+                new InfinipuzzleSettings(new ConfigurationModifierSettings(ConfigurationModifier.SecondShotPassThrough), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld6, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld6),
                 new BossBattleSettings(
-                    new ConfigurationModifierSettings(ConfigurationModifier.Sprouts), new AvatarType?[] { AvatarType.JungleKing, AvatarType.SnowQueen }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
+                    new ConfigurationModifierSettings(ConfigurationModifier.SecondShotPassThrough), new AvatarType?[] { AvatarType.JungleKing, AvatarType.SnowQueen }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
                     StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld6,
                     StatType.ResetsBeforeSolvingInStoryModePuzzleWorld6),
                 CreateLevels(5, CreateLayout(LevelType.InfinipuzzleThreeSegment), CutsceneLevelIndices, World6CutscenesHelper.SceneForLevel(CutsceneId.World6Cutscene1, CutsceneId.World6Cutscene2, CutsceneId.World6Cutscene3, CutsceneId.World6Cutscene4)),
-                CreatePracticePuzzle(5, new ConfigurationModifierSettings(ConfigurationModifier.Sprouts), false),
+                CreatePracticePuzzle(5, new ConfigurationModifierSettings(ConfigurationModifier.SecondShotPassThrough), false),
                 CreateWorldTransitionArrows(true, true),
                 StatType.DateWorld6Completed,
                 PracticePuzzleRoad,

@@ -8,8 +8,8 @@ using Bellalin.Common.Models.Stats;
 namespace Bellalin.Common.Models.PuzzleMode.Worlds
 {
     /// <summary>
-    /// World 7, the Snow Queen's map. Its levels play with StaggeredBlockLock, and its boss
-    /// battles are against the Lich King.
+    /// World 7, the Snow Queen's map. Its levels play with NoRepeatedColumns3, the modifier it unlocks,
+    /// and its boss battles are against the Lich King.
     /// </summary>
     public class World7 : World
     {
@@ -20,14 +20,14 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
                 BackgroundType.SnowQueenPuzzle,
                 TransitionType.SlideRight,
                 TransitionType.SlideLeft,
-                new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.StaggeredBlockLock), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld7, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld7, StatType.DateWorld7Started, StatType.EasiestWorld7Puzzle, StatType.EasiestWorld7PuzzleAttempts, StatType.HardestWorld7Puzzle, StatType.HardestWorld7PuzzleAttempts),
-                new InfinipuzzleSettings(new ConfigurationModifierSettings(ConfigurationModifier.StaggeredBlockLock), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld7, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld7),
+                new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.NoRepeatedColumns3), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld7, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld7, StatType.DateWorld7Started, StatType.EasiestWorld7Puzzle, StatType.EasiestWorld7PuzzleAttempts, StatType.HardestWorld7Puzzle, StatType.HardestWorld7PuzzleAttempts),
+                new InfinipuzzleSettings(new ConfigurationModifierSettings(ConfigurationModifier.NoRepeatedColumns3), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld7, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld7),
                 new BossBattleSettings(
-                    new ConfigurationModifierSettings(ConfigurationModifier.StaggeredBlockLock), new AvatarType?[] { AvatarType.SnowQueen, AvatarType.LichKing }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
+                    new ConfigurationModifierSettings(ConfigurationModifier.NoRepeatedColumns3), new AvatarType?[] { AvatarType.SnowQueen, AvatarType.LichKing }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
                     StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld7,
                     StatType.ResetsBeforeSolvingInStoryModePuzzleWorld7),
                 CreateLevels(6, CreateLayout(LevelType.InfinipuzzleThreeSegment), CutsceneLevelIndices, World7CutscenesHelper.SceneForLevel(CutsceneId.World7Cutscene1, CutsceneId.World7Cutscene2, CutsceneId.World7Cutscene3, CutsceneId.World7Cutscene4)),
-                CreatePracticePuzzle(6, new ConfigurationModifierSettings(ConfigurationModifier.StaggeredBlockLock), false),
+                CreatePracticePuzzle(6, new ConfigurationModifierSettings(ConfigurationModifier.NoRepeatedColumns3), false),
                 CreateWorldTransitionArrows(true, true),
                 StatType.DateWorld7Completed,
                 PracticePuzzleRoad,

@@ -8,8 +8,8 @@ using Bellalin.Common.Models.Stats;
 namespace Bellalin.Common.Models.PuzzleMode.Worlds
 {
     /// <summary>
-    /// World 8, the Lich King's map. Its levels play with ColumnFlip, and its boss
-    /// battles are against the Queen of Hearts.
+    /// World 8, the Lich King's map. Its levels play with RowShift, the modifier it unlocks,
+    /// and its boss battles are against the Queen of Hearts.
     /// </summary>
     public class World8 : World
     {
@@ -20,14 +20,14 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
                 BackgroundType.LichKingPuzzle,
                 TransitionType.SlideRight,
                 TransitionType.SlideLeft,
-                new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.ColumnFlip), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld8, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld8, StatType.DateWorld8Started, StatType.EasiestWorld8Puzzle, StatType.EasiestWorld8PuzzleAttempts, StatType.HardestWorld8Puzzle, StatType.HardestWorld8PuzzleAttempts),
-                new InfinipuzzleSettings(new ConfigurationModifierSettings(ConfigurationModifier.ColumnFlip), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld8, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld8),
+                new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.RowShift), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld8, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld8, StatType.DateWorld8Started, StatType.EasiestWorld8Puzzle, StatType.EasiestWorld8PuzzleAttempts, StatType.HardestWorld8Puzzle, StatType.HardestWorld8PuzzleAttempts),
+                new InfinipuzzleSettings(new ConfigurationModifierSettings(ConfigurationModifier.RowShift), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld8, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld8),
                 new BossBattleSettings(
-                    new ConfigurationModifierSettings(ConfigurationModifier.ColumnFlip), new AvatarType?[] { AvatarType.LichKing, AvatarType.QueenOfHearts }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
+                    new ConfigurationModifierSettings(ConfigurationModifier.RowShift), new AvatarType?[] { AvatarType.LichKing, AvatarType.QueenOfHearts }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
                     StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld8,
                     StatType.ResetsBeforeSolvingInStoryModePuzzleWorld8),
                 CreateLevels(7, CreateLayout(LevelType.InfinipuzzleThreeSegment), CutsceneLevelIndices, World8CutscenesHelper.SceneForLevel(CutsceneId.World8Cutscene1, CutsceneId.World8Cutscene2, CutsceneId.World8Cutscene3, CutsceneId.World8Cutscene4)),
-                CreatePracticePuzzle(7, new ConfigurationModifierSettings(ConfigurationModifier.ColumnFlip), false),
+                CreatePracticePuzzle(7, new ConfigurationModifierSettings(ConfigurationModifier.RowShift), false),
                 CreateWorldTransitionArrows(true, true),
                 StatType.DateWorld8Completed,
                 PracticePuzzleRoad,
