@@ -2999,6 +2999,7 @@ namespace Bellalin.Common.Models.Stats
         /// </summary>
         Medal_PracticePuzzleSolved_Awarded,
         Medal_PracticePuzzleSolvedFlawlessly_Awarded,
-        Medal_PracticePuzzleWithModifierSolved_Awarded
+        Medal_PracticePuzzleWithModifierSolved_Awarded,
+        WildcardTripletsInRound2
     }
 }
