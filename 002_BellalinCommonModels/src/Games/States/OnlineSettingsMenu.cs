@@ -27,25 +27,25 @@ namespace Bellalin.Common.Models.Games.States
         protected override ICommand[] GetOptions()
         {
             var session = this.versus.SessionManager.CurrentSession;
-            var privacies = new List<StringId> { StringId.SessionPrivacyPublic };
+            var privacies = new List<SessionPrivacy> { SessionPrivacy.Public };
             if (this.settings.GameServiceSettings.AllowFriendOnlyPrivacy)
             {
-                privacies.Add(StringId.SessionPrivacyFriendsOnly);
+                privacies.Add(SessionPrivacy.FriendsOnly);
             }
 
             if (this.settings.GameServiceSettings.AllowPrivatePrivacy)
             {
-                privacies.Add(StringId.SessionPrivacyPrivate);
+                privacies.Add(SessionPrivacy.Private);
             }
 
             return new ICommand[]
             {
-                new ArgumentCommand<StringId>(
+                new ArgumentCommand<SessionPrivacy>(
                     StringId.SessionPrivacy,
                     StringId.Null,
-                    (c, privacy) => session.SessionPrivacy = (SessionPrivacy)(privacy - StringId.SessionPrivacyPublic),
+                    (c, privacy) => session.SessionPrivacy = privacy,
                     p => session.IsLocalPlayerHost ? CommandState.Enabled : CommandState.Disabled,
-                    StringId.SessionPrivacyPublic + (int)session.SessionPrivacy,
+                    session.SessionPrivacy,
                     privacies.ToArray())
             };
         }

@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using Bellalin.Common.Models.Challenges;
+using Bellalin.Common.Models.Input;
+using Bellalin.Common.Models.Players.Profiles;
+using Bellalin.Common.Models.Resources;
+using Bellalin.Common.Models.Sounds;
+
+namespace Bellalin.Common.Models.Lobby
+{
+    /// <summary>
+    /// The quests page: the player's active quests, then the completed ones, which scroll.
+    /// </summary>
+    public sealed class ChallengesSlot : ScrollingLobbySlotBase
+    {
+        private readonly ISoundPlayer soundPlayer;
+
+        public ChallengesSlot(IController controller, IPlayerProfile profile, IChallengeMaker challengeMaker, int slot, ISoundPlayer soundPlayer)
+            : base(LobbySlotType.Challenges, StringId.ViewQuests, controller, profile, challengeMaker, slot)
+        {
+            this.soundPlayer = soundPlayer;
+        }
+
+        public Challenge[] ActiveChallenges
+        {
+            get { return this.ChallengeMaker.ActiveChallenges; }
+        }
+
+        public IEnumerable<Challenge> CompletedChallenges
+        {
+            get { return this.ChallengeMaker.CompletedChallenges; }
+        }
+
+        public int NumberOfCompletedChallenges
+        {
+            get { return this.ChallengeMaker.NumberOfCompletedChallenges; }
+        }
+
+        protected override int NumberOfEntries
+        {
+            get { return this.NumberOfCompletedChallenges; }
+        }
+
+        public override bool OnInput(ActionType input)
+        {
+            bool scrolled = base.OnInput(input);
+            if (scrolled)
+            {
+                this.soundPlayer.Play(input.Matches(ActionType.MenuUp) ? SoundEffect.MenuUp : SoundEffect.MenuDown);
+            }
+
+            return scrolled;
+        }
+    }
+}
