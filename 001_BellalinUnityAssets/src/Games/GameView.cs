@@ -552,7 +552,7 @@ namespace Bellalin.Unity.Assets.Games
 
         private static void CreateBigSaveFile(IPlayerProfile host)
         {
-            for (int i = 0; i < (int)WorldIndex.Last; i++)
+            for (int i = 0; i < Overworld.NumberOfWorlds; i++)
             {
                 World world = Overworld.GetWorld(i, host.Entitlement.CanPlayStory == FeatureAvailability.Unlocked);
 

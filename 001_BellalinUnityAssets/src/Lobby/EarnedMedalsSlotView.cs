@@ -45,7 +45,7 @@ namespace Bellalin.Unity.Assets.Lobby
                 var medal = DataContext.Medals[ ii ];
 
                 // Check if the medal is earned or unearned
-                var medalStat = DataContext.Stats.Get( medal.GetStatForMedal() );
+                var medalStat = DataContext.Stats.Get( MedalMaker.GetStatForMedal( medal ) );
                 // Only a stat above zero counts as earned. Zero or a negative value lands in the
                 // unearned list.
                 if( medalStat > 0 )
@@ -114,7 +114,7 @@ namespace Bellalin.Unity.Assets.Lobby
             }
 
             entryView.CreateMedalEntry( DataContext.Medals[ medalIndex ],
-                                        DataContext.Stats.Get( DataContext.Medals[ medalIndex ].GetStatForMedal() ) );
+                                        DataContext.Stats.Get( MedalMaker.GetStatForMedal( DataContext.Medals[ medalIndex ] ) ) );
         }
 
         // Internal variables

@@ -34,17 +34,17 @@ namespace Bellalin.Unity.Assets.Presence
             // would then throw.
             switch(presenceDetailLevel)
             {
-                case PresenceDetailLevel.Highest:
+                case PresenceDetailLevel.Long:
                     this.presenceStrategy = new UnityPresenceStrategyLong();
                     break;
-                case PresenceDetailLevel.ShortUnscoped:
+                case PresenceDetailLevel.Short:
                     this.presenceStrategy = new UnityPresenceStrategyShort();
                     break;
                 case PresenceDetailLevel.ShortScoped:
                     this.presenceStrategy = new UnityPresenceStrategyShortScoped();
                     break;
-                case PresenceDetailLevel.FastCodeOnly:
-                case PresenceDetailLevel.Standard:
+                case PresenceDetailLevel.ShortNoString:
+                case PresenceDetailLevel.None:
                     this.presenceStrategy = new UnityPresenceStrategyBase();
                     break;
             }            

@@ -65,172 +65,79 @@ namespace Bellalin.Unity.Assets.Presence
 			int numberOfOpenSlots,
 			ref Nullable<PresenceType> presenceType)
 		{
-			bool isPaused = gameStateType == GameStateType.Game_Paused;
-			// A paused game counts as in-game, so pausing keeps the Game_ or lobby presence rather
-			// than dropping to the main menu.
-			bool isGame = gameStateType == GameStateType.Game_PuzzleJumble_Game ||
-						  gameStateType == GameStateType.Game_Bonus_Game ||
-						  gameStateType == GameStateType.Game_Standard_Game ||
-						  gameStateType == GameStateType.Game_Multiplayer ||
-						  gameStateType == GameStateType.Game_FocusZone_Game ||
-						  gameStateType == GameStateType.Game_FocusZone_Resolution ||
-						  gameStateType == GameStateType.Game_SurpriseRow_Game ||
+			bool isPaused = gameStateType == GameStateType.Pausing;
+			// A paused game counts as in-game, so pausing keeps the game or lobby presence rather
+			// than dropping to the title.
+			bool isGame = gameStateType == GameStateType.Playing ||
 						  isPaused;
 
-			// Checked first so these screens always report Unknown. This includes a pause taken
-			// before any session exists, which would otherwise count as a game below.
-			if (gameStateType == GameStateType.Snowflake ||
-				gameStateType == GameStateType.Timeline ||
-				gameStateType == GameStateType.Matchmaking_Active ||
-				gameStateType == GameStateType.Map_RK ||
-				gameStateType == GameStateType.Map_PZ ||
-				gameStateType == GameStateType.Map_Bonus ||
-				gameStateType == GameStateType.LevelComplete ||
-				gameStateType == GameStateType.End ||
-				gameStateType == GameStateType.JumbleArcade_NoChance ||
-				gameStateType == GameStateType.MyGameMenu ||
-				gameStateType == GameStateType.FocusZoneArcade_NoChance ||
-				gameStateType == GameStateType.FocusZoneArcade_Game ||
-				gameStateType == GameStateType.PCSignIn ||
-				gameStateType == GameStateType.FocusZoneArcade_FinalScore ||
-				gameStateType == GameStateType.JewelRainArcade_Game ||
-				gameStateType == GameStateType.JewelRainArcade_NoChance ||
-				gameStateType == GameStateType.JumbleArcade_Game ||
-				gameStateType == GameStateType.JewelRainArcade_GameOver ||
-				(isPaused && sessionState == SessionState.NotYetInSession))
+			if (gameStateType == GameStateType.SigningIn)
 			{
-				this.SetIfValueless(ref presenceType, PresenceType.Unknown);
+				this.SetIfValueless(ref presenceType, PresenceType.Inactive);
 				return;
-			}
-
-			if (gameStateType == GameStateType.LevelBeating)
-			{
-				this.SetIfValueless(ref presenceType, PresenceType.LevelBeating);
-				return;
-			}
-
-			if (gameStateType == GameStateType.ShowScoreResults ||
-				gameStateType == GameStateType.ShowVillainScreen ||
-				gameStateType == GameStateType.SurpriseRowArcade_GameOver)
-			{
-				this.SetIfValueless(ref presenceType, PresenceType.ResultsView);
-				return;
-			}
-
-			if (gameStateType == GameStateType.LookingForGame ||
-				(isGame && sessionState == SessionState.LobbyPreparation))
-			{
-				if (modeType == ModeType.Quest_Arcade)
-				{
-					this.SetIfValueless(ref presenceType, PresenceType.LookingForGame_ArcadePlayMap);
-					return;
-				}
-				if (modeType.IsStoryMode())
-				{
-					this.SetIfValueless(ref presenceType, PresenceType.LookingForGame_StoryPlayMap);
-					return;
-				}
-				if (modeType.IsArcade())
-				{
-					this.SetIfValueless(ref presenceType, PresenceType.LookingForGame_Arcade);
-					return;
-				}
-
-				// Public and invite-only lobbies fall through here. The in-game block below skips
-				// LobbyPreparation, so they are caught by the lobby block. A LookingForGame screen
-				// that falls through reaches the lobby block only for a non-private multiplayer
-				// mode. Otherwise it ends on MainMenu.
-				if (sessionPrivacy == SessionPrivacy.Private)
-				{
-					this.SetIfValueless(ref presenceType, PresenceType.LookingForGame_Customs);
-					return;
-				}
 			}
 
 			// The mode checks run before privacy, so an arcade or story mode never shows a
-			// custom-lobby presence.
-			if (gameStateType == GameStateType.Game_Jumble_Complete ||
-				gameStateType == GameStateType.Game_Bonus_Complete ||
-				gameStateType == GameStateType.Game_Standard_Complete ||
-				gameStateType == GameStateType.Game_SurpriseRow_Complete ||
-				gameStateType == GameStateType.Game_JewelRain_Complete ||
-				gameStateType == GameStateType.Beat_Stage_JewelRainArcade ||
-				gameStateType == GameStateType.Beat_Stage_JewelRainStory ||
-				gameStateType == GameStateType.Beat_Stage_Jumble_Arcade ||
-				gameStateType == GameStateType.Beat_Stage_Jumble_Story ||
-				isGame && sessionState != SessionState.LobbyPreparation)
+			// multiplayer presence.
+			if (isGame && sessionState != SessionState.InLobby)
 			{
-				if (modeType == ModeType.Quest_Arcade)
-				{
-					this.SetIfValueless(ref presenceType, PresenceType.Game_ArcadePlayMap);
-					return;
-				}
 				if (modeType.IsStoryMode())
 				{
-					this.SetIfValueless(ref presenceType, PresenceType.Game_StoryPlayMap);
+					this.SetIfValueless(ref presenceType, PresenceType.PlayingStory);
 					return;
 				}
 				if (modeType.IsArcade())
 				{
-					this.SetIfValueless(ref presenceType, PresenceType.Game_Arcade);
+					this.SetIfValueless(ref presenceType, PresenceType.PlayingArcade);
 					return;
 				}
 
-				// Any privacy other than Private or Invitation, including values added later, is
-				// shown as a public custom game.
+				// Any privacy other than Private or FriendsOnly, including values added later, is
+				// shown as a public multiplayer game.
 				switch (sessionPrivacy)
 				{
 					case SessionPrivacy.Private:
-						this.SetIfValueless(ref presenceType, PresenceType.Game_PrivateCustoms);
+						this.SetIfValueless(ref presenceType, PresenceType.PlayingLocalMultiplayer);
 						return;
-					case SessionPrivacy.Invitation:
-						this.SetIfValueless(ref presenceType, PresenceType.Game_InviteOnlyCustoms);
+					case SessionPrivacy.FriendsOnly:
+						this.SetIfValueless(ref presenceType, PresenceType.PlayingFriendOnlyMultiplayer);
 						return;
 					default:
-						this.SetIfValueless(ref presenceType, PresenceType.Game_PublicCustoms);
+						this.SetIfValueless(ref presenceType, PresenceType.PlayingPublicMultiplayer);
 						return;
 				}
 			}
 
-			// The in-game-during-LobbyPreparation clause only matches non-private custom lobbies
-			// here, because the LookingForGame block already returned for the other cases. A
-			// BeatLevel screen can still yield InLobby_PrivateCustoms.
-			if (gameStateType == GameStateType.BeatLevel ||
-				modeType.IsMultiplayer() && sessionPrivacy != SessionPrivacy.Private ||
-				isGame && sessionState == SessionState.LobbyPreparation)
+			if (modeType.IsMultiplayer() && sessionPrivacy != SessionPrivacy.Private ||
+				isGame && sessionState == SessionState.InLobby)
 			{
-				if (modeType == ModeType.Quest_Arcade)
-				{
-					this.SetIfValueless(ref presenceType, PresenceType.InLobby_ArcadePlayMap);
-					return;
-				}
 				if (modeType.IsStoryMode())
 				{
-					this.SetIfValueless(ref presenceType, PresenceType.InLobby_StoryPlayMap);
+					this.SetIfValueless(ref presenceType, PresenceType.InLobbyStory);
 					return;
 				}
 				if (modeType.IsArcade())
 				{
-					this.SetIfValueless(ref presenceType, PresenceType.InLobby_Arcade);
+					this.SetIfValueless(ref presenceType, PresenceType.InLobbyArcade);
 					return;
 				}
 
 				switch (sessionPrivacy)
 				{
 					case SessionPrivacy.Private:
-						this.SetIfValueless(ref presenceType, PresenceType.InLobby_PrivateCustoms);
+						this.SetIfValueless(ref presenceType, PresenceType.InLobbyLocalMultiplayer);
 						return;
-					case SessionPrivacy.Invitation:
-						this.SetIfValueless(ref presenceType, PresenceType.InLobby_InviteOnlyCustoms);
+					case SessionPrivacy.FriendsOnly:
+						this.SetIfValueless(ref presenceType, PresenceType.InLobbyFriendOnlyMultiplayer);
 						return;
 					default:
-						this.SetIfValueless(ref presenceType, PresenceType.InLobby_PublicCustoms);
+						this.SetIfValueless(ref presenceType, PresenceType.InLobbyPublicMultiplayer);
 						return;
 				}
 			}
 
 			// Default: 1: Main Menu
-			this.SetIfValueless(ref presenceType, PresenceType.MainMenu);
+			this.SetIfValueless(ref presenceType, PresenceType.OnTitle);
 			return;
 		}
 
@@ -277,19 +184,6 @@ namespace Bellalin.Unity.Assets.Presence
 		{
 			switch (modeType)
 			{
-				case ModeType.Crush:
-				case ModeType.Crush_Test:
-					return Strings.Localize(StringId.GameMode_Crush, new object[0]);
-				case ModeType.Online_Multiplayer:
-					return Strings.Localize(StringId.GameMode_MultiplayerQuickMatch, new object[0]);
-				case ModeType.Online_Ranked:
-					return Strings.Localize(StringId.GameMode_Competitive, new object[0]);
-				case ModeType.Quest_ArcadeStage:
-					return Strings.Localize(StringId.GameMode_QuestArcadeStage, new object[0]);
-				case ModeType.Blitz:
-					return Strings.Localize(StringId.GameMode_Blitz, new object[0]);
-				case ModeType.Quest:
-					return Strings.Localize(StringId.GameMode_QuestStoryMap, new object[0]);
 				default:
 					throw new NotImplementedException("ModeType " + modeType + " not implemented in UnityPresenceFactory.GetLocalizedGameModeName");
 			}
@@ -306,11 +200,6 @@ namespace Bellalin.Unity.Assets.Presence
 			{
 				presenceType = value;
 			}
-		}
-
-		protected string GetWorldAndLevelIdentifier(int levelId)
-		{
-			return Strings.Localize(StringId.WorldAndLevelSelect_LevelNameId, this.GetWorldNumber(levelId), this.GetLevelNumber(levelId));
 		}
 
 		protected int GetWorldNumber(int levelId)
