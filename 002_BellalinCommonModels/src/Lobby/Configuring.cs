@@ -1524,7 +1524,7 @@ namespace Bellalin.Common.Models.Lobby {
             } else if (oldPlayerType == PlayerType.None) {
                 this.soundPlayer.Play(SoundEffect.Confirm);
             } else {
-                this.soundPlayer.Play(advanceToNext ? SoundEffect.NextPlayer : SoundEffect.PreviousPlayer);
+                this.soundPlayer.Play(advanceToNext ? SoundEffect.ChangePlayer : SoundEffect.ChangePlayerDown);
             }
             
             this.UpdateDefaultPlayerTypes();

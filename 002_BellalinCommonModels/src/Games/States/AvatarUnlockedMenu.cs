@@ -82,9 +82,6 @@ namespace Bellalin.Common.Models.Games.States
 			AvatarType avatar = PendingUnlockedAvatars.Dequeue();
 			this.SetAvatar(avatar);
 			this.DancingAvatar.AddDanceMotionToQueue(DanceMotionType.MarchStandard, .1f, .1f);
-			// SetAvatar has already updated avatarType, so the dance choice uses the newly
-			// unlocked avatar.
-			this.DancingAvatar.SetDefaultDanceMotion(avatarType == AvatarType.SausageKing ? DanceMotionType.EasyRockstarGuitar : DanceMotionType.EasyRockstartDrums, .1f);
 			this.DancingAvatar.EmotionType = EmotionType.Happy;
 			this.DancingAvatar.IsEnabled = true;
 		}

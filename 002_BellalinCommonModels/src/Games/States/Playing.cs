@@ -858,7 +858,7 @@ namespace Bellalin.Common.Models.Games.States
 			}
 			else
 			{
-				player.RevertToNone(revertedDuringMatch: false);
+				player.RevertToNone(false);
 			}
 		}
 

@@ -75,6 +75,35 @@ namespace Bellalin.Common.Models.Games.States
         {
         }
 
+        /// <summary>
+        /// The form the match's trial checks name their arguments in: the request followed after
+        /// upgrading (configuring) and, when given, the one followed on dismissing (cancel).
+        /// </summary>
+        public TrialExpired(
+            ISoundPlayer soundPlayer,
+            IVersus versus,
+            IPlayerProfile profile,
+            IController hostController,
+            Func<Entitlement, bool> isValidUpgrade,
+            GameStateChangeRequest? configuringChangeRequest,
+            EntitlementManager entitlementManager,
+            StringId title,
+            StringId explanation,
+            StringId continuePlaying,
+            StringId upsellTitle,
+            StringId upsellBullet1,
+            StringId upsellBullet2,
+            StringId upsellBullet3,
+            StringId upsellBullet4,
+            IconId[] upsellIcons,
+            StringId[] upsellBlurbs,
+            bool isSongs,
+            UpsellReason upsellReason,
+            GameStateChangeRequest? cancelChangeRequest = null)
+            : this(soundPlayer, versus, profile, hostController, isValidUpgrade, configuringChangeRequest, cancelChangeRequest, entitlementManager, title, explanation, continuePlaying, upsellTitle, upsellBullet1, upsellBullet2, upsellBullet3, upsellBullet4, upsellIcons, upsellBlurbs, isSongs, upsellReason)
+        {
+        }
+
         public TrialExpired(
             ISoundPlayer soundPlayer,
             IVersus versus,
