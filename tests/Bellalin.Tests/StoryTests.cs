@@ -45,7 +45,6 @@ namespace Bellalin.Tests
             settings.MarkLevelAsSkipped(106, true);
             settings.MarkLevelAsSeen(199);
             profile.Stats.Set(StatType.TotalMatchVictoriesStoryLevel, 1500);
-            profile.Challenges.RecalculateActiveChallenges();
             profile.Challenges.CompletedChallengeIds.Add(ChallengeAndMedalId.A_Story_0);
 
             byte[] data = PlayerRepositorySharedUtilities.CreateSaveBinary(profile.PlayerId, settings, profile.Stats, profile.Challenges);
@@ -182,6 +181,11 @@ namespace Bellalin.Tests
             public override Entitlement GetEntitlementFor(PlayerId playerId)
             {
                 return Entitlement.FullEntitlement;
+            }
+
+            public override EntitlementRequest AttemptToUpgrade(PlayerId playerId)
+            {
+                return new EntitlementRequest { IsFinished = true };
             }
         }
 
