@@ -18,10 +18,10 @@ namespace Bellalin.Unity.Assets
         /// </summary>
         public static Color GetTintBasedOnColorblindMode(ColorMode colorMode, BlockType blockType)
         {
-            // White leaves the block untinted. Rainbow-only mode keeps it, and so does any block
+            // White leaves the block untinted. Normal mode keeps it, and so does any block
             // type not listed below.
             Color colorToTint = Color.white;
-            bool isColorblindModeEnabled = (colorMode != ColorMode.RainbowOnly);
+            bool isColorblindModeEnabled = (colorMode != ColorMode.Normal);
             if (isColorblindModeEnabled)
             {
                 switch (blockType)
@@ -38,7 +38,7 @@ namespace Bellalin.Unity.Assets
                     case BlockType.Yellow:
                         colorToTint = GetColor(255, 153, 0, 1f);
                         break;
-                    case BlockType.Pink:
+                    case BlockType.Purple:
                         colorToTint = Color.cyan;
                         break;
                 }
@@ -74,11 +74,11 @@ namespace Bellalin.Unity.Assets
             {
                 return GetColor(0, 218, 60, alpha);
             }
-            if (blockTypeMask == BlockTypeCollisionMaskHelper.GetCollisionMask(BlockType.Pink))
+            if (blockTypeMask == BlockTypeCollisionMaskHelper.GetCollisionMask(BlockType.Purple))
             {
                 return GetColor(204, 0, 255, alpha);
             }
-            if (blockTypeMask == BlockTypeCollisionMaskHelper.GetCollisionMask(BlockType.Disco))
+            if (blockTypeMask == BlockTypeCollisionMaskHelper.GetCollisionMask(BlockType.Gray))
             {
                 return GetColor(209, 221, 255, alpha);
             }

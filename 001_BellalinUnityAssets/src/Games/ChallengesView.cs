@@ -96,7 +96,7 @@ namespace Bellalin.Unity.Assets.Games
 			}
 			// One-at-a-time mode applies only to these two states and needs at least one slot. In
 			// any other state the slots stay spread along x.
-			if (base.DataContext.Slots.Count > 0 && (base.DataContext.CurrentLobbyState == LobbyState.EarningMedals || base.DataContext.CurrentLobbyState == LobbyState.Challenges))
+			if (base.DataContext.Slots.Count > 0 && (base.DataContext.CurrentLobbyState == LobbyState.Stats || base.DataContext.CurrentLobbyState == LobbyState.Quests))
 			{
 				this.slotBasedView = false;
 				this.previousSelectedIndex = 0;
@@ -122,7 +122,7 @@ namespace Bellalin.Unity.Assets.Games
 		{
 			switch (lobbySlotType)
 			{
-			case LobbySlotType.AvatarSelect:
+			case LobbySlotType.AvatarSelection:
 				return this.AvatarSelectPrefab;
 			case LobbySlotType.Challenges:
 				return this.ActiveChallengesPrefab;

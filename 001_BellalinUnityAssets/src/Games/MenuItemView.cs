@@ -455,18 +455,14 @@ namespace Bellalin.Unity.Assets.Games
 
         private void UpdateOption(CommandState commandState)
         {
-            // Muting moves the state one step down: Selected shows as Unselected, Perfect as
-            // Selected. The stored state is the muted one, so ContainsTouch sees Unselected for a
-            // Selected command.
+            // Muting moves the state one step down: Selected shows as Enabled. The stored state
+            // is the muted one, so ContainsTouch sees Enabled for a Selected command.
             if (ShouldMuteColor)
             {
                 switch (commandState)
                 {
                     case CommandState.Selected:
-                        commandState = CommandState.Unselected;
-                        break;
-                    case CommandState.Perfect:
-                        commandState = CommandState.Selected;
+                        commandState = CommandState.Enabled;
                         break;
                 }
             }

@@ -62,7 +62,7 @@ namespace Bellalin.Unity.Assets.Leaderboards
                 this.ProfilePicture.sprite = ProfileSpriteFactory.Instance.GetProfileSpriteForAvatarType((AvatarType)score.CharacterIndex);
             }
 
-            this.PositionAndName.text = string.Format(RANK_AND_NAME_FORMAT, Strings.Localize(Common.Models.Resources.StringId.Number, score.Rank), score.PlayerName);
+            this.PositionAndName.text = string.Format(RANK_AND_NAME_FORMAT, Strings.Localize(Common.Models.Resources.StringId.LeaderboardRank, score.Rank), score.PlayerName);
             this.ScoreText.text = Strings.Localize(scoreLabel, score.Value);
 
             InactiveBackground.SetActive(!isActive);

@@ -23,7 +23,7 @@ namespace Bellalin.Unity.Assets.Leaderboards {
                 leaderboardSlotView.transform.localScale = Vector3.one;
             }
             
-            leaderboardSlotView.Initialize(DataContext.Scoreboard);
+            leaderboardSlotView.Initialize((Common.Models.Stats.Scoreboard)DataContext.Scoreboard);
             leaderboardSlotView.DisableBoardArrows();
             // Reset so a reused view can slide out again next round.
             playingExitAnimation = false;

@@ -88,7 +88,7 @@ namespace Bellalin.Unity.Assets.Leaderboards
 
                 // Each overlay prefab is created only the first time it is needed. After that it
                 // is only shown or hidden.
-                if (previousScoreboardState == ScoreboardResultState.Ready
+                if (previousScoreboardState == ScoreboardResultState.Success
                     && this.DataContext.Scores.Count == 0
                     && this.noResultsView == null)
                 {
@@ -97,13 +97,13 @@ namespace Bellalin.Unity.Assets.Leaderboards
                     // position is then reset to the parent's origin.
                     noResults.transform.SetParent(this.transform);
                     noResults.transform.localPosition = Vector3.zero;
-                    noResults.transform.FindChild("Label").GetComponent<TMPro.TextMeshPro>().text = Strings.Localize(Common.Models.Resources.StringId.NoResults);
+                    noResults.transform.FindChild("Label").GetComponent<TMPro.TextMeshPro>().text = Strings.Localize(Common.Models.Resources.StringId.LeaderboardEmpty);
                     this.noResultsView = noResults.GetComponent<AnimateBlock>();
                     this.noResultsView.Animate();
                 }
                 else if (this.noResultsView != null)
                 {
-                    if (previousScoreboardState == ScoreboardResultState.Ready
+                    if (previousScoreboardState == ScoreboardResultState.Success
                         && this.DataContext.Scores.Count == 0)
                     {
                         this.noResultsView.gameObject.SetActive(true);
@@ -119,15 +119,15 @@ namespace Bellalin.Unity.Assets.Leaderboards
                 }
 
                 // Error View
-                var shouldSeeErrors = newState == ScoreboardResultState.ErrorUnhandled || newState == ScoreboardResultState.ErrorConnection;
+                var shouldSeeErrors = newState == ScoreboardResultState.ErrorNotAllowed || newState == ScoreboardResultState.Error;
 
                 if (shouldSeeErrors && this.errorView == null)
                 {
                     var error = GameObject.Instantiate(this.ErrorPrefab) as GameObject;
                     error.transform.SetParent(this.transform);
                     error.transform.localPosition = Vector3.zero;
-                    var errorString = newState == ScoreboardResultState.ErrorConnection ?
-                        Strings.Localize(Common.Models.Resources.StringId.ConnectionLost, this.DataContext.Controller.PlatformInputType, this.DataContext.Profile.PlatformServicesType)
+                    var errorString = newState == ScoreboardResultState.Error ?
+                        Strings.Localize(Common.Models.Resources.StringId.LeaderboardCouldNotConnect, this.DataContext.Controller.PlatformInputType, this.DataContext.Profile.PlatformServicesType)
                         : Strings.Localize(Common.Models.Resources.StringId.UnknownError);
 
                     error.transform.FindChild("Label").GetComponent<TMPro.TextMeshPro>().text = errorString;
@@ -345,7 +345,7 @@ namespace Bellalin.Unity.Assets.Leaderboards
                 // The selected row is wrapped in a black color tag. Each entry takes three lines:
                 // rank and name, the score, then a blank line.
                 var line = this.DataContext.SelectedScoreIndex == i ? "<color=black>{0}. {1}\n{2}\n\n</color>" : "{0}. {1}\n{2}\n\n";
-                nameString.AppendFormat(line, Strings.Localize(Common.Models.Resources.StringId.Number, score.Rank), score.PlayerName, Strings.Localize(this.DataContext.ScoreValue, score.Value));
+                nameString.AppendFormat(line, Strings.Localize(Common.Models.Resources.StringId.LeaderboardRank, score.Rank), score.PlayerName, Strings.Localize(this.DataContext.ScoreValue, score.Value));
 
                 SpriteRenderer spriteRenderer = null;
                 // Picture objects are pooled by viewport slot (0 to 5), not by score index, so

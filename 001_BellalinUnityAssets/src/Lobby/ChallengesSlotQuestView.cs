@@ -16,7 +16,7 @@ namespace Bellalin.Unity.Assets.Lobby
 		public void SetQuestInformation(Challenge quest)
 		{
 			this.descriptionText.text = Strings.Localize(quest);
-			this.experienceText.text = Strings.Localize(StringId.SLOT_DESIGN_PARAMS_EXPERIENCE, new object[]
+			this.experienceText.text = Strings.Localize(StringId.QuestXp, new object[]
 			{
 				quest.Xp
 			});

@@ -50,11 +50,11 @@ namespace Bellalin.Unity.Assets.Lobby
             CompletedQuestsHeader.SetActive( DataContext.NumberOfCompletedChallenges > 0 );
             CompletedQuestsParent.gameObject.SetActive( DataContext.NumberOfCompletedChallenges > 0 );
 
-            Header.text = Resources.Strings.Localize( Common.Models.Resources.StringId.Objectives_Title_QuestsOnly );
-            ActiveSubheaderText.text = Resources.Strings.Localize( Common.Models.Resources.StringId.Menus_TitleOnly_Active );
-            CompletedSubheaderText.text = Resources.Strings.Localize( Common.Models.Resources.StringId.Menus_TitleOnly_Completed );
+            Header.text = Resources.Strings.Localize( Common.Models.Resources.StringId.ViewQuests );
+            ActiveSubheaderText.text = Resources.Strings.Localize( Common.Models.Resources.StringId.ActiveQuests );
+            CompletedSubheaderText.text = Resources.Strings.Localize( Common.Models.Resources.StringId.CompletedQuests );
 
-            BackOptionText.text = Resources.Strings.Localize( Common.Models.Resources.StringId.PromptSuffix_Back,
+            BackOptionText.text = Resources.Strings.Localize( Common.Models.Resources.StringId.BackKeyPrompt,
                                                                     DataContext.Controller.PlatformInputType,
                                                                     DataContext.Profile.PlatformServicesType );
 

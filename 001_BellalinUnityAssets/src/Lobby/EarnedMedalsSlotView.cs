@@ -30,7 +30,7 @@ namespace Bellalin.Unity.Assets.Lobby
         protected override void    OnInitialize()
         {
             Header.text = Resources.Strings.Localize( DataContext.Title );
-            BackOption.text = Resources.Strings.Localize( Common.Models.Resources.StringId.PromptSuffix_Back,
+            BackOption.text = Resources.Strings.Localize( Common.Models.Resources.StringId.BackKeyPrompt,
                                                           DataContext.Controller.PlatformInputType,
                                                           DataContext.Profile.PlatformServicesType );
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;
 using Bellalin.Unity.Assets.Games;
 using Bellalin.Unity.Assets.Leaderboards;
@@ -88,7 +89,7 @@ namespace Bellalin.Unity.Assets.Lobby
             // This string is the Back prompt. When remote profiles are allowed, BackText shows
             // Details on Y and SelectText shows Back on B, listed in the same order as the
             // actions.
-            var selectString = Resources.Strings.Localize( Common.Models.Resources.StringId.PromptSuffix_Back,
+            var selectString = Resources.Strings.Localize( Common.Models.Resources.StringId.BackKeyPrompt,
                                                            DataContext.Controller.PlatformInputType,
                                                            DataContext.Profile.PlatformServicesType );
 
@@ -110,7 +111,7 @@ namespace Bellalin.Unity.Assets.Lobby
                                                 Common.Models.Input.ActionType.CloseMenu );
             }
 
-            ChangeBoardText.text = Resources.Strings.Localize( Common.Models.Resources.StringId.Promo_CrossPromoScreen_ExploreNewGamesPrompt,
+            ChangeBoardText.text = Resources.Strings.Localize( Common.Models.Resources.StringId.ScoreboardType,
                                                                DataContext.Controller.PlatformInputType,
                                                                DataContext.Profile.PlatformServicesType );
 
@@ -275,7 +276,7 @@ namespace Bellalin.Unity.Assets.Lobby
             LeaderboardObj.gameObject.SetActive( false );
 
             var subtitle = Scoreboard.ScoreboardIdAndModifierToSubtitle( DataContext.SelectedScoreboardId );
-            if( subtitle == Common.Models.Resources.StringId.Missing )
+            if( subtitle == Common.Models.Resources.StringId.Null )
             {
                 ModifiersObj.SetActive( false );
             }
@@ -297,15 +298,15 @@ namespace Bellalin.Unity.Assets.Lobby
                 DOTween.Restart( BoardFlipPreId );
             }
 
-            // Scores are shown only in the Uninitialized state, and an empty list there shows the
+            // Scores are shown only in the Success state, and an empty list there shows the
             // no-results block.
-            if( scoreboard.State == ScoreboardResultState.Uninitialized )
+            if( scoreboard.State == ScoreboardResultState.Success )
             {
                 if( scoreboard.Scores.Count == 0 )
                 {
                     ShowAnimatedPrefabWithText( ref noResultsObj,
                                                 NoResultsPrefab,
-                                                Resources.Strings.Localize( Common.Models.Resources.StringId.Leaderboards_Title_NoResults_Title ) );
+                                                Resources.Strings.Localize( Common.Models.Resources.StringId.LeaderboardEmpty ) );
                 }
                 else
                 {
@@ -318,18 +319,18 @@ namespace Bellalin.Unity.Assets.Lobby
             {
                 ShowAnimatedPrefabWithText( ref pendingObj,
                                             PendingPrefab,
-                                            Resources.Strings.Localize( Common.Models.Resources.StringId.Shared_Writing_Text_Loading ) );
+                                            Resources.Strings.Localize( Common.Models.Resources.StringId.Fetching ) );
             }
-            else if( scoreboard.State == ScoreboardResultState.ErrorReceivingFriends ||
-                     scoreboard.State == ScoreboardResultState.ErrorReceivingGlobal )
+            else if( scoreboard.State == ScoreboardResultState.Error ||
+                     scoreboard.State == ScoreboardResultState.ErrorNotAllowed )
             {
                 // Only the friends error uses the controller and platform to build its text.
                 ShowAnimatedPrefabWithText( ref errorObj,
                                             ErrorPrefab,
-                                            scoreboard.State == ScoreboardResultState.ErrorReceivingFriends ? Resources.Strings.Localize( Common.Models.Resources.StringId.Leaderboards_Title_ErrorReceivingFriends,
+                                            scoreboard.State == ScoreboardResultState.Error ? Resources.Strings.Localize( Common.Models.Resources.StringId.LeaderboardCouldNotConnect,
                                                                                                                                           scoreboard.Controller.PlatformInputType,
                                                                                                                                           scoreboard.Profile.PlatformServicesType )
-                                                                                                            : Resources.Strings.Localize( Common.Models.Resources.StringId.Leaderboards_Title_ErrorReceivingGlobal ) );
+                                                                                                            : Resources.Strings.Localize( Common.Models.Resources.StringId.LeaderboardCouldNotConnect ) );
             }
         }
 

@@ -31,13 +31,13 @@ namespace Bellalin.Unity.Assets.Lobby
 			// and still writes the unearned text.
 			if (timesEarned > 0)
 			{
-				this.EarnedAmountText.text = Strings.Localize(StringId.X_TIMES, new object[]
+				this.EarnedAmountText.text = Strings.Localize(StringId.TimesMedalEarned, new object[]
 				{
 					timesEarned
 				});
 				return;
 			}
-			this.UnearnedAmountText.text = Strings.Localize(StringId.X_TIMES, new object[]
+			this.UnearnedAmountText.text = Strings.Localize(StringId.TimesMedalEarned, new object[]
 			{
 				timesEarned
 			});

@@ -93,12 +93,12 @@ namespace Bellalin.Unity.Assets.Lobby
 		protected virtual void UpdateTitle(TextMeshPro label)
 		{
 			StringBuilder labelBuilder = null;
-			if (DataContext.Title != Common.Models.Resources.StringId.Blank)
+			if (DataContext.Title != Common.Models.Resources.StringId.Null)
 			{
 				labelBuilder = new StringBuilder();
 				labelBuilder.AppendLine(Unity.Assets.Resources.Strings.Localize(DataContext.Title));
 			}
-			if (DataContext.Subtitle != Common.Models.Resources.StringId.Blank)
+			if (DataContext.Subtitle != Common.Models.Resources.StringId.Null)
 			{
 				labelBuilder.AppendFormat("<size=2>{0}</size>", Unity.Assets.Resources.Strings.Localize(DataContext.Subtitle));
 			}
@@ -112,16 +112,16 @@ namespace Bellalin.Unity.Assets.Lobby
 
 			if (common != null)
 			{
-				common.gameObject.SetActive(DataContext.SlotType == LobbySlotType.Normal);
+				common.gameObject.SetActive(DataContext.SlotType == LobbySlotType.Simulation);
 			}
 
 			if (title != null)
 			{
-				title.gameObject.SetActive(DataContext.Title != Common.Models.Resources.StringId.Blank);
+				title.gameObject.SetActive(DataContext.Title != Common.Models.Resources.StringId.Null);
 			}
 
 			TextMeshPro titleText = null;
-			if (DataContext.Title != Common.Models.Resources.StringId.Blank)
+			if (DataContext.Title != Common.Models.Resources.StringId.Null)
 			{
 				 // A non-blank title assumes a child named Title exists.
 				 titleText = title.GetComponent<TextMeshPro>();

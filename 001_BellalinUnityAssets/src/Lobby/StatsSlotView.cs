@@ -43,9 +43,9 @@ namespace Bellalin.Unity.Assets.Lobby
         protected override void OnInitialize()
         {
             this.Header.text = Resources.Strings.Localize(((LobbySlotBase)DataContext).Title);
-            this.BackOption.text = Resources.Strings.Localize(Common.Models.Resources.StringId.StatScreenExit, ((LobbySlotBase)DataContext).Controller.PlatformInputType, ((LobbySlotBase)DataContext).Profile.PlatformServicesType);
+            this.BackOption.text = Resources.Strings.Localize(Common.Models.Resources.StringId.BackKeyPrompt, ((LobbySlotBase)DataContext).Controller.PlatformInputType, ((LobbySlotBase)DataContext).Profile.PlatformServicesType);
             // A blank HiddenString means the player has stats to list.
-            if (DataContext.HiddenString == Common.Models.Resources.StringId.Blank)
+            if (DataContext.HiddenString == Common.Models.Resources.StringId.Null)
             {
                 NotPlayedObj.SetActive(false);
                 for (int i = 0; i < DataContext.StatDefinitions.Length; ++i)

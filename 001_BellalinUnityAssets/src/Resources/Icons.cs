@@ -52,40 +52,38 @@ namespace Bellalin.Unity.Assets.Resources
         {
             switch (icon)
             {
-                case IconId.PuzzleRace:
+                case IconId.PuzzleRaceSign:
                     return "PuzzleRaceSign";
-                case IconId.Battle:
+                case IconId.BattleSign:
                     return "BattleSign";
-                case IconId.TugOfWar:
+                case IconId.TugOfWarSign:
                     return "TugofWarSign";
                 case IconId.MatchPoint:
                     return "MatchPoint";
                 case IconId.SausageMatchPoint:
                     return "SausageMatchPoint";
-                case IconId.Logo:
+                case IconId.TumblestoneLogo:
                     return "TumblestoneLogo";
-                case IconId.LogoPortrait:
+                case IconId.TumblestoneLogoPortrait:
                     return "TumblestoneLogoPortrait";
-                case IconId.LogoBlank:
+                case IconId.TumblestoneLogoBlank:
                     return "TumblestoneLogoBlank";
                 case IconId.PoweredByUnity:
                     return "PoweredByUnity";
-                case IconId.StoryMode:
+                case IconId.UpsellStory:
                     return "story_mode";
-                case IconId.Arcade:
+                case IconId.UpsellArcade:
                     return "arcade";
-                case IconId.Mods:
+                case IconId.UpsellModifiers:
                     return "mods";
-                case IconId.Extras:
+                case IconId.UpsellExtras:
                     return "extras";
-                case IconId.CharacterSelect:
+                case IconId.UpsellCharacters:
                     return "character_select";
-                case IconId.UnlimitedPlay:
+                case IconId.UpsellNoLimit:
                     return "unlimited_play";
-                case IconId.Prismatic:
+                case IconId.PrismaticLogo:
                     return "Prismatic";
-                case IconId.QualityAssuranceGames:
-                    return "QAG";
                 default:
                     throw new ArgumentException("Unable to convert IconId to resource name: " + icon);
             }

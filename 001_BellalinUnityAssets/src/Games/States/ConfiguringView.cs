@@ -256,9 +256,9 @@ namespace Bellalin.Unity.Assets.Games.States
             {
                 var homeCommand = new ControllerCommand( StringId.HOME_MENU_LABEL, this.GoBack, ( controller ) =>
                 {
-                    // Without the touch menu the command reports Invalid. Otherwise its state
+                    // Without the touch menu the command reports Hidden. Otherwise its state
                     // follows CanGoBack.
-                    if( !showMenu ) return CommandState.Invalid;
+                    if( !showMenu ) return CommandState.Hidden;
 
                     return this.DataContext.CanGoBack ? CommandState.Enabled : CommandState.Disabled;
                 } );

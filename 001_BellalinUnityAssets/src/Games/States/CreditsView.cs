@@ -63,7 +63,7 @@ namespace Bellalin.Unity.Assets.Games.States
 			if (!(timeTillNextCredit > 0f))
 			{
 				Tuple<CreditType, StringId> tuple = Credits.CreditsList[DataContext.CurrentCredit];
-				if (tuple.One != CreditType.TwoOnTwo && tuple.One != CreditType.OneOnOne)
+				if (tuple.One != CreditType.EntryRow2 && tuple.One != CreditType.EntryRow3)
 				{
 					float delay = 0f;
 					GameObject item = CreateViewFor(tuple.One, tuple.Two, out delay);
@@ -76,14 +76,14 @@ namespace Bellalin.Unity.Assets.Games.States
 					GameObject obj = UnityEngine.Object.Instantiate(EntryRowPrefab);
 					DataContext.CurrentCredit++;
 					obj.transform.FindChild("Left").GetComponent<TextMeshPro>().text = Strings.Localize(tuple.Two);
-					if (Credits.CreditsList[DataContext.CurrentCredit].One == CreditType.TwoOnTwo || Credits.CreditsList[DataContext.CurrentCredit].One == CreditType.OneOnOne)
+					if (Credits.CreditsList[DataContext.CurrentCredit].One == CreditType.EntryRow2 || Credits.CreditsList[DataContext.CurrentCredit].One == CreditType.EntryRow3)
 					{
 						Tuple<CreditType, StringId> tuple2 = Credits.CreditsList[DataContext.CurrentCredit];
 						DataContext.CurrentCredit++;
-						string name = (tuple2.One != CreditType.TwoOnTwo) ? "Center" : "Right";
+						string name = (tuple2.One != CreditType.EntryRow2) ? "Center" : "Right";
 						obj.transform.FindChild(name).GetComponent<TextMeshPro>().text = Strings.Localize(tuple2.Two);
 					}
-					if (Credits.CreditsList[DataContext.CurrentCredit].One == CreditType.OneOnOne)
+					if (Credits.CreditsList[DataContext.CurrentCredit].One == CreditType.EntryRow3)
 					{
 						Tuple<CreditType, StringId> tuple3 = Credits.CreditsList[DataContext.CurrentCredit];
 						DataContext.CurrentCredit++;
@@ -92,7 +92,7 @@ namespace Bellalin.Unity.Assets.Games.States
 					float num2 = 0.5f;
 					// Rows are 0.5 apart. After the last row of a block, a 1.5 gap comes before
 					// the next non-row entry.
-					if (DataContext.CurrentCredit < Credits.CreditsList.Count - 1 && Credits.CreditsList[DataContext.CurrentCredit].One != CreditType.TwoOnTwo && Credits.CreditsList[DataContext.CurrentCredit].One != CreditType.OneOnOne)
+					if (DataContext.CurrentCredit < Credits.CreditsList.Count - 1 && Credits.CreditsList[DataContext.CurrentCredit].One != CreditType.EntryRow2 && Credits.CreditsList[DataContext.CurrentCredit].One != CreditType.EntryRow3)
 					{
 						num2 = 1.5f;
 					}
@@ -142,53 +142,41 @@ namespace Bellalin.Unity.Assets.Games.States
 			GameObject gameObject;
 			switch (creditType)
 			{
-			case CreditType.Category:
-			case CreditType.Specialty:
+			case CreditType.Header:
+			case CreditType.ManyThanks:
 			{
 				gameObject = UnityEngine.Object.Instantiate(HeaderPrefab);
 				gameObject.GetComponent<TextMeshPro>().text = Strings.Localize(stringId);
-				// Category headers get 0.75 and Specialty headers get 2. The TyranoStory header
-				// gets longer gaps in the listed languages.
-				float num = (creditType != CreditType.Category) ? 2f : 0.75f;
-				if (stringId == StringId.TyranoStory && Strings.CurrentCulture != null)
-				{
-					if (Strings.CurrentCulture.TwoLetterISOLanguageName.Equals("hu") || Strings.CurrentCulture.TwoLetterISOLanguageName.Equals("cs") || Strings.CurrentCulture.TwoLetterISOLanguageName.Equals("nn") || Strings.CurrentCulture.TwoLetterISOLanguageName.Equals("sv") || Strings.CurrentCulture.TwoLetterISOLanguageName.Equals("fi") || Strings.CurrentCulture.TwoLetterISOLanguageName.Equals("fi") || Strings.CurrentCulture.TwoLetterISOLanguageName.Equals("pt"))
-					{
-						num = 1.25f;
-					}
-					else if (Strings.CurrentCulture.TwoLetterISOLanguageName.Equals("ru"))
-					{
-						num = 1.75f;
-					}
-				}
-				else if (stringId == StringId.TyranoStory && Strings.CurrentCulture != null && Strings.CurrentCulture.TwoLetterISOLanguageName.Equals("cs"))
-				{
-					num = 1.75f;
-				}
+				// Header rows get 0.75 and ManyThanks gets 2.
+				float num = (creditType != CreditType.Header) ? 2f : 0.75f;
 				delay = num;
 				break;
 			}
-			case CreditType.Game:
-			case CreditType.Self:
-			case CreditType.Studio:
+			case CreditType.GameLogo:
+			case CreditType.PrismaticLogo:
+			case CreditType.LordaTorLogo:
+			case CreditType.UnityLogo:
 			{
-				IconId icon = IconId.overworld_2;
+				IconId icon = IconId.PrismaticLogo;
 				switch (creditType)
 				{
-				case CreditType.Studio:
-					icon = IconId.overworld_9;
+				case CreditType.LordaTorLogo:
+					icon = IconId.TELVOLINLogo;
 					break;
-				case CreditType.Self:
-					icon = IconId.overworld_2;
+				case CreditType.PrismaticLogo:
+					icon = IconId.PrismaticLogo;
 					break;
-				case CreditType.Game:
-					icon = IconId.Background;
+				case CreditType.GameLogo:
+					icon = IconId.TumblestoneLogo;
+					break;
+				case CreditType.UnityLogo:
+					icon = IconId.PoweredByUnity;
 					break;
 				}
 				gameObject = UnityEngine.Object.Instantiate(LogoPrefab);
 				StartCoroutine(LoadIcon(gameObject.GetComponent<SpriteRenderer>(), icon));
 				// Gaps are 2 between consecutive logos, and 4 after the last logo of a run.
-				if (DataContext.CurrentCredit < Credits.CreditsList.Count - 1 && Credits.CreditsList[DataContext.CurrentCredit + 1].One != CreditType.Game && Credits.CreditsList[DataContext.CurrentCredit + 1].One != CreditType.Self && Credits.CreditsList[DataContext.CurrentCredit + 1].One != CreditType.Studio)
+				if (DataContext.CurrentCredit < Credits.CreditsList.Count - 1 && Credits.CreditsList[DataContext.CurrentCredit + 1].One != CreditType.GameLogo && Credits.CreditsList[DataContext.CurrentCredit + 1].One != CreditType.PrismaticLogo && Credits.CreditsList[DataContext.CurrentCredit + 1].One != CreditType.LordaTorLogo && Credits.CreditsList[DataContext.CurrentCredit + 1].One != CreditType.UnityLogo)
 				{
 					delay = 4f;
 				}
@@ -198,14 +186,14 @@ namespace Bellalin.Unity.Assets.Games.States
 				}
 				break;
 			}
-			case CreditType.Role:
-			case CreditType.Person:
+			case CreditType.Entry:
+			case CreditType.FooterEntry:
 				gameObject = UnityEngine.Object.Instantiate(EntryPrefab);
 				gameObject.GetComponent<TextMeshPro>().text = Strings.Localize(stringId);
-				// Role gets 0.5 and Person gets 1. Either one gets 1.5 when the next entry is not
-				// a Role.
-				delay = ((creditType != CreditType.Role) ? 1f : 0.5f);
-				if (DataContext.CurrentCredit < Credits.CreditsList.Count - 1 && Credits.CreditsList[DataContext.CurrentCredit + 1].One != CreditType.Role)
+				// Entry gets 0.5 and FooterEntry gets 1. Either one gets 1.5 when the next entry is
+				// not an Entry.
+				delay = ((creditType != CreditType.Entry) ? 1f : 0.5f);
+				if (DataContext.CurrentCredit < Credits.CreditsList.Count - 1 && Credits.CreditsList[DataContext.CurrentCredit + 1].One != CreditType.Entry)
 				{
 					delay = 1.5f;
 				}

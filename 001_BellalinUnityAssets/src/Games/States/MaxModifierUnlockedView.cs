@@ -101,7 +101,7 @@ namespace Bellalin.Unity.Assets.Games.States
 			// taken its place.
 			this.ProfileContainer.gameObject.SetActive(false);
 
-			GameView.SoundPlayer.Play(SoundEffect.CELEBRATION_LEVEL_UP);
+			GameView.SoundPlayer.Play(SoundEffect.LevelUp);
 
 			ConfettiMachine.FireConfettiFromBottomCorners();
 		}

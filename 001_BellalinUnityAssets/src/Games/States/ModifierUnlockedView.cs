@@ -108,7 +108,7 @@ namespace Bellalin.Unity.Assets.Games.States
 
 			this.ProfileContainer.gameObject.SetActive(false);
 
-			GameView.SoundPlayer.Play(SoundEffect.CELEBRATION_LEVEL_UP);
+			GameView.SoundPlayer.Play(SoundEffect.LevelUp);
 
 			ConfettiMachine.FireConfettiFromBottomCorners();
 		}
@@ -121,27 +121,27 @@ namespace Bellalin.Unity.Assets.Games.States
 		{
 			switch(configurationModifier)
 			{
-				case ConfigurationModifier.WILDCARDS:
+				case ConfigurationModifier.Wildcards:
 					return Atlases.Instance.ModifierWildcards;
-				case ConfigurationModifier.SHOT_BLOCKERS:
+				case ConfigurationModifier.ShotBlockers:
 					return Atlases.Instance.ModifierShotBlockers;
-				case ConfigurationModifier.FLOATING_BLOCKERS:
+				case ConfigurationModifier.FloatingBlockers:
 					return Atlases.Instance.ModifierFloatingBlockers;
-				case ConfigurationModifier.DOUBLE_SHOT:
+				case ConfigurationModifier.DoubleShot:
 					return Atlases.Instance.ModifierDoubleShot;
-				case ConfigurationModifier.REPEATED_COLOR_LOCK:
+				case ConfigurationModifier.RepeatedColorLock:
 					return Atlases.Instance.ModifierRepeatedColorLock; 
-				case ConfigurationModifier.SPROUTS:
+				case ConfigurationModifier.Sprouts:
 					return Atlases.Instance.ModifierSprouts;
-				case ConfigurationModifier.STAGGERED_BLOCK_LOCK:
+				case ConfigurationModifier.StaggeredBlockLock:
 					return Atlases.Instance.ModifierStaggeredBlockLock;
-				case ConfigurationModifier.COLUMN_FLIP:
+				case ConfigurationModifier.ColumnFlip:
 					return Atlases.Instance.ModifierColumnFlip; 
-				case ConfigurationModifier.SECOND_SHOT_PASS_THROUGH:
+				case ConfigurationModifier.SecondShotPassThrough:
 					return Atlases.Instance.ModifierSecondShotPassThrough;
-				case ConfigurationModifier.NO_REPEATED_COLUMNS_3:
+				case ConfigurationModifier.NoRepeatedColumns3:
 					return Atlases.Instance.ModifierNoRepeatedColumns3;
-				case ConfigurationModifier.ROW_SHIFT:
+				case ConfigurationModifier.RowShift:
 					return Atlases.Instance.ModifierRowShift;
 				default:
 					throw new ArgumentException("Unable to convert configuration modifier to asset name: " + configurationModifier); 

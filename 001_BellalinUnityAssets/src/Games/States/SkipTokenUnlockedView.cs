@@ -52,7 +52,7 @@ namespace Bellalin.Unity.Assets.Games.States
             TextMeshPro tickerText = this.transform.FindChild("TickerContainer").FindChild("TickerText").GetComponent<TextMeshPro>();
             tickerText.text = BuildTickerText(Strings.Localize(DataContext.Description));
 
-            GameView.SoundPlayer.Play(SoundEffect.CommonItemUnlocked_SkipToken);
+            GameView.SoundPlayer.Play(SoundEffect.SkipTokenUnlocked);
         }
 
         private string BuildTickerText(string text)

@@ -42,7 +42,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
 		private RectTransform rectTransform;
 		protected MenuControlBase()
 		{
-			Icon = IconId.Null;
+			Icon = IconId.None;
 		}
 
 		public void Update()
@@ -138,7 +138,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
 			{
 				// Hover changes the selection only while the command is open or opening, so a
 				// closing menu keeps its selection.
-				if (DataContext.GetCommandState() == CommandState.Open || DataContext.GetCommandState() == CommandState.Opening)
+				if (DataContext.GetCommandState() == CommandState.Enabled || DataContext.GetCommandState() == CommandState.Selected)
 				{
 					SelectOption();
 					eventData.Use();

@@ -198,17 +198,10 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
                         result = Strings.Localize(StringId.Shop_MenuOption_NotUnlocked, options, requiredWorldId);
                         break;
                     }
-                    // These two ids share the command's own description text.
-                    case StringId.Tutorial_MenuOption_Disabled:
                     case StringId.Tutorial_MenuOption_Enabled:
                     {
                         var description = command.GetCommandDescription();
                         result = Strings.Localize(description.StringId, description.Arguments);
-                        break;
-                    }
-                    case StringId.Tutorial_MenuOption_Disabled_Unused:
-                    {
-                        result = Strings.Localize(StringId.Tutorial_MenuOption_Enabled, options);
                         break;
                     }
                     default:
@@ -227,16 +220,16 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
         {
             switch(status)
             {
-                case ConfigurationModifierAvailability.Purchased:
+                case ConfigurationModifierAvailability.Enabled:
                     return StringId.Shop_MenuOption_Purchased;
-                case ConfigurationModifierAvailability.NonPurchasable:
+                case ConfigurationModifierAvailability.Disabled:
                     // A non-purchasable option gets the tutorial "enabled" text, not a shop text.
                     return StringId.Tutorial_MenuOption_Enabled;
-                case ConfigurationModifierAvailability.RequiredButUnpurchased:
+                case ConfigurationModifierAvailability.Random:
                     return StringId.Shop_MenuOption_CanBuy;
-                case ConfigurationModifierAvailability.ConflictWithOtherModifiers:
+                case ConfigurationModifierAvailability.NotCompatible:
                     return StringId.Shop_MenuOption_NotDesired;
-                case ConfigurationModifierAvailability.UnavailableInNextWorld:
+                case ConfigurationModifierAvailability.Locked:
                     return StringId.Shop_MenuOption_NotUnlocked;
                 default:
                     throw new ArgumentOutOfRangeException();

@@ -62,7 +62,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
 			{
 				// Selection only follows the pointer while the command accepts input. If this
 				// value is not among the command's options, the index stays unchanged.
-				if (this.command.GetCommandState() == CommandState.ENABLED || command.GetCommandState() == CommandState.CONFIRM)
+				if (this.command.GetCommandState() == CommandState.Enabled || command.GetCommandState() == CommandState.Selected)
 				{
 					for (int i = 0; i < this.command.Options.Length; ++i)
 					{
@@ -90,7 +90,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
 
 		public void OnPointerDown(PointerEventData eventData)
 		{
-			if (this.command.GetCommandState() == CommandState.ENABLED || command.GetCommandState() == CommandState.CONFIRM)
+			if (this.command.GetCommandState() == CommandState.Enabled || command.GetCommandState() == CommandState.Selected)
 			{
 				for (int i = 0; i < this.command.Options.Length; ++i)
 				{
@@ -169,7 +169,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
 			UnityEngine.UI.Image cell = cellObj.AddComponent<UnityEngine.UI.Image>();
 			cell.transform.SetParent(this.transform, false);
 			cell.name = "Cell";
-			cell.sprite = this.command.GetStatusHandler(this.value) == ConfigurationModifierAvailability.LOCKED ? Atlases.Instance.ModifierLocked : this.ToSpriteName(this.value, this.command.GetStatusHandler(this.value));
+			cell.sprite = this.command.GetStatusHandler(this.value) == ConfigurationModifierAvailability.Locked ? Atlases.Instance.ModifierLocked : this.ToSpriteName(this.value, this.command.GetStatusHandler(this.value));
 			cell.transform.SetParent(transform, false);
 			RectTransform cellRect = cellObj.GetComponent<RectTransform>();
 			cellRect.pivot = new Vector2(0.5f, 0.5f);
@@ -205,27 +205,27 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
 		{
 			switch (modifier)
 			{
-				case ConfigurationModifier.WILDCARD:
+				case ConfigurationModifier.Wildcards:
 					return Atlases.Instance.ModifierWildcards;
-				case ConfigurationModifier.SHOT_BLOCKERS:
+				case ConfigurationModifier.ShotBlockers:
 					return Atlases.Instance.ModifierShotBlockers;
-				case ConfigurationModifier.FLOATING_BLOCKERS:
+				case ConfigurationModifier.FloatingBlockers:
 					return Atlases.Instance.ModifierFloatingBlockers;
-				case ConfigurationModifier.DOUBLE_SHOT:
+				case ConfigurationModifier.DoubleShot:
 					return Atlases.Instance.ModifierDoubleShot;
-				case ConfigurationModifier.REPEATED_COLOR_LOCK:
+				case ConfigurationModifier.RepeatedColorLock:
 					return Atlases.Instance.ModifierRepeatedColorLock;
-				case ConfigurationModifier.SPROUTS:
+				case ConfigurationModifier.Sprouts:
 					return Atlases.Instance.ModifierSprouts;
-				case ConfigurationModifier.STAGGERED_BLOCKER_LOCK:
+				case ConfigurationModifier.StaggeredBlockLock:
 					return Atlases.Instance.ModifierStaggeredBlockLock;
-				case ConfigurationModifier.COLUMN_FLIP:
+				case ConfigurationModifier.ColumnFlip:
 					return Atlases.Instance.ModifierColumnFlip;
-				case ConfigurationModifier.PASS_THROUGH:
+				case ConfigurationModifier.SecondShotPassThrough:
 					return Atlases.Instance.ModifierSecondShotPassThrough;
-				case ConfigurationModifier.NO_REPEATED_COLUMNS_3:
+				case ConfigurationModifier.NoRepeatedColumns3:
 					return Atlases.Instance.ModifierNoRepeatedColumns3;
-				case ConfigurationModifier.ROW_SHIFT:
+				case ConfigurationModifier.RowShift:
 					return Atlases.Instance.ModifierRowShift;
 
 				// Every modifier needs a case here, or Setup throws when the tile is built.
@@ -238,15 +238,15 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
 		{
 			switch (status)
 			{
-				case ConfigurationModifierAvailability.ENABLED:
+				case ConfigurationModifierAvailability.Enabled:
 					return Atlases.Instance.ModifierEnabled;
-				case ConfigurationModifierAvailability.DISABLED:
+				case ConfigurationModifierAvailability.Disabled:
 					return Atlases.Instance.ModifierDisabled;
-				case ConfigurationModifierAvailability.RANDOM:
+				case ConfigurationModifierAvailability.Random:
 					return Atlases.Instance.ModifierRandom;
-				case ConfigurationModifierAvailability.LOCKED:
+				case ConfigurationModifierAvailability.Locked:
 					return Atlases.Instance.ModifierLocked;
-				case ConfigurationModifierAvailability.INCOMPATIBLE:
+				case ConfigurationModifierAvailability.NotCompatible:
 					return Atlases.Instance.ModifierIncompatible;
                 default:
                     throw new ArgumentException("Cannot convert modifier, status to sprite name: " + modifier + " " + status);

@@ -36,7 +36,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
             // chained pop-ups do not replay it.
             if ((currentPopups.Count == 0) && (achievementPopups.Count == 0) && soundPlayer != null)
             {
-                soundPlayer.Play(SoundEffect.PopUp);
+                soundPlayer.Play(SoundEffect.OverlayOpen);
             }
 
             ResizableBackground background = GetBackgroundFor(currentState);
@@ -45,13 +45,6 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
             // first, because the menu copies that position.
             switch (currentState.GameStateType)
             {
-                case GameStateType.CooperativeGoalAchievedPopup:
-                case GameStateType.GoalAchievedPopup:
-                case GameStateType.NewAchievementPopup:
-                case GameStateType.NewQuestAchievementPopup:
-                case GameStateType.ResearchPopup:
-                    isGoalPopup = true;
-                    break;
                 default:
                     background.transform.localPosition = Vector3.zero;
                     break;
@@ -88,13 +81,6 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
             bool isGoalPopup = false;
             switch (currentState.GameStateType)
             {
-                case GameStateType.CooperativeGoalAchievedPopup:
-                case GameStateType.GoalAchievedPopup:
-                case GameStateType.NewAchievementPopup:
-                case GameStateType.NewQuestAchievementPopup:
-                case GameStateType.ResearchPopup:
-                    isGoalPopup = true;
-                    break;
                 default:
                     break;
             }
@@ -143,7 +129,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
             {
                 if (currentPopups.Count == 0 && achievementPopups.Count == 0)
                 {
-                    soundPlayer.Play(SoundEffect.PopUpOut1);
+                    soundPlayer.Play(SoundEffect.OverlayClose);
                 }
 
                 if (achievementBackground != null && achievementBackground.IsShowing)

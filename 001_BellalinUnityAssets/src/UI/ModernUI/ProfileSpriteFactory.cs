@@ -39,11 +39,11 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
             string type = "public";
             switch (openState)
             {
-                case OpenState.PublicToFriends:
-                case OpenState.AcceptingFriendRequests:
+                case OpenState.OpenFriends:
+                case OpenState.OpenFriendsIfNotBot:
                     type = "friends";
                     break;
-                case OpenState.Local:
+                case OpenState.OpenLocal:
                     type = (treatLocalAsClosed) ? "closed" : "local";
                     break;
             }
@@ -83,7 +83,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
                 case AvatarType.LichKing:
                     name = "LichKing";
                     break;
-                case AvatarType.PrehistoricKing:
+                case AvatarType.JungleKing:
                     name = "JungleKing";
                     break;
                 case AvatarType.SausageKing:
@@ -92,7 +92,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
                 case AvatarType.QueenBee:
                     name = "QueenBee";
                     break;
-                case AvatarType.QueenOfNile:
+                case AvatarType.QueenOfTheNile:
                     name = "QueenOfTheNile";
                     break;
                 case AvatarType.SeaQueen:
@@ -101,13 +101,13 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
                 case AvatarType.SnowQueen:
                     name = "SnowQueen";
                     break;
-                case AvatarType.SocialQueen:
+                case AvatarType.DancingQueen:
                     name = "DancingQueen";
                     break;
-                case AvatarType.SuperSenior:
+                case AvatarType.HomecomingKing:
                     name = "HomecomingKing";
                     break;
-                case AvatarType.Valentine:
+                case AvatarType.QueenOfHearts:
                     name = "QueenOfHearts";
                     break;
                 case AvatarType.TheKing:

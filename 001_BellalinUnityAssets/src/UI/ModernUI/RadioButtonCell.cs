@@ -145,7 +145,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
         public void OnClick()
         {
             // SelectedIndex is only moved in these states, but Execute always runs.
-            if (this.command.GetCommandState() == CommandState.Selectable || this.command.GetCommandState() == CommandState.ExecutionLocked)
+            if (this.command.GetCommandState() == CommandState.Enabled || this.command.GetCommandState() == CommandState.Selected)
             {
                 for (int i = 0; i < this.command.Options.Length; i++)
                 {
@@ -168,7 +168,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
             // menu selection to the option wrapping this command.
             if (MouseManager.Instance.IsActive)
             {
-                if (this.command.GetCommandState() == CommandState.Selectable || this.command.GetCommandState() == CommandState.ExecutionLocked)
+                if (this.command.GetCommandState() == CommandState.Enabled || this.command.GetCommandState() == CommandState.Selected)
                 {
                     isHovered = isOver;
 
@@ -202,7 +202,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
 
             // Non-standard states wrap the text in left and right arrow sprites from the
             // PlatformButtons sprite asset.
-            if (this.command.GetCommandState() == CommandState.Standard)
+            if (this.command.GetCommandState() == CommandState.Disabled)
             {
                 option.text = Unity.Assets.Resources.Strings.Localize(command.OptionId, formattedValue, menu.PlatformInputType, menu.PlatformSystemType);
             }

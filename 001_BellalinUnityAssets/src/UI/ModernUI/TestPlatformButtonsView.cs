@@ -16,50 +16,19 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
         private PlatformType[] platformTypes = { 
                 PlatformType.XboxOne, 
                 PlatformType.PlayStation4, 
-                PlatformType.PC_Keyboard, 
-                PlatformType.OUYA, 
-                PlatformType.NonSocket, 
-                PlatformType.iOS_TT, 
-                PlatformType.XboxOne360, 
-                PlatformType.XboxOne360_Inverted, 
-                PlatformType.Fire_RemoteKeypad, 
-                PlatformType.Fire_GamepadEmulatedTouch, 
-                PlatformType.PS3, 
-                PlatformType.PS4_Keyboard, 
-                PlatformType.PS3_Keyboard, 
-                PlatformType.Fire_CenterTouch, 
-                PlatformType.Fire_ArrowKeys, 
-                PlatformType.Fire_PythonRemote };
+                PlatformType.Keyboard, 
+                PlatformType.PlayStation3 };
         /// <summary>
         /// Every platform is shown with Steam services, so service-specific wording does not change
         /// between pages.
         /// </summary>
-        private PlatformServicesType platformServiceType = PlatformServicesType.Steam;
+        private PlatformServicesType platformServiceType = PlatformServicesType.SteamWindows;
 
         /// <summary>
         /// Strings used to check the platform-specific text. Each one becomes one line under the
         /// platform name.
         /// </summary>
         private StringId[] stringIds = {
-                            StringId.UseTubelets, 
-                                StringId.Self, 
-                                StringId.SavedGame, 
-            StringId.StoreWelcome, 
-            StringId.StoreTitle, 
-                StringId.ContinueButtonOnWorldPath, 
-                StringId.UpgradeButtonOnWorldPath, 
-                StringId.LogInButton, 
-                StringId.LogInDialog, 
-                StringId.LogInHint, 
-                StringId.LogInFail, 
-                StringId.FindMoreGames, 
-                        StringId.Hint, 
-                StringId.DemoTitle, 
-                StringId.DemoSummary, 
-                StringId.Quit, 
-            StringId.CloudDisplayTitle, 
-            StringId.CloudDisplayDescriptionDownload, 
-            StringId.CloudDisplayDescriptionUpload
             };
 
         private int currentPlatform;
@@ -76,7 +45,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
         {
             if (Input.GetKeyDown(KeyCode.Q))
             {
-                // Wraps to the first platform after the last one. With 16 entries, index 15 goes
+                // Wraps to the first platform after the last one. With 4 entries, index 3 goes
                 // back to 0.
                 this.currentPlatform = (this.currentPlatform + 1) % this.platformTypes.Length;
                 this.BuildLabel();
@@ -91,7 +60,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
             {
                 // The same StringId is localized once for each platform, so only the
                 // platform-dependent parts of a line change.
-                sb.AppendLine(Resources.Strings.Localize(item, this.platformTypes[this.currentPlatform], this.platformServiceType));
+                sb.AppendLine(Assets.Resources.Strings.Localize(item, this.platformTypes[this.currentPlatform], this.platformServiceType));
             }
 
             label.text = sb.ToString();

@@ -42,7 +42,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
                 var argumentfmt = this.Menu.AdditionalTitleInfoFormat;
                 if (argumentfmt != Common.Models.Resources.StringId.Invalid)
                 {
-                    arguments = new object[] { Resources.Strings.Localize(argumentfmt, arguments) };
+                    arguments = new object[] { Strings.Localize(argumentfmt, arguments) };
                 }
 
                 // An Empty title gives no text, even when arguments are present.
@@ -52,11 +52,11 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
                 }
                 else if (arguments != null)
                 {
-                    return Resources.Strings.Localize(this.Menu.Title, arguments);
+                    return Strings.Localize(this.Menu.Title, arguments);
                 }
                 else
                 {
-                    return Resources.Strings.Localize(this.Menu.Title);
+                    return Strings.Localize(this.Menu.Title);
                 }
             }
         }

@@ -15,7 +15,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
     {
         protected TumbleLabel()
         {
-            this.Icon = IconId.Invalid;
+            this.Icon = IconId.None;
         }
 
         public bool IsSelected { get; set; }

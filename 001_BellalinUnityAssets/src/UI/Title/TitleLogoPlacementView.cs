@@ -105,12 +105,12 @@ namespace Bellalin.Unity.Assets.UI.Title
                     yield return null;
                 }
 
-                ResourceRequest resourceLoader = Icons.LocalizeAsync(IconId.title_logo, false);
+                ResourceRequest resourceLoader = Icons.LocalizeAsync(IconId.TumblestoneLogo, false);
                 yield return resourceLoader;
 
                 if(resourceLoader.asset == null)
                 {
-                    resourceLoader = Icons.LocalizeAsync(IconId.title_logo, true);
+                    resourceLoader = Icons.LocalizeAsync(IconId.TumblestoneLogo, true);
                     yield return resourceLoader;
                 }
                 
