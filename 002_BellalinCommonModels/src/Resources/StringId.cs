@@ -2503,6 +2503,17 @@ namespace Bellalin.Common.Models.Resources
         MarioCastaneda,
         StephanieNafziger,
         TyTaylor,
+        FontIssueTitle,
+        FontIssue,
+        Fetching,
+        UnknownError,
+        PromptSuffix_Details,
+        Shop_MenuOption_Purchased,
+        Shop_MenuOption_CanBuy,
+        Shop_MenuOption_NotDesired,
+        Shop_MenuOption_NotUnlocked,
+        Tutorial_MenuOption_Enabled,
+        PresenceGenericCasualPlay,
         #endregion
     }
 }
