@@ -66,7 +66,7 @@ namespace Bellalin.Unity.Assets.Games
             {
                 loadedText = true;
                 label.text = Resources.Strings.Localize(
-                     StringId.UI_To_Continue,
+                     StringId.Continue,
                      this.DataContext.PlatformInputType,
                      this.DataContext.PlatformSystemType);
             }

@@ -254,7 +254,7 @@ namespace Bellalin.Unity.Assets.Games.States
 
             if( this.DataContext.IsMultiplayerMenu )
             {
-                var homeCommand = new ControllerCommand( StringId.HOME_MENU_LABEL, this.GoBack, ( controller ) =>
+                var homeCommand = new ControllerCommand( StringId.GoBack, this.GoBack, ( controller ) =>
                 {
                     // Without the touch menu the command reports Hidden. Otherwise its state
                     // follows CanGoBack.

@@ -78,7 +78,7 @@ namespace Bellalin.Unity.Assets.Games.States
 
 		protected override void OnInitialize()
 		{
-			this.Title.text = Strings.Localize(StringId.UI_Max_Modifiers_Unlocked);
+			this.Title.text = Strings.Localize(StringId.MaxModifiersName);
 			this.ModifierIcon.sprite = Atlases.Instance.ModifierMaxModifiers;
 			this.Description.text = Strings.Localize(this.DataContext.Description);
 

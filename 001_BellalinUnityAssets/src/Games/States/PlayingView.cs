@@ -37,7 +37,7 @@ namespace Bellalin.Unity.Assets.Games.States
 
             ControllerCommand restartCommand =
                 new ControllerCommand(
-                    StringId.Restart,
+                    StringId.RestartGame,
                     Restart,
                     (controller) =>
                     {

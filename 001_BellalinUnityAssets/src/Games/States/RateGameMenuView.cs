@@ -34,10 +34,10 @@ namespace Bellalin.Unity.Assets.Games.States {
     /// Do equipment assignments, visual identifier registrations, etc. here.
     /// </summary>
     protected override void OnInitialize() {
-      this.TitleText.text = Strings.Localize(StringId.KEY_RATE_MENU_TITLE);
-      this.DescriptionText.text = Strings.Localize(StringId.KEY_RATE_MENU_DESC);
-      this.RateButtonText.text = Strings.Localize(StringId.KEY_RATE_MENU_OK);
-      this.CloseButtonText.text = Strings.Localize(StringId.KEY_RATE_MENU_CANCEL);
+      this.TitleText.text = Strings.Localize(StringId.RateGameTitle);
+      this.DescriptionText.text = Strings.Localize(StringId.RateGameDescription);
+      this.RateButtonText.text = Strings.Localize(StringId.RateGameConfirmation);
+      this.CloseButtonText.text = Strings.Localize(StringId.Cancel);
 
       // Drawing as the last sibling puts this menu over every other child of its parent in the UI.
       this.GetComponent<RectTransform>().SetAsLastSibling();

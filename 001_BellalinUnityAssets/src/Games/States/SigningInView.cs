@@ -141,7 +141,7 @@ namespace Bellalin.Unity.Assets.Games.States
 
         private void UpdateStatus()
         {
-            string text = Strings.Localize(StringId.Status_Waiting_For_Server_Signin);
+            string text = Strings.Localize(StringId.SigningIn);
             this.statusText.text = text;
             this.statusText.ForceMeshUpdate();
             this.statusText.maxVisibleCharacters = this.statusText.textInfo.characterCount;

@@ -48,7 +48,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
 
                 var text = textGo.AddComponent<TextMeshProUGUI>();
                 text.name = "Difficulty";
-                text.text = Strings.Localize(StringId.PuzzleDifficulty);
+                text.text = Strings.Localize(StringId.PracticePuzzleDifficulty);
                 text.font = Fonts.Instance.MainTMPFont;
                 text.fontStyle = FontStyles.Bold;
                 text.fontSize = 36.0f;

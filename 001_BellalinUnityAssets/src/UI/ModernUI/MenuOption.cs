@@ -120,9 +120,6 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
             button.transition = Selectable.Transition.None;
             button.onClick.AddListener(OnClick);
 
-            // The sign-up example text gets no label, so label stays null and every label call
-            // below is guarded.
-            if (animatedCommand.Id != StringId.SignUp_Text_SignUpToWinExampleText)
             {
                 if (label == null)
                 {

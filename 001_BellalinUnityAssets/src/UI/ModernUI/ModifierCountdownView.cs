@@ -170,17 +170,17 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
         {
             switch (modifierName)
             {
-                case StringId.ConfigurationModifierDoubleShots: return DoubleShot;
-                case StringId.ConfigurationModifierFlipOneColumn: return ColumnFlip;
+                case StringId.ConfigurationModifierDoubleShot: return DoubleShot;
+                case StringId.ConfigurationModifierColumnFlip: return ColumnFlip;
                 case StringId.ConfigurationModifierNoRepeatedColumns3: return NoRepeatedColumns3;
                 case StringId.ConfigurationModifierRepeatedColorLock: return RepeatedColorLock;
                 case StringId.ConfigurationModifierRowShift: return RowShift;
-                case StringId.ConfigurationModifierShotPassThrough: return SecondShotPassThrough;
+                case StringId.ConfigurationModifierSecondShotPassThrough: return SecondShotPassThrough;
                 case StringId.ConfigurationModifierShotBlockers: return ShotBlockers;
                 case StringId.ConfigurationModifierSprouts: return Sprouts;
                 case StringId.ConfigurationModifierStaggeredBlockLock: return StaggeredBlockLock;
                 case StringId.ConfigurationModifierTogglingBlockers: return TogglingBlockers;
-                case StringId.ConfigurationModifierWildCards: return Wildcards;
+                case StringId.ConfigurationModifierWildcards: return Wildcards;
                 default: throw new ArgumentException("Cannot convert StringId to modifier icon: " + modifierName);
             }
         }

@@ -79,12 +79,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
             this.command = command;
             this.value = value;
 
-            // During a culture change the VolumeExample option keeps its current text.
-            // OnLanguageChanged refreshes it later.
-            if (command.OptionId != StringId.VolumeExample || !GameStateBase.ChangingCulture)
-            {
-                UpdateValue();
-            }
+            UpdateValue();
         }
 
         public void Setup(object value, IArgumentCommand command, RadioButton radioButton)

@@ -18,7 +18,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
             vector.z = 0;
             this.transform.localPosition = new Vector3(1, 1) + vector;
 
-            this.transform.FindChild("Label").GetComponent<TextMeshPro>().text = Assets.Resources.Strings.Localize(StringId.SaveIndicator);
+            this.transform.FindChild("Label").GetComponent<TextMeshPro>().text = Assets.Resources.Strings.Localize(StringId.Saving);
         }
     }
 }

@@ -40,7 +40,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
                 // argument.
                 object[] arguments = this.Menu.AdditionalTitleInfo;
                 var argumentfmt = this.Menu.AdditionalTitleInfoFormat;
-                if (argumentfmt != Common.Models.Resources.StringId.Invalid)
+                if (argumentfmt != Common.Models.Resources.StringId.Empty)
                 {
                     arguments = new object[] { Strings.Localize(argumentfmt, arguments) };
                 }

@@ -181,24 +181,24 @@ namespace Bellalin.Unity.Assets.UI.Title
         {
             switch (this.skuName)
             {
-                case StringId.t_free_version:
-                case StringId.t_free_version_sub:
+                case StringId.ViralSku:
+                case StringId.StarterSku:
                 {
                     this.skuLabel.text = Strings.Localize(this.skuName);
                     this.skuLabel.transform.parent.gameObject.SetActive(true);
 
                     break;
                 }
-                case StringId.title_party_mode:
+                case StringId.PartyModeSku:
                 {
                     // Party mode shows its description, not its own name.
-                    this.skuLabel.text = Strings.Localize(StringId.title_party_mode_description);
+                    this.skuLabel.text = Strings.Localize(StringId.PartyModeDescription);
                     this.skuLabel.transform.parent.gameObject.SetActive(true);
                     break;
                 }
-                case StringId.all_version:
+                case StringId.FullSku:
                 {
-                    this.skuLabel.text = Strings.Localize(StringId.all_version);
+                    this.skuLabel.text = Strings.Localize(StringId.FullSku);
                     this.skuLabel.transform.parent.gameObject.SetActive(true);
                     break;
                 }
