@@ -41,14 +41,9 @@ namespace UnityEngine
             get { return Path.Combine(folder, "Cache"); }
         }
 
-        public static string dataPath
-        {
-            get { return folder; }
-        }
-
         public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
 
-        /// <summary>Points the data folders (persistentDataPath, temporaryCachePath, dataPath) at a folder.</summary>
+        /// <summary>Points the data folders (persistentDataPath, temporaryCachePath) at a folder.</summary>
         public static void SetDataFolder(string path)
         {
             folder = path;

@@ -181,7 +181,7 @@ namespace UnityEngine
     /// </summary>
     public class Renderer : Component
     {
-        private Material instanceMaterial;
+        [NonSerialized] private Material instanceMaterial;
 
         public bool receiveShadows { get; set; }
 
@@ -288,9 +288,9 @@ namespace UnityEngine
     /// </summary>
     public class AudioSource : Behaviour
     {
-        private float startedAt;
-        private bool playing;
-        private bool paused;
+        [NonSerialized] private float startedAt;
+        [NonSerialized] private bool playing;
+        [NonSerialized] private bool paused;
 
         public AudioClip clip { get; set; }
 

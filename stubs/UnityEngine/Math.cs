@@ -67,11 +67,6 @@ namespace UnityEngine
         {
             return new Vector2(a.x * b.x, a.y * b.y);
         }
-
-        public override string ToString()
-        {
-            return "(" + this.x.ToString("F1") + ", " + this.y.ToString("F1") + ")";
-        }
     }
 
     /// <summary>
@@ -197,11 +192,6 @@ namespace UnityEngine
         public override int GetHashCode()
         {
             return this.x.GetHashCode() ^ (this.y.GetHashCode() << 2) ^ (this.z.GetHashCode() >> 2);
-        }
-
-        public override string ToString()
-        {
-            return "(" + this.x.ToString("F1") + ", " + this.y.ToString("F1") + ", " + this.z.ToString("F1") + ")";
         }
     }
 

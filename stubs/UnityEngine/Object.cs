@@ -44,11 +44,6 @@ namespace UnityEngine
             return base.GetHashCode();
         }
 
-        public override string ToString()
-        {
-            return this.name + " (" + this.GetType().FullName + ")";
-        }
-
         public static Object Instantiate(Object original)
         {
             return Cloner.Clone(original, null, null);
@@ -382,7 +377,7 @@ namespace UnityEngine
     /// <summary>
     /// Position, rotation and scale of an object, and its place among parent and children.
     /// </summary>
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         [NonSerialized] internal Transform parentTransform;
         [NonSerialized] internal List<Transform> children = new List<Transform>();
@@ -431,7 +426,7 @@ namespace UnityEngine
             set { this.rotation = Quaternion.Euler(value); }
         }
 
-        public Quaternion rotation
+        internal Quaternion rotation
         {
             get { return (object)this.parentTransform == null ? this.localRotationValue : this.parentTransform.rotation * this.localRotationValue; }
             set { this.localRotationValue = (object)this.parentTransform == null ? value : Quaternion.Inverse(this.parentTransform.rotation) * value; }
@@ -513,11 +508,6 @@ namespace UnityEngine
             }
 
             PlayerLoop.ActivationChanged(this.owner, was);
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return this.children.ToList().GetEnumerator();
         }
 
         internal void Attach(Transform parent)

@@ -366,7 +366,7 @@ namespace UnityEngine
             get { return time; }
         }
 
-        public static int frameCount { get; internal set; }
+        internal static int frameCount { get; set; }
     }
 
     /// <summary>
