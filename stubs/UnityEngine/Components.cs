@@ -598,7 +598,7 @@ namespace UnityEngine
     /// </summary>
     public class HeaderAttribute : PropertyAttribute
     {
-        public readonly string header;
+        internal readonly string header;
 
         public HeaderAttribute(string header)
         {

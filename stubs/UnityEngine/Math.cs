@@ -244,7 +244,7 @@ namespace UnityEngine
 
         internal static Quaternion Euler(Vector3 degrees)
         {
-            return Axis(0f, 1f, 0f, degrees.y) * Axis(1f, 0f, 0f, degrees.x) * Axis(0f, 0f, 1f, degrees.z);
+            return Multiply(Multiply(Axis(0f, 1f, 0f, degrees.y), Axis(1f, 0f, 0f, degrees.x)), Axis(0f, 0f, 1f, degrees.z));
         }
 
         internal static Quaternion Inverse(Quaternion q)
@@ -252,7 +252,7 @@ namespace UnityEngine
             return new Quaternion(-q.x, -q.y, -q.z, q.w);
         }
 
-        public static Quaternion operator *(Quaternion a, Quaternion b)
+        internal static Quaternion Multiply(Quaternion a, Quaternion b)
         {
             return new Quaternion(
                 a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
@@ -261,9 +261,9 @@ namespace UnityEngine
                 a.w * b.w - a.x * b.x - a.y * b.y - a.z * b.z);
         }
 
-        public static Vector3 operator *(Quaternion q, Vector3 v)
+        internal static Vector3 Rotate(Quaternion q, Vector3 v)
         {
-            var r = q * new Quaternion(v.x, v.y, v.z, 0f) * Inverse(q);
+            var r = Multiply(Multiply(q, new Quaternion(v.x, v.y, v.z, 0f)), Inverse(q));
             return new Vector3(r.x, r.y, r.z);
         }
 
@@ -377,10 +377,10 @@ namespace UnityEngine
     [Serializable]
     public struct Color32
     {
-        public byte r;
-        public byte g;
-        public byte b;
-        public byte a;
+        internal byte r;
+        internal byte g;
+        internal byte b;
+        internal byte a;
 
         public Color32(byte r, byte g, byte b, byte a)
         {

@@ -428,8 +428,8 @@ namespace UnityEngine
 
         internal Quaternion rotation
         {
-            get { return (object)this.parentTransform == null ? this.localRotationValue : this.parentTransform.rotation * this.localRotationValue; }
-            set { this.localRotationValue = (object)this.parentTransform == null ? value : Quaternion.Inverse(this.parentTransform.rotation) * value; }
+            get { return (object)this.parentTransform == null ? this.localRotationValue : Quaternion.Multiply(this.parentTransform.rotation, this.localRotationValue); }
+            set { this.localRotationValue = (object)this.parentTransform == null ? value : Quaternion.Multiply(Quaternion.Inverse(this.parentTransform.rotation), value); }
         }
 
         public Vector3 lossyScale
@@ -442,13 +442,13 @@ namespace UnityEngine
             get
             {
                 var p = this.parentTransform;
-                return (object)p == null ? this.localPositionValue : p.position + p.rotation * Vector3.Scale(p.lossyScale, this.localPositionValue);
+                return (object)p == null ? this.localPositionValue : p.position + Quaternion.Rotate(p.rotation, Vector3.Scale(p.lossyScale, this.localPositionValue));
             }
 
             set
             {
                 var p = this.parentTransform;
-                this.localPositionValue = (object)p == null ? value : Vector3.Unscale(Quaternion.Inverse(p.rotation) * (value - p.position), p.lossyScale);
+                this.localPositionValue = (object)p == null ? value : Vector3.Unscale(Quaternion.Rotate(Quaternion.Inverse(p.rotation), value - p.position), p.lossyScale);
             }
         }
 

@@ -69,7 +69,7 @@ namespace TMPro
         }
 
         /// <summary>Height of a line, in this component's units.</summary>
-        protected abstract float LineHeight { get; }
+        internal abstract float LineHeight { get; }
 
         /// <summary>Width and height of a text: half a line height a character, a line height a line.</summary>
         public Vector2 GetPreferredValues(string text)
@@ -91,7 +91,7 @@ namespace TMPro
     {
         public int sortingLayerID { get; set; }
 
-        protected override float LineHeight
+        internal override float LineHeight
         {
             get { return this.fontSize / 10f; }
         }
@@ -102,7 +102,7 @@ namespace TMPro
     /// </summary>
     public class TextMeshProUGUI : TMP_Text
     {
-        protected override float LineHeight
+        internal override float LineHeight
         {
             get { return this.fontSize; }
         }
