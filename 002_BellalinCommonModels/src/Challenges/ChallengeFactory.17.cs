@@ -1150,10 +1150,6 @@ namespace Bellalin.Common.Models.Challenges
                     }
                 default:
                     {
-                        // Debug.Fail is marked conditional on DEBUG. In a release build this call
-                        // is removed entirely, and the method just returns null for any id not
-                        // listed above, with no exception raised here.
-                        Debug.Fail("should always have all consts here");
                         // Null is the only result for an id not listed above. Every listed id
                         // returns a non-null Challenge from both of its branches, so callers can
                         // treat null as "not one of this method's ids".
