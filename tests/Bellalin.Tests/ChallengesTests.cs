@@ -2,6 +2,7 @@ using System.Linq;
 using Bellalin.Common.Models.Challenges;
 using Bellalin.Common.Models.Entitlements;
 using Bellalin.Common.Models.Persistence;
+using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Profiles;
 using Bellalin.Common.Models.Settings;
@@ -40,8 +41,9 @@ namespace Bellalin.Tests
         public void StoryQuestCompletesWhenItsLevelIsReachedAndAwardsItsExperience()
         {
             NetworkProfile profile = NewProfile();
-            profile.Challenges.RecalculateActiveChallenges();
-            Challenge quest = profile.Challenges.ActiveChallenges.Single(c => c != null && c.Id == ChallengeAndMedalId.A_Story_0);
+            var quests = new ChallengeMaker(new RandomHelper(), profile, new ChallengeBucketManager());
+            quests.RecalculateActiveChallenges();
+            Challenge quest = quests.ActiveChallenges.Single(c => c != null && c.Id == ChallengeAndMedalId.A_Story_0);
 
             profile.Stats.Add(StatType.FurthestStoryLevelCompleted, 108);
             Assert.False(quest.HasBeenCompleted);
@@ -49,31 +51,44 @@ namespace Bellalin.Tests
             profile.Stats.Increment(StatType.FurthestStoryLevelCompleted);
 
             Assert.True(quest.HasBeenCompleted);
-            Assert.Equal(new[] { ChallengeAndMedalId.A_Story_0 }, profile.Challenges.CompletedChallengeIds);
+            Assert.Equal(new[] { ChallengeAndMedalId.A_Story_0 }, quests.CompletedChallengeIds);
             Assert.Equal(1350, profile.Stats.Get(StatType.Experience));
             ChallengeAndMedalId awarded;
             int xp;
-            Assert.True(profile.Challenges.Progress.GetPendingAnimation(out awarded, out xp));
+            Assert.True(quests.Progress.GetPendingAnimation(out awarded, out xp));
             Assert.Equal(ChallengeAndMedalId.A_Story_0, awarded);
             Assert.Equal(1350, xp);
+        }
+
+        [Fact]
+        public void EveryBucketsQuestIdLiesInThatBucketsSavedIdRange()
+        {
+            var buckets = new ChallengeBucketManager();
+            Assert.Equal(1953, buckets.TotalChallengeCount);
+            foreach (ChallengeAndMedalId id in buckets.AllChallenges)
+            {
+                Challenge quest = ChallengeFactory.GetChallenge(id, buckets.AllChallengesById, false);
+                Assert.Equal(ChallengeFactory.ToBucketId(id), quest.ChallengeBucketId);
+                Assert.NotNull(quest.TestCompleted);
+            }
         }
 
         [Fact]
         public void ProgressCountsFromTheStartingValueAndAFailedQueryMovesIt()
         {
             NetworkProfile profile = NewProfile();
-            // Two wins over easy bots or harder, measured from the value when the quest started.
+            // Two tug-of-war wins over easy bots or harder between two queries.
             Challenge quest = ChallengeFactory.GetChallenge(ChallengeAndMedalId.H00_TugOfWarMatchVictoryOverBot_1, new Challenge[1954], false);
-            profile.Stats.Add(StatType.TotalMatchVictoriesOverEasyBotOrHarderTugOfWar, 5);
+            profile.Stats.Add(StatType.TotalMatchVictoriesOverEasyBotTugOfWar, 5);
             quest.CalculateStartingValue(quest, profile);
 
-            profile.Stats.Add(StatType.TotalMatchVictoriesOverEasyBotOrHarderTugOfWar, 1);
+            profile.Stats.Add(StatType.TotalMatchVictoriesOverEasyBotTugOfWar, 1);
             Assert.False(quest.TestCompleted(quest, profile));
             Assert.Equal(6, quest.StartingValue);
 
-            profile.Stats.Add(StatType.TotalMatchVictoriesOverEasyBotOrHarderTugOfWar, 1);
+            profile.Stats.Add(StatType.TotalMatchVictoriesOverEasyBotTugOfWar, 1);
             Assert.False(quest.TestCompleted(quest, profile));
-            profile.Stats.Add(StatType.TotalMatchVictoriesOverEasyBotOrHarderTugOfWar, 2);
+            profile.Stats.Add(StatType.TotalMatchVictoriesOverEasyBotTugOfWar, 2);
             Assert.True(quest.TestCompleted(quest, profile));
         }
 
