@@ -36,7 +36,10 @@ namespace Bellalin.Tests
 
         public void Dispose()
         {
-            Directory.Delete(this.folder, true);
+            if (Directory.Exists(this.folder))
+            {
+                Directory.Delete(this.folder, true);
+            }
         }
 
         /// <summary>
