@@ -1,6 +1,8 @@
 using System.Linq;
 using Bellalin.Common.Models.Challenges;
 using Bellalin.Common.Models.Entitlements;
+using Bellalin.Common.Models.Games.Modes;
+using Bellalin.Common.Models.Medals;
 using Bellalin.Common.Models.Persistence;
 using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Players;
@@ -41,6 +43,8 @@ namespace Bellalin.Tests
         public void StoryQuestCompletesWhenItsLevelIsReachedAndAwardsItsExperience()
         {
             NetworkProfile profile = NewProfile();
+            // A maker of its own: the profile's maker reports completions to the achievement
+            // tracker, which only the platform services build.
             var quests = new ChallengeMaker(new RandomHelper(), profile, new ChallengeBucketManager());
             quests.RecalculateActiveChallenges();
             Challenge quest = quests.ActiveChallenges.Single(c => c != null && c.Id == ChallengeAndMedalId.A_Story_0);
@@ -58,6 +62,24 @@ namespace Bellalin.Tests
             Assert.True(quests.Progress.GetPendingAnimation(out awarded, out xp));
             Assert.Equal(ChallengeAndMedalId.A_Story_0, awarded);
             Assert.Equal(1350, xp);
+        }
+
+        [Fact]
+        public void TheWinnerAndTheRunnerUpGetTheirMedalsAndTheWinnersIsCounted()
+        {
+            var first = new Player(null, null, NewProfile(), PlayerType.Local, null, 0);
+            var second = new Player(null, null, NewProfile(), PlayerType.Local, null, 1);
+            first.Stats.Set(StatType.PlaceInSession, 1);
+            first.Stats.Set(StatType.WinsInSession, 1);
+            second.Stats.Set(StatType.PlaceInSession, 2);
+
+            var awarded = new MedalMaker().AwardMedals(ModeType.Freeplay, 1, new IPlayer[] { first, second });
+
+            IMedal winner = awarded[0].Two.Single();
+            Assert.Equal(ChallengeAndMedalId.Medal_Winner, winner.Id);
+            Assert.Equal(300, winner.GetXpFor(first, 1f));
+            Assert.Equal(ChallengeAndMedalId.Medal_SecondPlace, awarded[1].Two.Single().Id);
+            Assert.Equal(1, first.Stats.Get(StatType.Medal_Winner_Awarded));
         }
 
         [Fact]
