@@ -46,7 +46,7 @@ namespace Bellalin.Common.Models.Settings
             this.MatchSettings = new MatchSettings(3, 20f, 2, 3f, 2f, 3, 2);
             this.NotificationSettings = new NotificationSettings(4f);
             this.SimulationSettings = new SimulationSettings(0.5f, 0.25f, 0.5f, 0.1f, 3, 3, 0.5f, 0.5f, 1f, 0.5f, 5f, 15f);
-            this.ExpoSettings = new ExpoSettings(false, false, false, false, false, false, false, false, false, false, false, true, false, false, false, false, true, false, false, false, false, true, false, false, false, false, false);
+            this.ExpoSettings = new ExpoSettings(false, false, false, false, true, false, false, false, false, false, false, true, true, false, false, false, true, false, false, false, false, true, false, false, false, false, false);
             this.AvatarsAvailable = Enumerable.Range((int)AvatarType.GoblinKing, (int)AvatarType.TheKing + 1).Select(i => (AvatarType)i).ToArray();
             this.SinglePlayerModes = new[] { ModeType.Marathon, ModeType.Heartbeat, ModeType.InfinitePuzzle };
             this.MultiPlayerModes = new[] { ModeType.Freeplay, ModeType.Elimination, ModeType.PuzzleRace, ModeType.TugOfWar };
