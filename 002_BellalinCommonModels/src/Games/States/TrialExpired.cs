@@ -326,6 +326,7 @@ namespace Bellalin.Common.Models.Games.States
                     Upgrade = StringId.Upgrading;
                 }
                 soundPlayer.Play(SoundEffect.SelectOption);
+                Game.LastUpsellReason = Reason;
                 EntitlementRequest request = entitlementManager.AttemptToUpgrade(profile.PlayerId);
                 // A request that is already finished when returned means no purchase flow is
                 // running, so the screen is dismissed as a cancel. A null or still-running request
