@@ -1,6 +1,5 @@
 using System;
 using Object = UnityEngine.Object;
-using Random = UnityEngine.Random;
 using UnityEngine;
 
 namespace Bellalin.Unity.Assets.Blocks

@@ -13,6 +13,7 @@ using TMPro;
 using IBlock = Bellalin.Common.Models.BoardPieces.IBlock;
 using ISimulation = Bellalin.Common.Models.Simulations.ISimulation;
 using StringId = Bellalin.Common.Models.Resources.StringId;
+using Vector3 = UnityEngine.Vector3;
 
 namespace Bellalin.Unity.Assets.Boards
 {

@@ -4,6 +4,7 @@ using Bellalin.Unity.Assets.Games;
 using Bellalin.Unity.Assets.UI.ModernUI;
 using System.Collections;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 
 namespace Bellalin.Unity.Assets.Particles
 {

@@ -11,6 +11,7 @@ using Bellalin.Unity.Assets.Input;
 using Bellalin.Unity.Assets.Layout;
 using UnityEngine;
 using Vector2 = UnityEngine.Vector2;
+using Vector3 = UnityEngine.Vector3;
 
 namespace Bellalin.Unity.Assets.PuzzleMode
 {

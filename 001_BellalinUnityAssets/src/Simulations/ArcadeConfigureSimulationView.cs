@@ -13,6 +13,7 @@ using Bellalin.Unity.Assets.Games;
 using Bellalin.Unity.Assets.Leaderboards;
 using Bellalin.Unity.Assets.Lobby;
 using Bellalin.Unity.Assets.Resources;
+using Bellalin.Unity.Assets.UI.ModernUI;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;

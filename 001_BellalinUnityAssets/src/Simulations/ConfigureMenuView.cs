@@ -3,6 +3,7 @@ namespace Bellalin.Unity.Assets.Simulations
     using Common.Models.Lobby;
     using Common.Models.Utilities;
     using UnityEngine;
+    using Vector3 = UnityEngine.Vector3;
 
     /// <summary>
     /// Shakes while TimeToShake runs, and eases the menu up 0.1 when selected.

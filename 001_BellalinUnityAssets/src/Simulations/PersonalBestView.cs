@@ -7,6 +7,7 @@ using Bellalin.Unity.Assets.Particles;
 using Bellalin.Unity.Assets.Resources;
 using TMPro;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 
 namespace Bellalin.Unity.Assets.Simulations
 {
