@@ -1,0 +1,95 @@
+using System.Collections.Generic;
+using System.Reflection;
+using Bellalin.Common.Models.Games;
+using Bellalin.Common.Models.Games.States;
+using Bellalin.Common.Models.Input;
+using Bellalin.Common.Models.Network.Presence;
+using Bellalin.Common.Models.Notifications;
+using Bellalin.Common.Models.PlatformServices;
+using Bellalin.Common.Models.Players.Profiles;
+using Bellalin.Common.Models.Resources;
+using Bellalin.Common.Models.Sessions;
+using Bellalin.Common.Models.Settings;
+using Bellalin.Unity.Assets.Games;
+using Bellalin.Unity.Assets.Games.States;
+using Bellalin.Unity.Assets.Input;
+using Bellalin.Unity.Assets.Resources;
+using Bellalin.Unity.Assets.Sounds;
+using Bellalin.Unity.Assets.UI.ModernUI;
+using UnityEngine;
+using Xunit;
+
+namespace Bellalin.Tests
+{
+    /// <summary>
+    /// The views' side of the game: keys reach the model's states through the keyboard
+    /// controller, and each state the game enters gets its view.
+    /// </summary>
+    public class ViewsTests
+    {
+        [Fact]
+        public void AKeyOnTheKeyboardReachesTheCurrentMenuStateAsItsAction()
+        {
+            var keyboard = new KeyboardController();
+            var input = new InputManager(new List<IController> { keyboard });
+            var sounds = new GameObject("Main Camera").AddComponent<UnitySoundPlayer>();
+            var settings = new Settings();
+            var profiles = new PlayerProfileManager();
+            bool confirmed = false;
+            var confirmation = new ConfirmationMenu(keyboard, sounds, null, settings, StringId.AreYouSureExitGame, v =>
+            {
+                confirmed = true;
+                return new GameStateChangeRequest(GameStateType.None, GameStateChangeType.Push);
+            }, false);
+            var game = new Game(profiles, confirmation, confirmation, null, input, null, settings,
+                new LocalSessionManager(input, null, new NotificationManager(), null, null, null, settings), null,
+                new PresenceManager(PresenceDetailLevel.None, 0, 0, null, null, null, profiles), null, sounds);
+
+            UnityEngine.Input.PressKey(KeyCode.Return);
+            game.Update(0.1f);
+            UnityEngine.Input.ReleaseKey(KeyCode.Return);
+
+            Assert.True(confirmed);
+            Assert.True(confirmation.IsComplete);
+        }
+
+        [Fact]
+        public void AStateChangeCreatesTheStatesViewAndHandsItTheState()
+        {
+            Strings.LocalizedStrings = new LocalizedStrings((int)StringId.FontIssueTitle + "|Font problem");
+            var sounds = new GameObject("Main Camera").AddComponent<UnitySoundPlayer>();
+            var alert = new AlertMenu(NullController.Instance, sounds, null, null, PlatformServicesType.SteamWindows, StringId.FontIssueTitle, new ContentString(StringId.FontIssue));
+            var popupCanvas = new GameObject("PopupCanvas");
+            var popup = new GameObject("Popup");
+            popup.transform.SetParent(popupCanvas.transform, false);
+            var alertPrefab = PlayerLoop.Prefab(new GameObject("Alert"));
+            alertPrefab.AddComponent<AlertMenuView>();
+            var menu = new GameObject("Menu");
+            menu.transform.SetParent(alertPrefab.transform, false);
+            foreach (var text in new[] { "Title", "Message", "Prompt" })
+            {
+                new GameObject(text).AddComponent<TMPro.TextMeshProUGUI>().transform.SetParent(menu.transform, false);
+            }
+
+            var gameView = new GameObject("GameView").AddComponent<GameView>();
+            var viewMap = new GameObject[(int)GameStateType._NumberOfGameStateTypes + 1];
+            viewMap[(int)GameStateType.Alert] = alertPrefab;
+            SetField(gameView, "viewMap", viewMap);
+            SetField(gameView, "soundPlayer", sounds);
+            SetField(gameView, "popupManager", popup.AddComponent<PopupManagerView>());
+
+            var arguments = new object[] { alert, null, null };
+            typeof(GameView).GetMethod("UpdateCurrentState", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(gameView, arguments);
+            var view = (GameObject)arguments[2];
+
+            Assert.Same(alert, view.GetComponent<AlertMenuView>().DataContext);
+            Assert.Same(popupCanvas.transform, view.transform.parent);
+            Assert.Equal("Font problem", view.transform.FindChild("Menu").FindChild("Title").GetComponent<TMPro.TextMeshProUGUI>().text);
+        }
+
+        private static void SetField(GameView gameView, string name, object value)
+        {
+            typeof(GameView).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(gameView, value);
+        }
+    }
+}
