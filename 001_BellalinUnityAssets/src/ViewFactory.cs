@@ -12,7 +12,9 @@ namespace Bellalin.Unity.Assets
     {
         private static readonly Dictionary<ViewType, Stack<GameObject>> Pools = new Dictionary<ViewType, Stack<GameObject>>();
 
-        private static readonly Dictionary<GameObject, ViewType> PooledInUse = new Dictionary<GameObject, ViewType>();
+        private static readonly Dictionary<GameObject, ViewType> PooledViews = new Dictionary<GameObject, ViewType>();
+
+        private static readonly HashSet<GameObject> Parked = new HashSet<GameObject>();
 
         private static Transform viewPoolRoot;
 
@@ -59,7 +61,8 @@ namespace Bellalin.Unity.Assets
                 view = (GameObject)Object.Instantiate(prefab);
             }
 
-            PooledInUse[view] = viewType;
+            PooledViews[view] = viewType;
+            Parked.Remove(view);
             view.transform.SetParent(parent, false);
             view.SetActive(true);
             view.GetComponent<TView>().Initialize(model);
@@ -71,22 +74,27 @@ namespace Bellalin.Unity.Assets
         /// </summary>
         public static bool IsPooled(GameObject view)
         {
-            return PooledInUse.ContainsKey(view);
+            return PooledViews.ContainsKey(view) && !Parked.Contains(view);
         }
 
         /// <summary>
-        /// Parks a view handed out by CreateFromPool for reuse; returns false for any other object.
+        /// Parks a view handed out by CreateFromPool for reuse (once, however many of its views
+        /// ask); returns false for any other object.
         /// </summary>
         public static bool ReturnToPool(GameObject view)
         {
             ViewType viewType;
 
-            if (!PooledInUse.TryGetValue(view, out viewType))
+            if (!PooledViews.TryGetValue(view, out viewType))
             {
                 return false;
             }
 
-            PooledInUse.Remove(view);
+            if (!Parked.Add(view))
+            {
+                return true;
+            }
+
             view.SetActive(false);
             view.transform.SetParent(ViewPoolRoot, false);
 
