@@ -21,7 +21,7 @@ namespace Bellalin.Unity.Assets.Backgrounds
         public Texture2D WhiteOverlay;
         public GameObject ProfilePrefab;
 
-        private GameStateType previousGameStateType = GameStateType.InvalidState;
+        private GameStateType previousGameStateType = GameStateType.None;
         private BlurOptimized blurEffect;
         private ScreenOverlay overlayEffect;
         private Antialiasing antialiasingEffect;

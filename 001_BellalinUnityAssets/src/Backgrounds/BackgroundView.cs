@@ -109,28 +109,6 @@ namespace Bellalin.Unity.Assets.Backgrounds
             {
                 previousState = currentState;
                 currentState = DataContext.CurrentState;
-
-                if (DataContext.CurrentState.GameStateType == GameStateType.TransitionNextLevel ||
-                    DataContext.CurrentState.GameStateType == GameStateType.TransitionSelectedLevel)
-                {
-                    // Default is not a puzzle type, so ToConcurrentBackground returns Default
-                    // here.
-                    var concurrentBackgroundType = ToConcurrentBackground(BackgroundType.Default);
-                    ForegroundView.LoadSprite(concurrentBackgroundType, ForegroundType.Avatar, false);
-
-                    var avatarSpriteName = ToSpriteName(BackgroundType.Default);
-                    var avatarPath = string.Format("AvatarSpecific/{1}", ToFolderName(BackgroundType.Default), avatarSpriteName);
-                    // Unlike the main request in LoadBackground, this preload passes true and is
-                    // not added to pendingRequests, so this view never displays it.
-                    ResourceLoader.LoadResource<Sprite>(avatarSpriteName, avatarPath, new BackgroundResourceScope(BackgroundType.Default), true);
-                }
-                else if (DataContext.CurrentState.GameStateType == GameStateType.TransitionMapSelectProfile)
-                {
-                    var avatarBackgroundType = DataContext.ActiveProfilesBackground;
-                    var avatarSpriteName = ToSpriteName(avatarBackgroundType);
-                    var avatarPath = string.Format("AvatarSpecific/{1}", ToFolderName(avatarBackgroundType), avatarSpriteName);
-                    ResourceLoader.LoadResource<Sprite>(avatarSpriteName, avatarPath, new BackgroundResourceScope(avatarBackgroundType), true);
-                }
             }
 
             // A cutscene needs no sprite, so its prefab is built and transitioned to in this
@@ -162,18 +140,18 @@ namespace Bellalin.Unity.Assets.Backgrounds
         {
             switch (backgroundType)
             {
-                case BackgroundType.StoryGoblinPuzzle:
-                case BackgroundType.StoryLichPuzzle:
-                case BackgroundType.StoryJunglePuzzle:
-                case BackgroundType.StorySausagePuzzle:
-                case BackgroundType.StoryBeePuzzle:
-                case BackgroundType.StoryNilePuzzle:
-                case BackgroundType.StorySeaPuzzle:
-                case BackgroundType.StorySnowPuzzle:
-                case BackgroundType.StoryDancingQueenPuzzle:
-                case BackgroundType.StoryHomecomingPuzzle:
-                case BackgroundType.StoryHeartsPuzzle:
-                case BackgroundType.StoryKingPuzzle:
+                case BackgroundType.GoblinKingPuzzle:
+                case BackgroundType.LichKingPuzzle:
+                case BackgroundType.JungleKingPuzzle:
+                case BackgroundType.SausageKingPuzzle:
+                case BackgroundType.QueenBeePuzzle:
+                case BackgroundType.QueenOfTheNilePuzzle:
+                case BackgroundType.SeaQueenPuzzle:
+                case BackgroundType.SnowQueenPuzzle:
+                case BackgroundType.DancingQueenPuzzle:
+                case BackgroundType.HomecomingKingPuzzle:
+                case BackgroundType.QueenOfHeartsPuzzle:
+                case BackgroundType.TheKingPuzzle:
                     return PuzzleBackgroundPrefab;
                 case BackgroundType.Cutscene:
                     return CutscenePrefab;
@@ -344,8 +322,7 @@ namespace Bellalin.Unity.Assets.Backgrounds
             {
                 return new StoryResourceScope(background);
             }
-            if (DataContext.CurrentState.GameStateType == GameStateType.TitleScreen ||
-                DataContext.CurrentState.GameStateType == GameStateType.TransitionTitle)
+            if (DataContext.CurrentState.GameStateType == GameStateType.Title)
             {
                 return new TitleResourceScope();
             }
@@ -363,53 +340,53 @@ namespace Bellalin.Unity.Assets.Backgrounds
             {
                 case BackgroundType.Default:
                     return "background_default_front";
-                case BackgroundType.StoryGoblinStart:
+                case BackgroundType.GoblinKing:
                     return "background_goblin_front";
-                case BackgroundType.StoryGoblinPuzzle:
+                case BackgroundType.GoblinKingPuzzle:
                     return "background_goblin_puzzle";
-                case BackgroundType.StoryLichStart:
+                case BackgroundType.LichKing:
                     return "background_lich_front";
-                case BackgroundType.StoryLichPuzzle:
+                case BackgroundType.LichKingPuzzle:
                     return "background_lich_puzzle";
-                case BackgroundType.StoryJungleStart:
+                case BackgroundType.JungleKing:
                     return "background_jungle_front";
-                case BackgroundType.StoryJunglePuzzle:
+                case BackgroundType.JungleKingPuzzle:
                     return "background_jungle_puzzle";
-                case BackgroundType.StorySausageStart:
+                case BackgroundType.SausageKing:
                     return "background_sausage_front";
-                case BackgroundType.StorySausagePuzzle:
+                case BackgroundType.SausageKingPuzzle:
                     return "background_sausage_puzzle";
-                case BackgroundType.StoryBeeStart:
+                case BackgroundType.QueenBee:
                     return "background_bee_front";
-                case BackgroundType.StoryBeePuzzle:
+                case BackgroundType.QueenBeePuzzle:
                     return "background_bee_puzzle";
-                case BackgroundType.StoryNileStart:
+                case BackgroundType.QueenOfTheNile:
                     return "background_nile_front";
-                case BackgroundType.StoryNilePuzzle:
+                case BackgroundType.QueenOfTheNilePuzzle:
                     return "background_nile_puzzle";
-                case BackgroundType.StorySeaStart:
+                case BackgroundType.SeaQueen:
                     return "background_sea_front";
-                case BackgroundType.StorySeaPuzzle:
+                case BackgroundType.SeaQueenPuzzle:
                     return "background_sea_puzzle";
-                case BackgroundType.StorySnowStart:
+                case BackgroundType.SnowQueen:
                     return "background_snow_front";
-                case BackgroundType.StorySnowPuzzle:
+                case BackgroundType.SnowQueenPuzzle:
                     return "background_snow_puzzle";
-                case BackgroundType.StoryDancingQueenStart:
+                case BackgroundType.DancingQueen:
                     return "background_dancingqueen_front";
-                case BackgroundType.StoryDancingQueenPuzzle:
+                case BackgroundType.DancingQueenPuzzle:
                     return "background_dancingqueen_puzzle";
-                case BackgroundType.StoryHomecomingStart:
+                case BackgroundType.HomecomingKing:
                     return "background_homecoming_front";
-                case BackgroundType.StoryHomecomingPuzzle:
+                case BackgroundType.HomecomingKingPuzzle:
                     return "background_homecoming_puzzle";
-                case BackgroundType.StoryHeartsStart:
+                case BackgroundType.QueenOfHearts:
                     return "background_hearts_front";
-                case BackgroundType.StoryHeartsPuzzle:
+                case BackgroundType.QueenOfHeartsPuzzle:
                     return "background_hearts_puzzle";
-                case BackgroundType.StoryKingStart:
+                case BackgroundType.TheKing:
                     return "background_theking_front";
-                case BackgroundType.StoryKingPuzzle:
+                case BackgroundType.TheKingPuzzle:
                     return "background_theking_puzzle";
             }
             // ReSharper restore ArrangeRedundantParentheses
@@ -426,29 +403,29 @@ namespace Bellalin.Unity.Assets.Backgrounds
             // ReSharper disable ArrangeRedundantParentheses
             switch (backgroundType)
             {
-                case BackgroundType.StoryGoblinPuzzle:
+                case BackgroundType.GoblinKingPuzzle:
                     return "background_goblin_front";
-                case BackgroundType.StoryLichPuzzle:
+                case BackgroundType.LichKingPuzzle:
                     return "background_lich_front";
-                case BackgroundType.StoryJunglePuzzle:
+                case BackgroundType.JungleKingPuzzle:
                     return "background_jungle_front";
-                case BackgroundType.StorySausagePuzzle:
+                case BackgroundType.SausageKingPuzzle:
                     return "background_sausage_front";
-                case BackgroundType.StoryBeePuzzle:
+                case BackgroundType.QueenBeePuzzle:
                     return "background_bee_front";
-                case BackgroundType.StoryNilePuzzle:
+                case BackgroundType.QueenOfTheNilePuzzle:
                     return "background_nile_front";
-                case BackgroundType.StorySeaPuzzle:
+                case BackgroundType.SeaQueenPuzzle:
                     return "background_sea_front";
-                case BackgroundType.StorySnowPuzzle:
+                case BackgroundType.SnowQueenPuzzle:
                     return "background_snow_front";
-                case BackgroundType.StoryDancingQueenPuzzle:
+                case BackgroundType.DancingQueenPuzzle:
                     return "background_dancingqueen_front";
-                case BackgroundType.StoryHomecomingPuzzle:
+                case BackgroundType.HomecomingKingPuzzle:
                     return "background_homecoming_front";
-                case BackgroundType.StoryHeartsPuzzle:
+                case BackgroundType.QueenOfHeartsPuzzle:
                     return "background_hearts_front";
-                case BackgroundType.StoryKingPuzzle:
+                case BackgroundType.TheKingPuzzle:
                     return "background_theking_front";
             }
             // ReSharper restore ArrangeRedundantParentheses
@@ -464,30 +441,30 @@ namespace Bellalin.Unity.Assets.Backgrounds
             // ReSharper disable ArrangeRedundantParentheses
             switch (backgroundType)
             {
-                case BackgroundType.StoryGoblinPuzzle:
-                    return BackgroundType.StoryGoblinStart;
-                case BackgroundType.StoryLichPuzzle:
-                    return BackgroundType.StoryLichStart;
-                case BackgroundType.StoryJunglePuzzle:
-                    return BackgroundType.StoryJungleStart;
-                case BackgroundType.StorySausagePuzzle:
-                    return BackgroundType.StorySausageStart;
-                case BackgroundType.StoryBeePuzzle:
-                    return BackgroundType.StoryBeeStart;
-                case BackgroundType.StoryNilePuzzle:
-                    return BackgroundType.StoryNileStart;
-                case BackgroundType.StorySeaPuzzle:
-                    return BackgroundType.StorySeaStart;
-                case BackgroundType.StorySnowPuzzle:
-                    return BackgroundType.StorySnowStart;
-                case BackgroundType.StoryDancingQueenPuzzle:
-                    return BackgroundType.StoryDancingQueenStart;
-                case BackgroundType.StoryHomecomingPuzzle:
-                    return BackgroundType.StoryHomecomingStart;
-                case BackgroundType.StoryHeartsPuzzle:
-                    return BackgroundType.StoryHeartsStart;
-                case BackgroundType.StoryKingPuzzle:
-                    return BackgroundType.StoryKingStart;
+                case BackgroundType.GoblinKingPuzzle:
+                    return BackgroundType.GoblinKing;
+                case BackgroundType.LichKingPuzzle:
+                    return BackgroundType.LichKing;
+                case BackgroundType.JungleKingPuzzle:
+                    return BackgroundType.JungleKing;
+                case BackgroundType.SausageKingPuzzle:
+                    return BackgroundType.SausageKing;
+                case BackgroundType.QueenBeePuzzle:
+                    return BackgroundType.QueenBee;
+                case BackgroundType.QueenOfTheNilePuzzle:
+                    return BackgroundType.QueenOfTheNile;
+                case BackgroundType.SeaQueenPuzzle:
+                    return BackgroundType.SeaQueen;
+                case BackgroundType.SnowQueenPuzzle:
+                    return BackgroundType.SnowQueen;
+                case BackgroundType.DancingQueenPuzzle:
+                    return BackgroundType.DancingQueen;
+                case BackgroundType.HomecomingKingPuzzle:
+                    return BackgroundType.HomecomingKing;
+                case BackgroundType.QueenOfHeartsPuzzle:
+                    return BackgroundType.QueenOfHearts;
+                case BackgroundType.TheKingPuzzle:
+                    return BackgroundType.TheKing;
             }
             // ReSharper restore ArrangeRedundantParentheses
 
@@ -503,41 +480,41 @@ namespace Bellalin.Unity.Assets.Backgrounds
             {
                 case BackgroundType.Default:
                     return "Default";
-                case BackgroundType.StoryGoblinStart:
-                case BackgroundType.StoryGoblinPuzzle:
+                case BackgroundType.GoblinKing:
+                case BackgroundType.GoblinKingPuzzle:
                     return "GoblinKing";
-                case BackgroundType.StoryLichStart:
-                case BackgroundType.StoryLichPuzzle:
+                case BackgroundType.LichKing:
+                case BackgroundType.LichKingPuzzle:
                     return "LichKing";
-                case BackgroundType.StoryJungleStart:
-                case BackgroundType.StoryJunglePuzzle:
+                case BackgroundType.JungleKing:
+                case BackgroundType.JungleKingPuzzle:
                     return "JungleKing";
-                case BackgroundType.StorySausageStart:
-                case BackgroundType.StorySausagePuzzle:
+                case BackgroundType.SausageKing:
+                case BackgroundType.SausageKingPuzzle:
                     return "SausageKing";
-                case BackgroundType.StoryBeeStart:
-                case BackgroundType.StoryBeePuzzle:
+                case BackgroundType.QueenBee:
+                case BackgroundType.QueenBeePuzzle:
                     return "QueenBee";
-                case BackgroundType.StoryNileStart:
-                case BackgroundType.StoryNilePuzzle:
+                case BackgroundType.QueenOfTheNile:
+                case BackgroundType.QueenOfTheNilePuzzle:
                     return "QueenOfTheNile";
-                case BackgroundType.StorySeaStart:
-                case BackgroundType.StorySeaPuzzle:
+                case BackgroundType.SeaQueen:
+                case BackgroundType.SeaQueenPuzzle:
                     return "SeaQueen";
-                case BackgroundType.StorySnowStart:
-                case BackgroundType.StorySnowPuzzle:
+                case BackgroundType.SnowQueen:
+                case BackgroundType.SnowQueenPuzzle:
                     return "SnowQueen";
-                case BackgroundType.StoryDancingQueenStart:
-                case BackgroundType.StoryDancingQueenPuzzle:
+                case BackgroundType.DancingQueen:
+                case BackgroundType.DancingQueenPuzzle:
                     return "DancingQueen";
-                case BackgroundType.StoryHomecomingStart:
-                case BackgroundType.StoryHomecomingPuzzle:
+                case BackgroundType.HomecomingKing:
+                case BackgroundType.HomecomingKingPuzzle:
                     return "HomecomingKing";
-                case BackgroundType.StoryHeartsStart:
-                case BackgroundType.StoryHeartsPuzzle:
+                case BackgroundType.QueenOfHearts:
+                case BackgroundType.QueenOfHeartsPuzzle:
                     return "QueenOfHearts";
-                case BackgroundType.StoryKingStart:
-                case BackgroundType.StoryKingPuzzle:
+                case BackgroundType.TheKing:
+                case BackgroundType.TheKingPuzzle:
                     return "TheKing";
                 case BackgroundType.Cutscene:
                     return "Cutscene";
@@ -555,28 +532,28 @@ namespace Bellalin.Unity.Assets.Backgrounds
             // ReSharper disable ArrangeRedundantParentheses
             switch (backgroundType)
             {
-                case BackgroundType.StoryGoblinPuzzle:
-                    return BackgroundType.StorySeaPuzzle;
-                case BackgroundType.StoryLichPuzzle:
-                    return BackgroundType.StoryHeartsPuzzle;
-                case BackgroundType.StoryJunglePuzzle:
-                    return BackgroundType.StorySnowPuzzle;
-                case BackgroundType.StorySausagePuzzle:
-                    return BackgroundType.StoryBeePuzzle;
-                case BackgroundType.StoryBeePuzzle:
-                    return BackgroundType.StoryJunglePuzzle;
-                case BackgroundType.StoryNilePuzzle:
-                    return BackgroundType.StoryGoblinPuzzle;
-                case BackgroundType.StorySeaPuzzle:
-                    return BackgroundType.StorySausagePuzzle;
-                case BackgroundType.StorySnowPuzzle:
-                    return BackgroundType.StoryLichPuzzle;
-                case BackgroundType.StoryDancingQueenPuzzle:
-                    return BackgroundType.StoryKingPuzzle;
-                case BackgroundType.StoryHomecomingPuzzle:
-                    return BackgroundType.StoryDancingQueenPuzzle;
-                case BackgroundType.StoryHeartsPuzzle:
-                    return BackgroundType.StoryHomecomingPuzzle;
+                case BackgroundType.GoblinKingPuzzle:
+                    return BackgroundType.SeaQueenPuzzle;
+                case BackgroundType.LichKingPuzzle:
+                    return BackgroundType.QueenOfHeartsPuzzle;
+                case BackgroundType.JungleKingPuzzle:
+                    return BackgroundType.SnowQueenPuzzle;
+                case BackgroundType.SausageKingPuzzle:
+                    return BackgroundType.QueenBeePuzzle;
+                case BackgroundType.QueenBeePuzzle:
+                    return BackgroundType.JungleKingPuzzle;
+                case BackgroundType.QueenOfTheNilePuzzle:
+                    return BackgroundType.GoblinKingPuzzle;
+                case BackgroundType.SeaQueenPuzzle:
+                    return BackgroundType.SausageKingPuzzle;
+                case BackgroundType.SnowQueenPuzzle:
+                    return BackgroundType.LichKingPuzzle;
+                case BackgroundType.DancingQueenPuzzle:
+                    return BackgroundType.TheKingPuzzle;
+                case BackgroundType.HomecomingKingPuzzle:
+                    return BackgroundType.DancingQueenPuzzle;
+                case BackgroundType.QueenOfHeartsPuzzle:
+                    return BackgroundType.HomecomingKingPuzzle;
             }
             // ReSharper restore ArrangeRedundantParentheses
 
@@ -592,31 +569,31 @@ namespace Bellalin.Unity.Assets.Backgrounds
             // ReSharper disable ArrangeRedundantParentheses
             switch (backgroundType)
             {
-                case BackgroundType.StoryGoblinPuzzle:
-                    return BackgroundType.StoryNilePuzzle;
-                case BackgroundType.StoryLichPuzzle:
-                    return BackgroundType.StorySnowPuzzle;
-                case BackgroundType.StoryJunglePuzzle:
-                    return BackgroundType.StoryBeePuzzle;
-                case BackgroundType.StorySausagePuzzle:
-                    return BackgroundType.StorySeaPuzzle;
-                case BackgroundType.StoryBeePuzzle:
-                    return BackgroundType.StorySausagePuzzle;
-                case BackgroundType.StoryNilePuzzle:
+                case BackgroundType.GoblinKingPuzzle:
+                    return BackgroundType.QueenOfTheNilePuzzle;
+                case BackgroundType.LichKingPuzzle:
+                    return BackgroundType.SnowQueenPuzzle;
+                case BackgroundType.JungleKingPuzzle:
+                    return BackgroundType.QueenBeePuzzle;
+                case BackgroundType.SausageKingPuzzle:
+                    return BackgroundType.SeaQueenPuzzle;
+                case BackgroundType.QueenBeePuzzle:
+                    return BackgroundType.SausageKingPuzzle;
+                case BackgroundType.QueenOfTheNilePuzzle:
                     // Nile is the first world, so there is no previous one to preload.
                     return null;
-                case BackgroundType.StorySeaPuzzle:
-                    return BackgroundType.StoryGoblinPuzzle;
-                case BackgroundType.StorySnowPuzzle:
-                    return BackgroundType.StoryJunglePuzzle;
-                case BackgroundType.StoryDancingQueenPuzzle:
-                    return BackgroundType.StoryHomecomingPuzzle;
-                case BackgroundType.StoryHomecomingPuzzle:
-                    return BackgroundType.StoryHeartsPuzzle;
-                case BackgroundType.StoryHeartsPuzzle:
-                    return BackgroundType.StoryLichPuzzle;
-                case BackgroundType.StoryKingPuzzle:
-                    return BackgroundType.StoryDancingQueenPuzzle;
+                case BackgroundType.SeaQueenPuzzle:
+                    return BackgroundType.GoblinKingPuzzle;
+                case BackgroundType.SnowQueenPuzzle:
+                    return BackgroundType.JungleKingPuzzle;
+                case BackgroundType.DancingQueenPuzzle:
+                    return BackgroundType.HomecomingKingPuzzle;
+                case BackgroundType.HomecomingKingPuzzle:
+                    return BackgroundType.QueenOfHeartsPuzzle;
+                case BackgroundType.QueenOfHeartsPuzzle:
+                    return BackgroundType.LichKingPuzzle;
+                case BackgroundType.TheKingPuzzle:
+                    return BackgroundType.DancingQueenPuzzle;
             }
             // ReSharper restore ArrangeRedundantParentheses
 

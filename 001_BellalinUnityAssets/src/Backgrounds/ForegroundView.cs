@@ -64,7 +64,7 @@ namespace Bellalin.Unity.Assets.Backgrounds
 				= isStory ? (ResourceScope)new StoryResourceScope(background)
 					: new BackgroundResourceScope(background);
 
-			return ResourceLoader.LoadResource<Sprite>(CurrentForegroundAssetName(background, foreground), assetName, resourceScope);
+			return ResourceLoader.LoadResource<Sprite>(CurrentForegroundAssetName(background, foreground), assetName, resourceScope, false);
 		}
 
 		public static Sprite GetSprite(
@@ -78,68 +78,68 @@ namespace Bellalin.Unity.Assets.Backgrounds
 			switch (background)
 			{
 				case BackgroundType.Default:
-					if (foreground == ForegroundType.SingleplayerOverworld && !isStory) {
+					if (foreground == ForegroundType.Singleplayer && !isStory) {
 						atlasIndex = 2;
 					}
 					break;
 
-				case BackgroundType.GoblinKingSingleplayer:
-				case BackgroundType.GoblinKingMultiplayer:
+				case BackgroundType.GoblinKing:
+				case BackgroundType.GoblinKingPuzzle:
 					atlasIndex = 0;
 					break;
 
-				case BackgroundType.LichKingSingleplayer:
-				case BackgroundType.LichKingMultiplayer:
+				case BackgroundType.LichKing:
+				case BackgroundType.LichKingPuzzle:
 					atlasIndex = 1;
 					break;
 
-				case BackgroundType.JungleKingSingleplayer:
-				case BackgroundType.JungleKingMultiplayer:
+				case BackgroundType.JungleKing:
+				case BackgroundType.JungleKingPuzzle:
 					atlasIndex = 2;
 					break;
 
-				case BackgroundType.SausageKingSingleplayer:
-				case BackgroundType.SausageKingMultiplayer:
+				case BackgroundType.SausageKing:
+				case BackgroundType.SausageKingPuzzle:
 					atlasIndex = 3;
 					break;
 
-				case BackgroundType.QueenBeeSingleplayer:
-				case BackgroundType.QueenBeeMultiplayer:
+				case BackgroundType.QueenBee:
+				case BackgroundType.QueenBeePuzzle:
 					atlasIndex = 4;
 					break;
 
-				case BackgroundType.QueenOfTheNileSingleplayer:
-				case BackgroundType.QueenOfTheNileMultiplayer:
+				case BackgroundType.QueenOfTheNile:
+				case BackgroundType.QueenOfTheNilePuzzle:
 					atlasIndex = 5;
 					break;
 
-				case BackgroundType.SeaQueenSingleplayer:
-				case BackgroundType.SeaQueenMultiplayer:
+				case BackgroundType.SeaQueen:
+				case BackgroundType.SeaQueenPuzzle:
 					atlasIndex = 6;
 					break;
 
-				case BackgroundType.SnowQueenSingleplayer:
-				case BackgroundType.SnowQueenMultiplayer:
+				case BackgroundType.SnowQueen:
+				case BackgroundType.SnowQueenPuzzle:
 					atlasIndex = 7;
 					break;
 
-				case BackgroundType.DancingQueenSingleplayer:
-				case BackgroundType.DancingQueenMultiplayer:
+				case BackgroundType.DancingQueen:
+				case BackgroundType.DancingQueenPuzzle:
 					atlasIndex = 8;
 					break;
 
-				case BackgroundType.HomecomingKingSingleplayer:
-				case BackgroundType.HomecomingKingMultiplayer:
+				case BackgroundType.HomecomingKing:
+				case BackgroundType.HomecomingKingPuzzle:
 					atlasIndex = 9;
 					break;
 
-				case BackgroundType.QueenOfHeartsSingleplayer:
-				case BackgroundType.QueenOfHeartsMultiplayer:
+				case BackgroundType.QueenOfHearts:
+				case BackgroundType.QueenOfHeartsPuzzle:
 					atlasIndex = 10;
 					break;
 
-				case BackgroundType.TheKingSingleplayer:
-				case BackgroundType.TheKingMultiplayer:
+				case BackgroundType.TheKing:
+				case BackgroundType.TheKingPuzzle:
 					atlasIndex = 11;
 					break;
 			}
@@ -197,7 +197,7 @@ namespace Bellalin.Unity.Assets.Backgrounds
 		{
 			currentForeground = DataContext.CurrentForeground;
 			if (currentForeground != ForegroundType.None) {
-				if (currentForeground == ForegroundType.MultiplayerOverworld) {
+				if (currentForeground == ForegroundType.Multiplayer) {
 					// The multiplayer overworld is loaded in the background; every other
 					// foreground comes straight from the atlas.
 					pendingRequest = LoadSprite(currentBackground, currentForeground, false);
@@ -242,7 +242,7 @@ namespace Bellalin.Unity.Assets.Backgrounds
 					activeForeground.Value.SetSprite(null);
 				}
 				if (currentForeground != ForegroundType.None) {
-					if (currentForeground == ForegroundType.MultiplayerOverworld) {
+					if (currentForeground == ForegroundType.Multiplayer) {
 						pendingRequest = LoadSprite(currentBackground, currentForeground, false);
 					}
 					else {
@@ -307,18 +307,18 @@ namespace Bellalin.Unity.Assets.Backgrounds
 
 			switch (background) {
 			case BackgroundType.Default: return "Default";
-			case BackgroundType.GoblinKingSingleplayer: return "GoblinKing";
-			case BackgroundType.LichKingSingleplayer: return "LichKing";
-			case BackgroundType.JungleKingSingleplayer: return "JungleKing";
-			case BackgroundType.SausageKingSingleplayer: return "SausageKing";
-			case BackgroundType.QueenBeeSingleplayer: return "QueenBee";
-			case BackgroundType.QueenOfTheNileSingleplayer: return "QueenOfTheNile";
-			case BackgroundType.SeaQueenSingleplayer: return "SeaQueen";
-			case BackgroundType.SnowQueenSingleplayer: return "SnowQueen";
-			case BackgroundType.DancingQueenSingleplayer: return "DancingQueen";
-			case BackgroundType.HomecomingKingSingleplayer: return "HomecomingKing";
-			case BackgroundType.QueenOfHeartsSingleplayer: return "QueenOfHearts";
-			case BackgroundType.TheKingSingleplayer: return "TheKing";
+			case BackgroundType.GoblinKing: return "GoblinKing";
+			case BackgroundType.LichKing: return "LichKing";
+			case BackgroundType.JungleKing: return "JungleKing";
+			case BackgroundType.SausageKing: return "SausageKing";
+			case BackgroundType.QueenBee: return "QueenBee";
+			case BackgroundType.QueenOfTheNile: return "QueenOfTheNile";
+			case BackgroundType.SeaQueen: return "SeaQueen";
+			case BackgroundType.SnowQueen: return "SnowQueen";
+			case BackgroundType.DancingQueen: return "DancingQueen";
+			case BackgroundType.HomecomingKing: return "HomecomingKing";
+			case BackgroundType.QueenOfHearts: return "QueenOfHearts";
+			case BackgroundType.TheKing: return "TheKing";
 
 			// Only the default and singleplayer types have folders; multiplayer types throw here.
 			default:
@@ -332,31 +332,31 @@ namespace Bellalin.Unity.Assets.Backgrounds
 			{
 			case BackgroundType.Default:
 				// The default background reuses the jungle art for its singleplayer foreground.
-				return foreground == ForegroundType.MultiplayerOverworld ? "foreground_default_multiplayer" : "foreground_jungle_singleplayer";
-			case BackgroundType.GoblinKingSingleplayer:
-				return foreground == ForegroundType.MultiplayerOverworld ? "foreground_goblin_multiplayer" : "foreground_goblin_singleplayer";
-			case BackgroundType.LichKingSingleplayer:
-				return foreground == ForegroundType.MultiplayerOverworld ? "foreground_lich_multiplayer" : "foreground_lich_singleplayer";
-			case BackgroundType.JungleKingSingleplayer:
-				return foreground == ForegroundType.MultiplayerOverworld ? "foreground_jungle_multiplayer" : "foreground_jungle_singleplayer";
-			case BackgroundType.SausageKingSingleplayer:
-				return foreground == ForegroundType.MultiplayerOverworld ? "foreground_sausage_multiplayer" : "foreground_sausage_singleplayer";
-			case BackgroundType.QueenBeeSingleplayer:
-				return foreground == ForegroundType.MultiplayerOverworld ? "foreground_bee_multiplayer" : "foreground_bee_singleplayer";
-			case BackgroundType.QueenOfTheNileSingleplayer:
-				return foreground == ForegroundType.MultiplayerOverworld ? "foreground_nile_multiplayer" : "foreground_nile_singleplayer";
-			case BackgroundType.SeaQueenSingleplayer:
-				return foreground == ForegroundType.MultiplayerOverworld ? "foreground_sea_multiplayer" : "foreground_sea_singleplayer";
-			case BackgroundType.SnowQueenSingleplayer:
-				return foreground == ForegroundType.MultiplayerOverworld ? "foreground_snow_multiplayer" : "foreground_snow_singleplayer";
-			case BackgroundType.DancingQueenSingleplayer:
-				return foreground == ForegroundType.MultiplayerOverworld ? "foreground_dancingqueen_multiplayer" : "foreground_dancingqueen_singleplayer";
-			case BackgroundType.HomecomingKingSingleplayer:
-				return foreground == ForegroundType.MultiplayerOverworld ? "foreground_homecoming_multiplayer" : "foreground_homecoming_singleplayer";
-			case BackgroundType.QueenOfHeartsSingleplayer:
-				return foreground == ForegroundType.MultiplayerOverworld ? "foreground_hearts_multiplayer" : "foreground_hearts_singleplayer";
-			case BackgroundType.TheKingSingleplayer:
-				return foreground == ForegroundType.MultiplayerOverworld ? "foreground_theking_multiplayer" : "foreground_theking_singleplayer";
+				return foreground == ForegroundType.Multiplayer ? "foreground_default_multiplayer" : "foreground_jungle_singleplayer";
+			case BackgroundType.GoblinKing:
+				return foreground == ForegroundType.Multiplayer ? "foreground_goblin_multiplayer" : "foreground_goblin_singleplayer";
+			case BackgroundType.LichKing:
+				return foreground == ForegroundType.Multiplayer ? "foreground_lich_multiplayer" : "foreground_lich_singleplayer";
+			case BackgroundType.JungleKing:
+				return foreground == ForegroundType.Multiplayer ? "foreground_jungle_multiplayer" : "foreground_jungle_singleplayer";
+			case BackgroundType.SausageKing:
+				return foreground == ForegroundType.Multiplayer ? "foreground_sausage_multiplayer" : "foreground_sausage_singleplayer";
+			case BackgroundType.QueenBee:
+				return foreground == ForegroundType.Multiplayer ? "foreground_bee_multiplayer" : "foreground_bee_singleplayer";
+			case BackgroundType.QueenOfTheNile:
+				return foreground == ForegroundType.Multiplayer ? "foreground_nile_multiplayer" : "foreground_nile_singleplayer";
+			case BackgroundType.SeaQueen:
+				return foreground == ForegroundType.Multiplayer ? "foreground_sea_multiplayer" : "foreground_sea_singleplayer";
+			case BackgroundType.SnowQueen:
+				return foreground == ForegroundType.Multiplayer ? "foreground_snow_multiplayer" : "foreground_snow_singleplayer";
+			case BackgroundType.DancingQueen:
+				return foreground == ForegroundType.Multiplayer ? "foreground_dancingqueen_multiplayer" : "foreground_dancingqueen_singleplayer";
+			case BackgroundType.HomecomingKing:
+				return foreground == ForegroundType.Multiplayer ? "foreground_homecoming_multiplayer" : "foreground_homecoming_singleplayer";
+			case BackgroundType.QueenOfHearts:
+				return foreground == ForegroundType.Multiplayer ? "foreground_hearts_multiplayer" : "foreground_hearts_singleplayer";
+			case BackgroundType.TheKing:
+				return foreground == ForegroundType.Multiplayer ? "foreground_theking_multiplayer" : "foreground_theking_singleplayer";
 
 			// Multiplayer background types reach this branch and throw.
 			default:

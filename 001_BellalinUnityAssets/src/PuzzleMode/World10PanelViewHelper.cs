@@ -19,53 +19,53 @@ namespace Bellalin.Unity.Assets.PuzzleMode
             // helpers.
             switch ((PanelId)panelId)
             {
-                case PanelId.STORY_10_1_1:
+                case PanelId.World1011:
                     return "story_10.1.1";
-                case PanelId.STORY_10_1_2:
+                case PanelId.World1012:
                     return "story_10.1.2";
-                case PanelId.STORY_10_1_3:
+                case PanelId.World1013:
                     return "story_10.1.3";
-                case PanelId.STORY_10_1_4:
+                case PanelId.World1014:
                     return "story_10.1.4";
-                case PanelId.STORY_10_1_5:
+                case PanelId.World1015:
                     return "story_10.1.5";
-                case PanelId.STORY_10_1_6:
+                case PanelId.World1016:
                     return "story_10.1.6";
-                case PanelId.STORY_10_2_1:
+                case PanelId.World1021:
                     return "story_10.2.1";
-                case PanelId.STORY_10_2_2:
+                case PanelId.World1022:
                     return "story_10.2.2";
-                case PanelId.STORY_10_2_3:
+                case PanelId.World1023:
                     return "story_10.2.3";
-                case PanelId.STORY_10_2_4:
+                case PanelId.World1024:
                     return "story_10.2.4";
-                case PanelId.STORY_10_2_5:
+                case PanelId.World1025:
                     return "story_10.2.5";
-                case PanelId.STORY_10_2_6:
+                case PanelId.World1026:
                     return "story_10.2.6";
-                case PanelId.STORY_10_3_1:
+                case PanelId.World1031:
                     return "story_10.3.1";
-                case PanelId.STORY_10_3_2:
+                case PanelId.World1032:
                     return "story_10.3.2";
-                case PanelId.STORY_10_3_3:
+                case PanelId.World1033:
                     return "story_10.3.3";
-                case PanelId.STORY_10_3_4:
+                case PanelId.World1034:
                     return "story_10.3.4";
-                case PanelId.STORY_10_3_5:
+                case PanelId.World1035:
                     return "story_10.3.5";
-                case PanelId.STORY_10_3_6:
+                case PanelId.World1036:
                     return "story_10.3.6";
-                case PanelId.STORY_10_4_1:
+                case PanelId.World1041:
                     return "story_10.4.1";
-                case PanelId.STORY_10_4_2:
+                case PanelId.World1042:
                     return "story_10.4.2";
-                case PanelId.STORY_10_4_3:
+                case PanelId.World1043:
                     return "story_10.4.3";
-                case PanelId.STORY_10_4_4:
+                case PanelId.World1044:
                     return "story_10.4.4";
-                case PanelId.STORY_10_4_5:
+                case PanelId.World1045:
                     return "story_10.4.5";
-                case PanelId.STORY_10_4_6:
+                case PanelId.World1046:
                     return "story_10.4.6";
                 
                 // Any id not listed gives null, so callers must check for null before loading an

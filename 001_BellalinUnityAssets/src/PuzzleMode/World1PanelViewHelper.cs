@@ -18,53 +18,53 @@ namespace Bellalin.Unity.Assets.PuzzleMode
             // Only world 1 ids are handled here. Ids from other worlds go to their own helpers.
             switch ((PanelId)panelId)
             {
-                case PanelId.STORY_1_1_1:
+                case PanelId.World111:
                     return "story_1.1.1";
-                case PanelId.STORY_1_1_2:
+                case PanelId.World112:
                     return "story_1.1.2";
-                case PanelId.STORY_1_1_3:
+                case PanelId.World113:
                     return "story_1.1.3";
-                case PanelId.STORY_1_1_4:
+                case PanelId.World114:
                     return "story_1.1.4";
-                case PanelId.STORY_1_1_5:
+                case PanelId.World115:
                     return "story_1.1.5";
-                case PanelId.STORY_1_1_6:
+                case PanelId.World116:
                     return "story_1.1.6";
-                case PanelId.STORY_1_2_1:
+                case PanelId.World121:
                     return "story_1.2.1";
-                case PanelId.STORY_1_2_2:
+                case PanelId.World122:
                     return "story_1.2.2";
-                case PanelId.STORY_1_2_3:
+                case PanelId.World123:
                     return "story_1.2.3";
-                case PanelId.STORY_1_2_4:
+                case PanelId.World124:
                     return "story_1.2.4";
-                case PanelId.STORY_1_2_5:
+                case PanelId.World125:
                     return "story_1.2.5";
-                case PanelId.STORY_1_2_6:
+                case PanelId.World126:
                     return "story_1.2.6";
-                case PanelId.STORY_1_3_1:
+                case PanelId.World131:
                     return "story_1.3.1";
-                case PanelId.STORY_1_3_2:
+                case PanelId.World132:
                     return "story_1.3.2";
-                case PanelId.STORY_1_3_3:
+                case PanelId.World133:
                     return "story_1.3.3";
-                case PanelId.STORY_1_3_4:
+                case PanelId.World134:
                     return "story_1.3.4";
-                case PanelId.STORY_1_3_5:
+                case PanelId.World135:
                     return "story_1.3.5";
-                case PanelId.STORY_1_3_6:
+                case PanelId.World136:
                     return "story_1.3.6";
-                case PanelId.STORY_1_4_1:
+                case PanelId.World141:
                     return "story_1.4.1";
-                case PanelId.STORY_1_4_2:
+                case PanelId.World142:
                     return "story_1.4.2";
-                case PanelId.STORY_1_4_3:
+                case PanelId.World143:
                     return "story_1.4.3";
-                case PanelId.STORY_1_4_4:
+                case PanelId.World144:
                     return "story_1.4.4";
-                case PanelId.STORY_1_4_5:
+                case PanelId.World145:
                     return "story_1.4.5";
-                case PanelId.STORY_1_4_6:
+                case PanelId.World146:
                     return "story_1.4.6";
                 
                 // Any id not listed returns null, so callers must handle null before using the

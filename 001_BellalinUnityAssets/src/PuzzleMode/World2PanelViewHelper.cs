@@ -18,51 +18,51 @@ namespace Bellalin.Unity.Assets.PuzzleMode
             // Only the world 2 ids listed below get a name.
             switch ((PanelId)panelId)
             {
-                case PanelId.STORY_2_1_1:
+                case PanelId.World211:
                     return "story_2.1.1";
-                case PanelId.STORY_2_1_2:
+                case PanelId.World212:
                     return "story_2.1.2";
-                case PanelId.STORY_2_1_3:
+                case PanelId.World213:
                     return "story_2.1.3";
-                case PanelId.STORY_2_1_4:
+                case PanelId.World214:
                     return "story_2.1.4";
-                case PanelId.STORY_2_1_5:
+                case PanelId.World215:
                     return "story_2.1.5";
-                case PanelId.STORY_2_1_6:
+                case PanelId.World216:
                     return "story_2.1.6";
-                case PanelId.STORY_2_2_1:
+                case PanelId.World221:
                     return "story_2.2.1";
-                case PanelId.STORY_2_2_2:
+                case PanelId.World222:
                     return "story_2.2.2";
-                case PanelId.STORY_2_2_3:
+                case PanelId.World223:
                     return "story_2.2.3";
-                case PanelId.STORY_2_2_4:
+                case PanelId.World224:
                     return "story_2.2.4";
-                case PanelId.STORY_2_2_5:
+                case PanelId.World225:
                     return "story_2.2.5";
-                case PanelId.STORY_2_2_6:
+                case PanelId.World226:
                     return "story_2.2.6";
-                case PanelId.STORY_2_3_1:
+                case PanelId.World231:
                     return "story_2.3.1";
-                case PanelId.STORY_2_3_2:
+                case PanelId.World232:
                     return "story_2.3.2";
-                case PanelId.STORY_2_3_3:
+                case PanelId.World233:
                     return "story_2.3.3";
-                case PanelId.STORY_2_3_4:
+                case PanelId.World234:
                     return "story_2.3.4";
-                case PanelId.STORY_2_3_6:
+                case PanelId.World236:
                     return "story_2.3.6";
-                case PanelId.STORY_2_4_1:
+                case PanelId.World241:
                     return "story_2.4.1";
-                case PanelId.STORY_2_4_2:
+                case PanelId.World242:
                     return "story_2.4.2";
-                case PanelId.STORY_2_4_3:
+                case PanelId.World243:
                     return "story_2.4.3";
-                case PanelId.STORY_2_4_4:
+                case PanelId.World244:
                     return "story_2.4.4";
-                case PanelId.STORY_2_4_5:
+                case PanelId.World245:
                     return "story_2.4.5";
-                case PanelId.STORY_2_4_6:
+                case PanelId.World246:
                     return "story_2.4.6";
                 
                 // Any id not listed returns null, so callers must handle null before loading an

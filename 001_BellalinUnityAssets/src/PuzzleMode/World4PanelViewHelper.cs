@@ -18,53 +18,53 @@ namespace Bellalin.Unity.Assets.PuzzleMode
             // Only world 4 ids are listed here. Ids from other worlds belong to their own helpers.
             switch ((PanelId)panelId)
             {
-                case PanelId.STORY_4_1_1:
+                case PanelId.World411:
                     return "story_4.1.1";
-                case PanelId.STORY_4_1_2:
+                case PanelId.World412:
                     return "story_4.1.2";
-                case PanelId.STORY_4_1_3:
+                case PanelId.World413:
                     return "story_4.1.3";
-                case PanelId.STORY_4_1_4:
+                case PanelId.World414:
                     return "story_4.1.4";
-                case PanelId.STORY_4_1_5:
+                case PanelId.World415:
                     return "story_4.1.5";
-                case PanelId.STORY_4_1_6:
+                case PanelId.World416:
                     return "story_4.1.6";
-                case PanelId.STORY_4_2_1:
+                case PanelId.World421:
                     return "story_4.2.1";
-                case PanelId.STORY_4_2_2:
+                case PanelId.World422:
                     return "story_4.2.2";
-                case PanelId.STORY_4_2_3:
+                case PanelId.World423:
                     return "story_4.2.3";
-                case PanelId.STORY_4_2_4:
+                case PanelId.World424:
                     return "story_4.2.4";
-                case PanelId.STORY_4_2_5:
+                case PanelId.World425:
                     return "story_4.2.5";
-                case PanelId.STORY_4_2_6:
+                case PanelId.World426:
                     return "story_4.2.6";
-                case PanelId.STORY_4_3_1:
+                case PanelId.World431:
                     return "story_4.3.1";
-                case PanelId.STORY_4_3_2:
+                case PanelId.World432:
                     return "story_4.3.2";
-                case PanelId.STORY_4_3_3:
+                case PanelId.World433:
                     return "story_4.3.3";
-                case PanelId.STORY_4_3_4:
+                case PanelId.World434:
                     return "story_4.3.4";
-                case PanelId.STORY_4_3_5:
+                case PanelId.World435:
                     return "story_4.3.5";
-                case PanelId.STORY_4_3_6:
+                case PanelId.World436:
                     return "story_4.3.6";
-                case PanelId.STORY_4_4_1:
+                case PanelId.World441:
                     return "story_4.4.1";
-                case PanelId.STORY_4_4_2:
+                case PanelId.World442:
                     return "story_4.4.2";
-                case PanelId.STORY_4_4_3:
+                case PanelId.World443:
                     return "story_4.4.3";
-                case PanelId.STORY_4_4_4:
+                case PanelId.World444:
                     return "story_4.4.4";
-                case PanelId.STORY_4_4_5:
+                case PanelId.World445:
                     return "story_4.4.5";
-                case PanelId.STORY_4_4_6:
+                case PanelId.World446:
                     return "story_4.4.6";                
 
                 // Any id not listed returns null, so callers must handle null before loading an

@@ -27,56 +27,56 @@ namespace Bellalin.Unity.Assets.PuzzleMode
 			switch (panelId)
 			{
 				// A new panel needs its own case here and a matching image under the same key.
-				case PanelId.World7Level1Panel1: //  story_7.1.1
+				case PanelId.World711: //  story_7.1.1
 					return "story_7.1.1";
-				case PanelId.World7Level1Panel2:
+				case PanelId.World712:
 					return "story_7.1.2";
-				case PanelId.World7Level1Panel3:
+				case PanelId.World713:
 					return "story_7.1.3";
-				case PanelId.World7Level1Panel4:
+				case PanelId.World714:
 					return "story_7.1.4";
-				case PanelId.World7Level1Panel5:
+				case PanelId.World715:
 					return "story_7.1.5";
-				case PanelId.World7Level1Panel6:
+				case PanelId.World716:
 					return "story_7.1.6";
 
-				case PanelId.World7Level2Panel1:
+				case PanelId.World721:
 					return "story_7.2.1";
-				case PanelId.World7Level2Panel2:
+				case PanelId.World722:
 					return "story_7.2.2";
-				case PanelId.World7Level2Panel3:
+				case PanelId.World723:
 					return "story_7.2.3";
-				case PanelId.World7Level2Panel4:
+				case PanelId.World724:
 					return "story_7.2.4";
-				case PanelId.World7Level2Panel5:
+				case PanelId.World725:
 					return "story_7.2.5";
-				case PanelId.World7Level2Panel6:
+				case PanelId.World726:
 					return "story_7.2.6";
 
-				case PanelId.World7Level3Panel1:
+				case PanelId.World731:
 					return "story_7.3.1";
-				case PanelId.World7Level3Panel2:
+				case PanelId.World732:
 					return "story_7.3.2";
-				case PanelId.World7Level3Panel3:
+				case PanelId.World733:
 					return "story_7.3.3";
-				case PanelId.World7Level3Panel4:
+				case PanelId.World734:
 					return "story_7.3.4";
-				case PanelId.World7Level3Panel5:
+				case PanelId.World735:
 					return "story_7.3.5";
-				case PanelId.World7Level3Panel6:
+				case PanelId.World736:
 					return "story_7.3.6";
 
-				case PanelId.World7Level4Panel1:
+				case PanelId.World741:
 					return "story_7.4.1";
-				case PanelId.World7Level4Panel2:
+				case PanelId.World742:
 					return "story_7.4.2";
-				case PanelId.World7Level4Panel3:
+				case PanelId.World743:
 					return "story_7.4.3";
-				case PanelId.World7Level4Panel4:
+				case PanelId.World744:
 					return "story_7.4.4";
-				case PanelId.World7Level4Panel5:
+				case PanelId.World745:
 					return "story_7.4.5";
-				case PanelId.World7Level4Panel6:
+				case PanelId.World746:
 					return "story_7.4.6";
                 // Any PanelId not listed, including panels from other worlds, returns null, so
                 // callers must check for null before loading.

@@ -32,25 +32,25 @@ namespace Bellalin.Unity.Assets.Backgrounds.Transitions
 			this.transitionType = transitionType;
 			switch (transitionType)
 			{
-				case TransitionType.In:
+				case TransitionType.SlideDown:
 					inStart = new Vector3(0, Height);
 					inEnd = Vector3.zero;
 					outStart = Vector3.zero;
 					outEnd = new Vector3(0, -Height);
 					break;
-				case TransitionType.Out:
+				case TransitionType.SlideUp:
 					inStart = new Vector3(0, -Height);
 					inEnd = Vector3.zero;
 					outStart = Vector3.zero;
 					outEnd = new Vector3(0, Height);
 					break;
-				case TransitionType.Right:
+				case TransitionType.SlideLeft:
 					inStart = new Vector3(Width, 0);
 					inEnd = Vector3.zero;
 					outStart = Vector3.zero;
 					outEnd = new Vector3(-Width, 0);
 					break;
-				case TransitionType.Left:
+				case TransitionType.SlideRight:
 					inStart = new Vector3(-Width, 0);
 					inEnd = Vector3.zero;
 					outStart = Vector3.zero;
@@ -69,8 +69,8 @@ namespace Bellalin.Unity.Assets.Backgrounds.Transitions
 
 			switch (transitionType)
 			{
-				case TransitionType.Right:
-				case TransitionType.Left:
+				case TransitionType.SlideLeft:
+				case TransitionType.SlideRight:
 					// Sideways slides mirror x, so an object at x = 3 ends at x = -3.
 					targetPosition.x *= -1; // Slide to left of right gameObject if we are going to the right
 					break;
@@ -104,8 +104,8 @@ namespace Bellalin.Unity.Assets.Backgrounds.Transitions
 
 			switch (transitionType)
 			{
-				case TransitionType.Right:
-				case TransitionType.Left:
+				case TransitionType.SlideLeft:
+				case TransitionType.SlideRight:
 					targetPosition.x *= -1; // Slide to left of right gameObject if we are going to the right
 					break;
 			}
