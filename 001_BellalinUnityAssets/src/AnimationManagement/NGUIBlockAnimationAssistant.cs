@@ -2,6 +2,7 @@ using Bellalin.Common.Models.BoardPieces.States;
 using Bellalin.Common.Models.Utilities;
 using UnityEngine;
 using UnityEngine.UI;
+using Vector2 = UnityEngine.Vector2;
 
 namespace Bellalin.Unity.Assets.AnimationManagement
 {

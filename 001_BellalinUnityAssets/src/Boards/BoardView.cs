@@ -157,7 +157,7 @@ namespace Bellalin.Unity.Assets.Boards
                 {
                     markerObject = ViewFactory.Create<RowMarker, RowMarkerView>(newMarker, RowMarkerPrefab, blocksContainer);
                 }
-                markerObject.SetSortLayerRecursively("Blocks" + (this.simulation.Slot + 1));
+                GameObjectPlus.SetSortLayerRecursively(markerObject, "Blocks" + (this.simulation.Slot + 1), true);
             }
 
             // Pops until the model returns null, so every piece queued this frame gets a view in
@@ -201,7 +201,7 @@ namespace Bellalin.Unity.Assets.Boards
 
                 // Any piece type not handled above leaves newObject null, and this call then fails
                 // on it.
-                newObject.SetSortLayerRecursively(targetLayerName);
+                GameObjectPlus.SetSortLayerRecursively(newObject, targetLayerName, true);
             }
 
             if (DataContext.CharacterIndex != previousCharacterIndex || DataContext.NumberOfColumns != previousNumberOfColumns)
@@ -215,7 +215,7 @@ namespace Bellalin.Unity.Assets.Boards
                 // particle positions are relative to the board centre.
                 var boardYCenter = (DataContext.NumberOfRows - 1) / 2;
                 var boardXCenter = (DataContext.NumberOfColumns - 1) / 2;
-                var outlineMask = MissileColorConverter.GetNextMissileColorMask(
+                var outlineMask = Common.Models.BoardPieces.MissileColorConverter.GetNextMissileColorMask(
                     DataContext.BlockShotAtLastFrame, (byte)255);
                 var color = ColorFactory.BlockTypeMaskToColor(outlineMask, .5f);
 
@@ -238,7 +238,7 @@ namespace Bellalin.Unity.Assets.Boards
                                        (12.5f) - boardYCenter);
                 // Masks that mix several colours get a random colour per particle instead of the
                 // single blended colour.
-                if (outlineMask != (byte)255 && !BlockTypeCollisionMaskHelper.CollidesWithExactlyOneColor(outlineMask))
+                if (outlineMask != (byte)255 && !Common.Models.BoardPieces.BlockTypeCollisionMaskHelper.CollidesWithExactlyOneColor(outlineMask))
                 {
                     description.WithRandomStartingColor(outlineMask);
                 }
@@ -271,7 +271,7 @@ namespace Bellalin.Unity.Assets.Boards
                 scanCount++;
                 scanForBadLayers = scanCount * scanCount * scanCount;
 
-                shipGameObject.SetSortLayerRecursively(targetLayerName);
+                GameObjectPlus.SetSortLayerRecursively(shipGameObject, targetLayerName, true);
             }
         }
 
@@ -282,7 +282,7 @@ namespace Bellalin.Unity.Assets.Boards
         {
             if (shipGameObject != null)
             {
-                shipGameObject.SetSortLayerRecursively(targetLayerName);
+                GameObjectPlus.SetSortLayerRecursively(shipGameObject, targetLayerName, true);
             }
         }
 
@@ -483,7 +483,7 @@ namespace Bellalin.Unity.Assets.Boards
         {
             if (DataContext.ShouldDisplayShotParticles && !GameView.IsPaused)
             {
-                var outlineMask = MissileColorConverter.GetNextMissileColorMask(
+                var outlineMask = Common.Models.BoardPieces.MissileColorConverter.GetNextMissileColorMask(
                                     DataContext.BlockShotAtLastFrame, (byte)255);
                 var color = ColorFactory.BlockTypeMaskToColor(outlineMask, .5f);
 

@@ -59,7 +59,7 @@ namespace Bellalin.Unity.Assets.Matches
                     if(this.DataContext.AvatarType != null)
                     {
                         HandType handType = this.DataContext.HandType;
-                        this.handRequest = ResourceLoader.LoadResource<Sprite>(this.GetHandSpriteNameFor(handType, this.DataContext.IsLeftAligned), this.GetHandSpritePathFor(handType, this.DataContext.IsLeftAligned), new MultiplayerGameScope(), isGlobalAsset:false);
+                        this.handRequest = ResourceLoader.LoadResource<Sprite>(this.GetHandSpriteNameFor(handType, this.DataContext.IsLeftAligned), this.GetHandSpritePathFor(handType, this.DataContext.IsLeftAligned), new MultiplayerGameScope(), isPreload:false);
                         this.DataContext.IsLoaded = false;
 
                         this.avatarType = this.DataContext.AvatarType;
@@ -67,7 +67,7 @@ namespace Bellalin.Unity.Assets.Matches
                         if(this.avatarType.HasValue)
                         {
                             bool shouldInvert = false;
-                            this.bodyRequest = ResourceLoader.LoadResource<Sprite>(this.GetSpriteNameFor(this.avatarType.Value, this.DataContext.IsLeftAligned, out shouldInvert), this.GetSpritePathFor(this.avatarType.Value, this.DataContext.IsLeftAligned), new MultiplayerGameScope(), isGlobalAsset:false);
+                            this.bodyRequest = ResourceLoader.LoadResource<Sprite>(this.GetSpriteNameFor(this.avatarType.Value, this.DataContext.IsLeftAligned, out shouldInvert), this.GetSpritePathFor(this.avatarType.Value, this.DataContext.IsLeftAligned), new MultiplayerGameScope(), isPreload:false);
                             this.shouldInvertSprite = shouldInvert;
 
                             this.DataContext.IsLoaded = false;
@@ -121,7 +121,7 @@ namespace Bellalin.Unity.Assets.Matches
                     // OnInitialize requests both ahead of time for that reason.
                     if(this.isLeftAligned)
                     {
-                        AsyncResource leftHandRequest = ResourceLoader.LoadResource<Sprite>(this.GetHandSpriteNameFor(HandType.BackRight, isLeft:false), this.GetHandSpritePathFor(HandType.BackRight, isLeft:false), new MultiplayerGameScope(), isGlobalAsset:false);
+                        AsyncResource leftHandRequest = ResourceLoader.LoadResource<Sprite>(this.GetHandSpriteNameFor(HandType.BackRight, isLeft:false), this.GetHandSpritePathFor(HandType.BackRight, isLeft:false), new MultiplayerGameScope(), isPreload:false);
                         if(leftHandRequest.IsDone)
                         {
                             this.LeftHandFrontSprite.sprite = (Sprite)leftHandRequest.Asset;
@@ -129,7 +129,7 @@ namespace Bellalin.Unity.Assets.Matches
                     }
                     else
                     {
-                        AsyncResource rightHandRequest = ResourceLoader.LoadResource<Sprite>(this.GetHandSpriteNameFor(HandType.BackRight, isLeft:true), this.GetHandSpritePathFor(HandType.BackRight, isLeft:true), new MultiplayerGameScope(), isGlobalAsset:true);
+                        AsyncResource rightHandRequest = ResourceLoader.LoadResource<Sprite>(this.GetHandSpriteNameFor(HandType.BackRight, isLeft:true), this.GetHandSpritePathFor(HandType.BackRight, isLeft:true), new MultiplayerGameScope(), isPreload:true);
                         if(rightHandRequest.IsDone)
                         {
                             this.RightHandFrontSprite.sprite = (Sprite)rightHandRequest.Asset;
@@ -190,8 +190,8 @@ namespace Bellalin.Unity.Assets.Matches
 
             // Loads both front fist sprites up front so the completion code in Update can usually
             // find them already done.
-            ResourceLoader.LoadResource<Sprite>(this.GetHandSpriteNameFor(HandType.BackRight, isLeft:true), this.GetHandSpritePathFor(HandType.BackRight, isLeft:true), new MultiplayerGameScope(), isGlobalAsset:true);
-            ResourceLoader.LoadResource<Sprite>(this.GetHandSpriteNameFor(HandType.BackRight, isLeft:false), this.GetHandSpritePathFor(HandType.BackRight, isLeft:false), new MultiplayerGameScope(), isGlobalAsset:true);
+            ResourceLoader.LoadResource<Sprite>(this.GetHandSpriteNameFor(HandType.BackRight, isLeft:true), this.GetHandSpritePathFor(HandType.BackRight, isLeft:true), new MultiplayerGameScope(), isPreload:true);
+            ResourceLoader.LoadResource<Sprite>(this.GetHandSpriteNameFor(HandType.BackRight, isLeft:false), this.GetHandSpritePathFor(HandType.BackRight, isLeft:false), new MultiplayerGameScope(), isPreload:true);
 
 
 

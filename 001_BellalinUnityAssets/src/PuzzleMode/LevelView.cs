@@ -293,8 +293,8 @@ namespace Bellalin.Unity.Assets.PuzzleMode
                     }
                     if (transform.localScale != Vector3.one)
                     {
-                        var scale = Vector3.Lerp(transform.localScale, Vector3.one, timer);
-                        transform.localScale = scale;
+                        var restScale = Vector3.Lerp(transform.localScale, Vector3.one, timer);
+                        transform.localScale = restScale;
                     }
                     break;
             }

@@ -194,7 +194,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
 			particleContainerView.transform.localScale = Vector3.one;
 			particleContainerView.transform.localPosition = new Vector3(0f, 0f, -6f);
 			particleContainerView.GetComponent<BoardParticleContainerView>().Initialize(DataContext.Particles);
-			particleContainerView.SetLayerRecursively("Overworld");
+			GameObjectPlus.SetLayerRecursively(particleContainerView, "Overworld");
 
 			SetActiveAvatar();
 			
@@ -373,7 +373,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
 			{
 				var go = new GameObject();
 				go.name = "Level" + levelId + "Connector1";
-				go.SetLayerRecursively("Overworld");
+				GameObjectPlus.SetLayerRecursively(go, "Overworld");
 				go.AddComponent<SpriteRenderer>();
 				go.GetComponent<SpriteRenderer>().sprite = LevelDot;
 				go.GetComponent<SpriteRenderer>().color = Color.black;
@@ -385,7 +385,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
 
 			GameObject go_ = new GameObject ();
 			go_.name = "Level" + levelId + "Connector2";
-			go_.SetLayerRecursively("Overworld");
+			GameObjectPlus.SetLayerRecursively(go_, "Overworld");
 			go_.AddComponent<SpriteRenderer> ();
 			go_.GetComponent<SpriteRenderer> ().sprite = LevelDot;
 			go_.GetComponent<SpriteRenderer> ().color = Color.black;
@@ -400,7 +400,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
 			// Views come from a pool, so every field read by LevelView is set again here. Model Y
 			// is negated, and the hit tests below must use the same flip.
 			var levelGameObject = ViewFactory.CreateFromPool<Overworld, LevelView>(DataContext, LevelPrefab, ViewType.LevelType, transform);
-			levelGameObject.SetLayerRecursively("Overworld");
+			GameObjectPlus.SetLayerRecursively(levelGameObject, "Overworld");
 			var position = Overworld.GetPositionFor(level);
 			
 			levelGameObject.name = "Level " + level.Id;

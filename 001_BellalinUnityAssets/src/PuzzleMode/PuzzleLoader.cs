@@ -57,7 +57,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
 				preload.PuzzleFileId = fileIndex;
 				preload.Listeners = 1;
 				var assetName = GetPuzzleAssetName(fileIndex);
-				preload.ResourceRequest = Resources.LoadAsync<TextAsset>(assetName);
+				preload.ResourceRequest = UnityEngine.Resources.LoadAsync<TextAsset>(assetName);
 				this.puzzlePreloads.Add(preload);
 			}
 
@@ -124,7 +124,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
 			// listeners is kept.
 			if (removePreloadedResource)
 			{
-				Resources.UnloadAsset(textAsset);
+				UnityEngine.Resources.UnloadAsset(textAsset);
 			}
 		}
 
@@ -361,7 +361,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
 					// unload.
 					if (resource != null)
 					{
-						Resources.UnloadAsset(resource);
+						UnityEngine.Resources.UnloadAsset(resource);
 					}
 
 					this.puzzlePreloads.RemoveAt(i);

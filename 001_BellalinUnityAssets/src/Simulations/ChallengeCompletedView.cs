@@ -2,6 +2,7 @@ using System;
 using Bellalin.Common.Models.Challenges;
 using DG.Tweening;
 using Bellalin.Common.Models.Input;
+using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Sounds;
 using static Bellalin.Unity.Assets.Games.GameView;
 using Bellalin.Unity.Assets.Particles;

@@ -7,6 +7,7 @@ using Bellalin.Common.Models.PuzzleMode.Cutscenes;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Unity.Assets.Games;
 using Bellalin.Unity.Assets.Input;
+using Bellalin.Unity.Assets.Resources;
 using Bellalin.Unity.Assets.UI.ModernUI;
 using DG.Tweening;
 using UnityEngine;

@@ -51,7 +51,7 @@ namespace Bellalin.Unity.Assets.Simulations
 										? "Branding"
 										: "Default";
 
-				this.gameObject.SetLayerRecursively(layerName);
+				GameObjectPlus.SetLayerRecursively(this.gameObject, layerName);
 			}
 
 			if(this.DataContext.ShouldHide)

@@ -64,7 +64,7 @@ namespace Bellalin.Unity.Assets.Simulations
                 var q = item.GetComponent<SpriteRenderer>();
                 // Sprite index is the medal id offset from PointerMedal, so the atlas order has to
                 // follow the id order.
-                int index = medals[i].Id - MedalId.PointerMedal;
+                int index = medals[i].Id - Common.Models.Challenges.ChallengeAndMedalId.Medal_Winner;
                 q.sprite = Atlases.Instance.MedalSprites[index];
                 item.transform.SetParent(this.transform, false);
                 item.transform.localScale = Vector3.one;

@@ -1,6 +1,7 @@
 using Bellalin.Common.Models.Utilities;
 using UnityEngine;
 using Vector2 = Bellalin.Common.Models.Utilities.Vector2;
+using Vector3 = UnityEngine.Vector3;
 
 namespace Bellalin.Unity.Assets.Simulations
 {

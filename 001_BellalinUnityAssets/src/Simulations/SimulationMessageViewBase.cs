@@ -21,7 +21,7 @@ namespace Bellalin.Unity.Assets.Simulations
         public void Update()
         {
             // While paused, no position or animation updates run, so timers freeze too.
-            if (GameView.IsPaused || DataContext == null) { return; }
+            if (Games.GameView.IsPaused || DataContext == null) { return; }
 
             if (y != DataContext.Y)
             {

@@ -163,8 +163,8 @@ namespace Bellalin.Unity.Assets.Simulations
             }
 
             // Sort layers are named per player slot: slot 0 uses "Player1" and "GuideMask1".
-            gameObject.SetSortLayerRecursively("Player" + (DataContext.Slot + 1), false);
-            playerScoreMask.gameObject.SetSortLayerRecursively("GuideMask" + (DataContext.Slot + 1), true);
+            GameObjectPlus.SetSortLayerRecursively(gameObject, "Player" + (DataContext.Slot + 1), false);
+            GameObjectPlus.SetSortLayerRecursively(playerScoreMask.gameObject, "GuideMask" + (DataContext.Slot + 1), true);
         }
 
         private void UpdateVerticalBackgroundLines()
@@ -316,7 +316,7 @@ namespace Bellalin.Unity.Assets.Simulations
             // changes, and also every frame while the mask is a mix that is neither All nor a
             // single colour.
             if (guideColorMask != previousGuideColorMask ||
-                (guideColorMask != (byte) GuideColorMask.All && !guideColorMask.CollidesWithExactlyOneColor() || DataContext.CurrentBlocksShotInSequence != previousBlocksShotInSequence))
+                (guideColorMask != (byte) GuideColorMask.All && !Common.Models.BoardPieces.BlockTypeCollisionMaskHelper.CollidesWithExactlyOneColor(guideColorMask) || DataContext.CurrentBlocksShotInSequence != previousBlocksShotInSequence))
             {
                 // With no ship guide, the mask is All and the opacity is 0.
                 float guideColorOpacity = DataContext.Ship != null && DataContext.Ship.ShipGuide != null ? DataContext.Ship.ShipGuide.Opacity : 0f;
@@ -379,7 +379,7 @@ namespace Bellalin.Unity.Assets.Simulations
             if (Math.Abs(opacity - DataContext.Opacity) > .005f)
             {
                 opacity = DataContext.Opacity;
-                gameObject.SetOpacity(DataContext.Opacity);
+                GameObjectPlus.SetOpacity(DataContext.Opacity);
             }
         }
 
