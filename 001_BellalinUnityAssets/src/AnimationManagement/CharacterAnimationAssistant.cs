@@ -82,12 +82,8 @@ namespace Bellalin.Unity.Assets.AnimationManagement
                 leftHandPlane.transform.transform.localPosition = new Vector3(0.215f, -0.2010f + (downRamp * 0.041f), leftHandPlane.transform.transform.localPosition.z) * this.Scale;
             }
 
-            // Bears keep their feet still.
-            if (avatarType != AvatarType.Bear)
-            {
-                rightFootPlane.transform.transform.localPosition = new Vector3(-0.096f, -0.264f + (downRamp * 0.026f), rightFootPlane.transform.transform.localPosition.z) * this.Scale;
-                leftFootPlane.transform.transform.localPosition = new Vector3(0.096f, -0.264f + (upRamp * 0.026f), leftFootPlane.transform.transform.localPosition.z) * this.Scale;
-            }
+            rightFootPlane.transform.transform.localPosition = new Vector3(-0.096f, -0.264f + (downRamp * 0.026f), rightFootPlane.transform.transform.localPosition.z) * this.Scale;
+            leftFootPlane.transform.transform.localPosition = new Vector3(0.096f, -0.264f + (upRamp * 0.026f), leftFootPlane.transform.transform.localPosition.z) * this.Scale;
 
             if (characterAnimationState != CharacterAnimationState.Idle)
             {

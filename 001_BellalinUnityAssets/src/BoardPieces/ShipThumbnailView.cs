@@ -42,13 +42,6 @@ namespace Bellalin.Unity.Assets.BoardPieces
             this.animationAssistant = new CharacterAnimationAssistant();
             // Animation runs at half size to suit the thumbnail.
             this.animationAssistant.Scale = .5f;
-
-            // The Enigma character has no feet, so both foot planes are hidden.
-            if (this.DataContext.CharacterIndex == (int)AvatarType.Enigma)
-            {
-                this.rightFootPlane.SetActive(false);
-                this.leftFootPlane.SetActive(false);
-            }
         }
 
         public override void SoftDestroy()

@@ -44,13 +44,6 @@ namespace Bellalin.Unity.Assets.BoardPieces
             leftHandPlane = this.transform.FindChild("LeftHandPlane").gameObject;
 
             animationAssistant = new CharacterAnimationAssistant();
-
-            // The Enigma character has no feet, so both foot planes are hidden.
-            if (this.DataContext.CharacterIndex == (int)AvatarType.Enigma)
-            {
-                this.rightFootPlane.SetActive(false);
-                this.leftFootPlane.SetActive(false);
-            }
         }
 
         public override void SoftDestroy()

@@ -76,43 +76,43 @@ using Common.Models.BoardPieces.States;
             // blocks.
             switch ((Common.Models.Players.AvatarType)this.DataContext.CharacterIndex)
             {
-                case Common.Models.Players.AvatarType.PinkHair:
+                case Common.Models.Players.AvatarType.GoblinKing:
                     spriteIWant = Atlases.Instance.AfterImages[0];
                     break;
-                case Common.Models.Players.AvatarType.PinkHairAlt:
+                case Common.Models.Players.AvatarType.LichKing:
                     spriteIWant = Atlases.Instance.AfterImages[1];
                     break;
-                case Common.Models.Players.AvatarType.Valkyrie:
+                case Common.Models.Players.AvatarType.JungleKing:
                     spriteIWant = Atlases.Instance.AfterImages[2];
                     break;
-                case Common.Models.Players.AvatarType.ValkyrieAlt:
+                case Common.Models.Players.AvatarType.SausageKing:
                     spriteIWant = Atlases.Instance.AfterImages[3];
                     break;
-                case Common.Models.Players.AvatarType.Dean:
+                case Common.Models.Players.AvatarType.QueenBee:
                     spriteIWant = Atlases.Instance.AfterImages[8];
                     break;
-                case Common.Models.Players.AvatarType.DeanAlt:
+                case Common.Models.Players.AvatarType.QueenOfTheNile:
                     spriteIWant = Atlases.Instance.AfterImages[9];
                     break;
-                case Common.Models.Players.AvatarType.Heavy:
+                case Common.Models.Players.AvatarType.SeaQueen:
                     spriteIWant = Atlases.Instance.AfterImages[4];
                     break;
-                case Common.Models.Players.AvatarType.HeavyAlt:
+                case Common.Models.Players.AvatarType.SnowQueen:
                     spriteIWant = Atlases.Instance.AfterImages[10];
                     break;
-                case Common.Models.Players.AvatarType.Ninja:
+                case Common.Models.Players.AvatarType.DancingQueen:
                     spriteIWant = Atlases.Instance.AfterImages[5];
                     break;
-                case Common.Models.Players.AvatarType.Enigma:
+                case Common.Models.Players.AvatarType.HomecomingKing:
                     spriteIWant = Atlases.Instance.AfterImages[6];
                     break;
-                case Common.Models.Players.AvatarType.Teen:
+                case Common.Models.Players.AvatarType.QueenOfHearts:
                     spriteIWant = Atlases.Instance.AfterImages[7];
                     break;
-                case Common.Models.Players.AvatarType.CasualAlt:
+                case Common.Models.Players.AvatarType.TheKing:
                     spriteIWant = Atlases.Instance.AfterImages[11];
                     break;
-                case Common.Models.Players.AvatarType.Casual:
+                case Common.Models.Players.AvatarType.GrayBlob:
                     spriteIWant = Atlases.Instance.AfterImages[12];
                     break;
                 default:

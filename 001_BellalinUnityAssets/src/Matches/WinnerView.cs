@@ -313,75 +313,75 @@ namespace Bellalin.Unity.Assets.Matches
             string spriteName;
             switch(avatarType)
             {
-                case AvatarType.Marshmallow:
+                case AvatarType.GoblinKing:
                 {
                     // These avatars have both sides drawn; a left-aligned winner uses the "_right"
                     // sprite, so it faces inward.
                     spriteName = (isLeft) ? "goblin_right" : "goblin_left";
                     break;
                 }
-                case AvatarType.Zombie:
+                case AvatarType.LichKing:
                 {
                     spriteName = (isLeft) ? "skull_right" : "skull_left";
                     break;
                 }
-                case AvatarType.Monkey:
+                case AvatarType.JungleKing:
                 {
                     spriteName = "jungle_right";
                     shouldInvert = !isLeft;
                     break;
                 }
-                case AvatarType.Taco:
+                case AvatarType.SausageKing:
                 {
                     spriteName = (isLeft) ? "sausage_right" : "sausage_left";
                     break;
                 }
-                case AvatarType.Tiger:
+                case AvatarType.QueenBee:
                 {
                     spriteName = (isLeft) ? "bee_right" : "bee_left";
                     break;
                 }
-                case AvatarType.Mummy:
+                case AvatarType.QueenOfTheNile:
                 {
                     spriteName = "nile_right";
                     shouldInvert = !isLeft;
                     break;
                 }
-                case AvatarType.DogDad:
+                case AvatarType.SeaQueen:
                 {
                     spriteName = (isLeft) ? "sea_right" : "sea_left";
                     break;
                 }
-                case AvatarType.Barry:
+                case AvatarType.SnowQueen:
                 {
                     spriteName = "snow_right";
                     shouldInvert = !isLeft;
                     break;
                 }
-                case AvatarType.Zoid:
+                case AvatarType.DancingQueen:
                 {
                     spriteName = (isLeft) ? "dancing_right" : "dancing_left";
                     break;
                 }
-                case AvatarType.Prince:
+                case AvatarType.HomecomingKing:
                 {
                     spriteName = "prom_right";
                     shouldInvert = !isLeft;
                     break;
                 }
-                case AvatarType.Crusher:
+                case AvatarType.QueenOfHearts:
                 {
                     spriteName = "heart_right";
                     shouldInvert = !isLeft;
                     break;
                 }
-                case AvatarType.Elvis:
+                case AvatarType.TheKing:
                 {
                     spriteName = "elvis_right";
                     shouldInvert = !isLeft;
                     break;
                 }
-                case AvatarType.Kakawow:
+                case AvatarType.GrayBlob:
                 {
                     // This sprite is neither switched by side nor flipped.
                     spriteName = "gray_blob";                    

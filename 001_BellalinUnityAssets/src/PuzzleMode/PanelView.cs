@@ -115,7 +115,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
 		private GameObject CreateCaption()
 		{
 		    var captionPanel = canvas.transform;
-		    var prefab = currentCaption.Speaker != Speaker.Narrator ? CaptionPrefab : IntroductionPrefab;
+		    var prefab = currentCaption.Speaker != Speaker.Introduction ? CaptionPrefab : IntroductionPrefab;
 		    var view = ViewFactory.Create<CutscenePlayer, CaptionView>(DataContext, prefab, captionPanel);
             view.transform.localScale = Vector3.one; // hack fix for prefab not having a 1,1,1 scale
             view.name = "Caption" + DataContext.CurrentPanelId + "_" + currentCaption.Text;

@@ -158,30 +158,6 @@ namespace Bellalin.Unity.Assets.Simulations
         {
             switch (avatarType)
             {
-                case AvatarType.MaterGeminus:
-                    return Speaker.Geminus;
-                case AvatarType.onisteYellow:
-                    return Speaker.CommanderYellow;
-                case AvatarType.onisteRed:
-                    return Speaker.CommanderRed;
-                case AvatarType.faun:
-                    return Speaker.FarmerBrown;
-                case AvatarType.pikachu:
-                    return Speaker.FarmerGreen;
-                case AvatarType.unicorn:
-                    return Speaker.Warrior;
-                case AvatarType.princessPhia:
-                    return Speaker.PrincessPhia;
-                case AvatarType.keira:
-                    return Speaker.Cam;
-                case AvatarType.demon:
-                    return Speaker.Demon;
-                case AvatarType.insane:
-                    return Speaker.Insane;
-                case AvatarType.crom:
-                    return Speaker.Nalikel;
-                case AvatarType.hero:
-                    return Speaker.Hero;
                 default:
                     // Any AvatarType without a case here throws.
                     throw new ArgumentException("Unexpected avatar type");

@@ -249,7 +249,7 @@ namespace Bellalin.Unity.Assets.Simulations
                     RankExpText.text = Strings.Localize(StringId.SubProgress, DataContext.ChallengeMaker.Progress.LevelRelativeExperience,
                         DataContext.ChallengeMaker.Progress.ExperienceNeededForNextLevel);
                 }
-                else if (DataContext.CharacterIndex != (int) AvatarType.TumbleShop)
+                else
                 {
                     RankExpText.transform.parent.gameObject.SetActive(false);
                     DailyGamesText.gameObject.SetActive(false);
@@ -269,20 +269,6 @@ namespace Bellalin.Unity.Assets.Simulations
                             BotName.text = Strings.Localize(StringId.MultiplayerQueueAddFriend);
                         }
                     }
-                }
-                else
-                {
-                    // For TumbleShop, only the local user's slot shows daily games remaining. Rank
-                    // and experience are hidden for every player type.
-                    if (DataContext.PlayerTypeForDisplay == PlayerType.User)
-                    {
-                        DailyGamesText.text = Strings.Localize(StringId.StoryDailyGamesSubText, (int) DataContext.Profile.PlayerSettings.MultiplayerGamesRemaining);
-                        DailyGamesText.transform.parent.gameObject.SetActive(true);
-                    }
-
-                    RankExpText.gameObject.SetActive(false);
-                    RankExpText.transform.parent.gameObject.SetActive(false);
-                    ProfileRankText.transform.parent.gameObject.SetActive(false);
                 }
             }
             nextLevelProgress = progress.NextLevelPercentComplete;
