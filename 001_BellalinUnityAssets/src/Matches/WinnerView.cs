@@ -121,7 +121,7 @@ namespace Bellalin.Unity.Assets.Matches
                     // OnInitialize requests both ahead of time for that reason.
                     if(this.isLeftAligned)
                     {
-                        AsyncResource leftHandRequest = ResourceLoader.LoadResource<Sprite>(this.GetHandSpriteNameFor(HandType.BackRight, isLeft:false), this.GetHandSpritePathFor(HandType.BackRight, isLeft:false), new MultiplayerGameScope(), isPreload:false);
+                        AsyncResource leftHandRequest = ResourceLoader.LoadResource<Sprite>(this.GetHandSpriteNameFor(HandType.Fist, isLeft:false), this.GetHandSpritePathFor(HandType.Fist, isLeft:false), new MultiplayerGameScope(), isPreload:false);
                         if(leftHandRequest.IsDone)
                         {
                             this.LeftHandFrontSprite.sprite = (Sprite)leftHandRequest.Asset;
@@ -129,7 +129,7 @@ namespace Bellalin.Unity.Assets.Matches
                     }
                     else
                     {
-                        AsyncResource rightHandRequest = ResourceLoader.LoadResource<Sprite>(this.GetHandSpriteNameFor(HandType.BackRight, isLeft:true), this.GetHandSpritePathFor(HandType.BackRight, isLeft:true), new MultiplayerGameScope(), isPreload:true);
+                        AsyncResource rightHandRequest = ResourceLoader.LoadResource<Sprite>(this.GetHandSpriteNameFor(HandType.Fist, isLeft:true), this.GetHandSpritePathFor(HandType.Fist, isLeft:true), new MultiplayerGameScope(), isPreload:true);
                         if(rightHandRequest.IsDone)
                         {
                             this.RightHandFrontSprite.sprite = (Sprite)rightHandRequest.Asset;
@@ -190,8 +190,8 @@ namespace Bellalin.Unity.Assets.Matches
 
             // Loads both front fist sprites up front so the completion code in Update can usually
             // find them already done.
-            ResourceLoader.LoadResource<Sprite>(this.GetHandSpriteNameFor(HandType.BackRight, isLeft:true), this.GetHandSpritePathFor(HandType.BackRight, isLeft:true), new MultiplayerGameScope(), isPreload:true);
-            ResourceLoader.LoadResource<Sprite>(this.GetHandSpriteNameFor(HandType.BackRight, isLeft:false), this.GetHandSpritePathFor(HandType.BackRight, isLeft:false), new MultiplayerGameScope(), isPreload:true);
+            ResourceLoader.LoadResource<Sprite>(this.GetHandSpriteNameFor(HandType.Fist, isLeft:true), this.GetHandSpritePathFor(HandType.Fist, isLeft:true), new MultiplayerGameScope(), isPreload:true);
+            ResourceLoader.LoadResource<Sprite>(this.GetHandSpriteNameFor(HandType.Fist, isLeft:false), this.GetHandSpritePathFor(HandType.Fist, isLeft:false), new MultiplayerGameScope(), isPreload:true);
 
 
 
@@ -269,18 +269,18 @@ namespace Bellalin.Unity.Assets.Matches
                     spriteName = (isLeft) ? "hand_left_peace" : "hand_right_peace";
                     break;
                 }
-                case HandType.GunAim:
+                case HandType.PointFront:
                 {
                     spriteName = (isLeft) ? "hand_left_point_front" : "hand_right_point_front";
                     break;
                 }
-                case HandType.Regular:
+                case HandType.Flat:
                 {
                     spriteName = (isLeft) ? "hand_left_flat" : "hand_right_flat";
                     break;
                 }
 
-                case HandType.BackRight:
+                case HandType.Fist:
                 {
                     spriteName = (isLeft) ? "hand_left_fist" : "hand_right_fist";
                     break;

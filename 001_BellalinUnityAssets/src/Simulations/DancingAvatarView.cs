@@ -147,17 +147,17 @@ namespace Bellalin.Unity.Assets.Simulations
         }
 
         /// <summary>
-        /// Sets the idle fallback first, then clears the queue so the lose motion plays on its own;
-        /// the last-place player gets FriendLose.
+        /// Sets the idle fallback first, then clears the queue so the match-point pose plays on its
+        /// own.
         /// </summary>
         public void OnDefeated(bool isReady, bool lastPlace) {
-            DataContext.SetDefaultDanceMotion(isReady ? DanceMotionType.ReadyIdle : DanceMotionType.Idle, 0.5f);
+            DataContext.SetDefaultDanceMotion(isReady ? DanceMotionType.MarchWithBobble : DanceMotionType.MarchStandard, 0.5f);
             DataContext.ClearAndStopDanceQueue();
-            DataContext.AddDanceMotionToQueue(lastPlace ? DanceMotionType.FriendLose : DanceMotionType.Lose, 5f, 0.1f);
+            DataContext.AddDanceMotionToQueue(DanceMotionType.MatchPointDance, 5f, 0.1f);
         }
 
         public void OnVictory(bool isReady) {
-            DataContext.SetDefaultDanceMotion(isReady ? DanceMotionType.ReadyIdle : DanceMotionType.Idle, 0.5f);
+            DataContext.SetDefaultDanceMotion(isReady ? DanceMotionType.MarchWithBobble : DanceMotionType.MarchStandard, 0.5f);
             DataContext.ClearAndStopDanceQueue();
             DataContext.AddCelebrationToQueue(5f, 0.1f);
         }
@@ -172,7 +172,7 @@ namespace Bellalin.Unity.Assets.Simulations
         }
 
         public void StopDancing(bool isReady) {
-            DataContext.SetDefaultDanceMotion(isReady ? DanceMotionType.ReadyIdle : DanceMotionType.Idle, 0.5f);
+            DataContext.SetDefaultDanceMotion(isReady ? DanceMotionType.MarchWithBobble : DanceMotionType.MarchStandard, 0.5f);
             DataContext.ClearAndStopDanceQueue();
         }
 
@@ -181,8 +181,8 @@ namespace Bellalin.Unity.Assets.Simulations
         /// queued.
         /// </summary>
         public void OnHumanOverrideRobot() {
-            DataContext.AddDanceMotionToQueue(DanceMotionType.Lose, 0.45f, 0.1f);
-            DataContext.AddDanceMotionToQueue(DanceMotionType.Idle, 0.25f, 0.1f);
+            DataContext.AddDanceMotionToQueue(DanceMotionType.Clap, 0.45f, 0.1f);
+            DataContext.AddDanceMotionToQueue(DanceMotionType.MarchStandard, 0.25f, 0.1f);
         }
 
         /// <summary>
@@ -190,14 +190,14 @@ namespace Bellalin.Unity.Assets.Simulations
         /// it.
         /// </summary>
         public void OnReady() {
-            DataContext.SetDefaultDanceMotion(DanceMotionType.ReadyIdle, 0.5f);
+            DataContext.SetDefaultDanceMotion(DanceMotionType.MarchWithBobble, 0.5f);
             DataContext.ClearAndStopDanceQueue();
-            DataContext.AddDanceMotionToQueue(DanceMotionType.Ready, 0.45f, 0.2f);
-            DataContext.AddDanceMotionToQueue(DanceMotionType.Idle, 0.25f, 0.4f);
+            DataContext.AddDanceMotionToQueue(DanceMotionType.Hop, 0.45f, 0.2f);
+            DataContext.AddDanceMotionToQueue(DanceMotionType.MarchStandard, 0.25f, 0.4f);
         }
 
         public void OnUnready() {
-            DataContext.SetDefaultDanceMotion(DanceMotionType.Idle, 1f);
+            DataContext.SetDefaultDanceMotion(DanceMotionType.MarchStandard, 1f);
         }
 
         /// <summary>
@@ -205,7 +205,7 @@ namespace Bellalin.Unity.Assets.Simulations
         /// </summary>
         public void WalkImmediately() {
             DataContext.ClearAndStopDanceQueue();
-            DataContext.SetDefaultDanceMotion(DanceMotionType.Idle, 0f);
+            DataContext.SetDefaultDanceMotion(DanceMotionType.MarchStandard, 0f);
         }
 
         /// <summary>
@@ -252,7 +252,7 @@ namespace Bellalin.Unity.Assets.Simulations
             var i = characterIndex * 6;
             if (characterIndex == 12) {
                 switch (emotion) {
-                    case EmotionType.Panic:
+                    case EmotionType.Upset:
                         i += 3;
                         break;
                     case EmotionType.Happy:
@@ -274,7 +274,7 @@ namespace Bellalin.Unity.Assets.Simulations
             var i = characterIndex * 6 + 4;
             if (characterIndex != 1 && characterIndex != 3) {
                 switch (emotionType) {
-                    case EmotionType.Panic:
+                    case EmotionType.Upset:
                         i -= 1;
                         break;
                     case EmotionType.Happy:
@@ -295,51 +295,32 @@ namespace Bellalin.Unity.Assets.Simulations
 
         /// <summary>
         /// Right hand sprites come from the shared DancingAvatarsCommon atlas. Right hands use even
-        /// slots 4 to 24 next to the left hand's odd slots, plus 27 and 28.
+        /// slots 4 to 24 next to the left hand's odd slots.
         /// </summary>
         private Sprite GetRightHandSprites(HandType handType, int characterIndex, EmotionType emotionType) {
             int i;
             switch (handType) {
-                case HandType.Fist:
+                case HandType.Standard:
                     i = 4;
                     break;
-                case HandType.FistPumpRight:
+                case HandType.ClapDownInner:
                     i = 6;
                     break;
-                case HandType.FistPumpLeft:
+                case HandType.ClapDownOuter:
                     i = 8;
                     break;
-                case HandType.FineHand:
-                    i = 10;
-                    break;
-                case HandType.OhNoLeft:
-                    i = 12;
-                    break;
-                case HandType.OhNoRight:
+                case HandType.UnhappyPhone:
                     i = 14;
                     break;
-                case HandType.OutstrechedArm:
-                    i = 16;
-                    break;
-                case HandType.Point:
+                case HandType.MatchPoint:
                     i = 18;
                     break;
-                case HandType.Rock:
-                    i = 20;
-                    break;
-                case HandType.Wave:
+                case HandType.HappyPhone:
                     i = 22;
                     break;
-                case HandType.Point2:
+                case HandType.SausagePoint:
                     i = 24;
                     break;
-                case HandType.Conducting:
-                    i = 27;
-                    break;
-                case HandType.Conducting2:
-                    i = 28;
-                    break;
-                // OpenHand and CelebrationArms have no right hand sprite and throw here.
                 default:
                     throw new ArgumentException("No resource matching HandType: " + handType);
             }
@@ -347,49 +328,31 @@ namespace Bellalin.Unity.Assets.Simulations
         }
 
         /// <summary>
-        /// Left hands use odd slots 3 to 23, plus 25 and 26. Conducting and Conducting2 throw here.
+        /// Left hands use odd slots 3 to 23.
         /// </summary>
         private Sprite GetLeftHandSprites(HandType handType) {
             int i;
             switch (handType) {
-                case HandType.Fist:
+                case HandType.Standard:
                     i = 3;
                     break;
-                case HandType.FistPumpRight:
+                case HandType.ClapDownInner:
                     i = 5;
                     break;
-                case HandType.FistPumpLeft:
+                case HandType.ClapDownOuter:
                     i = 7;
                     break;
-                case HandType.FineHand:
-                    i = 9;
-                    break;
-                case HandType.OhNoLeft:
-                    i = 11;
-                    break;
-                case HandType.OhNoRight:
+                case HandType.UnhappyPhone:
                     i = 13;
                     break;
-                case HandType.OutstrechedArm:
-                    i = 15;
-                    break;
-                case HandType.Point:
+                case HandType.MatchPoint:
                     i = 17;
                     break;
-                case HandType.Rock:
-                    i = 19;
-                    break;
-                case HandType.Wave:
+                case HandType.HappyPhone:
                     i = 21;
                     break;
-                case HandType.Point2:
+                case HandType.SausagePoint:
                     i = 23;
-                    break;
-                case HandType.OpenHand:
-                    i = 25;
-                    break;
-                case HandType.CelebrationArms:
-                    i = 26;
                     break;
                 default:
                     throw new ArgumentException("No resource matching HandType: " + handType);
