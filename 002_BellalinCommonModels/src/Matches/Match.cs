@@ -32,7 +32,7 @@ namespace Bellalin.Common.Models.Matches
         /// <summary>
         /// The game runs at this speed while a winning final shot flies.
         /// </summary>
-        private const float FinalShotGameSpeed = 0.25f;
+        private const float FinalShotGameSpeed = 0.5f;
 
         private readonly ISession session;
         private readonly ISettings settings;

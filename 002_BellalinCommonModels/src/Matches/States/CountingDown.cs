@@ -65,6 +65,12 @@ namespace Bellalin.Common.Models.Matches.States
 
 					for (int index = 0; index < challenges.Length; index++)
 					{
+						// Empty quest slots are skipped, as Playing does when it looks for one.
+						if (challenges[index] == null)
+						{
+							continue;
+						}
+
 						switch (this.settings.MatchModeSettings.ModeType)
 						{
 							case ModeType.Heartbeat:

@@ -1,0 +1,278 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using Bellalin.Common.Models.Achievements;
+using Bellalin.Common.Models.BoardPieces;
+using Bellalin.Common.Models.Entitlements;
+using Bellalin.Common.Models.Games;
+using Bellalin.Common.Models.Games.Modes;
+using Bellalin.Common.Models.Games.Modes.Puzzle;
+using Bellalin.Common.Models.Input;
+using Bellalin.Common.Models.Matches;
+using Bellalin.Common.Models.Notifications;
+using Bellalin.Common.Models.Persistence;
+using Bellalin.Common.Models.Players;
+using Bellalin.Common.Models.Players.Brains;
+using Bellalin.Common.Models.Players.Profiles;
+using Bellalin.Common.Models.Pooling;
+using Bellalin.Common.Models.PuzzleMode.Worlds;
+using Bellalin.Common.Models.Replays;
+using Bellalin.Common.Models.Sessions;
+using Bellalin.Common.Models.Settings;
+using Bellalin.Common.Models.Simulations;
+using Bellalin.Common.Models.Sounds;
+using Bellalin.Common.Models.Stats;
+using Xunit;
+
+namespace Bellalin.Tests
+{
+    /// <summary>
+    /// Matches made by the program's MatchFactory for a local session, with the program's settings.
+    /// </summary>
+    public class PlayTests
+    {
+        private readonly Settings settings = new Settings();
+        private readonly Pad keyboard = new Pad();
+        private readonly Events events = new Events();
+        private LocalSession session;
+        private IMatch match;
+
+        private sealed class FullEntitlementManager : EntitlementManager
+        {
+            public override Entitlement GetEntitlementFor(PlayerId playerId)
+            {
+                return Entitlement.FullEntitlement;
+            }
+
+            public override EntitlementRequest AttemptToUpgrade(PlayerId playerId)
+            {
+                return new EntitlementRequest { IsFinished = true };
+            }
+        }
+
+        /// <summary>
+        /// A connected keyboard nobody presses.
+        /// </summary>
+        private sealed class Pad : LocalController
+        {
+            public Pad() : base(ControllerId.Keyboard) { }
+            public override PlatformType PlatformInputType { get { return PlatformType.Keyboard; } }
+            protected override bool GetControllerConnected() { return true; }
+            protected override bool GetButtonDown(InputType inputType) { return false; }
+            protected override float GetAxisRaw(InputType inputType) { return 0f; }
+        }
+
+        private sealed class Sounds : ISoundPlayer
+        {
+            public bool Play(SoundEffect sound) { return true; }
+            public bool Play(SoundEffect sound, SoundSource source) { return true; }
+            public void Play(Music music) { }
+            public void TogglePause(bool isPaused) { }
+        }
+
+        private sealed class Scores : IScoreboardService
+        {
+            public IScoreboardSetResult SaveHighScore(ScoreboardId modeType, IScore score) { return null; }
+            public IScoreboardGetResult GetScores(IPlayerProfile profile, ScoreboardId scoreboardId, int pageOffset, int pageSize, ScoreboardType scoreboardType) { return null; }
+            public IScoreboardGetResult FetchScores(ScoreboardId scoreboardId, ScoreboardType scoreboardType, int pageSize, IPlayerProfile profile) { return null; }
+        }
+
+        private sealed class Events : IEventTracker
+        {
+            public int StoryLevelCompleted = -1;
+            public void SetPrimaryUser(PlayerId playerId) { }
+            public void BoardEmptied(PlayerId playerId, ModeType modeType) { }
+            public void MultiplayerMatchEnd(PlayerId playerId, bool isWinner, ModeType modeType, int modifiers, int onlinePlayerCount, int nightmareBotCount) { }
+            public void PracticePuzzleCompleted(PlayerId playerId, int levelId, int moves, int difficulty, float timeInSeconds) { }
+            public void RankCompleted(PlayerId playerId, int completedRank) { }
+            public void QuestCompleted(PlayerId playerId, int completedQuestCount, int totalQuests, int completedLevelCount, int completedWorldsCount) { }
+            public void StoryPuzzleCompleted(PlayerId playerId, int levelId, int moves, float timeInSeconds, int completedQuestCount, int totalQuests, int completedLevelCount, int completedWorldsCount) { this.StoryLevelCompleted = levelId; }
+            public void SkuUpgraded(PlayerId playerId, int oldSku, int newSku, Common.Models.Games.States.TrialExpired.UpsellReason upsellReason) { }
+            public void FriendsKeyGenerated() { }
+            public void FriendsKeyCopied() { }
+        }
+
+        [Fact]
+        public void AMatchCountsDownBeforeItsRoundStarts()
+        {
+            this.Start(ModeType.Marathon, this.keyboard, null);
+            this.match.StartCountDown();
+
+            this.Run(2f);
+            Assert.Equal(MatchState.CountingDown, this.match.MatchState);
+            Assert.Equal(SimulationState.WaitingToStart, this.match.Simulations[0].SimulationState);
+
+            this.Run(3f);
+            Assert.Equal(MatchState.Playing, this.match.MatchState);
+            Assert.Equal(SimulationState.Playing, this.match.Simulations[0].SimulationState);
+        }
+
+        [Fact]
+        public void ThreeShotsOfOneColourClearThoseBlocksAndScore()
+        {
+            this.Start(ModeType.Marathon, this.keyboard, null);
+            this.match.StartRound();
+            ISimulation simulation = this.match.Simulations[0];
+            IPlayer player = this.match.Players[0];
+            this.RunUntil(() => !simulation.Board.HasPendingRowToAddForInitialConfiguration);
+            List<IBlock> triplet = simulation.Pattern.GetPotentialPattern();
+            Assert.Equal(3, triplet.Count);
+
+            foreach (IBlock block in triplet)
+            {
+                this.Shoot(player, simulation, block.Column);
+            }
+
+            this.Run(2f);
+            Assert.All(triplet, block => Assert.DoesNotContain(block, simulation.Board.Columns[block.Column]));
+            Assert.Equal(1, player.Stats.Get(StatType.MatchesInRound));
+            Assert.True(simulation.PrimaryStat >= 3);
+        }
+
+        [Fact]
+        public void TheLastPlayerStandingWinsTheRoundAndWithItTheGame()
+        {
+            this.Start(ModeType.Elimination, this.keyboard, null);
+            IPlayer host = this.session.Host;
+            host.Stats.Set(StatType.WinsInSession, this.settings.MatchModeSettings.MatchLimitSetting.ScoreToWin - 1);
+            this.match.StartRound();
+            this.RunUntil(() => this.match.Simulations.TrueForAll(simulation => !simulation.Board.HasPendingRowToAddForInitialConfiguration));
+
+            foreach (IPlayer robot in this.match.Players.FindAll(player => player != host))
+            {
+                this.session.EnqueueMatchAction(new MatchAction(MatchActionType.AddRow, 0, null, null, host, robot, this.settings.MatchModeSettings.NumberOfRows));
+            }
+
+            this.RunUntil(() => this.session.LastWinner != null);
+            Assert.Same(host, this.session.LastWinner);
+            Assert.True(this.session.InLobby);
+            Assert.Equal(MatchState.GameOverScreen, this.match.MatchState);
+            Assert.Equal(host.AvatarType, this.match.Winner.AvatarType);
+        }
+
+        [Fact]
+        public void ARobotPlaysByItself()
+        {
+            this.Start(ModeType.Marathon, NullController.Instance, null);
+            IPlayer robot = this.match.Players[0];
+            Assert.True(robot.IsRobot);
+            this.match.StartRound();
+
+            this.RunUntil(() => robot.Stats.Get(StatType.MatchesInRound) > 0);
+            Assert.True(robot.Stats.Get(StatType.MissilesFiredInSession) >= 3);
+        }
+
+        [Fact]
+        public void AClearedStoryPuzzleIsMarkedOnTheProfile()
+        {
+            // One story puzzle: three reds in the first column, the others empty.
+            string puzzle = "0" + Bits(0, 3) + Bits(0, 3) + Bits(0, 3) + Bits(0, 3);
+            for (int column = 1; column < 5; column++)
+            {
+                puzzle += "1" + Bits(0, 6);
+            }
+
+            byte[] file = Pack("11111" + puzzle + "00000" + "00000");
+            var puzzles = new PuzzleModeFactory((IPuzzleModeFactory f, int index, int bitOffset, int? removals, out PuzzleData data) => f.LoadPuzzleFromBinaryData(bitOffset, file, removals, out data), null);
+            puzzles.AddPuzzleIndexMaps(PuzzleFormat.StoryMain, Pack(Bits(1, 30) + Bits(2, 8) + Bits(5, 20)));
+            puzzles.InitializePlayedPuzzlesCache();
+            var world = new World1();
+            ((PuzzleAvatarSelector)this.settings.MatchModesAvailable[(int)ModeType.StandardStoryPuzzle].AvatarSelector).CurrentWorld = world;
+            this.settings.PuzzleSettings = new PuzzleSettings { SelectedWorld = world, SelectedLevelIndex = 0, PuzzleFormat = PuzzleFormat.StoryMain, PuzzleId = 0 };
+
+            this.Start(ModeType.StandardStoryPuzzle, this.keyboard, puzzles);
+            IPlayer player = this.match.Players[0];
+            player.Profile.SelectedLevelId = this.settings.PuzzleSettings.SelectedLevelId;
+            player.Profile.MarkCurrentLevelAsStarted();
+            this.match.StartRound();
+            this.RunUntil(() => !this.match.Simulations[0].Board.HasPendingRowToAddForInitialConfiguration);
+            for (int shot = 0; shot < 3; shot++)
+            {
+                this.Shoot(player, this.match.Simulations[0], 0);
+            }
+
+            this.RunUntil(() => this.session.LastWinner != null);
+            Assert.True(player.Profile.GetLevelStatus(this.settings.PuzzleSettings.SelectedLevelId).IsCleared());
+            Assert.Equal(this.settings.PuzzleSettings.SelectedLevelId, this.events.StoryLevelCompleted);
+            Assert.Same(player, this.session.LastWinner);
+        }
+
+        /// <summary>
+        /// As the program starts a mode: the mode's settings, a local session for the host's
+        /// controller, the match, then the game.
+        /// </summary>
+        private void Start(ModeType modeType, IController host, IPuzzleModeFactory puzzles)
+        {
+            PoolManager.Initialize(this.settings.GameServiceSettings);
+            this.settings.MatchModeSettings = this.settings.MatchModesAvailable[(int)modeType];
+            var sounds = new Sounds();
+            var input = new InputManager(new List<IController> { this.keyboard });
+            var profiles = new PlayerProfileFactory(null, this.settings, new NullPlayerRepository(), new FullEntitlementManager());
+            var players = new PlayerFactory(new PlayerBrainFactory(input, this.settings), profiles);
+            this.session = new LocalSession(host, input, new NotificationFactory(this.settings), new NotificationManager(), players, profiles, puzzles, this.settings);
+            var matches = new MatchFactory(this.settings, new SimulationFactory(sounds, this.settings, puzzles), new Scores(), sounds, null, new NullRecordingRepository(), this.events);
+            this.match = matches.CreateMatch(this.session);
+            this.session.StartGame();
+        }
+
+        private void Run(float seconds)
+        {
+            for (float time = 0f; time < seconds; time += 0.05f)
+            {
+                this.session.Update(0.05f);
+                this.match.Update(0.05f);
+            }
+        }
+
+        private void RunUntil(Func<bool> isDone)
+        {
+            for (int step = 0; step < 3000 && !isDone(); step++)
+            {
+                this.Run(0.05f);
+            }
+        }
+
+        /// <summary>
+        /// Steps the ship to the column, then fires and lets the missile land.
+        /// </summary>
+        private void Shoot(IPlayer player, ISimulation simulation, int column)
+        {
+            while (simulation.Ship.Column != column)
+            {
+                player.TakeAction(0, simulation.Ship.Column < column ? ActionType.MoveShipRight : ActionType.MoveShipLeft, false);
+                this.Run(0.3f);
+            }
+
+            Assert.Equal(ActionType.Fire, player.TakeAction(0, ActionType.Fire, false));
+            this.Run(1f);
+        }
+
+        /// <summary>
+        /// The value's bits in stream order, least significant first.
+        /// </summary>
+        private static string Bits(int value, int count)
+        {
+            var bits = new StringBuilder();
+            for (int i = 0; i < count; i++)
+            {
+                bits.Append((value >> i & 1) == 1 ? '1' : '0');
+            }
+
+            return bits.ToString();
+        }
+
+        private static byte[] Pack(string bits)
+        {
+            var bytes = new byte[(bits.Length + 7) / 8];
+            for (int k = 0; k < bits.Length; k++)
+            {
+                if (bits[k] == '1')
+                {
+                    bytes[k / 8] |= (byte)(1 << k % 8);
+                }
+            }
+
+            return bytes;
+        }
+    }
+}
