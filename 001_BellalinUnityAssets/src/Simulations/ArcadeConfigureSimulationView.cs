@@ -392,14 +392,14 @@ namespace Bellalin.Unity.Assets.Simulations
                 if (bragString != StringId.None)
                 {
                     strings.Add(configuring.BragButtonString);
-                    actions.Add(ActionType.SearchA);
+                    actions.Add(ActionType.OpenProfile);
                 }
 
                 strings.Add(StringId.NextStoryLevel);
-                actions.Add(ActionType.MicrophoneMessageCenter);
+                actions.Add(ActionType.SetReady);
 
                 strings.Add(StringId.StoryProfile);
-                actions.Add(ActionType.SelectOrActivate);
+                actions.Add(ActionType.OpenProfile);
             }
             else if (DataContext.IsSinglePlayer)
             {
@@ -417,26 +417,26 @@ namespace Bellalin.Unity.Assets.Simulations
                     strings.Add(StringId.SwitchModifier);
                     // On iPhone the switch-modifier button is bound to a different action.
                     actions.Add(DataContext.PlatformType == PlatformType.iPhone ?
-                                    ActionType.CycleAbilityNextKeyboard :
-                                    ActionType.CloseChallenge);
+                                    ActionType.ChangeModifierKeyboard :
+                                    ActionType.Pause);
 
                     if (bragString != StringId.None)
                     {
                         strings.Add(bragString);
-                        actions.Add(ActionType.SearchA);
+                        actions.Add(ActionType.OpenProfile);
                     }
 
                     strings.Add(StringId.SettingsCap);
-                    actions.Add(ActionType.OpenMap);
+                    actions.Add(ActionType.Change);
 
                     if (DataContext.SupportsLeaderboard)
                     {
                         strings.Add(StringId.Leaderboards);
-                        actions.Add(ActionType.ClosePanel);
+                        actions.Add(ActionType.ChangeHandicap);
                     }
 
                     strings.Add(StringId.Profile);
-                    actions.Add(ActionType.SelectOrActivate);
+                    actions.Add(ActionType.OpenProfile);
                 }
                 else
                 {
@@ -445,20 +445,20 @@ namespace Bellalin.Unity.Assets.Simulations
                     if (bragString != StringId.None)
                     {
                         strings.Add(bragString);
-                        actions.Add(ActionType.SearchA);
+                        actions.Add(ActionType.OpenProfile);
                     }
 
                     strings.Add(StringId.SettingsCap);
-                    actions.Add(ActionType.OpenMap);
+                    actions.Add(ActionType.Change);
 
                     if (DataContext.SupportsLeaderboard)
                     {
                         strings.Add(StringId.Leaderboards);
-                        actions.Add(ActionType.ClosePanel);
+                        actions.Add(ActionType.ChangeHandicap);
                     }
 
                     strings.Add(StringId.Profile);
-                    actions.Add(ActionType.SelectOrActivate);
+                    actions.Add(ActionType.OpenProfile);
                 }
             }
 
@@ -590,7 +590,7 @@ namespace Bellalin.Unity.Assets.Simulations
                     configuring.PlatformInputType, DataContext.PlatformServicesType);
 
                 buttonObjects.Add(profileOption.gameObject);
-                buttonActions.Add(ActionType.ViewLevelStatistics);
+                buttonActions.Add(ActionType.OpenProfile);
             }
 
             if (canChangeDifficulty)
@@ -614,7 +614,7 @@ namespace Bellalin.Unity.Assets.Simulations
                     inputType, DataContext.PlatformServicesType);
 
                 buttonObjects.Add(characterOption.gameObject);
-                buttonActions.Add(ActionType.OpenMap);
+                buttonActions.Add(ActionType.Change);
             }
 
             if (canChangeSettings)
@@ -626,7 +626,7 @@ namespace Bellalin.Unity.Assets.Simulations
                     inputType, DataContext.PlatformServicesType);
 
                 buttonObjects.Add(playerSettingsOption.gameObject);
-                buttonActions.Add(ActionType.CloseChallenge);
+                buttonActions.Add(ActionType.Pause);
             }
 
             if (canChangeHandicap)
@@ -638,7 +638,7 @@ namespace Bellalin.Unity.Assets.Simulations
                     inputType, DataContext.PlatformServicesType);
 
                 buttonObjects.Add(handicapOption.gameObject);
-                buttonActions.Add(ActionType.ClosePanel);
+                buttonActions.Add(ActionType.ChangeHandicap);
             }
 
             if (ReadyContainer != null)
@@ -654,8 +654,8 @@ namespace Bellalin.Unity.Assets.Simulations
             }
 
             // Ready system players show only a cross sprite, and that button is not registered.
-            // Other ready players get a localized prompt bound to SelectOrActivate. Players who
-            // are not ready get a checkmark bound to MicrophoneMessageCenter.
+            // Other ready players get a localized prompt bound to OpenProfile. Players who
+            // are not ready get a checkmark bound to SetReady.
             if (playerState == PlayerState.Ready)
             {
                 if (DataContext.Player.PlayerType == PlayerType.System)
@@ -668,7 +668,7 @@ namespace Bellalin.Unity.Assets.Simulations
                         inputType, DataContext.PlatformServicesType);
 
                     buttonObjects.Add(ReadyText.transform.parent.gameObject);
-                    buttonActions.Add(ActionType.SelectOrActivate);
+                    buttonActions.Add(ActionType.OpenProfile);
                 }
             }
             else
@@ -676,7 +676,7 @@ namespace Bellalin.Unity.Assets.Simulations
                 ReadyText.text = "<sprite=\"PlatformButtons\" name=\"Checkmark\" />";
 
                 buttonObjects.Add(ReadyText.transform.parent.gameObject);
-                buttonActions.Add(ActionType.MicrophoneMessageCenter);
+                buttonActions.Add(ActionType.SetReady);
             }
 
             if (canSelectHotSeatPlayer)
@@ -693,7 +693,7 @@ namespace Bellalin.Unity.Assets.Simulations
                         inputType, DataContext.PlatformServicesType);
 
                     buttonObjects.Add(playerOption.gameObject);
-                    buttonActions.Add(ActionType.SelectOrActivate);
+                    buttonActions.Add(ActionType.OpenProfile);
                 }
                 else
                 {
@@ -701,7 +701,7 @@ namespace Bellalin.Unity.Assets.Simulations
                         inputType, DataContext.PlatformServicesType);
 
                     buttonObjects.Add(playerOption.gameObject);
-                    buttonActions.Add(ActionType.MicrophoneMessageCenter);
+                    buttonActions.Add(ActionType.SetReady);
                 }
             }
 

@@ -140,7 +140,7 @@ namespace Bellalin.Unity.Assets.Simulations
 
         private void OnSelect()
         {
-            TouchController.Instance.AddInput(ActionType.Accept);
+            TouchController.Instance.AddInput(ActionType.SetReady);
         }
 
         private void CreateTooltip()

@@ -361,9 +361,9 @@ namespace Bellalin.Unity.Assets.Simulations
         {
             if (DataContext.Player.PlayerType == PlayerType.Human)
             {
-                // Column is encoded as a bit above bit 15 and combined with the press flag: column
-                // 0 sets 0x10000, column 6 sets 0x400000.
-                TouchController.Instance.AddInput(DataContext.Player.LocalController, ActionType.PressLeftMouseMainButton | (ActionType)(0x10000L << column));
+                // Column is encoded as a bit above bit 15: column 0 sets 0x10000, column 6 sets
+                // 0x400000.
+                TouchController.Instance.AddInput(DataContext.Player.LocalController, (ActionType)(0x10000L << column));
             }
         }
 
