@@ -20,8 +20,8 @@ namespace Bellalin.Unity.Assets.Bragging
             
             switch (info.BragReason)
             {
-                case BragReason.ScoreBrag:
-                    StringId scoreboardType = Scoreboard.ScoreboardIdToTitle(info.ScoreboardId, ScoreboardType.Individual);
+                case BragReason.PostArcadeLobby:
+                    StringId scoreboardType = Scoreboard.ScoreboardIdToTitle(info.ScoreboardId, ScoreboardType.Me);
                     StringId scoreboardModifierType = Scoreboard.ScoreboardIdAndModifierToSubtitle(info.ScoreboardId);
                     // Without a mode label the one-argument format is used; GenerateDescription
                     // makes the same check, and both must agree so the heading and text match.
@@ -34,10 +34,10 @@ namespace Bellalin.Unity.Assets.Bragging
                         retval = Strings.Localize(StringId.BRAG_TITLE_1, scoreboardType);
                     }
 				break;
-                case BragReason.ChallengeWon:
+                case BragReason.QuestCompleted:
                     retval = Strings.Localize(StringId.CHALLENGES_SPEAKER);
 				break;
-                case BragReason.LevelWon:
+                case BragReason.StoryLevelCompleted:
                     retval = Strings.Localize(StringId.BRAG_TITLE_4, Strings.Localize(StringId.LABEL_WORLD_NUM, GetWorldNumber(info.LevelId)));
 				break;
             }
@@ -52,8 +52,8 @@ namespace Bellalin.Unity.Assets.Bragging
 
             switch (info.BragReason)
             {
-                case BragReason.ScoreBrag:
-                    StringId scoreboardType = Scoreboard.ScoreboardIdToTitle(info.ScoreboardId, ScoreboardType.Individual);
+                case BragReason.PostArcadeLobby:
+                    StringId scoreboardType = Scoreboard.ScoreboardIdToTitle(info.ScoreboardId, ScoreboardType.Me);
                     StringId scoreboardModifierType = Scoreboard.ScoreboardIdAndModifierToSubtitle(info.ScoreboardId);
                     if (scoreboardModifierType != StringId.EMPTY)
                     {
@@ -64,10 +64,10 @@ namespace Bellalin.Unity.Assets.Bragging
                         retval = Strings.Localize(StringId.BRAG_SUBTITLE_1, info.Score, scoreboardType);
                     }
 				break;
-                case BragReason.ChallengeWon:
+                case BragReason.QuestCompleted:
 					retval = Strings.Localize(StringId.BRAG_SUBTITLE_3, StringId.CHALLENGES_SPEAKER, Strings.Localize(info.Challenge));
 				break;
-                case BragReason.LevelWon:
+                case BragReason.StoryLevelCompleted:
 					retval = Strings.Localize(StringId.BRAG_SUBTITLE_4, GetWorldAndLevelIdentifier(info.LevelId));
 				break;
             }

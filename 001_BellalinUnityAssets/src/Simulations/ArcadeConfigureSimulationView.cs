@@ -106,7 +106,7 @@ namespace Bellalin.Unity.Assets.Simulations
             }
             else if (DataContext.IsStoryMode)
             {
-                if (DataContext.Profile.Entitlement.CanPlayStory == FeatureAvailability.Owned)
+                if (DataContext.Profile.Entitlement.CanPlayStory == FeatureAvailability.Unlocked)
                 {
                     HeaderText.text = Strings.Localize(StringId.StorylineComplete);
                 }
@@ -187,7 +187,7 @@ namespace Bellalin.Unity.Assets.Simulations
             // are completed first, IsDirty is cleared, and then Pre is restarted. Clearing the
             // flag before the restart starts the flip once per change instead of every frame.
             if (configuring != null &&
-                DataContext.Settings.MatchModeSettings.ModeType == ModeType.Infinipuzzle &&
+                DataContext.Settings.MatchModeSettings.ModeType == ModeType.InfinitePuzzle &&
                 DataContext.Profile.Entitlement.CanUseInfinipuzzleModifiers &&
                 configuring.ActiveModifiers.IsDirty)
             {
@@ -308,7 +308,7 @@ namespace Bellalin.Unity.Assets.Simulations
                 currentState = DataContext.CurrentConfiguringState;
 
                 // Creating extra UI for stats and medals only for local controllers
-                if (DataContext.CurrentConfiguringState == ConfiguringState.NornalSelection &&
+                if (DataContext.CurrentConfiguringState == ConfiguringState.ShowingStats &&
                     DataContext.PlayerTypeForDisplay.IsHumanOrRobot())
                 {
                     if (statsAndMedals == null)
@@ -345,7 +345,7 @@ namespace Bellalin.Unity.Assets.Simulations
 
                 // The avatar selector is created on the first entry into ChooseAvatar and reused
                 // after that.
-                if (DataContext.CurrentConfiguringState == ConfiguringState.ChooseAvatar && selectAvatar == null)
+                if (DataContext.CurrentConfiguringState == ConfiguringState.ShowingAvatarSelection && selectAvatar == null)
                 {
                     selectAvatar = GameObject.Instantiate(AvatarSelectPrefab).GetComponent<ConfigureAvatarSelectionView>();
                     selectAvatar.transform.SetParent(transform);
@@ -356,19 +356,19 @@ namespace Bellalin.Unity.Assets.Simulations
 
                 if (selectAvatar != null)
                 {
-                    selectAvatar.gameObject.SetActive(DataContext.CurrentConfiguringState == ConfiguringState.ChooseAvatar);
+                    selectAvatar.gameObject.SetActive(DataContext.CurrentConfiguringState == ConfiguringState.ShowingAvatarSelection);
                     // Exactly one of the selector and the panel is visible.
-                    Panel.gameObject.SetActive(!(DataContext.CurrentConfiguringState == ConfiguringState.ChooseAvatar));
+                    Panel.gameObject.SetActive(!(DataContext.CurrentConfiguringState == ConfiguringState.ShowingAvatarSelection));
                 }
                 else
                 {
                     // Without a selector, the panel is still hidden in ChooseAvatar.
-                    Panel.gameObject.SetActive(!(currentState == ConfiguringState.ChooseAvatar));
+                    Panel.gameObject.SetActive(!(currentState == ConfiguringState.ShowingAvatarSelection));
                 }
 
                 // The medals are hidden once the slot reaches Start; nothing in this class shows
                 // them again.
-                if (currentState == ConfiguringState.Start && MedalsParent != null &&
+                if (currentState == ConfiguringState.ShowingOptions && MedalsParent != null &&
                     MedalsParent.gameObject.activeSelf)
                 {
                     MedalsParent.gameObject.SetActive(false);
@@ -415,10 +415,7 @@ namespace Bellalin.Unity.Assets.Simulations
                     ModifierText.text = Strings.Localize(description.StringId, description.Arguments);
 
                     strings.Add(StringId.SwitchModifier);
-                    // On iPhone the switch-modifier button is bound to a different action.
-                    actions.Add(DataContext.PlatformType == PlatformType.iPhone ?
-                                    ActionType.ChangeModifierKeyboard :
-                                    ActionType.Pause);
+                    actions.Add(ActionType.Pause);
 
                     if (bragString != StringId.None)
                     {
@@ -500,7 +497,7 @@ namespace Bellalin.Unity.Assets.Simulations
         /// </summary>
         private void UpdateMultiplayerOptions()
         {
-            bool inSlot = DataContext.CurrentConfiguringState == ConfiguringState.Start;
+            bool inSlot = DataContext.CurrentConfiguringState == ConfiguringState.ShowingOptions;
 
             // Update the options based on the player's state
             bool canChangeCharacter = DataContext.Player.PlayerType == PlayerType.Local && inSlot;
@@ -529,7 +526,7 @@ namespace Bellalin.Unity.Assets.Simulations
             // assigned, while the slot is in the Start state.
             if (!DataContext.Player.IsHuman && DataContext.Player.LocalController.Id != ControllerId.None && inSlot)
             {
-                joinState = DataContext.Player.LocalController.IsJoining ? JoinState.CanLeave : JoinState.CanJoin;
+                joinState = DataContext.Player.LocalController.IsJoining ? JoinState.JoinInProgress : JoinState.CanJoin;
             }
 
             // With no configuring, nothing is cached or built, so the first frame that has
@@ -658,7 +655,7 @@ namespace Bellalin.Unity.Assets.Simulations
             // are not ready get a checkmark bound to SetReady.
             if (playerState == PlayerState.Ready)
             {
-                if (DataContext.Player.PlayerType == PlayerType.System)
+                if (DataContext.Player.PlayerType == PlayerType.Service)
                 {
                     ReadyText.text = "<sprite=\"PlatformButtons\" name=\"Cross\" />";
                 }
@@ -712,7 +709,7 @@ namespace Bellalin.Unity.Assets.Simulations
                 TextMeshProUGUI joinOption = GameObject.Instantiate(OptionPrefab).GetComponent<TextMeshProUGUI>();
                 joinOption.transform.SetParent(OptionsParent);
                 joinOption.transform.localScale = Vector3.one;
-                joinOption.text = joinState == JoinState.CanLeave ?
+                joinOption.text = joinState == JoinState.JoinInProgress ?
                     Strings.Localize(StringId.Leave) :
                     Strings.Localize(StringId.Join, DataContext.PlatformType, DataContext.PlatformServicesType);
             }

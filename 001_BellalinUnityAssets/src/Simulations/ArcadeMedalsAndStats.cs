@@ -136,7 +136,7 @@ namespace Bellalin.Unity.Assets.Simulations
         {
             // Stats are filled only on the call from SetConfiguring, and only for a ready human or
             // robot slot.
-            if (firstTime && DataContext.CurrentConfiguringState == ConfiguringState.Ready
+            if (firstTime && DataContext.CurrentConfiguringState == ConfiguringState.ShowingStats
                 && DataContext.PlayerTypeForDisplay.IsHumanOrRobot())
             {
                 UpdateStats(DataContext.LobbyStats, DataContext.Stats);

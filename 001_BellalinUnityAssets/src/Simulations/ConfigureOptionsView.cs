@@ -48,7 +48,7 @@ namespace Bellalin.Unity.Assets.Simulations
 
         private void UpdateOptions()
         {
-            bool selectingHero = this.DataContext.Player.PlayerType == PlayerType.Human;
+            bool selectingHero = this.DataContext.Player.PlayerType == PlayerType.Local;
             // Uses canChangeCharacter from the last change, not this frame's selectingHero, so it
             // follows one Update behind.
             bool selectingSettings = this.canChangeCharacter && !this.DataContext.IsSinglePlayer;
@@ -57,7 +57,7 @@ namespace Bellalin.Unity.Assets.Simulations
             var state = this.DataContext.Player.PlayerState;
 
             // A join prompt shows only for a non-human slot that holds a real, non-CPU controller.
-            bool canJoin = !this.DataContext.Player.IsHuman && this.DataContext.Player.LocalController.Id != ControllerId.Cpu;
+            bool canJoin = !this.DataContext.Player.IsHuman && this.DataContext.Player.LocalController.Id != ControllerId.None;
             if (canJoin != this.canJoin)
             {
                 // The prompt is made once, on the first change, and then only shown or hidden.

@@ -19,7 +19,7 @@ namespace Bellalin.Unity.Assets.Simulations
             // SetActive below throws.
             GameObject selectedPlatform = Default;
 
-            if (XboxGame != null && platform == PlatformType.UnityXBox)
+            if (XboxGame != null && platform == PlatformType.Xbox)
             {
                 selectedPlatform = XboxGame;
             }

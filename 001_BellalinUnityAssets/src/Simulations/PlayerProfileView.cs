@@ -131,7 +131,7 @@ namespace Bellalin.Unity.Assets.Simulations
 
             // Open state only matters for empty slots. For any other type it stays null, so open
             // state changes there trigger no rebuild.
-            if (type == PlayerType.None || type == PlayerType.Open)
+            if (type == PlayerType.None)
             {
                 thisOpenState = DataContext.OpenState;
             }
@@ -160,7 +160,7 @@ namespace Bellalin.Unity.Assets.Simulations
                 }
                 else
                 {
-                    if (playerType.Value == PlayerType.None || playerType.Value == PlayerType.Open)
+                    if (playerType.Value == PlayerType.None)
                     {
                         level = DataContext.ChallengeMaker.Progress.Level;
                         ProfilePic.sprite = ProfileSpriteFactory.Instance.GetProfileSpriteForNone(DataContext.OpenState, DataContext.TreatLocalAsClosed);

@@ -175,7 +175,7 @@ namespace Bellalin.Unity.Assets.Simulations
 
                 // This is re-evaluated only when the simulation state changes. Lines show only for
                 // a mouse player during play.
-                isUsingVerticalLines = (DataContext.Player.LocalController.Id == ControllerId.Mouse && DataContext.SimulationState == SimulationState.Playing);
+                isUsingVerticalLines = (DataContext.Player.LocalController.Id == ControllerId.TouchOrMouse && DataContext.SimulationState == SimulationState.Playing);
                 if (DataContext.Board.NumberOfColumns == 5)
                 {
                     backgroundVerticalLines5.SetActive(isUsingVerticalLines);
@@ -359,7 +359,7 @@ namespace Bellalin.Unity.Assets.Simulations
         }
         private void ClickOnColumn(int column)
         {
-            if (DataContext.Player.PlayerType == PlayerType.Human)
+            if (DataContext.Player.PlayerType == PlayerType.Local)
             {
                 // Column is encoded as a bit above bit 15: column 0 sets 0x10000, column 6 sets
                 // 0x400000.
@@ -456,8 +456,8 @@ namespace Bellalin.Unity.Assets.Simulations
                 isDefeated = true;
                 // Only practice mode switches to the defeated-style text on defeat. Other modes
                 // keep the normal text. The mask shows whenever either text is visible.
-                playerScoreText.gameObject.SetActive(!isDefeated || DataContext.ModeType != ModeType.SimPracticeMode);
-                playerScoreDefeatedText.gameObject.SetActive(isDefeated && DataContext.ModeType == ModeType.SimPracticeMode);
+                playerScoreText.gameObject.SetActive(!isDefeated || DataContext.ModeType != ModeType.PracticePuzzle);
+                playerScoreDefeatedText.gameObject.SetActive(isDefeated && DataContext.ModeType == ModeType.PracticePuzzle);
                 playerScoreMask.gameObject.SetActive(playerScoreText.gameObject.activeSelf || playerScoreDefeatedText.gameObject.activeSelf);
             }
             else
