@@ -36,18 +36,9 @@ namespace Bellalin.Common.Models.Utilities
     }
 
     /// <summary>
-    /// Builds tuples with the element types inferred from the arguments.
+    /// The plain name that Game's alias imports; the tuples themselves are the generic classes.
     /// </summary>
     public static class Tuple
     {
-        public static Tuple<T1, T2> Create<T1, T2>(T1 one, T2 two)
-        {
-            return new Tuple<T1, T2>(one, two);
-        }
-
-        public static Tuple<T1, T2, T3> Create<T1, T2, T3>(T1 one, T2 two, T3 three)
-        {
-            return new Tuple<T1, T2, T3>(one, two, three);
-        }
     }
 }
