@@ -10,10 +10,7 @@ namespace Bellalin.Common.Models
             : this()
         {
             this.Value = value;
-            this.HasValue = true;
         }
-
-        public bool HasValue { get; private set; }
 
         public T Value { get; private set; }
 
