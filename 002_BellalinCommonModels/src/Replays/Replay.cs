@@ -1,15 +1,9 @@
 namespace Bellalin.Common.Models.Replays
 {
     /// <summary>
-    /// A snapshot of a recording, named by the replay it was taken from.
+    /// A snapshot of a recording, as a recording repository takes and saves it.
     /// </summary>
     public class Replay
     {
-        public Replay(ReplayId id)
-        {
-            this.Id = id;
-        }
-
-        public ReplayId Id { get; private set; }
     }
 }
