@@ -95,7 +95,7 @@ namespace Bellalin.Unity.Assets.AnimationManagement
 
                     // PreShooting never ends on its own. Any other non-idle state goes back to
                     // idle once its frames run out.
-                    if (characterAnimationState != CharacterAnimationState.PreShooting && this.currentFrame >= characterAnimationView.ShootingFrames.Length)
+                    if (characterAnimationState != CharacterAnimationState.JustShot && this.currentFrame >= characterAnimationView.ShootingFrames.Length)
                     {
                         characterAnimationState = CharacterAnimationState.Idle;
                         // The sprite is left alone because the shooting plane is hidden on the
@@ -112,7 +112,7 @@ namespace Bellalin.Unity.Assets.AnimationManagement
                     shootingAnimationPlane.GetComponent<SpriteRenderer>().sprite = characterAnimationView.ShootingFrames[textureIndex];
                 }
 
-                if (characterAnimationState == CharacterAnimationState.PreShooting)
+                if (characterAnimationState == CharacterAnimationState.JustShot)
                 {
                     // PreShooting lasts one update. previousAnimationState is set too, so the
                     // change to Shooting does not reset the frame.

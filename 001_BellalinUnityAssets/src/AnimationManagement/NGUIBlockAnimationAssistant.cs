@@ -62,9 +62,9 @@ namespace Bellalin.Unity.Assets.AnimationManagement
                 this.elapsedTime += deltaTime * gameSpeed;
             }
 
-            if (blockState != BlockState.Normal)
+            if (blockState != BlockState.Idle)
             {
-                if (blockState == BlockState.Failed)
+                if (blockState == BlockState.DestroyedFromLoss)
                 {
                     spriteRenderer.sprite = blockAnimationView.FailTexture;
                 }

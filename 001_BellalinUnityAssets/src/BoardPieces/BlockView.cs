@@ -221,7 +221,7 @@ namespace Bellalin.Unity.Assets.BoardPieces
 			BlockState blockState = DataContext.BlockState;
 			// Cleared and virtual blocks take the model's opacity directly instead of the base
 			// behaviour.
-			if (blockState != BlockState.Clear)
+			if (blockState != BlockState.DestroyedFromShot)
 			{
 				if (DataContext.IsVirtualBlock)
 				{
@@ -271,7 +271,7 @@ namespace Bellalin.Unity.Assets.BoardPieces
 				// 0 starts the pop-in from small size; 1 is above both clamp limits, so
 				// UpdateFloatingBlock clamps it straight to full size.
 				floatingBlockTimer = (DataContext.BlockType.IsFloatingBlocker() && DataContext.RenderAsPassThrough) ? 0 : 1;
-				if (DataContext.BlockType == BlockType.CountdownBlocker)
+				if (DataContext.BlockType == BlockType.FloatingBlockerCountdown)
 				{
 					floatingBlockTimer = 0f;
 				}
@@ -294,7 +294,7 @@ namespace Bellalin.Unity.Assets.BoardPieces
 				blockHighlightType = DataContext.BlockHighlightType;
 				glow.gameObject.SetActive(blockHighlightType != BlockHighlightType.None);
 			}
-			if (DataContext.BlockHighlightType == BlockHighlightType.ShotGuide || DataContext.BlockHighlightType == BlockHighlightType.BoardsShipThreeColorTriple)
+			if (DataContext.BlockHighlightType == BlockHighlightType.Standard || DataContext.BlockHighlightType == BlockHighlightType.ConnectedWithBelowBlock)
 			{
 				byte boardsShipGuideColorMask = DataContext.GetBoardsShipGuideColorMask(false);
 				// Masks that cover more than one colour, other than 255, are recoloured every
@@ -305,7 +305,7 @@ namespace Bellalin.Unity.Assets.BoardPieces
 					glow.color = ColorFactory.BlockTypeMaskToColor(boardsShipGuideColorMask, 1f);
 				}
 			}
-			if (DataContext.BlockHighlightType == BlockHighlightType.DoubleShotGuide)
+			if (DataContext.BlockHighlightType == BlockHighlightType.ConnectedWithAboveBlock)
 			{
 				byte secondaryGuideColorMask = DataContext.GetBoardsShipGuideColorMask(true);
 				if (secondaryGuideColorMask != previousDoubleShotSecondaryGuideColorMask || (secondaryGuideColorMask != byte.MaxValue && !BlockTypeCollisionMaskHelper.CollidesWithExactlyOneColor(secondaryGuideColorMask)))
@@ -318,7 +318,7 @@ namespace Bellalin.Unity.Assets.BoardPieces
 			if (!renderPassThrough.HasValue || renderPassThrough != shouldRenderPassThrough)
 			{
 				renderPassThrough = shouldRenderPassThrough;
-				if (DataContext.BlockType != BlockType.CountdownBlocker)
+				if (DataContext.BlockType != BlockType.FloatingBlockerCountdown)
 				{
 					if (DataContext.BlockType.IsFloatingBlocker())
 					{
@@ -398,7 +398,7 @@ namespace Bellalin.Unity.Assets.BoardPieces
 			}
 			// Switches one way only: once inactive, the block keeps the inactive material and the
 			// top sort layer until OnInitialize runs again.
-			if (!DataContext.IsActive && isBlockActive && DataContext.BlockState != BlockState.Clear)
+			if (!DataContext.IsActive && isBlockActive && DataContext.BlockState != BlockState.DestroyedFromShot)
 			{
 				isBlockActive = DataContext.IsActive;
 				spriteRenderer.sharedMaterial = InactiveMaterial;
@@ -408,7 +408,7 @@ namespace Bellalin.Unity.Assets.BoardPieces
 
 		private void UpdateFloatingBlock()
 		{
-			if (DataContext.BlockType.IsFloatingBlocker() && DataContext.BlockType != BlockType.CountdownBlocker)
+			if (DataContext.BlockType.IsFloatingBlocker() && DataContext.BlockType != BlockType.FloatingBlockerCountdown)
 			{
 				Transform spriteTransform = spriteRenderer.transform;
 				Vector3 startScale = new Vector3(0.1f, 0.1f, 1f);
@@ -445,7 +445,7 @@ namespace Bellalin.Unity.Assets.BoardPieces
 
 		private void UpdateCountdownBlocker()
 		{
-			if (DataContext.BlockType == BlockType.CountdownBlocker)
+			if (DataContext.BlockType == BlockType.FloatingBlockerCountdown)
 			{
 				Transform spriteTransform = spriteRenderer.transform;
 				Vector3 startScale = new Vector3(0.1f, 0.1f, 1f);
@@ -569,7 +569,7 @@ namespace Bellalin.Unity.Assets.BoardPieces
 					animationAssistant.SetAnimationOverride(2);
 				}
 			}
-			else if (!isHidden.GetValueOrDefault() && DataContext.BlockType.IsFloatingBlocker() && DataContext.BlockType != BlockType.CountdownBlocker && DataContext.HasJustBeenStruck)
+			else if (!isHidden.GetValueOrDefault() && DataContext.BlockType.IsFloatingBlocker() && DataContext.BlockType != BlockType.FloatingBlockerCountdown && DataContext.HasJustBeenStruck)
 			{
 				animationAssistant.SetAnimationOverride(2);
 				// The flag is cleared here, so a hit plays its animation only once.
@@ -583,7 +583,7 @@ namespace Bellalin.Unity.Assets.BoardPieces
 			}
 			// SetSimulation must be called before the first update. Wildcards always animate as
 			// Idle, and the first argument is 0 once the game is won.
-			animationAssistant.UpdateAnimation((simulation.SimulationState != SimulationState.Won) ? 1 : 0, (DataContext.BlockType != BlockType.Wildcard) ? DataContext.BlockState : BlockState.Idle, GetAnimationTransparency(), spriteRenderer, blockAnimationView);
+			animationAssistant.UpdateAnimation((simulation.SimulationState != SimulationState.GameOverScreen) ? 1 : 0, (DataContext.BlockType != BlockType.Wildcard) ? DataContext.BlockState : BlockState.Idle, GetAnimationTransparency(), spriteRenderer, blockAnimationView);
 		}
 
 		/// <summary>
@@ -626,26 +626,26 @@ namespace Bellalin.Unity.Assets.BoardPieces
 			{
 				switch (DataContext.BlockType)
 				{
-				case BlockType.BlueShape:
+				case BlockType.Blue:
 					index = 0;
 					break;
-				case BlockType.GreenShape:
+				case BlockType.Green:
 					index = 1;
 					break;
-				case BlockType.PurpleShape:
+				case BlockType.Purple:
 					index = 2;
 					break;
-				case BlockType.RedShape:
+				case BlockType.Red:
 					index = 3;
 					break;
-				case BlockType.YellowShape:
+				case BlockType.Yellow:
 					index = 4;
 					break;
-				case BlockType.FloatingBlocker:
-				case BlockType.RechargingFloatingBlocker:
+				case BlockType.FloatingBlockerEven:
+				case BlockType.FloatingBlockerOdd:
 					index = 5;
 					break;
-				case BlockType.CountdownBlocker:
+				case BlockType.FloatingBlockerCountdown:
 					index = 6;
 					break;
 				case BlockType.ShotBlocker:

@@ -129,10 +129,10 @@ using Common.Models.BoardPieces.States;
             Sprite spriteIWant;
             switch (this.DataContext.BlockType)
             {
-                case Common.Models.BoardPieces.BlockType.TriblockBurst:
+                case Common.Models.BoardPieces.BlockType.Red:
                     spriteIWant = Atlases.Instance.AfterImages[13];
                     break;
-                case Common.Models.BoardPieces.BlockType.Blu:
+                case Common.Models.BoardPieces.BlockType.Blue:
                     spriteIWant = Atlases.Instance.AfterImages[14];
                     break;
                 case Common.Models.BoardPieces.BlockType.Yellow:
@@ -141,10 +141,10 @@ using Common.Models.BoardPieces.States;
                 case Common.Models.BoardPieces.BlockType.Green:
                     spriteIWant = Atlases.Instance.AfterImages[16];
                     break;
-                case Common.Models.BoardPieces.BlockType.Gem:
+                case Common.Models.BoardPieces.BlockType.Wildcard:
                     spriteIWant = Atlases.Instance.AfterImages[17];
                     break;
-                case Common.Models.BoardPieces.BlockType.White:
+                case Common.Models.BoardPieces.BlockType.Gray:
                     spriteIWant = Atlases.Instance.AfterImages[18];
                     break;
                 case Common.Models.BoardPieces.BlockType.Purple:

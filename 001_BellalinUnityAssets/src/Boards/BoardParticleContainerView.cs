@@ -86,33 +86,33 @@ namespace Bellalin.Unity.Assets.Boards
                 if (!p.IsActive)
                     continue;
 
-                if (p.ParticleType == ParticleType.BoardParticle)
+                if (p.ParticleType == ParticleType.Missile)
                 {
                     ViewFactory.CreateFromPool<IBoardParticle, BoardParticleView>(p, BoardParticlePrefab, ViewType.BoardParticle, this.transform);
                 }
-                else if (p.ParticleType == ParticleType.Match3Particle)
+                else if (p.ParticleType == ParticleType.Match3)
                 {
                     ViewFactory.CreateFromPool<IBoardParticle, BoardParticleView>(p, Match3ParticlePrefab, ViewType.Match3Particle, this.transform);
                 }
-                else if (p.ParticleType == ParticleType.ColorIdentifierParticle)
+                else if (p.ParticleType == ParticleType.ColorIdentifier)
                 {
                     ViewFactory.CreateFromPool<IBoardParticle, BoardParticleView>(p, ColorIdentifierParticlePrefab, ViewType.ColorIdentifierParticle, this.transform);
                 }
-                else if (p.ParticleType == ParticleType.SequenceCountParticle)
+                else if (p.ParticleType == ParticleType.SequenceCount)
                 {
                     ViewFactory.CreateFromPool<IBoardParticle, BoardParticleView>(p, SequenceCountParticlePrefab, ViewType.SequenceCountParticle, this.transform);
                 }
-                else if (p.ParticleType == ParticleType.AfterImageParticle)
+                else if (p.ParticleType == ParticleType.AfterImage)
                 {
                     ViewFactory.CreateFromPool<AfterImageParticle, AfterImageParticleView>((AfterImageParticle)p, AfterImageParticlePrefab, ViewType.AfterImageParticle, this.transform);
                 }
-                else if (p.ParticleType == ParticleType.SuperSizeShockwave)
+                else if (p.ParticleType == ParticleType.ShockWaveDust)
                 {
                     // Both shockwave kinds share one prefab and pool, and the particle must
                     // implement IShockWaveDust or the cast throws.
                     ViewFactory.CreateFromPool<IShockWaveDust, ShockWaveDustView>((IShockWaveDust)p, ShockWaveDustPrefab, ViewType.ShockWaveDust, this.transform);
                 }
-                else if (p.ParticleType == ParticleType.ZenModeShockwave)
+                else if (p.ParticleType == ParticleType.Poof)
                 {
                     ViewFactory.CreateFromPool<IShockWaveDust, ShockWaveDustView>((IShockWaveDust)p, ShockWaveDustPrefab, ViewType.ShockWaveDust, this.transform);
                 }

@@ -76,7 +76,7 @@ namespace Bellalin.Unity.Assets.Boards
                     this.GameObjectPlus.TextMeshPro.text = string.Empty;
                 }
             }
-            else if (this.DataContext.ParticleType == ParticleType.Match3Particle)
+            else if (this.DataContext.ParticleType == ParticleType.Match3)
             {
                 // Match3 text is formatted with the match value; every other text is localized
                 // without arguments.

@@ -194,7 +194,7 @@ namespace Bellalin.Unity.Assets.Boards
 
                     guide.GetComponent<ShipGuideView>().SetSimulation(this.simulation);
                 }
-                else if (boardPiece.PieceType == Common.Models.BoardPieces.PieceType.SmallMissile || boardPiece.PieceType == Common.Models.BoardPieces.PieceType.LargeMissile)
+                else if (boardPiece.PieceType == Common.Models.BoardPieces.PieceType.Missile || boardPiece.PieceType == Common.Models.BoardPieces.PieceType.Dud)
                 {
                     newObject = ViewFactory.CreateFromPool<Common.Models.BoardPieces.IMissile, MissileView>((Common.Models.BoardPieces.IMissile)boardPiece, MissilePrefab, ViewType.Missile, blocksContainer);
                 }
@@ -223,7 +223,7 @@ namespace Bellalin.Unity.Assets.Boards
                 // Slower particles draw larger: the scale runs from 1.25 at speed 0 down to 0.5 at
                 // the fastest speed, 0.85.
                 float fastedSpeedSquareRoot = Mathf.Sqrt(fastestSpeed);
-                ParticleDescription description = new ParticleDescription(ParticleName.Ring, true)
+                ParticleDescription description = new ParticleDescription(ParticleName.Glow, true)
                     .RunFor(.55f)
                     .WithStartingOpacity(.8f)
                     .WithStartingColor(color.r, color.g, color.b)
@@ -247,7 +247,7 @@ namespace Bellalin.Unity.Assets.Boards
             }
 
             // Update the countdown timer
-            if (simulation.SimulationState == Bellalin.Common.Models.Simulations.SimulationState.AnimatingOutClearedBlocks && simulation.ShowCountdown)
+            if (simulation.SimulationState == Bellalin.Common.Models.Simulations.SimulationState.Respawning && simulation.ShowCountdown)
             {
                 if (countdownTick != simulation.SecondsTillRespawn)
                 {
@@ -492,7 +492,7 @@ namespace Bellalin.Unity.Assets.Boards
                 float minSpeed = 0f;
                 float maxSpeed = 3f;
 
-                var azureSonicDescription = new ParticleDescription(ParticleName.Ring, false);
+                var azureSonicDescription = new ParticleDescription(ParticleName.Glow, false);
                 azureSonicDescription
                     .Emit(numParticles)
                     .RunFor(.8f)

@@ -31,15 +31,7 @@ namespace Bellalin.Unity.Assets.Boards
         {
             base.OnInitialize();
 
-            if (DataContext.ParticleType == ParticleType.FatalFlurry)
-            {
-                // Fatal flurry dust is drawn at 40% size.
-                transform.localScale = new Vector3(.4f, .4f, 1);
-            }
-            else
-            {
-                transform.localScale = new Vector3(1f, 1f, 1f);
-            }
+            transform.localScale = new Vector3(1f, 1f, 1f);
         }
 
         protected override void OnUpdate()

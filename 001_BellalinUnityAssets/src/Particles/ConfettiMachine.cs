@@ -22,13 +22,13 @@ namespace Bellalin.Unity.Assets.Particles
                 ConfettiMachine.particles = GameObject.Find("GlobalParticles").GetComponent<ParticleContainerView>();
             }
 
-            AddParticlesFromCorner(ConfettiMachine.particles, ParticleName.BoneParticles, leftSide : true);
-            AddParticlesFromCorner(ConfettiMachine.particles, ParticleName.CookieParticles, leftSide : true);
-            AddParticlesFromCorner(ConfettiMachine.particles, ParticleName.GumballParticles, leftSide : true);
+            AddParticlesFromCorner(ConfettiMachine.particles, ParticleName.Confetti1, leftSide : true);
+            AddParticlesFromCorner(ConfettiMachine.particles, ParticleName.Confetti2, leftSide : true);
+            AddParticlesFromCorner(ConfettiMachine.particles, ParticleName.Confetti3, leftSide : true);
 
-            AddParticlesFromCorner(ConfettiMachine.particles, ParticleName.BoneParticles, leftSide : false);
-            AddParticlesFromCorner(ConfettiMachine.particles, ParticleName.CookieParticles, leftSide : false);
-            AddParticlesFromCorner(ConfettiMachine.particles, ParticleName.GumballParticles, leftSide : false);
+            AddParticlesFromCorner(ConfettiMachine.particles, ParticleName.Confetti1, leftSide : false);
+            AddParticlesFromCorner(ConfettiMachine.particles, ParticleName.Confetti2, leftSide : false);
+            AddParticlesFromCorner(ConfettiMachine.particles, ParticleName.Confetti3, leftSide : false);
         }
 
         public static void FireConfettiFromTop()
@@ -38,14 +38,14 @@ namespace Bellalin.Unity.Assets.Particles
                 ConfettiMachine.particles = GameObject.Find("GlobalParticles").GetComponent<ParticleContainerView>();
             }
 
-            AddParticlesFromTop(ConfettiMachine.particles, ParticleName.BoneParticles);
-            AddParticlesFromTop(ConfettiMachine.particles, ParticleName.CookieParticles);
-            AddParticlesFromTop(ConfettiMachine.particles, ParticleName.GumballParticles);
+            AddParticlesFromTop(ConfettiMachine.particles, ParticleName.Confetti1);
+            AddParticlesFromTop(ConfettiMachine.particles, ParticleName.Confetti2);
+            AddParticlesFromTop(ConfettiMachine.particles, ParticleName.Confetti3);
 
             // Each of the three particle types is fired twice, 60 of each in total.
-            AddParticlesFromTop(ConfettiMachine.particles, ParticleName.BoneParticles);
-            AddParticlesFromTop(ConfettiMachine.particles, ParticleName.CookieParticles);
-            AddParticlesFromTop(ConfettiMachine.particles, ParticleName.GumballParticles);
+            AddParticlesFromTop(ConfettiMachine.particles, ParticleName.Confetti1);
+            AddParticlesFromTop(ConfettiMachine.particles, ParticleName.Confetti2);
+            AddParticlesFromTop(ConfettiMachine.particles, ParticleName.Confetti3);
 		}
 
         static void AddParticlesFromCorner(ParticleContainerView particles, ParticleName name, bool leftSide)
@@ -65,7 +65,7 @@ namespace Bellalin.Unity.Assets.Particles
             int endX = (leftSide) ? -10 : 10;
             // Emits 30 particles over 0.125 s; they live 4 s with friction and a slight downward
             // pull.
-            description.Emit(numberOfParticles).Over(0.125f).RunFor(4).Spin(3 * 32).WithFriction(FrictionCoefficient).FadeOut(5).StartingSpeedUsingTheta(startAngleMin, startAngleMax, startSpeedMin, startSpeedMax).WithGravity(-0.08f).WithStartingOpacity(1).WithRandomStartingColor(BlockTypeCollisionMaskHelper.GetCollisionMaskIncludingGenericWildcards(BlockType.Invalid)).ScaleBetween(0.2f, 0.8f).StartingBetween(startX, -4, endX, -4).AtZ(0);
+            description.Emit(numberOfParticles).Over(0.125f).RunFor(4).Spin(3 * 32).WithFriction(FrictionCoefficient).FadeOut(5).StartingSpeedUsingTheta(startAngleMin, startAngleMax, startSpeedMin, startSpeedMax).WithGravity(-0.08f).WithStartingOpacity(1).WithRandomStartingColor(BlockTypeCollisionMaskHelper.GetCollisionMaskIncludingGenericWildcards(BlockType.Wildcard)).ScaleBetween(0.2f, 0.8f).StartingBetween(startX, -4, endX, -4).AtZ(0);
 
             particles.AddParticle(description);
         }
@@ -77,7 +77,7 @@ namespace Bellalin.Unity.Assets.Particles
             // Particles spawn across x -10 to 10 at y 7 and drift down slowly over 8 s.
             int startX = -10;
             int endX = 10;
-            description.Emit(numberOfParticles).Over(0.5f).RunFor(8).Spin(48).StartingSpeedsBetween(0, 0, -1, -2).WithStartingOpacity(1).WithRandomStartingColor(BlockTypeCollisionMaskHelper.GetCollisionMaskIncludingGenericWildcards(BlockType.Invalid)).ScaleBetween(0.2f, 0.8f).FadeOut(4).StartingBetween(startX, 7, endX, 7).AtZ(0);
+            description.Emit(numberOfParticles).Over(0.5f).RunFor(8).Spin(48).StartingSpeedsBetween(0, 0, -1, -2).WithStartingOpacity(1).WithRandomStartingColor(BlockTypeCollisionMaskHelper.GetCollisionMaskIncludingGenericWildcards(BlockType.Wildcard)).ScaleBetween(0.2f, 0.8f).FadeOut(4).StartingBetween(startX, 7, endX, 7).AtZ(0);
             particles.AddParticle(description);
         }
     }

@@ -155,13 +155,7 @@ namespace Bellalin.Unity.Assets.Particles
 
             this.spriteRenderer.sprite = Atlases.Instance.StandardParticles[(int)description.ParticleName];
 
-            var sortingLayerId = SortingLayer.NameToID("AboveBoards");
-
-            // Only gems draw above the boards; every other particle goes on the Default layer.
-            if(description.ParticleName != ParticleName.Gem)
-            {
-                sortingLayerId = SortingLayer.NameToID("Default");
-            }
+            var sortingLayerId = SortingLayer.NameToID("Default");
 
             this.spriteRenderer.sortingLayerID = sortingLayerId;
 

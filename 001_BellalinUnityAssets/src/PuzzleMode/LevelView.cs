@@ -125,11 +125,11 @@ namespace Bellalin.Unity.Assets.PuzzleMode
                         float cutsceneIconOffset = 1;
                         switch (CutscenePosition)
                         {
-                            case CutsceneIconPosition.Up:
+                            case CutsceneIconPosition.Above:
                                 position.x = 0;
                                 position.y = cutsceneIconOffset;
                                 break;
-                            case CutsceneIconPosition.Down:
+                            case CutsceneIconPosition.Below:
                                 position.x = 0;
                                 position.y = -0.6f;
                                 break;
@@ -876,7 +876,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
                 {
                     return false;
                 }
-                return DataContext.SelectedWorld.Levels[levelNumber].LevelType == LevelType.InfinipuzzleThreeSegments;
+                return DataContext.SelectedWorld.Levels[levelNumber].LevelType == LevelType.InfinipuzzleThreeSegment;
             }
         }
 
@@ -889,7 +889,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
                 {
                     return false;
                 }
-                return DataContext.SelectedWorld.Levels[levelNumber].LevelType == LevelType.InfinipuzzleFourSegments;
+                return DataContext.SelectedWorld.Levels[levelNumber].LevelType == LevelType.InfinipuzzleFourSegment;
             }
         }
 
@@ -915,8 +915,8 @@ namespace Bellalin.Unity.Assets.PuzzleMode
                 // must be below Levels.Length or this throws, unlike the bounds-checked properties
                 // below.
                 return levelNumber == 99 ||
-                       DataContext.SelectedWorld.Levels[levelNumber].LevelType == LevelType.InfinipuzzleThreeSegments ||
-                       DataContext.SelectedWorld.Levels[levelNumber].LevelType == LevelType.InfinipuzzleFourSegments ||
+                       DataContext.SelectedWorld.Levels[levelNumber].LevelType == LevelType.InfinipuzzleThreeSegment ||
+                       DataContext.SelectedWorld.Levels[levelNumber].LevelType == LevelType.InfinipuzzleFourSegment ||
                        DataContext.SelectedWorld.Levels[levelNumber].LevelType == LevelType.InfinipuzzleTwelveSegments ||
                        DataContext.SelectedWorld.Levels[levelNumber].LevelType == LevelType.BossBattle;
             }
@@ -932,7 +932,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
                     return false;
                 }
                 return DataContext.SelectedWorld.Levels[levelNumber].LevelType ==
-                       LevelType.InfinipuzzleThreeSegments;
+                       LevelType.InfinipuzzleThreeSegment;
             }
         }
 
@@ -947,7 +947,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
                 }
                 return
                     DataContext.SelectedWorld.Levels[levelNumber].LevelType ==
-                       LevelType.InfinipuzzleFourSegments ||
+                       LevelType.InfinipuzzleFourSegment ||
                     DataContext.SelectedWorld.Levels[levelNumber].LevelType ==
                        LevelType.InfinipuzzleTwelveSegments;
             }
@@ -990,7 +990,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
                 var levelNumber = LevelId%100;
                 if (levelNumber >= DataContext.SelectedWorld.Levels.Length)
                 {
-                    return CutsceneIconPosition.Up;
+                    return CutsceneIconPosition.Above;
                 }
                 // Reads the first cutscene, so Cutscenes must not be empty; the setter calls this
                 // only after HasCutscene has confirmed that.

@@ -124,30 +124,26 @@ namespace Bellalin.Unity.Assets.Simulations
 
 				// Only show the pedestal when it has a visible type.
 				((GameObject)pedestal.gameObject).SetActive(
-					this.pedestalType != Common.Models.Lobby.PedestalType.None
-					&& this.pedestalType != Common.Models.Lobby.PedestalType.Parent);
+					this.pedestalType != Common.Models.Lobby.PedestalType.None);
 				if(pedestalType != Common.Models.Lobby.PedestalType.None)
 				{
-					if(pedestalType != Common.Models.Lobby.PedestalType.Parent)
-					{ 
-						// Find the sprite on the pedestal prefab.
-						var sprite = pedestal.GetComponent<SpriteRenderer>();
+					// Find the sprite on the pedestal prefab.
+					var sprite = pedestal.GetComponent<SpriteRenderer>();
 
-						// Then point the prefabs' sprite to the new sprite from the atlas.
-						var atlas = Bellalin.Unity.Assets.UI.ModernUI.Atlases.Instance;
-						// The atlas is indexed from zero while the pedestal type value is offset
-						// by one, so a type whose value is n uses atlas element n - 1.
-						Sprite pedestalsSprite = atlas.Pedestals[(int)this.pedestalType.Value - 1];
-						sprite.sprite = pedestalsSprite;
-					}
+					// Then point the prefabs' sprite to the new sprite from the atlas.
+					var atlas = Bellalin.Unity.Assets.UI.ModernUI.Atlases.Instance;
+					// The atlas is indexed from zero while the pedestal type value is offset
+					// by one, so a type whose value is n uses atlas element n - 1.
+					Sprite pedestalsSprite = atlas.Pedestals[(int)this.pedestalType.Value - 1];
+					sprite.sprite = pedestalsSprite;
 
 					float yOffset = 0f;
-					// Types without a case here, such as Parent, keep a y offset of 0.
+					// Types without a case here, such as LastPlace, keep a y offset of 0.
 					switch(this.DataContext.PedestalType.Value)
 					{
 						case Common.Models.Lobby.PedestalType.Small: yOffset = -4.3f; break;
 						case Common.Models.Lobby.PedestalType.Medium: yOffset = -4.4f; break;
-						case Common.Models.Lobby.PedestalType.Large: yOffset = -4.5f; break;
+						case Common.Models.Lobby.PedestalType.Big: yOffset = -4.5f; break;
 					}
 
 					// Make sure its positioned correctly.
@@ -329,7 +325,7 @@ namespace Bellalin.Unity.Assets.Simulations
 					// Small pedestal, the avatar slides from -4 to 0.8.
 					case Common.Models.Lobby.PedestalType.Small: return defaultPosition + new Vector3(0f, 0.8f, 0f);
 					case Common.Models.Lobby.PedestalType.Medium: return defaultPosition + new Vector3(0f, 0.6f, 0f);
-					case Common.Models.Lobby.PedestalType.Large: return defaultPosition + new Vector3(0f, 0.4f, 0f);
+					case Common.Models.Lobby.PedestalType.Big: return defaultPosition + new Vector3(0f, 0.4f, 0f);
 				}
 			}
 

@@ -53,8 +53,8 @@ namespace Bellalin.Unity.Assets.Simulations
                     text = Strings.Localize(StringId.ConfigurationModifierShotBlockers);
                     gameObjectName = "ShotBlockers";
                     break;
-                case ConfigurationModifier.NoMatchBlockers:
-                    text = Strings.Localize(StringId.ConfigurationModifierNoMatchBlockers);
+                case ConfigurationModifier.FloatingBlockers:
+                    text = Strings.Localize(StringId.ConfigurationModifierTogglingBlockers);
                     gameObjectName = "FloatingBlockers";
                     break;
                 case ConfigurationModifier.Wildcards:
@@ -89,8 +89,8 @@ namespace Bellalin.Unity.Assets.Simulations
                     text = Strings.Localize(StringId.ConfigurationModifierSecondShotPassThrough);
                     gameObjectName = "SecondShotPassThrough";
                     break;
-                case ConfigurationModifier.CountdownBlockers:
-                    text = Strings.Localize(StringId.ConfigurationModifierCountdownBlockers);
+                case ConfigurationModifier.NoRepeatedColumns3:
+                    text = Strings.Localize(StringId.ConfigurationModifierNoRepeatedColumns3);
                     gameObjectName = "CountdownBlockers";
                     break;
                 default:

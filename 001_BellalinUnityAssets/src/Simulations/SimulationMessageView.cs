@@ -63,7 +63,7 @@ namespace Bellalin.Unity.Assets.Simulations
                     viewObject.transform.localPosition = new Vector3(0f, 1000f, 0f);
                     viewObject.GetComponent<PersonalBestView>().Initialize(message);
                 }
-                else if (message.Name == SimulationMessageType.Modifier)
+                else if (message.Name == SimulationMessageType.ModifierNotification)
                 {
                     viewObject = Instantiate(ModifierNotificationPrefab);
                     viewObject.transform.SetParent(transform, false);

@@ -416,7 +416,7 @@ namespace Bellalin.Unity.Assets.Simulations
             }
 
             // During RoundComplete the label keeps its last text.
-            if (DataContext.SimulationState == SimulationState.RoundComplete)
+            if (DataContext.SimulationState == SimulationState.GameOverScreen)
             {
                 return;
             }

@@ -85,6 +85,10 @@ namespace Bellalin.Common.Models.Simulations
         WaitingToStart,
         GameOverScreen,
         WaitingForData,
+        /// <summary>
+        /// No state yet: a view starts from it so that the first real state counts as a change.
+        /// </summary>
+        None,
     }
 
     /// <summary>
