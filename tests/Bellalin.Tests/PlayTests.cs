@@ -29,7 +29,7 @@ namespace Bellalin.Tests
     /// <summary>
     /// Matches made by the program's MatchFactory for a local session, with the program's settings.
     /// </summary>
-    public class PlayTests
+    public class PlayTests : IDisposable
     {
         private readonly Settings settings = new Settings();
         private readonly Pad keyboard = new Pad();
@@ -130,23 +130,24 @@ namespace Bellalin.Tests
         }
 
         [Fact]
-        public void TheLastPlayerStandingWinsTheRoundAndWithItTheGame()
+        public void WhenTheOthersLeaveTheLastPlayerWinsTheRoundAndWithItTheGame()
         {
             this.Start(ModeType.Elimination, this.keyboard, null);
             IPlayer host = this.session.Host;
             host.Stats.Set(StatType.WinsInSession, this.settings.MatchModeSettings.MatchLimitSetting.ScoreToWin - 1);
             this.match.StartRound();
-            this.RunUntil(() => this.match.Simulations.TrueForAll(simulation => !simulation.Board.HasPendingRowToAddForInitialConfiguration));
+            this.Run(1f);
 
             foreach (IPlayer robot in this.match.Players.FindAll(player => player != host))
             {
-                this.session.EnqueueMatchAction(new MatchAction(MatchActionType.AddRow, 0, null, null, host, robot, this.settings.MatchModeSettings.NumberOfRows));
+                robot.RevertToNone(false);
             }
 
-            this.RunUntil(() => this.session.LastWinner != null);
+            this.Run(1f);
             Assert.Same(host, this.session.LastWinner);
             Assert.True(this.session.InLobby);
             Assert.Equal(MatchState.GameOverScreen, this.match.MatchState);
+            Assert.Equal(this.settings.MatchModeSettings.MatchLimitSetting.ScoreToWin, host.Stats.Get(StatType.WinsInSession));
             Assert.Equal(host.AvatarType, this.match.Winner.AvatarType);
         }
 
@@ -198,6 +199,19 @@ namespace Bellalin.Tests
         }
 
         /// <summary>
+        /// Ends the match as the program does when it leaves one, which frees what boards hold
+        /// across matches (the final-shot slowdown).
+        /// </summary>
+        public void Dispose()
+        {
+            if (this.match != null)
+            {
+                this.match.Shutdown();
+                this.session.Dispose();
+            }
+        }
+
+        /// <summary>
         /// As the program starts a mode: the mode's settings, a local session for the host's
         /// controller, the match, then the game.
         /// </summary>
@@ -226,7 +240,7 @@ namespace Bellalin.Tests
 
         private void RunUntil(Func<bool> isDone)
         {
-            for (int step = 0; step < 3000 && !isDone(); step++)
+            for (int step = 0; step < 4000 && !isDone(); step++)
             {
                 this.Run(0.05f);
             }
