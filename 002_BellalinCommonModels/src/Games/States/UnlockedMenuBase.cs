@@ -15,14 +15,9 @@ namespace Bellalin.Common.Models.Games.States
     /// </summary>
     public abstract class UnlockedMenuBase : VersusMenuGameStateBase
     {
-        protected readonly IPlatformServices platformServices;
-        protected readonly IRecordingRepository recordingRepository;
-
         protected UnlockedMenuBase(GameStateType gameStateType, IController hostController, ISettings settings, ISoundPlayer soundPlayer, IVersus versus, StringId title, IPlatformServices platformServices, IRecordingRepository recordingRepository)
             : base(gameStateType, hostController, settings, soundPlayer, versus, title)
         {
-            this.platformServices = platformServices;
-            this.recordingRepository = recordingRepository;
         }
 
         public IStringDescription Header { get; protected set; }
