@@ -29,15 +29,12 @@ namespace Bellalin.Common.Models.Games.States
             this.settings = settings;
             this.puzzleSettings = puzzleSettings;
             this.random = random;
-            this.Profile = profile;
         }
 
         /// <summary>
         /// Kept between visits, and read by the map, the lobby, the quests and the medals.
         /// </summary>
         public static int DifficultyIndex { get; set; }
-
-        public IPlayerProfile Profile { get; private set; }
 
         public override bool OnInput(IController controller, ActionType inputType)
         {
