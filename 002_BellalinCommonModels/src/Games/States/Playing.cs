@@ -384,7 +384,7 @@ namespace Bellalin.Common.Models.Games.States
 					// An online drop that was not caused by falling below MinPlayers goes back to
 					// the lobby. Otherwise the game returns to the title.
 					bool forceToLobby = !removedOnlineDroppedPlayer && settings.MatchPlayerSettings.OnlineSession;
-					var javaChangeType = forceToLobby? GameStateChangeType.Replace : GameStateChangeType.Replace;
+					var javaChangeType = GameStateChangeType.Replace;
 					var javaState = forceToLobby? GameStateType.Configuring : GameStateType.Title;
 					var gameStateChangeRequest = new GameStateChangeRequest(javaState, javaChangeType, disconnectedController);
 					
@@ -763,7 +763,7 @@ namespace Bellalin.Common.Models.Games.States
 				{
 					// Cancelling during the countdown goes to the story map in story modes and to
 					// the title otherwise.
-					GameStateChangeType changeType  = settings.MatchModeSettings.ModeType.IsStoryMode() ? GameStateChangeType.Replace : GameStateChangeType.Replace;
+					GameStateChangeType changeType  = GameStateChangeType.Replace;
 					GameStateType gameStateType = settings.MatchModeSettings.ModeType.IsStoryMode() ? GameStateType.Overworld : GameStateType.Title;
 
 					GameStateChangeRequest gameStateChangeRequest = new GameStateChangeRequest(gameStateType, changeType);
