@@ -331,6 +331,12 @@ namespace Bellalin.Common.Models.Players.Brains
                     colorCounts[(int)stack.BlockType]++;    //Account for all types separately - wilds are accounted for as the colored types
                 }
 
+                // A column whose bottom block cannot be smashed gives no stack to aim at.
+                if (stack.Blocks.Count == 0)
+                {
+                    continue;
+                }
+
                 // Stacks made only of wildcards are kept but not counted under any colour.
                 if (stack.BlockType != BlockType.Wildcard)
                 {
