@@ -115,10 +115,6 @@ namespace Bellalin.Common.Models.Settings
             var story = new PuzzleAvatarSelector();
             var anyAvatar = new PlayerAvatarSelector();
             var solo = new MatchPlayerSettings(1, 1, false);
-            var endless = new MatchModeLimitSettings(null, null, StringId.Empty, StringId.Empty, 0, false, new ConfigurationModifierSettings(), false);
-            var storyLimits = new MatchModeLimitSettings(null, null, StringId.Empty, StringId.Empty, 0, false, new ConfigurationModifierSettings(), false);
-            var practiceLimits = new MatchModeLimitSettings(null, null, StringId.Empty, StringId.Empty, 0, false, new ConfigurationModifierSettings(), false);
-            var infinipuzzleLimits = new MatchModeLimitSettings(null, null, StringId.Empty, StringId.Empty, 0, false, new ConfigurationModifierSettings(), false);
 
             var freeplay = this.CreateMode(ModeType.Freeplay, StringId.Freeplay, StringId.TripletBasedWinLimit, StatType.PointsInSession, null, null, StringId.OneMostMatchesScoreType, StringId.MostMatchesScoreType, null, "Freeplay", PuzzleFormat.None,
                 new MatchModeLimitSettings(new[] { 0, 10, 20, 30 }, null, StringId.WinLimit, StringId.WinLimitOption, 1, true, new ConfigurationModifierSettings(), false), this.Multiplayer(), anyAvatar);
@@ -137,20 +133,19 @@ namespace Bellalin.Common.Models.Settings
             tugOfWar.NewRowAdditionStyle = NewRowAdditionStyle.TugOfWar;
             tugOfWar.SimulationTargeterType = SimulationTargeterType.NewPuzzleSegmentToLowestNumberOfBoards;
 
-            var marathon = this.CreateMode(ModeType.Marathon, StringId.Marathon, StringId.Empty, StatType.MarathonScoreInRound, StatType.MarathonScoreInRound, StatType.BestMarathonScoreInRound, StringId.OneMostBlocksScoreType, StringId.MostBlocksScoreType, ScoreboardId.Marathon, "Marathon", PuzzleFormat.None, endless, solo, anyAvatar);
-            var heartbeat = this.CreateMode(ModeType.Heartbeat, StringId.Heartbeat, StringId.Empty, StatType.HeartbeatScoreInRound, StatType.HeartbeatScoreInRound, StatType.BestHeartbeatScoreInRound, StringId.OneMostBlocksScoreType, StringId.MostBlocksScoreType, ScoreboardId.Heartbeat, "Heartbeat", PuzzleFormat.None,
-                new MatchModeLimitSettings(null, null, StringId.Empty, StringId.Empty, 0, false, new ConfigurationModifierSettings(), false), solo, anyAvatar);
+            var marathon = this.CreateMode(ModeType.Marathon, StringId.Marathon, StringId.Empty, StatType.MarathonScoreInRound, StatType.MarathonScoreInRound, StatType.BestMarathonScoreInRound, StringId.OneMostBlocksScoreType, StringId.MostBlocksScoreType, ScoreboardId.Marathon, "Marathon", PuzzleFormat.None, NoLimits(), solo, anyAvatar);
+            var heartbeat = this.CreateMode(ModeType.Heartbeat, StringId.Heartbeat, StringId.Empty, StatType.HeartbeatScoreInRound, StatType.HeartbeatScoreInRound, StatType.BestHeartbeatScoreInRound, StringId.OneMostBlocksScoreType, StringId.MostBlocksScoreType, ScoreboardId.Heartbeat, "Heartbeat", PuzzleFormat.None, NoLimits(), solo, anyAvatar);
             heartbeat.HeartbeatInitialTime = 6f;
             heartbeat.HeartbeatAccelerationTime = 0.1f;
-            var infinipuzzle = this.CreateMode(ModeType.InfinitePuzzle, StringId.Infinipuzzle, StringId.Empty, StatType.InfinipuzzleSegmentsCleared, StatType.InfinipuzzleSegmentsCleared, StatType.BestInfinipuzzleSegmentsCleared, StringId.NumberOfSegmentsScoreType, StringId.NumberOfSegmentsScoreType, ScoreboardId.Infinipuzzle, "Infinipuzzle", PuzzleFormat.ArcadeInfinipuzzle, infinipuzzleLimits, solo, anyAvatar);
+            var infinipuzzle = this.CreateMode(ModeType.InfinitePuzzle, StringId.Infinipuzzle, StringId.Empty, StatType.InfinipuzzleSegmentsCleared, StatType.InfinipuzzleSegmentsCleared, StatType.BestInfinipuzzleSegmentsCleared, StringId.NumberOfSegmentsScoreType, StringId.NumberOfSegmentsScoreType, ScoreboardId.Infinipuzzle, "Infinipuzzle", PuzzleFormat.ArcadeInfinipuzzle, NoLimits(), solo, anyAvatar);
             infinipuzzle.NewRowAdditionStyle = NewRowAdditionStyle.BurstOfSmallPuzzlesInfinite;
             infinipuzzle.IsConfigurationModifierConfigurableArcadeMode = true;
             infinipuzzle.OnlyAllowOneModifierAndAllBinary = true;
 
-            var storyPuzzle = this.CreateStoryMode(ModeType.StandardStoryPuzzle, PuzzleFormat.StoryMain, storyLimits, story);
-            var practicePuzzle = this.CreateStoryMode(ModeType.PracticePuzzle, PuzzleFormat.DifficultPracticePuzzles, practiceLimits, story);
+            var storyPuzzle = this.CreateStoryMode(ModeType.StandardStoryPuzzle, PuzzleFormat.StoryMain, NoLimits(), story);
+            var practicePuzzle = this.CreateStoryMode(ModeType.PracticePuzzle, PuzzleFormat.DifficultPracticePuzzles, NoLimits(), story);
             practicePuzzle.GetNewPuzzleIDWhenBoardCleared = true;
-            var bossBattle = this.CreateStoryMode(ModeType.PuzzleBossBattle, PuzzleFormat.StoryMain, new MatchModeLimitSettings(null, null, StringId.Empty, StringId.Empty, 0, false, new ConfigurationModifierSettings(), false), story);
+            var bossBattle = this.CreateStoryMode(ModeType.PuzzleBossBattle, PuzzleFormat.StoryMain, NoLimits(), story);
             bossBattle.MatchPlayerSettings = new MatchPlayerSettings(NumberOfPlayers, 1, false, false, null);
             var storyInfinipuzzle = this.CreateStoryMode(ModeType.InfinitePuzzleStory, PuzzleFormat.StoryInfinipuzzle,
                 new MatchModeLimitSettings(new[] { 3, 4, 12 }, null, StringId.Empty, StringId.Empty, 0, false, new ConfigurationModifierSettings(), false), story);
@@ -194,6 +189,15 @@ namespace Bellalin.Common.Models.Settings
             Func<float[][]> weights = () => Enumerable.Range(0, 4).Select(patternCount => Enumerable.Repeat(1f, 12).ToArray()).ToArray();
             return new AISettings(roundStartTime, postMoveTime, postFireTime, postFireTime * 2, postFireTime, postFireTime, postMoveTime, randomMovementProbability, postMoveTime, postMoveTime * 4, randomMovementProbability, randomMovementProbability / 2, randomMovementProbability < 0.3f, true, true,
                 weights(), weights(), weights(), weights(), weights(), weights(), weights(), weights(), weights(), weights(), weights(), weights(), weights(), weights(), weights(), weights(), weights(), weights(), weights(), 1f, name);
+        }
+
+        /// <summary>
+        /// A mode's own limits where it has no options to choose from: no limit list, no label,
+        /// no modifier.
+        /// </summary>
+        private static MatchModeLimitSettings NoLimits()
+        {
+            return new MatchModeLimitSettings(null, null, StringId.Empty, StringId.Empty, 0, false, new ConfigurationModifierSettings(), false);
         }
 
         /// <summary>
