@@ -352,6 +352,7 @@ namespace Bellalin.Common.Models.Matches
         public void Shutdown()
         {
             this.MatchState = MatchState.Destroying;
+            this.states.Clear();
             this.session.RoundChange -= this.OnRoundChange;
             this.session.MatchAction -= this.OnMatchAction;
             foreach (IPlayer player in this.Players)
