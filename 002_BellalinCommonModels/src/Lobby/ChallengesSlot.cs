@@ -12,12 +12,9 @@ namespace Bellalin.Common.Models.Lobby
     /// </summary>
     public sealed class ChallengesSlot : ScrollingLobbySlotBase
     {
-        private readonly ISoundPlayer soundPlayer;
-
         public ChallengesSlot(IController controller, IPlayerProfile profile, IChallengeMaker challengeMaker, int slot, ISoundPlayer soundPlayer)
-            : base(LobbySlotType.Challenges, StringId.ViewQuests, controller, profile, challengeMaker, slot)
+            : base(LobbySlotType.Challenges, StringId.ViewQuests, controller, profile, challengeMaker, slot, soundPlayer)
         {
-            this.soundPlayer = soundPlayer;
         }
 
         public Challenge[] ActiveChallenges
@@ -38,17 +35,6 @@ namespace Bellalin.Common.Models.Lobby
         protected override int NumberOfEntries
         {
             get { return this.NumberOfCompletedChallenges; }
-        }
-
-        public override bool OnInput(ActionType input)
-        {
-            bool scrolled = base.OnInput(input);
-            if (scrolled)
-            {
-                this.soundPlayer.Play(input.Matches(ActionType.MenuUp) ? SoundEffect.MenuUp : SoundEffect.MenuDown);
-            }
-
-            return scrolled;
         }
     }
 }

@@ -13,12 +13,9 @@ namespace Bellalin.Common.Models.Lobby
     /// </summary>
     public sealed class EarnedMedalsSlot : ScrollingLobbySlotBase
     {
-        private readonly ISoundPlayer soundPlayer;
-
         public EarnedMedalsSlot(IController controller, IPlayerProfile profile, IChallengeMaker challengeMaker, int slot, ISoundPlayer soundPlayer)
-            : base(LobbySlotType.EarnedMedals, StringId.EarnedMedals, controller, profile, challengeMaker, slot)
+            : base(LobbySlotType.EarnedMedals, StringId.EarnedMedals, controller, profile, challengeMaker, slot, soundPlayer)
         {
-            this.soundPlayer = soundPlayer;
             this.Medals = MedalMaker.GetAllMedals();
         }
 
@@ -32,17 +29,6 @@ namespace Bellalin.Common.Models.Lobby
         protected override int NumberOfEntries
         {
             get { return this.Medals.Length; }
-        }
-
-        public override bool OnInput(ActionType input)
-        {
-            bool scrolled = base.OnInput(input);
-            if (scrolled)
-            {
-                this.soundPlayer.Play(input.Matches(ActionType.MenuUp) ? SoundEffect.MenuUp : SoundEffect.MenuDown);
-            }
-
-            return scrolled;
         }
     }
 }

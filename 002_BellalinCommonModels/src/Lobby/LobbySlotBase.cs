@@ -4,6 +4,7 @@ using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Profiles;
 using Bellalin.Common.Models.Resources;
+using Bellalin.Common.Models.Sounds;
 
 namespace Bellalin.Common.Models.Lobby
 {
@@ -119,13 +120,17 @@ namespace Bellalin.Common.Models.Lobby
     }
 
     /// <summary>
-    /// A page whose list scrolls one entry at a time with up and down.
+    /// A page whose list scrolls one entry at a time with up and down, with the menu sound of the
+    /// direction.
     /// </summary>
     public abstract class ScrollingLobbySlotBase : LobbySlotBase
     {
-        protected ScrollingLobbySlotBase(LobbySlotType slotType, StringId title, IController controller, IPlayerProfile profile, IChallengeMaker challengeMaker, int slot)
+        private readonly ISoundPlayer soundPlayer;
+
+        protected ScrollingLobbySlotBase(LobbySlotType slotType, StringId title, IController controller, IPlayerProfile profile, IChallengeMaker challengeMaker, int slot, ISoundPlayer soundPlayer)
             : base(slotType, title, controller, profile, challengeMaker, slot)
         {
+            this.soundPlayer = soundPlayer;
         }
 
         /// <summary>
@@ -150,12 +155,14 @@ namespace Bellalin.Common.Models.Lobby
             if (input.Matches(ActionType.MenuUp) && this.ShowUpArrow)
             {
                 this.Offset--;
+                this.soundPlayer.Play(SoundEffect.MenuUp);
                 return true;
             }
 
             if (input.Matches(ActionType.MenuDown) && this.ShowDownArrow)
             {
                 this.Offset++;
+                this.soundPlayer.Play(SoundEffect.MenuDown);
                 return true;
             }
 
