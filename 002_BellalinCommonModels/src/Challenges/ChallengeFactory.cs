@@ -1394,7 +1394,7 @@ namespace Bellalin.Common.Models.Challenges
         }
 
         /// <summary>
-        /// The same test with the value the 4th stat must equal given explicitly.
+        /// The three-minimum test above, and the 4th stat must equal the value given.
         /// </summary>
         private static Challenge.TestCompletedDelegate TestStat(
             StatType statTypeA,
@@ -1407,13 +1407,10 @@ namespace Bellalin.Common.Models.Challenges
             Int32 requiredValue
             )
         {
+            Challenge.TestCompletedDelegate testMinimums = TestStat(statTypeA, minimumValueA, statTypeB, minimumValueB, statTypeC, minimumValueC);
             return delegate(Challenge challenge, IPlayerProfile profile)
             {
-                return 
-                    TestStatInternal(challenge, profile, statTypeA, minimumValueA) && 
-                    profile.Stats.Get(statTypeB) >= minimumValueB &&
-                    profile.Stats.Get(statTypeC) >= minimumValueC &&
-                    profile.Stats.Get(statWhichMustEqualValue) == requiredValue;
+                return testMinimums(challenge, profile) && profile.Stats.Get(statWhichMustEqualValue) == requiredValue;
             };
         }
 
