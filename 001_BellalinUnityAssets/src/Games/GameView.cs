@@ -830,7 +830,7 @@ namespace Bellalin.Unity.Assets.Games
                     {
                         currentStateView.transform.SetAsFirstSibling();
                     }
-                    currentStateView.transform.localScale = Vector3.one;
+                    currentStateView.transform.localScale = UnityEngine.Vector3.one;
                     currentStateView.BroadcastMessage("Initialize", currentState, SendMessageOptions.DontRequireReceiver);
 
                     if (currentState.UsesStrip)

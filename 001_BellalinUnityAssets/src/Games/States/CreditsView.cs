@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using TMPro;
 using UnityEngine;
 using Vector2 = UnityEngine.Vector2;
+using Vector3 = UnityEngine.Vector3;
 
 namespace Bellalin.Unity.Assets.Games.States
 {

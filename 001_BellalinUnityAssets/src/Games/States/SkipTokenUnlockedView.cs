@@ -10,6 +10,7 @@ using UnityEngine;
 using StringId = Bellalin.Common.Models.Resources.StringId;
 using Bellalin.Common.Models.Tweens.Easings;
 using Bellalin.Common.Models.Utilities;
+using Vector3 = UnityEngine.Vector3;
 using TMPro;
 
 namespace Bellalin.Unity.Assets.Games.States
