@@ -324,7 +324,7 @@ namespace Bellalin.Unity.Assets.BoardPieces
 					{
 						// This plays on every change of pass-through state, including the first
 						// check after a reset.
-						Games.GameView.SoundPlayer.Play(SoundEffect.BlockRecharge);
+						Games.GameView.SoundPlayer.Play(renderPassThrough.Value ? SoundEffect.FloatingBlockerDisappear : SoundEffect.FloatingBlockerAppear);
 					}
 					// Floating blockers show the dots in both states; other blocks show them only
 					// while passing through.

@@ -68,7 +68,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
                     }
                     else if (levelNumber < 99)
                     {
-                        label.text = Strings.Localize(StringId.WorldXLevelY, worldNumber, levelNumber);
+                        label.text = Strings.Localize(StringId.OverworldLevel, worldNumber, levelNumber);
                         label.gameObject.SetActive(true);
                         label.richText = false;
                     }
@@ -76,7 +76,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
                     {
                         // Slots 98 and 99 (display 99 and 100) reach this branch; the star sprite
                         // tag only renders with rich text on.
-                        label.text = Strings.Localize(StringId.WorldXLevelY, worldNumber,
+                        label.text = Strings.Localize(StringId.OverworldLevel, worldNumber,
                             "<sprite=\"PlatformButtons\" name=\"Star\">");
                         label.richText = true;
                     }
@@ -117,7 +117,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
                         // Label Button with the amount of cutscenes.
                         var cutsceneAmount = cutsceneButton.transform.FindChild("Label")
                             .GetComponent<TextMeshPro>();
-                        cutsceneAmount.text = Strings.Localize(StringId.CutsceneAmount,
+                        cutsceneAmount.text = Strings.Localize(StringId.PlayCutscene,
                             DataContext.PlatformInputType, DataContext.PlatformSystemType);
 
                         var position = cutsceneButton.transform.localPosition;
@@ -639,7 +639,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
             var targetPosition = startPosition + new Vector3(0, 0.5f);
             var deltaPosition = targetPosition - startPosition;
             yield return new WaitForSeconds(0.5f);
-            SoundPlayer.Play(SoundEffect.OverworldStarAppears);
+            SoundPlayer.Play(SoundEffect.PracticePuzzleUnlockedStart);
 
             var runtime = 1.0f;
             for (var t = 0f; t < runtime; t+=Time.deltaTime)
@@ -678,7 +678,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
                 yield return null;
             }
             star.localPosition = targetPosition;
-            SoundPlayer.Play(SoundEffect.OverworldStarDisappears);
+            SoundPlayer.Play(SoundEffect.PracticePuzzleUnlockedFinish);
 
             UnityStandardAssets.ImageEffects.ScreenOverlay screenOverlay = null;
             var originalIntensity = 0f;

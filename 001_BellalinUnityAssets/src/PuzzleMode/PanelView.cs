@@ -90,7 +90,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
 			// get no new view or sound.
 			if (DataContext.CurrentCaption.Text != currentCaption.Text)
 			{
-                SoundPlayer.Play(SoundEffect.CutscenePanelTransition);
+                SoundPlayer.Play(SoundEffect.CaptionAppear);
 			    Destroy(currentCaptionView);
 			    currentCaption = DataContext.CurrentCaption;
 			    currentCaptionView = CreateCaption();

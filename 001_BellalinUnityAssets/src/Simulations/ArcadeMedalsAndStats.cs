@@ -152,7 +152,7 @@ namespace Bellalin.Unity.Assets.Simulations
 
             yield return new WaitForSeconds(0.5f);
 
-            SoundPlayer.Play(SoundEffect.CollectionProgress);
+            SoundPlayer.Play(SoundEffect.HeroStatAwarded);
         }
 
         private IEnumerator StartMedals(IMedal[] medals, IPlayer player, IProgress progress)
@@ -179,7 +179,7 @@ namespace Bellalin.Unity.Assets.Simulations
 
             for (int i = 0; i < medals.Length; i++)
             {
-                SoundPlayer.Play(SoundEffect.CollectionComplete);
+                SoundPlayer.Play(SoundEffect.MedalAwarded);
                 medalViews[i].SetMedal(medals[i], player, DataContext.MedalMultiplier);
 
                 if (medalsSeen != null)
@@ -258,17 +258,9 @@ namespace Bellalin.Unity.Assets.Simulations
             for (int i = (ScoreContainer != null && !this.configuring.IsMultiplayerMenu) ? 1 : 0; i < stats.Length; ++i)
             {
                 var statDesc = ConfigureStatsView.StatLabels[stats[i]];
-                string statValue;
-                if (statDesc.Four(statTracker))
-                {
-                    statValue = StringId.GenericAlways.Localize();
-                }
-                else
-                {
-                    // Seconds-based stats are split into hours, minutes and seconds.
-                    Func<float, string> statFunc = statDesc.Two == StringId.SimulationTimeSeconds ? new Func<float, string>(TimeToString) : (f => statDesc.Two.Localize(f));
-                    statValue = statFunc(statDesc.Three(statTracker.Get(stats[i])));
-                }
+                // Seconds-based stats are split into hours, minutes and seconds.
+                Func<float, string> statFunc = statDesc.Two == StringId.SecondsOnlyTimeStatValue ? new Func<float, string>(TimeToString) : (f => statDesc.Two.Localize(f));
+                string statValue = statFunc(statDesc.Three(statTracker.Get(stats[i])));
 
                 builder.AppendFormat(STAT_STRING_FORMAT, statDesc.One(this.configuring.IsMultiplayerMenu).Localize(), statValue);
             }
@@ -284,11 +276,11 @@ namespace Bellalin.Unity.Assets.Simulations
             var hours = minutes / 60;
 
             if (hours > 0)
-                return StringId.SimulationTimeHoursMinutesSeconds.Localize(hours, minutes, seconds);
+                return StringId.HoursTimeStatValue.Localize(hours, minutes, seconds);
 
             if (minutes > 0)
-                return StringId.SimulationTimeMinutesSeconds.Localize(minutes, seconds);
-            return StringId.SimulationTimeSeconds.Localize(seconds);
+                return StringId.MinutesTimeStatValue.Localize(minutes, seconds);
+            return StringId.SecondsOnlyTimeStatValue.Localize(seconds);
         }
 
         protected override void OnInitialize()

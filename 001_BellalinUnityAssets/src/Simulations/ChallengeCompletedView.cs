@@ -53,7 +53,7 @@ namespace Bellalin.Unity.Assets.Simulations
             state = ChallengeCompletedState.SlammingIn;
             labelGameObjectPlus = new GameObjectPlus(transform.FindChild("Label").gameObject);
             labelGameObjectPlus.GameObject.GetComponent<TextMeshPro>().text =
-                StringId.ChallengeCompletedTitle.Localize();
+                StringId.QuestComplete.Localize();
             // Center reads this label's bounds, so it must be assigned before anything uses
             // Center.
             label = labelGameObjectPlus.GameObject.GetComponent<TextMeshPro>();
@@ -81,8 +81,7 @@ namespace Bellalin.Unity.Assets.Simulations
 
             ConfettiMachine.FireConfettiFromBottomCorners();
             ConfettiMachine.FireConfettiFromTop();
-            SoundPlayer.Play(SoundEffect.ChallengeComplete);
-            SoundPlayer.Play(SoundEffect.MessageFancyStamp);
+            SoundPlayer.Play(SoundEffect.ChallengeCompleted);
         }
 
         /// <summary>

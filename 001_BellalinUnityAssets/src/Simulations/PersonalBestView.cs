@@ -56,12 +56,12 @@ namespace Bellalin.Unity.Assets.Simulations
             state = PersonalBestState.TransitionIn;
             crown = transform.FindChild("Crown").gameObject;
             label = transform.FindChild("Label").gameObject.GetComponent<TextMeshPro>();
-            label.text = Strings.Localize(StringId.Challenge_PersonalBestTitle);
+            label.text = Strings.Localize(StringId.NewHighScoreMedal);
             labelGameObject = new GameObjectPlus(label.gameObject);
             ConfettiMachine.FireConfettiFromBottomCorners();
             ConfettiMachine.FireConfettiFromTop();
-            SoundPlayer.Play(SoundEffect.ChallengeComplete);
-            SoundPlayer.Play(SoundEffect.PersonalBest);
+            SoundPlayer.Play(SoundEffect.ChallengeCompleted);
+            SoundPlayer.Play(SoundEffect.HeroStatAwarded);
             // Called last, since the base sizes the mask from Center, which reads the label's
             // bounds and needs label assigned.
             base.OnInitialize();

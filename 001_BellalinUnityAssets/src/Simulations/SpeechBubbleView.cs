@@ -64,10 +64,6 @@ namespace Bellalin.Unity.Assets.Simulations
                 // another type makes this cast throw.
                 var stringId = (StringId) DataContext.Argument;
                 label.text = Strings.Localize(stringId, DataContext.PlatformInputType, DataContext.PlatformSystemType);
-                if (stringId == StringId.IntroSpeechBubble_PressToTalk)
-                {
-                    GameView.SoundPlayer.Play(Common.Models.Sounds.SoundEffect.SpeakingIsMagic);
-                }
             }
             // Forces the mesh to rebuild now so Height and Center reflect the new text when the
             // base class lays out the bubble.
