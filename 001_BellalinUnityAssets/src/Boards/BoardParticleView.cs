@@ -69,7 +69,7 @@ namespace Bellalin.Unity.Assets.Boards
             this.previousMissileColorMask = 255;
             this.hasSoftDestroyed = false;
 
-            if (this.DataContext.Text == StringId.NoText)
+            if (this.DataContext.Text == StringId.Empty)
             {
                 if (this.GameObjectPlus.TextMeshPro != null)
                 {

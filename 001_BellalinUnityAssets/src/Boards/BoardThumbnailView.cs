@@ -96,8 +96,8 @@ namespace Bellalin.Unity.Assets.Boards
                 {
                     this.countdownTick = this.simulation.SecondsTillRespawn;
                     this.countdown.GetComponent<TextMeshPro>().text =
-                        this.countdownTick > 0 ? Strings.Localize(StringId.BoardCountdown, this.countdownTick) :
-                        Strings.Localize(StringId.BoardCountdownFinal);
+                        this.countdownTick > 0 ? Strings.Localize(StringId.Countdown, this.countdownTick) :
+                        Strings.Localize(StringId.Go);
                 }
 
                 if (!this.countdown.gameObject.activeSelf)

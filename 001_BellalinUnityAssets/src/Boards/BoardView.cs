@@ -253,7 +253,7 @@ namespace Bellalin.Unity.Assets.Boards
                 {
                     countdownTick = simulation.SecondsTillRespawn;
                     // A positive count shows the number; zero or less shows the "go" text.
-                    countdown.GetComponent<TextMeshPro>().text = countdownTick > 0 ? Strings.Localize(StringId.Countdown_Function, countdownTick) : Strings.Localize(StringId.Countdown_Go);
+                    countdown.GetComponent<TextMeshPro>().text = countdownTick > 0 ? Strings.Localize(StringId.Countdown, countdownTick) : Strings.Localize(StringId.Go);
                 }
                 if (!countdown.gameObject.activeSelf) countdown.gameObject.SetActive(true);
             }

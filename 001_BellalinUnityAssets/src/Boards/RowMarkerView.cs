@@ -17,7 +17,7 @@ namespace Bellalin.Unity.Assets.Boards
         {
             base.OnInitialize();
             TextMeshPro hud = transform.FindChild("Label").GetComponent<TextMeshPro>();
-            hud.text = Strings.Localize(Common.Models.Resources.StringId.Fly_Marker, DataContext.DemarkedRow);
+            hud.text = Strings.Localize(Common.Models.Resources.StringId.RowMarker, DataContext.DemarkedRow);
 
             // Marathon boards show the seven line art and other boards show the five line art.
             transform.FindChild("Line5").gameObject.SetActive(!DataContext.IsMarathon);

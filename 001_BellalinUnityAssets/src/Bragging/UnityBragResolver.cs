@@ -25,20 +25,20 @@ namespace Bellalin.Unity.Assets.Bragging
                     StringId scoreboardModifierType = Scoreboard.ScoreboardIdAndModifierToSubtitle(info.ScoreboardId);
                     // Without a mode label the one-argument format is used; GenerateDescription
                     // makes the same check, and both must agree so the heading and text match.
-                    if (scoreboardModifierType != StringId.EMPTY)
+                    if (scoreboardModifierType != StringId.Null)
                     {
-                        retval = Strings.Localize(StringId.BRAG_TITLE_2, scoreboardType, scoreboardModifierType);
+                        retval = Strings.Localize(StringId.ArcadeWithModifiersBragTitle, scoreboardType, scoreboardModifierType);
                     }
                     else
                     {
-                        retval = Strings.Localize(StringId.BRAG_TITLE_1, scoreboardType);
+                        retval = Strings.Localize(StringId.ArcadeBragTitle, scoreboardType);
                     }
 				break;
                 case BragReason.QuestCompleted:
-                    retval = Strings.Localize(StringId.CHALLENGES_SPEAKER);
+                    retval = Strings.Localize(StringId.QuestComplete);
 				break;
                 case BragReason.StoryLevelCompleted:
-                    retval = Strings.Localize(StringId.BRAG_TITLE_4, Strings.Localize(StringId.LABEL_WORLD_NUM, GetWorldNumber(info.LevelId)));
+                    retval = Strings.Localize(StringId.StoryBragTitle, Strings.Localize(StringId.WorldName, GetWorldNumber(info.LevelId)));
 				break;
             }
             
@@ -55,20 +55,20 @@ namespace Bellalin.Unity.Assets.Bragging
                 case BragReason.PostArcadeLobby:
                     StringId scoreboardType = Scoreboard.ScoreboardIdToTitle(info.ScoreboardId, ScoreboardType.Me);
                     StringId scoreboardModifierType = Scoreboard.ScoreboardIdAndModifierToSubtitle(info.ScoreboardId);
-                    if (scoreboardModifierType != StringId.EMPTY)
+                    if (scoreboardModifierType != StringId.Null)
                     {
-                        retval = Strings.Localize(StringId.BRAG_SUBTITLE_2, info.Score, scoreboardType, scoreboardModifierType);
+                        retval = Strings.Localize(StringId.ArcadeWithModifiersBragDescription, info.Score, scoreboardType, scoreboardModifierType);
                     }
                     else
                     {
-                        retval = Strings.Localize(StringId.BRAG_SUBTITLE_1, info.Score, scoreboardType);
+                        retval = Strings.Localize(StringId.ArcadeBragDescription, info.Score, scoreboardType);
                     }
 				break;
                 case BragReason.QuestCompleted:
-					retval = Strings.Localize(StringId.BRAG_SUBTITLE_3, StringId.CHALLENGES_SPEAKER, Strings.Localize(info.Challenge));
+					retval = Strings.Localize(StringId.QuestBragDescription, StringId.QuestComplete, Strings.Localize(info.Challenge));
 				break;
                 case BragReason.StoryLevelCompleted:
-					retval = Strings.Localize(StringId.BRAG_SUBTITLE_4, GetWorldAndLevelIdentifier(info.LevelId));
+					retval = Strings.Localize(StringId.StoryBragDescription, GetWorldAndLevelIdentifier(info.LevelId));
 				break;
             }
             
@@ -79,7 +79,7 @@ namespace Bellalin.Unity.Assets.Bragging
         private String GetWorldAndLevelIdentifier(int levelId)
         {
             // With levelId 305, the label gets world 3 and level 6.
-            return Strings.Localize(StringId.LABEL_WORLD_AND_LEVEL, GetWorldNumber(levelId), GetLevelNumber(levelId));
+            return Strings.Localize(StringId.OverworldLevel, GetWorldNumber(levelId), GetLevelNumber(levelId));
         }
 
         private int GetWorldNumber(int levelId)

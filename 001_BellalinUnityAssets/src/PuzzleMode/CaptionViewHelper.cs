@@ -16,10 +16,6 @@ namespace Bellalin.Unity.Assets.PuzzleMode
         /// </summary>
         public static Color GetColorFor(Speaker speaker)
         {
-            switch (speaker)
-            {
-            }
-
             // Any Speaker value without a case, including values added to the enum later, falls
             // back to a dark grey of 64/255, about 0.251, on every channel.
             return new Color(64f / 255f, 64f / 255f, 64f / 255f);

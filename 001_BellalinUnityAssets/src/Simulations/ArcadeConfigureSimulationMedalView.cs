@@ -25,7 +25,7 @@ namespace Bellalin.Unity.Assets.Simulations
             // The medal sprites follow the medal ids, starting at the first medal.
             this.MedalImage.sprite = Atlases.Instance.MedalSprites[medal.Id - ChallengeAndMedalId.Medal_Winner];
             this.TitleText.text = Strings.Localize(medal.Name, medal.GetArgsFor(player, multiplier));
-            this.XpText.text = player.IsHuman ? Strings.Localize(StringId.XP_X, medal.GetXpFor(player, multiplier)) : string.Empty;
+            this.XpText.text = player.IsHuman ? Strings.Localize(StringId.BonusXp, medal.GetXpFor(player, multiplier)) : string.Empty;
             this.gameObject.SetActive(true);
         }
 

@@ -115,7 +115,7 @@ namespace Bellalin.Unity.Assets.Simulations
                     // Levels are 0 indexed internally so adjust
                     int worldIndex = DataContext.Profile.SelectedLevelId / 100;
                     int levelIndex = 1 + DataContext.Profile.SelectedLevelId % 100;
-                    HeaderText.text = Strings.Localize(configuring.ModeName, Strings.Localize(StringId.WorldLevelFormat, worldIndex, levelIndex));
+                    HeaderText.text = Strings.Localize(configuring.ModeName, Strings.Localize(StringId.OverworldLevel, worldIndex, levelIndex));
                 }
             }
             else
@@ -383,22 +383,22 @@ namespace Bellalin.Unity.Assets.Simulations
         private void CreateSinglePlayerOptions()
         {
             bool modifierTextActive = false;
-            StringId bragString = configuring != null ? configuring.BragButtonString : StringId.None;
+            StringId bragString = configuring != null ? configuring.BragButtonString : StringId.Empty;
 
             List<StringId> strings = new List<StringId>();
             List<ActionType> actions = new List<ActionType>();
             if (DataContext.IsStoryMode)
             {
-                if (bragString != StringId.None)
+                if (bragString != StringId.Empty)
                 {
                     strings.Add(configuring.BragButtonString);
                     actions.Add(ActionType.OpenProfile);
                 }
 
-                strings.Add(StringId.NextStoryLevel);
+                strings.Add(StringId.NextPuzzle);
                 actions.Add(ActionType.SetReady);
 
-                strings.Add(StringId.StoryProfile);
+                strings.Add(StringId.ViewPlayerProfile);
                 actions.Add(ActionType.OpenProfile);
             }
             else if (DataContext.IsSinglePlayer)
@@ -414,47 +414,47 @@ namespace Bellalin.Unity.Assets.Simulations
                     ConfigurationModifierDescription description = configuring.ActiveModifiers;
                     ModifierText.text = Strings.Localize(description.StringId, description.Arguments);
 
-                    strings.Add(StringId.SwitchModifier);
+                    strings.Add(StringId.ConfigureModifiers);
                     actions.Add(ActionType.Pause);
 
-                    if (bragString != StringId.None)
+                    if (bragString != StringId.Empty)
                     {
                         strings.Add(bragString);
                         actions.Add(ActionType.OpenProfile);
                     }
 
-                    strings.Add(StringId.SettingsCap);
+                    strings.Add(StringId.OpenSettings);
                     actions.Add(ActionType.Change);
 
                     if (DataContext.SupportsLeaderboard)
                     {
-                        strings.Add(StringId.Leaderboards);
+                        strings.Add(StringId.ViewLeaderboards);
                         actions.Add(ActionType.ChangeHandicap);
                     }
 
-                    strings.Add(StringId.Profile);
+                    strings.Add(StringId.ViewPlayerProfile);
                     actions.Add(ActionType.OpenProfile);
                 }
                 else
                 {
                     ModifierText.gameObject.SetActive(false);
 
-                    if (bragString != StringId.None)
+                    if (bragString != StringId.Empty)
                     {
                         strings.Add(bragString);
                         actions.Add(ActionType.OpenProfile);
                     }
 
-                    strings.Add(StringId.SettingsCap);
+                    strings.Add(StringId.OpenSettings);
                     actions.Add(ActionType.Change);
 
                     if (DataContext.SupportsLeaderboard)
                     {
-                        strings.Add(StringId.Leaderboards);
+                        strings.Add(StringId.ViewLeaderboards);
                         actions.Add(ActionType.ChangeHandicap);
                     }
 
-                    strings.Add(StringId.Profile);
+                    strings.Add(StringId.ViewPlayerProfile);
                     actions.Add(ActionType.OpenProfile);
                 }
             }
@@ -465,7 +465,7 @@ namespace Bellalin.Unity.Assets.Simulations
                 StringId label = strings[i];
                 // A None label skips its action at the same index as well, so the pairs stay
                 // aligned.
-                if (label == StringId.None)
+                if (label == StringId.Empty)
                 {
                     continue;
                 }
@@ -583,7 +583,7 @@ namespace Bellalin.Unity.Assets.Simulations
                 profileOption.transform.localScale = Vector3.one;
                 // This prompt uses configuring's input type even for human players, unlike the
                 // other options.
-                profileOption.text = Strings.Localize(StringId.ViewProfile,
+                profileOption.text = Strings.Localize(StringId.ViewProfileKeyPrompt,
                     configuring.PlatformInputType, DataContext.PlatformServicesType);
 
                 buttonObjects.Add(profileOption.gameObject);
@@ -595,7 +595,7 @@ namespace Bellalin.Unity.Assets.Simulations
                 TextMeshProUGUI difficultyOption = GameObject.Instantiate(OptionPrefab).GetComponent<TextMeshProUGUI>();
                 difficultyOption.transform.SetParent(OptionsParent);
                 difficultyOption.transform.localScale = Vector3.one;
-                difficultyOption.text = Strings.Localize(StringId.PlayerDifficulty,
+                difficultyOption.text = Strings.Localize(StringId.ChangeDifficulty,
                     inputType, DataContext.PlatformServicesType);
 
                 buttonObjects.Add(difficultyOption.gameObject);
@@ -607,7 +607,7 @@ namespace Bellalin.Unity.Assets.Simulations
                 TextMeshProUGUI characterOption = GameObject.Instantiate(OptionPrefab).GetComponent<TextMeshProUGUI>();
                 characterOption.transform.SetParent(OptionsParent);
                 characterOption.transform.localScale = Vector3.one;
-                characterOption.text = Strings.Localize(StringId.SettingsCap,
+                characterOption.text = Strings.Localize(StringId.OpenSettings,
                     inputType, DataContext.PlatformServicesType);
 
                 buttonObjects.Add(characterOption.gameObject);
@@ -619,7 +619,7 @@ namespace Bellalin.Unity.Assets.Simulations
                 TextMeshProUGUI playerSettingsOption = GameObject.Instantiate(OptionPrefab).GetComponent<TextMeshProUGUI>();
                 playerSettingsOption.transform.SetParent(OptionsParent);
                 playerSettingsOption.transform.localScale = Vector3.one;
-                playerSettingsOption.text = Strings.Localize(StringId.PlayerSettings,
+                playerSettingsOption.text = Strings.Localize(StringId.OpenSettings,
                     inputType, DataContext.PlatformServicesType);
 
                 buttonObjects.Add(playerSettingsOption.gameObject);
@@ -631,7 +631,7 @@ namespace Bellalin.Unity.Assets.Simulations
                 TextMeshProUGUI handicapOption = GameObject.Instantiate(OptionPrefab).GetComponent<TextMeshProUGUI>();
                 handicapOption.transform.SetParent(OptionsParent);
                 handicapOption.transform.localScale = Vector3.one;
-                handicapOption.text = Strings.Localize(StringId.PlayerHandicap,
+                handicapOption.text = Strings.Localize(StringId.ChangeHandicap,
                     inputType, DataContext.PlatformServicesType);
 
                 buttonObjects.Add(handicapOption.gameObject);
@@ -661,7 +661,7 @@ namespace Bellalin.Unity.Assets.Simulations
                 }
                 else
                 {
-                    ReadyText.text = Strings.Localize(StringId.ForMessageCenter,
+                    ReadyText.text = Strings.Localize(StringId.LobbyViewProfileKeyPrompt,
                         inputType, DataContext.PlatformServicesType);
 
                     buttonObjects.Add(ReadyText.transform.parent.gameObject);
@@ -686,7 +686,7 @@ namespace Bellalin.Unity.Assets.Simulations
                 // state.
                 if (playerState == PlayerState.Ready)
                 {
-                    playerOption.text = Strings.Localize(StringId.ForPlayerDropDown,
+                    playerOption.text = Strings.Localize(StringId.LobbyViewProfileKeyPrompt,
                         inputType, DataContext.PlatformServicesType);
 
                     buttonObjects.Add(playerOption.gameObject);
@@ -694,7 +694,7 @@ namespace Bellalin.Unity.Assets.Simulations
                 }
                 else
                 {
-                    playerOption.text = Strings.Localize(StringId.ForPlayerDropDown,
+                    playerOption.text = Strings.Localize(StringId.LobbyViewProfileKeyPrompt,
                         inputType, DataContext.PlatformServicesType);
 
                     buttonObjects.Add(playerOption.gameObject);
@@ -710,8 +710,8 @@ namespace Bellalin.Unity.Assets.Simulations
                 joinOption.transform.SetParent(OptionsParent);
                 joinOption.transform.localScale = Vector3.one;
                 joinOption.text = joinState == JoinState.JoinInProgress ?
-                    Strings.Localize(StringId.Leave) :
-                    Strings.Localize(StringId.Join, DataContext.PlatformType, DataContext.PlatformServicesType);
+                    Strings.Localize(StringId.DropFromGame) :
+                    Strings.Localize(StringId.StartKeyPrompt, DataContext.PlatformType, DataContext.PlatformServicesType);
             }
 
             // Each object in buttonObjects is registered with the action at the same index.

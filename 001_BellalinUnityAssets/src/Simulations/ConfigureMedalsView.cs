@@ -44,7 +44,7 @@ namespace Bellalin.Unity.Assets.Simulations
                 // player and multiplier.
                 int medalXp = medal.GetXpFor(this.DataContext.Player, this.DataContext.MedalMultiplier);
                 var medalTitle = Strings.Localize(medal.Name, medal.GetArgsFor(this.DataContext.Player, this.DataContext.NumberOfPlayers));
-                var medalXpText = Strings.Localize(StringId.XP_X, medalXp);
+                var medalXpText = Strings.Localize(StringId.BonusXp, medalXp);
 
                 titles[i] = medalTitle;
                 sb.AppendLine(medalTitle);
@@ -136,7 +136,7 @@ namespace Bellalin.Unity.Assets.Simulations
                         // the rows do not move.
                         if (this.DataContext.Player.IsHuman && medalsXp[j] > 0)
                         {
-                            labelBuilder.AppendLine(Strings.Localize(StringId.XP_X, medalsXp[j]));
+                            labelBuilder.AppendLine(Strings.Localize(StringId.BonusXp, medalsXp[j]));
                         }
                         else
                         {

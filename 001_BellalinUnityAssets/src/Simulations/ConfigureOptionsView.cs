@@ -68,7 +68,7 @@ namespace Bellalin.Unity.Assets.Simulations
                     joinObj.transform.localPosition = new Vector3(-2f, 0f, -4f);
                     var textMesh = joinObj.GetComponent<TextMeshPro>();
                     textMesh.text = Strings.Localize(
-                        StringId.CONFIGURE_NEW_PLAYER,
+                        StringId.StartKeyPrompt,
                         this.DataContext.Player.LocalController.PlatformInputType,
                         this.DataContext.Settings.GameServiceSettings.PlatformServicesType);
                     this.joinPrompt = joinObj.transform;
@@ -113,22 +113,22 @@ namespace Bellalin.Unity.Assets.Simulations
             var sb = new StringBuilder();
             if (this.canChangeDifficulty)
             {
-                sb.AppendLine(Strings.Localize(StringId.CONFIGURE_DIFFICULTY, config, this.DataContext.Settings.GameServiceSettings.PlatformServicesType));
+                sb.AppendLine(Strings.Localize(StringId.ChangeDifficulty, config, this.DataContext.Settings.GameServiceSettings.PlatformServicesType));
             }
 
             if (this.canChangeCharacter)
             {
-                sb.AppendLine(Strings.Localize(StringId.CONFIGURE_HERO, config, this.DataContext.Settings.GameServiceSettings.PlatformServicesType));
+                sb.AppendLine(Strings.Localize(StringId.CommitChangeCharacter, config, this.DataContext.Settings.GameServiceSettings.PlatformServicesType));
             }
 
             if (this.canChangeSettings)
             {
-                sb.AppendLine(Strings.Localize(StringId.CONFIGURE_SKINS_PUPS_INTROS, config, this.DataContext.Settings.GameServiceSettings.PlatformServicesType));
+                sb.AppendLine(Strings.Localize(StringId.OpenSettings, config, this.DataContext.Settings.GameServiceSettings.PlatformServicesType));
             }
 
             if (this.canChangeHandicap)
             {
-                sb.AppendLine(Strings.Localize(StringId.CONFIGURE_WEIGHT, config, this.DataContext.Settings.GameServiceSettings.PlatformServicesType));
+                sb.AppendLine(Strings.Localize(StringId.ChangeHandicap, config, this.DataContext.Settings.GameServiceSettings.PlatformServicesType));
             }
             
             // For a human, the last line is the centred start or ready prompt, with story and
@@ -138,19 +138,19 @@ namespace Bellalin.Unity.Assets.Simulations
                 StringId key;
                 if (this.DataContext.IsStoryMode)
                 {
-                    key = StringId.STORY_MODE;
+                    key = StringId.NextPuzzle;
                 }
                 else if (this.DataContext.IsSinglePlayer)
                 {
-                    key = StringId.CONFIGURE_READY_SINGLE_PLAYER;
+                    key = StringId.PlayAgain;
                 }
                 else if (this.DataContext.Player.PlayerState == PlayerState.Ready)
                 {
-                    key = StringId.CONFIGURE_READY;
+                    key = StringId.Ready;
                 }
                 else
                 {
-                    key = StringId.CONFIGURE_START;
+                    key = StringId.MarkAsReady;
                 }
 
                 sb.AppendFormat("<align=center>{0}</align>", Strings.Localize(key, this.DataContext.Player.LocalController.PlatformInputType, this.DataContext.Settings.GameServiceSettings.PlatformServicesType));

@@ -168,10 +168,9 @@ namespace Bellalin.Unity.Assets.Simulations
                     else
                     {
                         showExp = showRank = DataContext.ShowProgress;
-                        // The loaded picture is used only once its sprite exists and the profile's
-                        // entitlement is not DefaultProfileAlt. Otherwise the sprite comes from
-                        // the character index.
-                        ProfilePic.sprite = picIsitUnityReady && DataContext.Profile.Entitlement.Name != StringId.DefaultProfileAlt ? unityPicture.Sprite : ProfileSpriteFactory.Instance.GetProfileSpriteForAvatarType((AvatarType) avatarType);
+                        // The loaded picture is used only once its sprite exists. Otherwise the
+                        // sprite comes from the character index.
+                        ProfilePic.sprite = picIsitUnityReady ? unityPicture.Sprite : ProfileSpriteFactory.Instance.GetProfileSpriteForAvatarType((AvatarType) avatarType);
                         level = DataContext.ChallengeMaker.Progress.Level;
                     }
                 }
@@ -207,7 +206,7 @@ namespace Bellalin.Unity.Assets.Simulations
 
             // Rank is shown and daily games hidden by default. The branches below hide or reveal
             // panels from this starting point.
-            ProfileRankText.text = Strings.Localize(StringId.RankDisplay, DataContext.ChallengeMaker.Progress.Level);
+            ProfileRankText.text = Strings.Localize(StringId.Rank, DataContext.ChallengeMaker.Progress.Level);
             ProfileRankText.transform.parent.gameObject.SetActive(true);
             DailyGamesText.transform.parent.gameObject.SetActive(false);
 
@@ -246,7 +245,7 @@ namespace Bellalin.Unity.Assets.Simulations
                     RankExpFill.color = Color.white;
                     
                     RankExpText.gameObject.SetActive(true);
-                    RankExpText.text = Strings.Localize(StringId.SubProgress, DataContext.ChallengeMaker.Progress.LevelRelativeExperience,
+                    RankExpText.text = Strings.Localize(StringId.ProgressBar, DataContext.ChallengeMaker.Progress.LevelRelativeExperience,
                         DataContext.ChallengeMaker.Progress.ExperienceNeededForNextLevel);
                 }
                 else
@@ -262,11 +261,11 @@ namespace Bellalin.Unity.Assets.Simulations
                         // The invite label's wording depends on whether party mode is enabled.
                         if (EntitlementManager.PartyModeEnabled)
                         {
-                            BotName.text = Strings.Localize(StringId.FriendSlot);
+                            BotName.text = Strings.Localize(StringId.OpenFriendsName);
                         }
                         else
                         {
-                            BotName.text = Strings.Localize(StringId.MultiplayerQueueAddFriend);
+                            BotName.text = Strings.Localize(StringId.InvitePlayers);
                         }
                     }
                 }

@@ -2514,6 +2514,8 @@ namespace Bellalin.Common.Models.Resources
         Shop_MenuOption_NotUnlocked,
         Tutorial_MenuOption_Enabled,
         PresenceGenericCasualPlay,
+        StorylineComplete,
+        StoryBragDescription,
         #endregion
     }
 }
