@@ -219,7 +219,9 @@ namespace Bellalin.Common.Models.Settings
 
         /// <summary>
         /// One mode's rules: a board of 5 columns by 12 rows with unlimited mistakes, one life,
-        /// and the stats named after the mode (statPrefix) where such stats exist.
+        /// and the stats named after the mode (statPrefix) where such stats exist. Single-player
+        /// rounds open on the quest card, multiplayer ones on the countdown; only boards that are
+        /// not puzzles get bonus blocks when cleared.
         /// </summary>
         private MatchModeSettings CreateMode(ModeType modeType, StringId modeName, StringId modeWinLimit, StatType? primaryStat, StatType? highscoreStat, StatType? bestHighscoreStat, StringId oneStatLabel, StringId statLabel, ScoreboardId? scoreboardId, string statPrefix, PuzzleFormat puzzleFormat,
             MatchModeLimitSettings limits, MatchPlayerSettings players, IAvatarSelector avatarSelector)
@@ -227,9 +229,9 @@ namespace Bellalin.Common.Models.Settings
             var victoryStat = primaryStat ?? StatType.WinsInSession;
             return new MatchModeSettings(modeType, modeName, modeWinLimit, players.IsMultiplayer, ClearEffect.RoundOver, BlockType.Purple, NumberOfColumns, NumberOfRows, 3, 3, 4, 6,
                 1, -1, primaryStat, primaryStat, highscoreStat, bestHighscoreStat, new[] { victoryStat }, 0f, 0f, deaths => 3f,
-                victoryStat, statLabel, oneStatLabel, statLabel, oneStatLabel, players.IsMultiplayer, players.IsMultiplayer, true, true, false, SimulationTargeterType.Random, false, scoreboardId.HasValue, scoreboardId,
+                victoryStat, statLabel, oneStatLabel, statLabel, oneStatLabel, players.IsMultiplayer, players.IsMultiplayer, true, !players.IsMultiplayer, false, SimulationTargeterType.Random, false, scoreboardId.HasValue, scoreboardId,
                 10, 0f, 0, true, true, true, limits, CreateStatSettings(statPrefix), avatarSelector,
-                NewRowAdditionStyle.Standard, 3, puzzleFormat, false, players, true, 2,
+                NewRowAdditionStyle.Standard, 3, puzzleFormat, false, players, puzzleFormat == PuzzleFormat.None, 2,
                 NumberOfRows, true, true, 0, false, true,
                 false, false, false, false, false, false, true, true, 1f);
         }
