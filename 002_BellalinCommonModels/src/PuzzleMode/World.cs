@@ -4,6 +4,7 @@ using System.Linq;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.PuzzleMode.Cutscenes;
+using Bellalin.Common.Models.PuzzleMode.Worlds;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Sounds;
 using Bellalin.Common.Models.Stats;
@@ -120,6 +121,53 @@ namespace Bellalin.Common.Models.PuzzleMode
             IsTrialWorld = false;
         }
 
+        /// <summary>
+        /// A world of the usual shape (worlds 1 to 11): the layout of CreateLayout with the
+        /// three-segment endless puzzle unless another is given, every level played with the
+        /// world's one twist (none when null), its four cutscenes at the first level and the three
+        /// bosses, boss battles of the world's avatar against one hard computer boss with three
+        /// puzzles to win, the practice puzzle left of the twentieth level and an arrow back except
+        /// from the first world. The stats are the world's own.
+        /// </summary>
+        protected World(
+            int index,
+            AvatarType player,
+            AvatarType boss,
+            BackgroundType backgroundType,
+            ConfigurationModifier? twist,
+            CutsceneDefinition[] cutscenes,
+            StatType secondsElapsedInPuzzleStat,
+            StatType resetsBeforeSolvingStat,
+            StatType dateStartedStat,
+            StatType easiestPuzzleStat,
+            StatType easiestPuzzleAttemptsStat,
+            StatType hardestPuzzleStat,
+            StatType hardestPuzzleAttemptsStat,
+            StatType secondsElapsedInInfinipuzzleStat,
+            StatType secondsElapsedInBossBattleStat,
+            StatType clearedStat,
+            Music music,
+            LevelType[] layout = null,
+            int trialLevels = 0)
+            : this(
+                index,
+                player,
+                backgroundType,
+                TransitionType.SlideRight,
+                TransitionType.SlideLeft,
+                new PuzzleLevelSettings(Twist(twist), secondsElapsedInPuzzleStat, resetsBeforeSolvingStat, dateStartedStat, easiestPuzzleStat, easiestPuzzleAttemptsStat, hardestPuzzleStat, hardestPuzzleAttemptsStat),
+                new InfinipuzzleSettings(Twist(twist), secondsElapsedInInfinipuzzleStat, resetsBeforeSolvingStat),
+                new BossBattleSettings(Twist(twist), new AvatarType?[] { player, boss }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3, secondsElapsedInBossBattleStat, resetsBeforeSolvingStat),
+                CreateLevels(index, layout ?? CreateLayout(LevelType.InfinipuzzleThreeSegment), CutsceneLevelIndices, cutscenes, trialLevels),
+                CreatePracticePuzzle(index, Twist(twist), false),
+                CreateWorldTransitionArrows(index > 0, true),
+                clearedStat,
+                PracticePuzzleRoad,
+                WorldTransitionArrow.Direction.Right,
+                music)
+        {
+        }
+
         #endregion
 
         #region Properties
@@ -192,6 +240,14 @@ namespace Bellalin.Common.Models.PuzzleMode
             layout[9] = layout[19] = layout[29] = LevelType.BossBattle;
             layout[28] = endlessType;
             return layout;
+        }
+
+        /// <summary>
+        /// A fresh settings object with the one twist switched on, or with none.
+        /// </summary>
+        private static ConfigurationModifierSettings Twist(ConfigurationModifier? twist)
+        {
+            return twist.HasValue ? new ConfigurationModifierSettings(twist.Value) : new ConfigurationModifierSettings();
         }
 
         /// <summary>

@@ -17,21 +17,14 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
             : base(
                 0,
                 AvatarType.QueenOfTheNile,
+                AvatarType.GoblinKing,
                 BackgroundType.QueenOfTheNilePuzzle,
-                TransitionType.SlideRight,
-                TransitionType.SlideLeft,
-                new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.DoubleShot), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld1, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld1, StatType.DateWorld1Started, StatType.EasiestWorld1Puzzle, StatType.EasiestWorld1PuzzleAttempts, StatType.HardestWorld1Puzzle, StatType.HardestWorld1PuzzleAttempts),
-                new InfinipuzzleSettings(new ConfigurationModifierSettings(ConfigurationModifier.DoubleShot), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld1, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld1),
-                new BossBattleSettings(
-                    new ConfigurationModifierSettings(ConfigurationModifier.DoubleShot), new AvatarType?[] { AvatarType.QueenOfTheNile, AvatarType.GoblinKing }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
-                    StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld1,
-                    StatType.ResetsBeforeSolvingInStoryModePuzzleWorld1),
-                CreateLevels(0, CreateLayout(LevelType.InfinipuzzleThreeSegment), CutsceneLevelIndices, World1CutscenesHelper.SceneForLevel(CutsceneId.World1Cutscene1, CutsceneId.World1Cutscene2, CutsceneId.World1Cutscene3, CutsceneId.World1Cutscene4)),
-                CreatePracticePuzzle(0, new ConfigurationModifierSettings(ConfigurationModifier.DoubleShot), false),
-                CreateWorldTransitionArrows(false, true),
+                ConfigurationModifier.DoubleShot,
+                World1CutscenesHelper.SceneForLevel(CutsceneId.World1Cutscene1, CutsceneId.World1Cutscene2, CutsceneId.World1Cutscene3, CutsceneId.World1Cutscene4),
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld1, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld1, StatType.DateWorld1Started, StatType.EasiestWorld1Puzzle, StatType.EasiestWorld1PuzzleAttempts, StatType.HardestWorld1Puzzle, StatType.HardestWorld1PuzzleAttempts,
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld1,
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld1,
                 StatType.DateWorld1Completed,
-                PracticePuzzleRoad,
-                WorldTransitionArrow.Direction.Right,
                 Music.QueenOfTheNileMap)
         {
         }

@@ -1,7 +1,6 @@
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.PuzzleMode.Cutscenes;
-using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Sounds;
 using Bellalin.Common.Models.Stats;
 
@@ -17,21 +16,14 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
             : base(
                 10,
                 AvatarType.DancingQueen,
+                AvatarType.TheKing,
                 BackgroundType.DancingQueenPuzzle,
-                TransitionType.SlideRight,
-                TransitionType.SlideLeft,
-                new PuzzleLevelSettings(new ConfigurationModifierSettings(), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld11, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld11, StatType.DateWorld11Started, StatType.EasiestWorld11Puzzle, StatType.EasiestWorld11PuzzleAttempts, StatType.HardestWorld11Puzzle, StatType.HardestWorld11PuzzleAttempts),
-                new InfinipuzzleSettings(new ConfigurationModifierSettings(), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld11, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld11),
-                new BossBattleSettings(
-                    new ConfigurationModifierSettings(), new AvatarType?[] { AvatarType.DancingQueen, AvatarType.TheKing }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
-                    StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld11,
-                    StatType.ResetsBeforeSolvingInStoryModePuzzleWorld11),
-                CreateLevels(10, CreateLayout(LevelType.InfinipuzzleThreeSegment), CutsceneLevelIndices, World11CutscenesHelper.SceneForLevel(CutsceneId.World11Cutscene1, CutsceneId.World11Cutscene2, CutsceneId.World11Cutscene3, CutsceneId.World11Cutscene4)),
-                CreatePracticePuzzle(10, new ConfigurationModifierSettings(), false),
-                CreateWorldTransitionArrows(true, true),
+                twist: null,
+                World11CutscenesHelper.SceneForLevel(CutsceneId.World11Cutscene1, CutsceneId.World11Cutscene2, CutsceneId.World11Cutscene3, CutsceneId.World11Cutscene4),
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld11, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld11, StatType.DateWorld11Started, StatType.EasiestWorld11Puzzle, StatType.EasiestWorld11PuzzleAttempts, StatType.HardestWorld11Puzzle, StatType.HardestWorld11PuzzleAttempts,
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld11,
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld11,
                 StatType.DateWorld11Completed,
-                PracticePuzzleRoad,
-                WorldTransitionArrow.Direction.Right,
                 Music.DancingQueenMap)
         {
         }

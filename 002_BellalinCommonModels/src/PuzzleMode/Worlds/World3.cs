@@ -17,21 +17,14 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
             : base(
                 2,
                 AvatarType.SeaQueen,
+                AvatarType.SausageKing,
                 BackgroundType.SeaQueenPuzzle,
-                TransitionType.SlideRight,
-                TransitionType.SlideLeft,
-                new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.Sprouts), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld3, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld3, StatType.DateWorld3Started, StatType.EasiestWorld3Puzzle, StatType.EasiestWorld3PuzzleAttempts, StatType.HardestWorld3Puzzle, StatType.HardestWorld3PuzzleAttempts),
-                new InfinipuzzleSettings(new ConfigurationModifierSettings(ConfigurationModifier.Sprouts), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld3, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld3),
-                new BossBattleSettings(
-                    new ConfigurationModifierSettings(ConfigurationModifier.Sprouts), new AvatarType?[] { AvatarType.SeaQueen, AvatarType.SausageKing }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
-                    StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld3,
-                    StatType.ResetsBeforeSolvingInStoryModePuzzleWorld3),
-                CreateLevels(2, CreateLayout(LevelType.InfinipuzzleThreeSegment), CutsceneLevelIndices, World3CutscenesHelper.SceneForLevel(CutsceneId.World3Cutscene1, CutsceneId.World3Cutscene2, CutsceneId.World3Cutscene3, CutsceneId.World3Cutscene4)),
-                CreatePracticePuzzle(2, new ConfigurationModifierSettings(ConfigurationModifier.Sprouts), false),
-                CreateWorldTransitionArrows(true, true),
+                ConfigurationModifier.Sprouts,
+                World3CutscenesHelper.SceneForLevel(CutsceneId.World3Cutscene1, CutsceneId.World3Cutscene2, CutsceneId.World3Cutscene3, CutsceneId.World3Cutscene4),
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld3, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld3, StatType.DateWorld3Started, StatType.EasiestWorld3Puzzle, StatType.EasiestWorld3PuzzleAttempts, StatType.HardestWorld3Puzzle, StatType.HardestWorld3PuzzleAttempts,
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld3,
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld3,
                 StatType.DateWorld3Completed,
-                PracticePuzzleRoad,
-                WorldTransitionArrow.Direction.Right,
                 Music.SeaQueenMap)
         {
         }

@@ -17,21 +17,14 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
             : base(
                 4,
                 AvatarType.QueenBee,
+                AvatarType.JungleKing,
                 BackgroundType.QueenBeePuzzle,
-                TransitionType.SlideRight,
-                TransitionType.SlideLeft,
-                new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.ColumnFlip), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld5, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld5, StatType.DateWorld5Started, StatType.EasiestWorld5Puzzle, StatType.EasiestWorld5PuzzleAttempts, StatType.HardestWorld5Puzzle, StatType.HardestWorld5PuzzleAttempts),
-                new InfinipuzzleSettings(new ConfigurationModifierSettings(ConfigurationModifier.ColumnFlip), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld5, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld5),
-                new BossBattleSettings(
-                    new ConfigurationModifierSettings(ConfigurationModifier.ColumnFlip), new AvatarType?[] { AvatarType.QueenBee, AvatarType.JungleKing }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
-                    StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld5,
-                    StatType.ResetsBeforeSolvingInStoryModePuzzleWorld5),
-                CreateLevels(4, CreateLayout(LevelType.InfinipuzzleThreeSegment), CutsceneLevelIndices, World5CutscenesHelper.SceneForLevel(CutsceneId.World5Cutscene1, CutsceneId.World5Cutscene2, CutsceneId.World5Cutscene3, CutsceneId.World5Cutscene4)),
-                CreatePracticePuzzle(4, new ConfigurationModifierSettings(ConfigurationModifier.ColumnFlip), false),
-                CreateWorldTransitionArrows(true, true),
+                ConfigurationModifier.ColumnFlip,
+                World5CutscenesHelper.SceneForLevel(CutsceneId.World5Cutscene1, CutsceneId.World5Cutscene2, CutsceneId.World5Cutscene3, CutsceneId.World5Cutscene4),
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld5, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld5, StatType.DateWorld5Started, StatType.EasiestWorld5Puzzle, StatType.EasiestWorld5PuzzleAttempts, StatType.HardestWorld5Puzzle, StatType.HardestWorld5PuzzleAttempts,
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld5,
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld5,
                 StatType.DateWorld5Completed,
-                PracticePuzzleRoad,
-                WorldTransitionArrow.Direction.Right,
                 Music.QueenBeeMap)
         {
         }

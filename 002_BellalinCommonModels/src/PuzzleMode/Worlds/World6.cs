@@ -17,21 +17,14 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
             : base(
                 5,
                 AvatarType.JungleKing,
+                AvatarType.SnowQueen,
                 BackgroundType.JungleKingPuzzle,
-                TransitionType.SlideRight,
-                TransitionType.SlideLeft,
-                new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.SecondShotPassThrough), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld6, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld6, StatType.DateWorld6Started, StatType.EasiestWorld6Puzzle, StatType.EasiestWorld6PuzzleAttempts, StatType.HardestWorld6Puzzle, StatType.HardestWorld6PuzzleAttempts),
-                new InfinipuzzleSettings(new ConfigurationModifierSettings(ConfigurationModifier.SecondShotPassThrough), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld6, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld6),
-                new BossBattleSettings(
-                    new ConfigurationModifierSettings(ConfigurationModifier.SecondShotPassThrough), new AvatarType?[] { AvatarType.JungleKing, AvatarType.SnowQueen }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
-                    StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld6,
-                    StatType.ResetsBeforeSolvingInStoryModePuzzleWorld6),
-                CreateLevels(5, CreateLayout(LevelType.InfinipuzzleThreeSegment), CutsceneLevelIndices, World6CutscenesHelper.SceneForLevel(CutsceneId.World6Cutscene1, CutsceneId.World6Cutscene2, CutsceneId.World6Cutscene3, CutsceneId.World6Cutscene4)),
-                CreatePracticePuzzle(5, new ConfigurationModifierSettings(ConfigurationModifier.SecondShotPassThrough), false),
-                CreateWorldTransitionArrows(true, true),
+                ConfigurationModifier.SecondShotPassThrough,
+                World6CutscenesHelper.SceneForLevel(CutsceneId.World6Cutscene1, CutsceneId.World6Cutscene2, CutsceneId.World6Cutscene3, CutsceneId.World6Cutscene4),
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld6, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld6, StatType.DateWorld6Started, StatType.EasiestWorld6Puzzle, StatType.EasiestWorld6PuzzleAttempts, StatType.HardestWorld6Puzzle, StatType.HardestWorld6PuzzleAttempts,
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld6,
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld6,
                 StatType.DateWorld6Completed,
-                PracticePuzzleRoad,
-                WorldTransitionArrow.Direction.Right,
                 Music.JungleKingMap)
         {
         }

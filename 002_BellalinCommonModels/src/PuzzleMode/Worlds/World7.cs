@@ -17,21 +17,14 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
             : base(
                 6,
                 AvatarType.SnowQueen,
+                AvatarType.LichKing,
                 BackgroundType.SnowQueenPuzzle,
-                TransitionType.SlideRight,
-                TransitionType.SlideLeft,
-                new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.NoRepeatedColumns3), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld7, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld7, StatType.DateWorld7Started, StatType.EasiestWorld7Puzzle, StatType.EasiestWorld7PuzzleAttempts, StatType.HardestWorld7Puzzle, StatType.HardestWorld7PuzzleAttempts),
-                new InfinipuzzleSettings(new ConfigurationModifierSettings(ConfigurationModifier.NoRepeatedColumns3), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld7, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld7),
-                new BossBattleSettings(
-                    new ConfigurationModifierSettings(ConfigurationModifier.NoRepeatedColumns3), new AvatarType?[] { AvatarType.SnowQueen, AvatarType.LichKing }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
-                    StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld7,
-                    StatType.ResetsBeforeSolvingInStoryModePuzzleWorld7),
-                CreateLevels(6, CreateLayout(LevelType.InfinipuzzleThreeSegment), CutsceneLevelIndices, World7CutscenesHelper.SceneForLevel(CutsceneId.World7Cutscene1, CutsceneId.World7Cutscene2, CutsceneId.World7Cutscene3, CutsceneId.World7Cutscene4)),
-                CreatePracticePuzzle(6, new ConfigurationModifierSettings(ConfigurationModifier.NoRepeatedColumns3), false),
-                CreateWorldTransitionArrows(true, true),
+                ConfigurationModifier.NoRepeatedColumns3,
+                World7CutscenesHelper.SceneForLevel(CutsceneId.World7Cutscene1, CutsceneId.World7Cutscene2, CutsceneId.World7Cutscene3, CutsceneId.World7Cutscene4),
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld7, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld7, StatType.DateWorld7Started, StatType.EasiestWorld7Puzzle, StatType.EasiestWorld7PuzzleAttempts, StatType.HardestWorld7Puzzle, StatType.HardestWorld7PuzzleAttempts,
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld7,
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld7,
                 StatType.DateWorld7Completed,
-                PracticePuzzleRoad,
-                WorldTransitionArrow.Direction.Right,
                 Music.SnowQueenMap)
         {
         }

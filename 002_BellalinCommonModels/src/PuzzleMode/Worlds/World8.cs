@@ -17,21 +17,14 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
             : base(
                 7,
                 AvatarType.LichKing,
+                AvatarType.QueenOfHearts,
                 BackgroundType.LichKingPuzzle,
-                TransitionType.SlideRight,
-                TransitionType.SlideLeft,
-                new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.RowShift), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld8, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld8, StatType.DateWorld8Started, StatType.EasiestWorld8Puzzle, StatType.EasiestWorld8PuzzleAttempts, StatType.HardestWorld8Puzzle, StatType.HardestWorld8PuzzleAttempts),
-                new InfinipuzzleSettings(new ConfigurationModifierSettings(ConfigurationModifier.RowShift), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld8, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld8),
-                new BossBattleSettings(
-                    new ConfigurationModifierSettings(ConfigurationModifier.RowShift), new AvatarType?[] { AvatarType.LichKing, AvatarType.QueenOfHearts }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
-                    StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld8,
-                    StatType.ResetsBeforeSolvingInStoryModePuzzleWorld8),
-                CreateLevels(7, CreateLayout(LevelType.InfinipuzzleThreeSegment), CutsceneLevelIndices, World8CutscenesHelper.SceneForLevel(CutsceneId.World8Cutscene1, CutsceneId.World8Cutscene2, CutsceneId.World8Cutscene3, CutsceneId.World8Cutscene4)),
-                CreatePracticePuzzle(7, new ConfigurationModifierSettings(ConfigurationModifier.RowShift), false),
-                CreateWorldTransitionArrows(true, true),
+                ConfigurationModifier.RowShift,
+                World8CutscenesHelper.SceneForLevel(CutsceneId.World8Cutscene1, CutsceneId.World8Cutscene2, CutsceneId.World8Cutscene3, CutsceneId.World8Cutscene4),
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld8, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld8, StatType.DateWorld8Started, StatType.EasiestWorld8Puzzle, StatType.EasiestWorld8PuzzleAttempts, StatType.HardestWorld8Puzzle, StatType.HardestWorld8PuzzleAttempts,
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld8,
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld8,
                 StatType.DateWorld8Completed,
-                PracticePuzzleRoad,
-                WorldTransitionArrow.Direction.Right,
                 Music.LichKingMap)
         {
         }

@@ -1,7 +1,6 @@
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.PuzzleMode.Cutscenes;
-using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Sounds;
 using Bellalin.Common.Models.Stats;
 
@@ -17,21 +16,14 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
             : base(
                 8,
                 AvatarType.QueenOfHearts,
+                AvatarType.HomecomingKing,
                 BackgroundType.QueenOfHeartsPuzzle,
-                TransitionType.SlideRight,
-                TransitionType.SlideLeft,
-                new PuzzleLevelSettings(new ConfigurationModifierSettings(), StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld9, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld9, StatType.DateWorld9Started, StatType.EasiestWorld9Puzzle, StatType.EasiestWorld9PuzzleAttempts, StatType.HardestWorld9Puzzle, StatType.HardestWorld9PuzzleAttempts),
-                new InfinipuzzleSettings(new ConfigurationModifierSettings(), StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld9, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld9),
-                new BossBattleSettings(
-                    new ConfigurationModifierSettings(), new AvatarType?[] { AvatarType.QueenOfHearts, AvatarType.HomecomingKing }, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3,
-                    StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld9,
-                    StatType.ResetsBeforeSolvingInStoryModePuzzleWorld9),
-                CreateLevels(8, CreateLayout(LevelType.InfinipuzzleThreeSegment), CutsceneLevelIndices, World9CutscenesHelper.SceneForLevel(CutsceneId.World9Cutscene1, CutsceneId.World9Cutscene2, CutsceneId.World9Cutscene3, CutsceneId.World9Cutscene4)),
-                CreatePracticePuzzle(8, new ConfigurationModifierSettings(), false),
-                CreateWorldTransitionArrows(true, true),
+                twist: null,
+                World9CutscenesHelper.SceneForLevel(CutsceneId.World9Cutscene1, CutsceneId.World9Cutscene2, CutsceneId.World9Cutscene3, CutsceneId.World9Cutscene4),
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld9, StatType.ResetsBeforeSolvingInStoryModePuzzleWorld9, StatType.DateWorld9Started, StatType.EasiestWorld9Puzzle, StatType.EasiestWorld9PuzzleAttempts, StatType.HardestWorld9Puzzle, StatType.HardestWorld9PuzzleAttempts,
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModeInfinipuzzleWorld9,
+                StatType.SecondsElapsedSinceFirstBlockShotInStoryModeBossBattleWorld9,
                 StatType.DateWorld9Completed,
-                PracticePuzzleRoad,
-                WorldTransitionArrow.Direction.Right,
                 Music.QueenOfHeartsMap)
         {
         }
