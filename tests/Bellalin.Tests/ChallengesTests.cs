@@ -19,7 +19,7 @@ namespace Bellalin.Tests
         /// <summary>
         /// The full tier, set by the test itself.
         /// </summary>
-        private sealed class FullEntitlementManager : EntitlementManager
+        internal sealed class FullEntitlementManager : EntitlementManager
         {
             public override Entitlement GetEntitlementFor(PlayerId playerId)
             {
@@ -32,7 +32,7 @@ namespace Bellalin.Tests
             }
         }
 
-        private static NetworkProfile NewProfile()
+        internal static NetworkProfile NewProfile()
         {
             new ExpoSettings(false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false,
                 false, false, false, false, false, true, false, false, false, false, false);

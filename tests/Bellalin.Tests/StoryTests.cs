@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using Bellalin.Common.Models.BoardPieces;
 using Bellalin.Common.Models.Challenges;
-using Bellalin.Common.Models.Entitlements;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Games.Modes.Puzzle;
@@ -34,7 +33,7 @@ namespace Bellalin.Tests
         [Fact]
         public void SavedProfileLoadsBackWithItsSettingsStatsQuestsAndProgress()
         {
-            NetworkProfile profile = NewProfile();
+            NetworkProfile profile = ChallengesTests.NewProfile();
             IPlayerSettings settings = profile.PlayerSettings;
             settings.CharacterIndex = 5;
             settings.SoundVolume = 3;
@@ -72,7 +71,7 @@ namespace Bellalin.Tests
         [Fact]
         public void StartingABossLevelPlaysTheWorldsBossBattle()
         {
-            NetworkProfile profile = NewProfile();
+            NetworkProfile profile = ChallengesTests.NewProfile();
             for (int id = 100; id < 130; id++)
             {
                 profile.PlayerSettings.MarkLevelAsCompleted(id, 0);
@@ -93,7 +92,7 @@ namespace Bellalin.Tests
             var versus = new Versus(new PlayerProfileManager(), Fake.Of<IMatchFactory>(), Fake.Of<IInputManager>(), null, null, Fake.Of<IPlatformServices>(),
                 Fake.Of<ISessionManager>(), gameSettings, Fake.Of<ISoundPlayer>(), Fake.Of<IPuzzleModeFactory>(), null, new RandomHelper(), new NullRecordingRepository());
             var overworld = new Overworld(versus, Fake.Of<IController>(), Fake.Of<ISoundPlayer>(), profile, new PuzzleAvatarSelector(), puzzleSettings,
-                modes[(int)ModeType.StandardStoryPuzzle], gameSettings, new RandomHelper(), new FullEntitlementManager());
+                modes[(int)ModeType.StandardStoryPuzzle], gameSettings, new RandomHelper(), new ChallengesTests.FullEntitlementManager());
             IGameState next = null;
             overworld.StateChanged += (sender, e) => next = e.NextState;
 
@@ -116,7 +115,7 @@ namespace Bellalin.Tests
         public void CutsceneCaptionsPlayInOrderThenTheNextStateFollows()
         {
             Cutscene cutscene = new World1Cutscene1Definition().Create();
-            var player = new CutscenePlayer(Fake.Of<IController>("PlatformInputType", PlatformType.Xbox), Fake.Of<IVersus>(), Fake.Of<ISoundPlayer>(), NewProfile(), cutscene,
+            var player = new CutscenePlayer(Fake.Of<IController>("PlatformInputType", PlatformType.Xbox), Fake.Of<IVersus>(), Fake.Of<ISoundPlayer>(), ChallengesTests.NewProfile(), cutscene,
                 new GameStateChangeRequest(GameStateType.Overworld, GameStateChangeType.Pop));
             GameStateType? poppedTo = null;
             player.StatePopped += (sender, e) => poppedTo = e.TargetState;
@@ -167,26 +166,6 @@ namespace Bellalin.Tests
         private static TumbleColor32 Color(byte r, byte g, byte b)
         {
             return new TumbleColor32 { r = r, g = g, b = b, a = 255 };
-        }
-
-        private static NetworkProfile NewProfile()
-        {
-            new ExpoSettings(false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false,
-                false, false, false, false, false, true, false, false, false, false, false);
-            return new NetworkProfile(new PlayerId(PlayerType.Local, 1, 0), "P1", new NullPlayerRepository(), null, PlatformServicesType.Other, new FullEntitlementManager());
-        }
-
-        private sealed class FullEntitlementManager : EntitlementManager
-        {
-            public override Entitlement GetEntitlementFor(PlayerId playerId)
-            {
-                return Entitlement.FullEntitlement;
-            }
-
-            public override EntitlementRequest AttemptToUpgrade(PlayerId playerId)
-            {
-                return new EntitlementRequest { IsFinished = true };
-            }
         }
 
         /// <summary>
