@@ -96,17 +96,11 @@ namespace Bellalin.Common.Models.Games
             PresenceFactory = presenceFactory;
             this.random = random;
             this.recordingRepository = recordingRepository;
-            Current = this;
         }
 
         #endregion
 
         #region Properties
-
-        /// <summary>
-        /// The versus object built last; the game states reach it through their Versus property.
-        /// </summary>
-        public static IVersus Current { get; private set; }
 
         public static int FireworksToLaunch { get; set; }
 

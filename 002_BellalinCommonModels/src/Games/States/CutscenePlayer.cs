@@ -38,6 +38,11 @@ namespace Bellalin.Common.Models.Games.States
 
 		public static bool IsEditorEnabled { get; set; }
 
+		private IVersus Versus
+		{
+			get { return this.versus; }
+		}
+
 	    public PlatformServicesType PlatformServiceType
 	    {
 		    get { return this.profile.PlatformServicesType; }

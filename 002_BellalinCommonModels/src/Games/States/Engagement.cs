@@ -35,6 +35,7 @@ namespace Bellalin.Common.Models.Games.States
             this.PlatformSystemType = this.settings.GameServiceSettings.PlatformServicesType;
         }
 
+        private IVersus Versus { get { return this.versus; } }
         public PlatformType PlatformInputType { get; private set; }
         public PlatformServicesType PlatformSystemType { get; private set; }
         public bool IsSigningIn { get; private set; }

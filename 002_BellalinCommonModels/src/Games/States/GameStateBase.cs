@@ -63,14 +63,6 @@ namespace Bellalin.Common.Models.Games.States
 
         public GameStateType GameStateType { get; private set; }
 
-        /// <summary>
-        /// The game's versus object (the one built last), shared by every state.
-        /// </summary>
-        protected IVersus Versus
-        {
-            get { return Games.Versus.Current; }
-        }
-
         public virtual bool IsGui
         {
             get { return false; }

@@ -54,6 +54,11 @@ namespace Bellalin.Common.Models.Games.States
         /// </summary>
         public static IApplication Application { get; private set; }
 
+        private IVersus Versus
+        {
+            get { return this.versus; }
+        }
+
         public static bool IsFirstRun
         {
             get { return isFirstRun; }
