@@ -1,0 +1,150 @@
+// Plays the Unity player's part: sets the data folders, builds the scenes, runs the frames with a fixed time step,
+// feeds the keys given on the command line or standard input, and prints the game state and the texts on screen.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Bellalin.Unity.Assets.Games;
+using TMPro;
+using UnityEngine;
+
+namespace Player
+{
+    /// <summary>
+    /// The player program. Options: --data FOLDER (saves, settings and logs; default PlayerData in the working
+    /// folder), --resources FOLDER (default 001_BellalinUnityAssets/Resources in the working folder or above it);
+    /// then the keys to press (Up, Down, Left, Right, Enter, Escape, Space, Backspace, 1, 2, W, A, S, D, ...).
+    /// Without keys it reads them from standard input, one or more a line.
+    /// </summary>
+    public static class Program
+    {
+        private const float Step = 1f / 30f;
+        private const int SettledFrames = 30;
+        private const int MaxFrames = 600;
+
+        private static readonly Regex Tags = new Regex("<[^>]*>");
+
+        private static readonly Dictionary<string, KeyCode> Aliases = new Dictionary<string, KeyCode>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "Up", KeyCode.UpArrow }, { "Down", KeyCode.DownArrow }, { "Left", KeyCode.LeftArrow }, { "Right", KeyCode.RightArrow },
+            { "Enter", KeyCode.Return }, { "Esc", KeyCode.Escape }, { "1", KeyCode.Alpha1 }, { "2", KeyCode.Alpha2 },
+        };
+
+        public static int Main(string[] args)
+        {
+            // The engine's log goes to standard error; standard output shows the screen.
+            var screen = Console.Out;
+            Console.SetOut(Console.Error);
+            return Run(args, Console.In, screen);
+        }
+
+        /// <summary>Runs the game until Application.Quit (exit code 0) or the end of the keys.</summary>
+        public static int Run(string[] args, TextReader input, TextWriter output)
+        {
+            var data = Path.GetFullPath("PlayerData");
+            var resources = Path.GetFullPath(".");
+            while (!Directory.Exists(Path.Combine(resources, "001_BellalinUnityAssets", "Resources")) && Path.GetDirectoryName(resources) != null)
+            {
+                resources = Path.GetDirectoryName(resources);
+            }
+
+            resources = Path.Combine(resources, "001_BellalinUnityAssets", "Resources");
+            var keys = new List<string>();
+            for (int i = 0; i < args.Length; i++)
+            {
+                if (args[i] == "--data" && i + 1 < args.Length)
+                {
+                    data = Path.GetFullPath(args[++i]);
+                }
+                else if (args[i] == "--resources" && i + 1 < args.Length)
+                {
+                    resources = Path.GetFullPath(args[++i]);
+                }
+                else
+                {
+                    keys.Add(args[i]);
+                }
+            }
+
+            Application.logMessageReceived += (message, stackTrace, type) =>
+            {
+                if (type == LogType.Exception)
+                {
+                    Console.WriteLine(stackTrace);
+                }
+            };
+            Application.SetDataFolder(data);
+            Steamworks.SteamAPI.DataFolder = Path.Combine(data, "Steam");
+            UnityEngine.Resources.RootFolder = resources;
+            Application.LoadLevelHook = Scene.Load;
+            Scene.BuildStart();
+            if (Settle(output, "start", 2 * SettledFrames))
+            {
+                return 0;
+            }
+
+            foreach (var key in keys.Count > 0 ? keys : Lines(input).SelectMany(l => l.Split(new[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries)))
+            {
+                KeyCode code;
+                if (!Aliases.TryGetValue(key, out code) && !Enum.TryParse(key, true, out code))
+                {
+                    output.WriteLine("Unknown key: " + key);
+                    continue;
+                }
+
+                UnityEngine.Input.PressKey(code);
+                PlayerLoop.RunFrame(Step);
+                UnityEngine.Input.ReleaseKey(code);
+                if (Application.quitRequested || Settle(output, key, 0))
+                {
+                    return 0;
+                }
+            }
+
+            return 0;
+        }
+
+        private static IEnumerable<string> Lines(TextReader input)
+        {
+            string line;
+            while ((line = input.ReadLine()) != null)
+            {
+                yield return line;
+            }
+        }
+
+        /// <summary>
+        /// Runs frames until the screen has not changed for a second (at least minFrames), then prints it;
+        /// true when the game quit.
+        /// </summary>
+        private static bool Settle(TextWriter output, string after, int minFrames)
+        {
+            string last = null;
+            for (int frame = 0, same = 0; frame < MaxFrames && (same < SettledFrames || frame < minFrames) && !Application.quitRequested; frame++)
+            {
+                PlayerLoop.RunFrame(Step);
+                var now = Screen();
+                same = now == last ? same + 1 : 0;
+                last = now;
+            }
+
+            output.WriteLine("[" + after + "] " + Screen());
+            output.Flush();
+            return Application.quitRequested;
+        }
+
+        /// <summary>The game state (main + overlay ! alert) and the active texts, the focused menu item marked.</summary>
+        private static string Screen()
+        {
+            var game = GameView.Game;
+            var state = game == null ? "(loading)" : game.CurrentMainState?.GameStateType.ToString()
+                + (game.CurrentOverlayState == null ? string.Empty : " + " + game.CurrentOverlayState.GameStateType)
+                + (game.CurrentAlertState == null ? string.Empty : " ! " + game.CurrentAlertState.GameStateType);
+            var texts = UnityEngine.Object.FindObjectsOfType<TMP_Text>()
+                .Where(t => t.enabled && Tags.Replace(t.text, string.Empty).Trim().Length > 0)
+                .Select(t => (t.GetComponent<MenuItemView>()?.HasFocus == true ? "  > " : "    ") + Tags.Replace(t.text, string.Empty).Trim().Replace("\n", " | "));
+            return "state: " + state + Environment.NewLine + string.Join(Environment.NewLine, texts);
+        }
+    }
+}

@@ -1,0 +1,272 @@
+// Plays the Unity editor's part for the player program: builds the objects the two scenes hold and fills the
+// fields the editor would fill (blank art, sounds and fonts; a prefab holding the view a prefab field names).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Bellalin.Common.Models.Players;
+using Bellalin.Common.Models.Sounds;
+using Bellalin.Unity.Assets.Games;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+namespace Player
+{
+    /// <summary>
+    /// Builds scene 0 (the boot object) and scene 1 (the game) from short descriptions: one line an object,
+    /// "Path/Of/Object: Component, Component".
+    /// </summary>
+    internal static class Scene
+    {
+        /// <summary>Scene 1: the objects the code finds by name or takes components from.</summary>
+        private static readonly string[] Game =
+        {
+            "Main Camera: Camera, UnitySoundPlayer, UnityVoiceChannelFactory, BlurOptimized, ScreenOverlay, Antialiasing, LayoutManager",
+            "Fonts: Fonts",
+            "GlobalCanvas: RectTransform, Canvas",
+            "PopupCanvas: RectTransform, Canvas, NotificationManagerView",
+            "PopupCanvas/Toasts: RectTransform",
+            "PopupCanvas/Popup: RectTransform, PopupManagerView",
+            "GlobalButtons: RectTransform",
+            "GlobalButtons/GlobalBack: RectTransform, Button",
+            "GlobalButtons/GlobalHome: RectTransform, Button",
+            "GlobalButtons/GlobalMenu: RectTransform, Button",
+            "GlobalButtons/GlobalPlay: RectTransform, Button",
+            "GlobalButtons/GlobalReset: RectTransform, Button",
+            "BackgroundImage: BackgroundView",
+            "BackgroundImage/Scenery: ForegroundView",
+            "BackgroundImage/TitleAvatar: SpriteRenderer, TitleAvatarView",
+            "Atlases: Atlases",
+            "UpsellAtlases: UpsellAtlases",
+            "GlobalParticles: ParticleContainerView",
+            "CharacterAnimationManager: CharacterAnimationView",
+            "BlueBlockAnimationManager: BlockAnimationView",
+            "GreenBlockAnimationManager: BlockAnimationView",
+            "PurpleBlockAnimationManager: BlockAnimationView",
+            "RedBlockAnimationManager: BlockAnimationView",
+            "YellowBlockAnimationManager: BlockAnimationView",
+            "FloatingBlockerBlockAnimationManager: BlockAnimationView",
+            "CountdownBlockerAnimationManager: BlockAnimationView",
+            "ShotBlockerBlockAnimationManager: BlockAnimationView",
+            "WildcardBlockAnimationManager: BlockAnimationView",
+            "SegmentedWildcardBlockAnimationManager: BlockAnimationView",
+            "HiddenBlockAnimationManager: BlockAnimationView",
+            "Game: GameView, BackgroundManager, ProfileSpriteFactory, BoardBackgroundFactory, AnalyticsReporter, MouseManager",
+            "Game/Versus: VersusView, AvatarsView",
+        };
+
+        /// <summary>Children that a component finds under its own object, by component type.</summary>
+        private static readonly Dictionary<string, string[]> Layouts = new Dictionary<string, string[]>
+        {
+            { "UnityMenuViewBase`1", new[] { "Menu/MenuItem: TextMeshPro, MenuItemView", "Back/BackButton: TextMeshPro, MenuItemView" } },
+            { "EngagementView", new[] { "Status: TextMeshPro" } },
+            { "AlertMenuView", new[] { "Menu/Title: TextMeshProUGUI", "Menu/Message: TextMeshProUGUI", "Menu/Prompt: TextMeshProUGUI", "Overlay" } },
+            { "ForegroundView", new[] { "Foreground: SpriteRenderer", "Backdrop: SpriteRenderer", "Background: SpriteRenderer" } },
+            { "ResizableBackground", new[] { "Background: RectTransform, Image" } },
+        };
+
+        /// <summary>Prefab fields whose name is not their view's: what their state or use takes.</summary>
+        private static readonly Dictionary<string, string[]> PrefabLayouts = new Dictionary<string, string[]>
+        {
+            { "TitlePrefab", new[] { "Title: SelectModeView" } },
+            { "GiveSteamKeyTitleMenuPrefab", new[] { "GiveSteamKeyTitleMenu: GenerateKeyMenuView" } },
+            { "PlayerPrefab", new[] { "Player: ConfigureAvatarView" } },
+            { "BackgroundPrefab", new[] { "Background/Background: SpriteRenderer" } },
+            { "PuzzleBackgroundPrefab", new[] { "PuzzleBackground/Background: SpriteRenderer" } },
+        };
+
+        /// <summary>Arrays of art that the code searches by name: one blank element a name of the enum.</summary>
+        private static readonly Dictionary<string, Type> NamedArt = new Dictionary<string, Type>
+        {
+            { "TitleAvatarView.Sprites", typeof(AvatarType) },
+            { "UnitySoundPlayer.MusicClips", typeof(Music) },
+        };
+
+        private static readonly Dictionary<string, Type> Types = new[] { typeof(GameView).Assembly, typeof(Object).Assembly }
+            .SelectMany(a => a.GetTypes()).Where(t => typeof(Component).IsAssignableFrom(t))
+            .GroupBy(t => t.Name).ToDictionary(g => g.Key, g => g.First());
+
+        private static readonly Dictionary<string, GameObject> Prefabs = new Dictionary<string, GameObject>();
+
+        /// <summary>Scene 0: the boot object with StartView.</summary>
+        public static void BuildStart()
+        {
+            Build(null, new[] { "Start: StartView" });
+        }
+
+        /// <summary>Builds a scene that Application.LoadLevelAdditiveAsync asks for.</summary>
+        public static void Load(int index)
+        {
+            if (index == 1)
+            {
+                Build(null, Game);
+            }
+            else
+            {
+                Debug.LogError("Scene " + index + " is not in the build.");
+            }
+        }
+
+        /// <summary>
+        /// Makes the described objects under root (inactive while they are made), fills their fields, then
+        /// activates them, which wakes their behaviours as loading a scene does.
+        /// </summary>
+        private static List<GameObject> Build(Transform root, IEnumerable<string> lines, int depth = 0, bool asPrefab = false)
+        {
+            var made = new List<GameObject>();
+            foreach (var line in lines)
+            {
+                var parts = line.Split(':');
+                var parent = root;
+                GameObject go = null;
+                foreach (var name in parts[0].Split('/'))
+                {
+                    var found = parent == null ? made.FirstOrDefault(m => m.name == name && m.transform.parent == null) : parent.Find(name)?.gameObject;
+                    go = found ?? new GameObject(name);
+                    if (found == null)
+                    {
+                        go.SetActive(false);
+                        go.transform.SetParent(parent, false);
+                        made.Add(go);
+                    }
+
+                    parent = go.transform;
+                }
+
+                foreach (var typeName in parts.Length > 1 ? parts[1].Split(',').Select(s => s.Trim()) : Enumerable.Empty<string>())
+                {
+                    Add(go, Types[typeName], depth);
+                }
+            }
+
+            foreach (var component in made.SelectMany(m => m.transform.GetComponentsInChildren<Component>(true).Where(c => c.gameObject == m)).ToList())
+            {
+                Fill(component, depth);
+            }
+
+            foreach (var go in made.Where(m => asPrefab && m.transform.parent == root))
+            {
+                PlayerLoop.Prefab(go);
+            }
+
+            foreach (var go in made)
+            {
+                go.SetActive(true);
+            }
+
+            return made;
+        }
+
+        /// <summary>
+        /// Fills the serialized fields the editor would have filled and that are still empty: art with blank
+        /// placeholders, arrays of art with one blank element, a prefab field with a prefab of its view, other
+        /// objects and components with a child of that name; text with "", lists and arrays of plain values empty.
+        /// </summary>
+        private static void Fill(Component component, int depth)
+        {
+            for (var type = component.GetType(); type.Assembly == typeof(GameView).Assembly; type = type.BaseType)
+            {
+                foreach (var field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
+                {
+                    if (!field.IsInitOnly && !field.IsDefined(typeof(NonSerializedAttribute)) && field.GetValue(component) == null)
+                    {
+                        Type names;
+                        NamedArt.TryGetValue(type.Name + "." + field.Name, out names);
+                        field.SetValue(component, Make(component, field.FieldType, field.Name, depth, names == null ? null : Enum.GetNames(names)));
+                    }
+                }
+            }
+        }
+
+        private static object Make(Component owner, Type type, string name, int depth, string[] elementNames = null)
+        {
+            if (type == typeof(string))
+            {
+                return string.Empty;
+            }
+
+            if (type.IsArray)
+            {
+                var names = typeof(Object).IsAssignableFrom(type.GetElementType()) ? elementNames ?? new[] { name } : new string[0];
+                var array = Array.CreateInstance(type.GetElementType(), names.Length);
+                for (int i = 0; i < names.Length; i++)
+                {
+                    array.SetValue(Make(owner, type.GetElementType(), names[i], depth), i);
+                }
+
+                return array;
+            }
+
+            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+            {
+                return Activator.CreateInstance(type);
+            }
+
+            if (type == typeof(GameObject) && name.EndsWith("Prefab"))
+            {
+                return depth < 3 ? Prefab(name, depth) : null;
+            }
+
+            if (type == typeof(GameObject) || (typeof(Component).IsAssignableFrom(type) && !type.IsAbstract))
+            {
+                var child = owner.transform.Find(name)?.gameObject ?? Build(owner.transform, new[] { name }, depth)[0];
+                return type == typeof(GameObject) ? (object)child : Add(child, type, depth);
+            }
+
+            if (typeof(Object).IsAssignableFrom(type) && !type.IsAbstract)
+            {
+                var blank = (Object)Activator.CreateInstance(type, true);
+                blank.name = name;
+                return blank;
+            }
+
+            return null;
+        }
+
+        /// <summary>
+        /// A prefab (kept out of the scene) holding the view the field names: XPrefab holds XView, XMenuView or X,
+        /// or what its use takes; one prefab a description.
+        /// </summary>
+        private static GameObject Prefab(string fieldName, int depth)
+        {
+            var stem = fieldName.Substring(0, fieldName.Length - "Prefab".Length);
+            string[] lines;
+            if (!PrefabLayouts.TryGetValue(fieldName, out lines))
+            {
+                var view = new[] { stem + "View", stem + "MenuView", stem }.FirstOrDefault(Types.ContainsKey);
+                lines = new[] { view == null ? stem : stem + ": " + view };
+            }
+
+            GameObject prefab;
+            var key = string.Join(";", lines);
+            if (!Prefabs.TryGetValue(key, out prefab))
+            {
+                prefab = Prefabs[key] = Build(null, lines, depth + 1, true)[0];
+            }
+
+            return prefab;
+        }
+
+        /// <summary>The object's component of a type, added with the children it finds when the object has none.</summary>
+        private static Component Add(GameObject go, Type type, int depth)
+        {
+            var component = (Component)typeof(GameObject).GetMethod("GetComponent", Type.EmptyTypes).MakeGenericMethod(type).Invoke(go, null);
+            if (component != null)
+            {
+                return component;
+            }
+
+            component = (Component)typeof(GameObject).GetMethod("AddComponent", Type.EmptyTypes).MakeGenericMethod(type).Invoke(go, null);
+            for (var t = type; t != typeof(MonoBehaviour) && t != null; t = t.BaseType)
+            {
+                string[] layout;
+                if (Layouts.TryGetValue(t.IsGenericType ? t.GetGenericTypeDefinition().Name : t.Name, out layout))
+                {
+                    Build(go.transform, layout, depth);
+                }
+            }
+
+            return component;
+        }
+    }
+}
