@@ -1,0 +1,61 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using Xunit;
+
+namespace Bellalin.Tests
+{
+    /// <summary>
+    /// The start: the player program boots the game as the Unity player does and reaches the title menu.
+    /// </summary>
+    public class StartTests
+    {
+        [Fact]
+        public void TheProgramReachesTheTitleMenuAndMovesItsSelection()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "StartTests-" + Guid.NewGuid().ToString("N"));
+            var resources = Path.Combine(Path.GetDirectoryName(SourceFile()), "..", "..", "001_BellalinUnityAssets", "Resources");
+            var start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
+            foreach (var argument in new[] { Path.Combine(AppContext.BaseDirectory, "Player.dll"), "--data", folder, "--resources", resources, "Down" })
+            {
+                start.ArgumentList.Add(argument);
+            }
+
+            try
+            {
+                using (var player = Process.Start(start))
+                {
+                    player.StandardInput.Close();
+                    var log = player.StandardError.ReadToEndAsync();
+                    var screens = player.StandardOutput.ReadToEnd().Split('[');
+                    player.WaitForExit();
+                    log.Wait();
+
+                    Assert.Equal(0, player.ExitCode);
+                    Assert.StartsWith("start] state: Title", screens[1]);
+                    Assert.StartsWith("Down] state: Title", screens[2]);
+                    Assert.NotEqual(Focused(screens[1]), Focused(screens[2]));
+                }
+            }
+            finally
+            {
+                if (Directory.Exists(folder))
+                {
+                    Directory.Delete(folder, true);
+                }
+            }
+        }
+
+        private static int Focused(string screen)
+        {
+            return screen.Split('\n').ToList().FindIndex(line => line.StartsWith("  > "));
+        }
+
+        private static string SourceFile([CallerFilePath] string path = null)
+        {
+            return path;
+        }
+    }
+}
