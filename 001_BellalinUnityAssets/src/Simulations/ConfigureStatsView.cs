@@ -14,7 +14,7 @@ namespace Bellalin.Unity.Assets.Simulations
     {
         public static readonly Dictionary<StatType, StatLabel> StatLabels = new Dictionary<StatType, StatLabel>
         {
-            { StatType.PointsInSession, Label(StringId.OneMostMatchesScoreType, StringId.MostMatchesScoreType) },
+            { StatType.MatchesInSession, Label(StringId.OneMostMatchesScoreType, StringId.MostMatchesScoreType) },
             { StatType.WinsInSession, Label(StringId.OneFirstToNWinsScoreType, StringId.FirstToNWinsScoreType) },
             { StatType.MarathonScoreInRound, Label(StringId.OneMostBlocksScoreType, StringId.MostBlocksScoreType) },
             { StatType.HeartbeatScoreInRound, Label(StringId.OneMostBlocksScoreType, StringId.MostBlocksScoreType) },

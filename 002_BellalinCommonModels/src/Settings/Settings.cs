@@ -116,7 +116,7 @@ namespace Bellalin.Common.Models.Settings
             var anyAvatar = new PlayerAvatarSelector();
             var solo = new MatchPlayerSettings(1, 1, false);
 
-            var freeplay = this.CreateMode(ModeType.Freeplay, StringId.Freeplay, StringId.TripletBasedWinLimit, StatType.PointsInSession, null, null, StringId.OneMostMatchesScoreType, StringId.MostMatchesScoreType, null, "Freeplay", PuzzleFormat.None,
+            var freeplay = this.CreateMode(ModeType.Freeplay, StringId.Freeplay, StringId.TripletBasedWinLimit, StatType.MatchesInSession, null, null, StringId.OneMostMatchesScoreType, StringId.MostMatchesScoreType, null, "Freeplay", PuzzleFormat.None,
                 new MatchModeLimitSettings(new[] { 0, 10, 20, 30 }, null, StringId.WinLimit, StringId.WinLimitOption, 1, true, new ConfigurationModifierSettings(), false), this.Multiplayer(), anyAvatar);
             freeplay.NumberOfLives = -1;
             freeplay.TimeForRespawn = deaths => 1.5f;
