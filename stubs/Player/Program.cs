@@ -96,7 +96,7 @@ namespace Player
                 UnityEngine.Input.PressKey(code);
                 PlayerLoop.RunFrame(Step);
                 UnityEngine.Input.ReleaseKey(code);
-                if (Application.quitRequested || Settle(output, key, 0))
+                if (Settle(output, key, 0))
                 {
                     return 0;
                 }
@@ -129,7 +129,7 @@ namespace Player
                 last = now;
             }
 
-            output.WriteLine("[" + after + "] " + Screen());
+            output.WriteLine("[" + after + "] " + (Application.quitRequested ? "quit" : Screen()));
             output.Flush();
             return Application.quitRequested;
         }

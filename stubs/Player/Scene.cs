@@ -55,14 +55,17 @@ namespace Player
             "Game/Versus: VersusView, AvatarsView",
         };
 
-        /// <summary>Children that a component finds under its own object, by component type.</summary>
+        /// <summary>Children that a component finds under its own object (": ..." adds to the object itself), by component type.</summary>
         private static readonly Dictionary<string, string[]> Layouts = new Dictionary<string, string[]>
         {
             { "UnityMenuViewBase`1", new[] { "Menu/MenuItem: TextMeshPro, MenuItemView", "Back/BackButton: TextMeshPro, MenuItemView" } },
             { "EngagementView", new[] { "Status: TextMeshPro" } },
             { "AlertMenuView", new[] { "Menu/Title: TextMeshProUGUI", "Menu/Message: TextMeshProUGUI", "Menu/Prompt: TextMeshProUGUI", "Overlay" } },
             { "ForegroundView", new[] { "Foreground: SpriteRenderer", "Backdrop: SpriteRenderer", "Background: SpriteRenderer" } },
-            { "ResizableBackground", new[] { "Background: RectTransform, Image" } },
+            { "ResizableBackground", new[] { ": RectTransform", "Background: RectTransform, Image" } },
+            { "NotificationToastView", new[] { ": RectTransform", "Description: TextMeshProUGUI", "Title: TextMeshProUGUI" } },
+            { "ConfigureAvatarView", new[] { "Avatar: DancingAvatarView", "Pedestal: SpriteRenderer" } },
+            { "DancingAvatarView", "Torso LeftHand RightHand LeftFoot RightFoot Head Hair Shadow".Split(' ').Select(n => n + ": SpriteRenderer").ToArray() },
         };
 
         /// <summary>Prefab fields whose name is not their view's: what their state or use takes.</summary>
@@ -118,8 +121,8 @@ namespace Player
             {
                 var parts = line.Split(':');
                 var parent = root;
-                GameObject go = null;
-                foreach (var name in parts[0].Split('/'))
+                var go = parts[0].Length == 0 ? root.gameObject : null;
+                foreach (var name in parts[0].Length == 0 ? new string[0] : parts[0].Split('/'))
                 {
                     var found = parent == null ? made.FirstOrDefault(m => m.name == name && m.transform.parent == null) : parent.Find(name)?.gameObject;
                     go = found ?? new GameObject(name);
