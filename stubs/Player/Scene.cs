@@ -111,8 +111,8 @@ namespace Player
         }
 
         /// <summary>
-        /// Makes the described objects under root (inactive while they are made), fills their fields, then
-        /// activates them, which wakes their behaviours as loading a scene does.
+        /// Makes the described objects under root (inactive while they are made, their components' fields filled),
+        /// then activates them, which wakes their behaviours as loading a scene does.
         /// </summary>
         private static List<GameObject> Build(Transform root, IEnumerable<string> lines, int depth = 0, bool asPrefab = false)
         {
@@ -140,11 +140,6 @@ namespace Player
                 {
                     Add(go, Types[typeName], depth);
                 }
-            }
-
-            foreach (var component in made.SelectMany(m => m.transform.GetComponentsInChildren<Component>(true).Where(c => c.gameObject == m)).ToList())
-            {
-                Fill(component, depth);
             }
 
             foreach (var go in made.Where(m => asPrefab && m.transform.parent == root))
@@ -205,15 +200,20 @@ namespace Player
                 return Activator.CreateInstance(type);
             }
 
+            if (depth > 3 && (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type)))
+            {
+                return null;
+            }
+
             if (type == typeof(GameObject) && name.EndsWith("Prefab"))
             {
-                return depth < 3 ? Prefab(name, depth) : null;
+                return Prefab(name, depth + 1);
             }
 
             if (type == typeof(GameObject) || (typeof(Component).IsAssignableFrom(type) && !type.IsAbstract))
             {
-                var child = owner.transform.Find(name)?.gameObject ?? Build(owner.transform, new[] { name }, depth)[0];
-                return type == typeof(GameObject) ? (object)child : Add(child, type, depth);
+                var child = owner.transform.Find(name)?.gameObject ?? Build(owner.transform, new[] { name }, depth + 1)[0];
+                return type == typeof(GameObject) ? (object)child : Add(child, type, depth + 1);
             }
 
             if (typeof(Object).IsAssignableFrom(type) && !type.IsAbstract)
@@ -244,13 +244,15 @@ namespace Player
             var key = string.Join(";", lines);
             if (!Prefabs.TryGetValue(key, out prefab))
             {
-                prefab = Prefabs[key] = Build(null, lines, depth + 1, true)[0];
+                prefab = Prefabs[key] = Build(null, lines, depth, true)[0];
             }
 
             return prefab;
         }
 
-        /// <summary>The object's component of a type, added with the children it finds when the object has none.</summary>
+        /// <summary>
+        /// The object's component of a type; when it has none, one is added with the children it finds and its fields filled.
+        /// </summary>
         private static Component Add(GameObject go, Type type, int depth)
         {
             var component = (Component)typeof(GameObject).GetMethod("GetComponent", Type.EmptyTypes).MakeGenericMethod(type).Invoke(go, null);
@@ -269,6 +271,7 @@ namespace Player
                 }
             }
 
+            Fill(component, depth);
             return component;
         }
     }
