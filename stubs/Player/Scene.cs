@@ -68,21 +68,26 @@ namespace Player
             { "DancingAvatarView", "Torso LeftHand RightHand LeftFoot RightFoot Head Hair Shadow".Split(' ').Select(n => n + ": SpriteRenderer").ToArray() },
         };
 
-        /// <summary>Prefab fields whose name is not their view's: what their state or use takes.</summary>
+        /// <summary>Prefab fields (owner.field) whose name is not their view's: what their state or use takes.</summary>
         private static readonly Dictionary<string, string[]> PrefabLayouts = new Dictionary<string, string[]>
         {
-            { "TitlePrefab", new[] { "Title: SelectModeView" } },
-            { "GiveSteamKeyTitleMenuPrefab", new[] { "GiveSteamKeyTitleMenu: GenerateKeyMenuView" } },
-            { "PlayerPrefab", new[] { "Player: ConfigureAvatarView" } },
-            { "BackgroundPrefab", new[] { "Background/Background: SpriteRenderer" } },
-            { "PuzzleBackgroundPrefab", new[] { "PuzzleBackground/Background: SpriteRenderer" } },
+            { "GameView.TitlePrefab", new[] { "Title: SelectModeView" } },
+            { "GameView.GiveSteamKeyTitleMenuPrefab", new[] { "GiveSteamKeyTitleMenu: GenerateKeyMenuView" } },
+            { "AvatarsView.PlayerPrefab", new[] { "Player: ConfigureAvatarView" } },
+            { "BackgroundView.BackgroundPrefab", new[] { "Background/Background: SpriteRenderer" } },
+            { "BackgroundView.PuzzleBackgroundPrefab", new[] { "PuzzleBackground/Background: SpriteRenderer" } },
+            { "CreditsView.HeaderPrefab", new[] { "Header: TextMeshPro" } },
+            { "CreditsView.EntryPrefab", new[] { "Entry: TextMeshPro" } },
+            { "CreditsView.LogoPrefab", new[] { "Logo: SpriteRenderer" } },
+            { "CreditsView.EntryRowPrefab", new[] { "EntryRow/Left: TextMeshPro", "EntryRow/Center: TextMeshPro", "EntryRow/Right: TextMeshPro" } },
         };
 
-        /// <summary>Arrays of art that the code searches by name: one blank element a name of the enum.</summary>
-        private static readonly Dictionary<string, Type> NamedArt = new Dictionary<string, Type>
+        /// <summary>Arrays of art (owner.field) that the code takes by name or index: one blank element a name.</summary>
+        private static readonly Dictionary<string, string[]> NamedArt = new Dictionary<string, string[]>
         {
-            { "TitleAvatarView.Sprites", typeof(AvatarType) },
-            { "UnitySoundPlayer.MusicClips", typeof(Music) },
+            { "TitleAvatarView.Sprites", Enum.GetNames(typeof(AvatarType)) },
+            { "UnitySoundPlayer.MusicClips", Enum.GetNames(typeof(Music)) },
+            { "Atlases.Foregrounds", Enumerable.Range(0, 12).Select(i => "Foreground" + i).ToArray() },
         };
 
         private static readonly Dictionary<string, Type> Types = new[] { typeof(GameView).Assembly, typeof(Object).Assembly }
@@ -168,16 +173,17 @@ namespace Player
                 {
                     if (!field.IsInitOnly && !field.IsDefined(typeof(NonSerializedAttribute)) && field.GetValue(component) == null)
                     {
-                        Type names;
+                        string[] names;
                         NamedArt.TryGetValue(type.Name + "." + field.Name, out names);
-                        field.SetValue(component, Make(component, field.FieldType, field.Name, depth, names == null ? null : Enum.GetNames(names)));
+                        field.SetValue(component, Make(component, field.FieldType, type.Name + "." + field.Name, depth, names));
                     }
                 }
             }
         }
 
-        private static object Make(Component owner, Type type, string name, int depth, string[] elementNames = null)
+        private static object Make(Component owner, Type type, string key, int depth, string[] elementNames = null)
         {
+            var name = key.Substring(key.IndexOf('.') + 1);
             if (type == typeof(string))
             {
                 return string.Empty;
@@ -207,7 +213,7 @@ namespace Player
 
             if (type == typeof(GameObject) && name.EndsWith("Prefab"))
             {
-                return Prefab(name, depth + 1);
+                return Prefab(key, depth + 1);
             }
 
             if (type == typeof(GameObject) || (typeof(Component).IsAssignableFrom(type) && !type.IsAbstract))
@@ -230,21 +236,21 @@ namespace Player
         /// A prefab (kept out of the scene) holding the view the field names: XPrefab holds XView, XMenuView or X,
         /// or what its use takes; one prefab a description.
         /// </summary>
-        private static GameObject Prefab(string fieldName, int depth)
+        private static GameObject Prefab(string key, int depth)
         {
-            var stem = fieldName.Substring(0, fieldName.Length - "Prefab".Length);
+            var stem = key.Substring(key.IndexOf('.') + 1, key.Length - key.IndexOf('.') - 1 - "Prefab".Length);
             string[] lines;
-            if (!PrefabLayouts.TryGetValue(fieldName, out lines))
+            if (!PrefabLayouts.TryGetValue(key, out lines))
             {
                 var view = new[] { stem + "View", stem + "MenuView", stem }.FirstOrDefault(Types.ContainsKey);
                 lines = new[] { view == null ? stem : stem + ": " + view };
             }
 
             GameObject prefab;
-            var key = string.Join(";", lines);
-            if (!Prefabs.TryGetValue(key, out prefab))
+            var description = string.Join(";", lines);
+            if (!Prefabs.TryGetValue(description, out prefab))
             {
-                prefab = Prefabs[key] = Build(null, lines, depth, true)[0];
+                prefab = Prefabs[description] = Build(null, lines, depth, true)[0];
             }
 
             return prefab;
