@@ -87,6 +87,21 @@ namespace Bellalin.Tests
             Assert.Equal("Font problem", view.transform.FindChild("Menu").FindChild("Title").GetComponent<TMPro.TextMeshProUGUI>().text);
         }
 
+        [Fact]
+        public void APadsStartButtonPausesAndItsXButtonChangesTheHandicap()
+        {
+            var pad = new RewiredController(ControllerId.Gamepad1, "Pad", PlatformType.Xbox);
+            var player = (Rewired.Player)typeof(RewiredController).GetField("player", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pad);
+            player.controllers.Joysticks.Add(new Rewired.Joystick(System.Guid.Empty, false));
+            pad.TestForControllerConnected();
+
+            player.SetButton(RewiredActions.StartButton, true);
+            Assert.Equal(ActionType.Pause, pad.TestForInput()[0].InputType);
+            player.SetButton(RewiredActions.StartButton, false);
+            player.SetButton(RewiredActions.XButton, true);
+            Assert.Contains(pad.TestForInput(), e => e.InputType == ActionType.ChangeHandicap);
+        }
+
         private static void SetField(GameView gameView, string name, object value)
         {
             typeof(GameView).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(gameView, value);

@@ -181,17 +181,23 @@ namespace Bellalin.Unity.Assets.Input
             int buttonIndex;
             switch (inputType)
             {
+                case InputType.StartButton:
+                    buttonIndex = RewiredActions.StartButton;
+                    break;
+                case InputType.BackButton:
+                    buttonIndex = RewiredActions.BackButton;
+                    break;
                 case InputType.XButton:
-                    buttonIndex = 3;
+                    buttonIndex = RewiredActions.XButton;
                     break;
                 case InputType.YButton:
-                    buttonIndex = 4;
+                    buttonIndex = RewiredActions.YButton;
                     break;
                 case InputType.AButton:
-                    buttonIndex = 5;
+                    buttonIndex = RewiredActions.AButton;
                     break;
                 case InputType.BButton:
-                    buttonIndex = 8;
+                    buttonIndex = RewiredActions.BButton;
                     break;
                 default:
                     return false;
