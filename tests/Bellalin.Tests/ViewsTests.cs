@@ -102,6 +102,17 @@ namespace Bellalin.Tests
             Assert.Contains(pad.TestForInput(), e => e.InputType == ActionType.ChangeHandicap);
         }
 
+        [Fact]
+        public void APadRumblesAtFullForceForTheModelsStrongestRumble()
+        {
+            var player = new Rewired.Player();
+            var joystick = new Rewired.Joystick(System.Guid.Empty, true);
+            player.controllers.Joysticks.Add(joystick);
+
+            new RewiredRumbler(player).Rumble(RumbleLevel.WhoaNelly, 0.4f);
+            Assert.Equal(new[] { 1f, 1f }, joystick.Vibration);
+        }
+
         private static void SetField(GameView gameView, string name, object value)
         {
             typeof(GameView).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(gameView, value);

@@ -83,6 +83,9 @@ namespace Bellalin.Unity.Assets.Input
                 case RumbleLevel.Medium:
                     force = 0.75f;
                     break;
+                case RumbleLevel.WhoaNelly:
+                    force = MaxRumbleForce;
+                    break;
                 default:
                     throw new ArgumentOutOfRangeException("level");
             }
