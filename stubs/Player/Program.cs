@@ -20,7 +20,7 @@ namespace Player
     public static class Program
     {
         private const float Step = 1f / 30f;
-        private const int SettledFrames = 30;
+        private const int SettledFrames = 60;
         private const int MaxFrames = 600;
 
         private static readonly Regex Tags = new Regex("<[^>]*>");
@@ -115,7 +115,7 @@ namespace Player
         }
 
         /// <summary>
-        /// Runs frames until the screen has not changed for a second (at least minFrames), then prints it;
+        /// Runs frames until the screen has not changed for two seconds (at least minFrames), then prints it;
         /// true when the game quit.
         /// </summary>
         private static bool Settle(TextWriter output, string after, int minFrames)

@@ -39,6 +39,7 @@ namespace Player
             "Atlases: Atlases",
             "UpsellAtlases: UpsellAtlases",
             "GlobalParticles: ParticleContainerView",
+            "ParticleContainerPrefab: BoardParticleContainerView",
             "CharacterAnimationManager: CharacterAnimationView",
             "BlueBlockAnimationManager: BlockAnimationView",
             "GreenBlockAnimationManager: BlockAnimationView",
@@ -65,6 +66,9 @@ namespace Player
             { "ResizableBackground", new[] { ": RectTransform", "Background: RectTransform, Image" } },
             { "NotificationToastView", new[] { ": RectTransform", "Description: TextMeshProUGUI", "Title: TextMeshProUGUI" } },
             { "ConfigureAvatarView", new[] { "Avatar: DancingAvatarView", "Pedestal: SpriteRenderer" } },
+            { "OverworldView", new[] { "Levels: LevelsView" } },
+            { "LevelsView", new[] { "Background: SpriteRenderer" } },
+            { "LevelView", "Sprite Detail Shadow Path".Split(' ').Select(n => n + ": SpriteRenderer").Concat(new[] { "Number: TextMeshPro" }).ToArray() },
             { "DancingAvatarView", "Torso LeftHand RightHand LeftFoot RightFoot Head Hair Shadow".Split(' ').Select(n => n + ": SpriteRenderer").ToArray() },
         };
 
@@ -86,6 +90,7 @@ namespace Player
         private static readonly Dictionary<string, string[]> NamedArt = new Dictionary<string, string[]>
         {
             { "TitleAvatarView.Sprites", Enum.GetNames(typeof(AvatarType)) },
+            { "CharacterAnimationView.CharacterBaseFrames", Enum.GetNames(typeof(AvatarType)) },
             { "UnitySoundPlayer.MusicClips", Enum.GetNames(typeof(Music)) },
             { "Atlases.Foregrounds", Enumerable.Range(0, 12).Select(i => "Foreground" + i).ToArray() },
         };
