@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using Bellalin.Common.Models.Commands;
 using Bellalin.Unity.Assets.Games;
 using TMPro;
 using UnityEngine;
@@ -134,7 +135,7 @@ namespace Player
             return Application.quitRequested;
         }
 
-        /// <summary>The game state (main + overlay ! alert) and the active texts, the focused menu item marked.</summary>
+        /// <summary>The game state (main + overlay ! alert) and the active texts, the focused menu item marked, disabled ones noted.</summary>
         private static string Screen()
         {
             var game = GameView.Game;
@@ -143,7 +144,9 @@ namespace Player
                 + (game.CurrentAlertState == null ? string.Empty : " ! " + game.CurrentAlertState.GameStateType);
             var texts = UnityEngine.Object.FindObjectsOfType<TMP_Text>()
                 .Where(t => t.enabled && Tags.Replace(t.text, string.Empty).Trim().Length > 0)
-                .Select(t => (t.GetComponent<MenuItemView>()?.HasFocus == true ? "  > " : "    ") + Tags.Replace(t.text, string.Empty).Trim().Replace("\n", " | "));
+                .Select(t => new { Text = Tags.Replace(t.text, string.Empty).Trim().Replace("\n", " | "), Item = t.GetComponent<MenuItemView>() })
+                .Select(t => (t.Item?.HasFocus == true ? "  > " : "    ") + t.Text
+                    + (t.Item?.DataContext?.GetCommandState() == CommandState.Disabled ? " (disabled)" : string.Empty));
             return "state: " + state + Environment.NewLine + string.Join(Environment.NewLine, texts);
         }
     }
