@@ -10,7 +10,7 @@ using Bellalin.Unity.Assets.Games;
 using TMPro;
 using UnityEngine;
 
-namespace Player
+namespace UnityPlayer
 {
     /// <summary>
     /// The player program. Options: --data FOLDER (saves, settings and logs; default PlayerData in the working

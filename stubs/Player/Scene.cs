@@ -10,7 +10,7 @@ using Bellalin.Unity.Assets.Games;
 using UnityEngine;
 using Object = UnityEngine.Object;
 
-namespace Player
+namespace UnityPlayer
 {
     /// <summary>
     /// Builds scene 0 (the boot object) and scene 1 (the game) from short descriptions: one line an object,
