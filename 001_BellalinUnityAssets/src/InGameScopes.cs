@@ -61,29 +61,29 @@ namespace Bellalin.Unity.Assets
         {
             switch (backgroundType)
             {
-                case BackgroundType.QueenOfTheNile:
+                case BackgroundType.QueenOfTheNilePuzzle:
                     return 1;
-                case BackgroundType.GoblinKing:
+                case BackgroundType.GoblinKingPuzzle:
                     return 7;
-                case BackgroundType.SeaQueen:
+                case BackgroundType.SeaQueenPuzzle:
                     return 5;
-                case BackgroundType.SausageKing:
+                case BackgroundType.SausageKingPuzzle:
                     return 3;
-                case BackgroundType.QueenBee:
+                case BackgroundType.QueenBeePuzzle:
                     return 4;
-                case BackgroundType.JungleKing:
+                case BackgroundType.JungleKingPuzzle:
                     return 0;
-                case BackgroundType.SnowQueen:
+                case BackgroundType.SnowQueenPuzzle:
                     return 2;
-                case BackgroundType.LichKing:
+                case BackgroundType.LichKingPuzzle:
                     return 6;
-                case BackgroundType.QueenOfHearts:
+                case BackgroundType.QueenOfHeartsPuzzle:
                     return 10;
-                case BackgroundType.HomecomingKing:
+                case BackgroundType.HomecomingKingPuzzle:
                     return 9;
-                case BackgroundType.DancingQueen:
+                case BackgroundType.DancingQueenPuzzle:
                     return 8;
-                case BackgroundType.TheKing:
+                case BackgroundType.TheKingPuzzle:
                     return 11;
                 default:
                     throw new ArgumentException("Cannot convert background to world index: " + backgroundType);
