@@ -140,6 +140,18 @@ namespace Tumblestone.PlatformSpecific.Network
 				case NetworkMessageType.NetworkSessionList:
 					throw new NotSupportedException(message.MessageType.ToString());
 
+				// These types are accepted here but dropped: Steam lobbies have no handler for
+				// them.
+				case NetworkMessageType.NetworkChatStart:
+				case NetworkMessageType.NetworkChatAddPlayer:
+				case NetworkMessageType.NetworkChatRemovePlayer:
+				case NetworkMessageType.NetworkChatMutePlayer:
+				case NetworkMessageType.NetworkChatUnmutePlayer:
+				case NetworkMessageType.NetworkChatPlayerIsTalking:
+				case NetworkMessageType.NetworkChatPlayerIsQuiet:
+				case NetworkMessageType.NetworkChatPlayerIsMuted:
+					break;
+
 				// Types not listed here are not matchmaking messages and pass straight through to
 				// the wrapped transport.
 				default:
