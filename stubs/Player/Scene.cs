@@ -65,8 +65,11 @@ namespace UnityPlayer
             { "ForegroundView", new[] { "Foreground: SpriteRenderer", "Backdrop: SpriteRenderer", "Background: SpriteRenderer" } },
             { "ResizableBackground", new[] { ": RectTransform", "Background: RectTransform, Image" } },
             { "NotificationToastView", new[] { ": RectTransform", "Description: TextMeshProUGUI", "Title: TextMeshProUGUI" } },
-            { "ConfigureAvatarView", new[] { "Avatar: DancingAvatarView", "Pedestal: SpriteRenderer" } },
+            { "ConfigureAvatarView", new[] { "Avatar: DancingAvatarView, VoiceStateView", "Pedestal: SpriteRenderer" } },
             { "OverworldView", new[] { "Levels: LevelsView" } },
+            { "ArcadeConfigureSimulationView", new[] { "Panel: RectTransform" } },
+            { "HandicapWeightView", new[] { "Shadow: SpriteRenderer" } },
+            { "ConfiguringView", Enumerable.Range(1, 4).Select(i => "MenuPlaceholders/Player" + i).Concat(new[] { "ModeName/Label: TextMeshProUGUI", "ModeName/SubHeader/Text: TextMeshProUGUI", "ModeName/ModifierHeader/Text: TextMeshProUGUI" }).ToArray() },
             { "LevelsView", new[] { "Background: SpriteRenderer" } },
             { "LevelView", "Sprite Detail Shadow Path".Split(' ').Select(n => n + ": SpriteRenderer").Concat(new[] { "Number: TextMeshPro" }).ToArray() },
             { "DancingAvatarView", "Torso LeftHand RightHand LeftFoot RightFoot Head Hair Shadow".Split(' ').Select(n => n + ": SpriteRenderer").ToArray() },
@@ -78,6 +81,13 @@ namespace UnityPlayer
             { "GameView.TitlePrefab", new[] { "Title: SelectModeView" } },
             { "GameView.GiveSteamKeyTitleMenuPrefab", new[] { "GiveSteamKeyTitleMenu: GenerateKeyMenuView" } },
             { "AvatarsView.PlayerPrefab", new[] { "Player: ConfigureAvatarView" } },
+            { "ConfiguringView.PlayerSlotPrefab", new[] { "PlayerSlot: RectTransform, Button, ArcadeConfigureSimulationView" } },
+            { "ConfiguringView.ArcadePlayerSlotPrefab", new[] { "ArcadePlayerSlot: RectTransform, Button, ArcadeConfigureSimulationView" } },
+            { "ArcadeConfigureSimulationView.ProfilePrefab", new[] { "Profile: RectTransform, PlayerProfileView" } },
+            { "ConfiguringView.HandicapPrefab", new[] { "Handicap: ConfigureHandicapView" }.Concat(Enumerable.Range(1, 3).Select(i => "Handicap/Weights/Weight" + i + ": HandicapWeightView")).ToArray() },
+            { "ArcadeConfigureSimulationView.OptionPrefab", new[] { "Option: RectTransform, TextMeshProUGUI, Button" } },
+            { "ArcadeConfigureSimulationView.AvatarSelectPrefab", new[] { "AvatarSelect: RectTransform, ConfigureAvatarSelectionView" } },
+            { "ArcadeConfigureSimulationView.MedalsAndStatsPrefab", new[] { "MedalsAndStats: RectTransform, ArcadeMedalsAndStats" } },
             { "BackgroundView.BackgroundPrefab", new[] { "Background/Background: SpriteRenderer" } },
             { "BackgroundView.PuzzleBackgroundPrefab", new[] { "PuzzleBackground/Background: SpriteRenderer" } },
             { "CreditsView.HeaderPrefab", new[] { "Header: TextMeshPro" } },
@@ -93,6 +103,16 @@ namespace UnityPlayer
             { "CharacterAnimationView.CharacterBaseFrames", Enum.GetNames(typeof(AvatarType)) },
             { "UnitySoundPlayer.MusicClips", Enum.GetNames(typeof(Music)) },
             { "Atlases.Foregrounds", Enumerable.Range(0, 12).Select(i => "Foreground" + i).ToArray() },
+            { "Atlases.DancingAvatars", Enum.GetNames(typeof(AvatarType)).Take(13).SelectMany(a => Enumerable.Range(0, 6).Select(i => a + i)).ToArray() },
+            { "Atlases.DancingAvatarsCommon", Enumerable.Range(0, 25).Select(i => "DancingAvatarsCommon" + i).ToArray() },
+            { "Atlases.Pedestals", new[] { "Big", "Medium", "Small", "LastPlace" } },
+        };
+
+        /// <summary>Abstract component types that fields name: the component the editor puts there.</summary>
+        private static readonly Dictionary<Type, Type> Concrete = new Dictionary<Type, Type>
+        {
+            { typeof(TMPro.TMP_Text), typeof(TMPro.TextMeshProUGUI) },
+            { typeof(UnityEngine.UI.Graphic), typeof(UnityEngine.UI.Image) },
         };
 
         private static readonly Dictionary<string, Type> Types = new[] { typeof(GameView).Assembly, typeof(Object).Assembly }
@@ -221,7 +241,7 @@ namespace UnityPlayer
                 return Prefab(key, depth + 1);
             }
 
-            if (type == typeof(GameObject) || (typeof(Component).IsAssignableFrom(type) && !type.IsAbstract))
+            if (type == typeof(GameObject) || (typeof(Component).IsAssignableFrom(type) && (!type.IsAbstract || Concrete.ContainsKey(type))))
             {
                 var child = owner.transform.Find(name)?.gameObject ?? Build(owner.transform, new[] { name }, depth + 1)[0];
                 return type == typeof(GameObject) ? (object)child : Add(child, type, depth + 1);
@@ -272,6 +292,7 @@ namespace UnityPlayer
                 return component;
             }
 
+            type = Concrete.ContainsKey(type) ? Concrete[type] : type;
             component = (Component)typeof(GameObject).GetMethod("AddComponent", Type.EmptyTypes).MakeGenericMethod(type).Invoke(go, null);
             for (var t = type; t != typeof(MonoBehaviour) && t != null; t = t.BaseType)
             {
