@@ -495,6 +495,16 @@ namespace UnityEngine
 
         public void SetParent(Transform parent, bool worldPositionStays)
         {
+            // As in Unity, a transform cannot become its own parent or its child's child.
+            for (var t = parent; (object)t != null; t = t.parentTransform)
+            {
+                if (t == this)
+                {
+                    Debug.LogError("Cannot set the parent of " + this.name + " to itself or to its child.");
+                    return;
+                }
+            }
+
             var worldPosition = this.position;
             var worldRotation = this.rotation;
             var worldScale = this.lossyScale;
