@@ -150,6 +150,8 @@ namespace Tumblestone.PlatformSpecific.Network
 				case NetworkMessageType.NetworkChatPlayerIsTalking:
 				case NetworkMessageType.NetworkChatPlayerIsQuiet:
 				case NetworkMessageType.NetworkChatPlayerIsMuted:
+				case NetworkMessageType.NetworkEventGameStart:
+				case NetworkMessageType.NetworkEventGameStop:
 					break;
 
 				// Types not listed here are not matchmaking messages and pass straight through to
