@@ -47,6 +47,9 @@ namespace Steamworks
                 }
 
                 SteamUtils.AppId = File.Exists("steam_appid.txt") ? new AppId_t(uint.Parse(File.ReadAllText("steam_appid.txt").Trim())) : new AppId_t(0);
+
+                // The Steam client takes a user out of their lobbies when the game's process ends.
+                AppDomain.CurrentDomain.ProcessExit += (sender, args) => SteamMatchmaking.LeaveAll();
                 return true;
             }
             catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is FormatException)
