@@ -1,3 +1,4 @@
+using Bellalin.Common.Models.BoardPieces;
 using Bellalin.Common.Models.PuzzleMode;
 using Bellalin.Unity.Assets.AnimationManagement;
 using UnityEngine;
@@ -15,6 +16,8 @@ namespace Bellalin.Unity.Assets.PuzzleMode
 
 		private CharacterAnimationView characterAnimationManager;
 
+		private float shotTime;
+
 		public void Update()
 		{
 			var avatarType = DataContext.AvatarType;
@@ -28,6 +31,18 @@ namespace Bellalin.Unity.Assets.PuzzleMode
 				DataContext.AvatarPosition.X + DataContext.AvatarXOffset,
 				-(DataContext.AvatarPosition.Y + DataContext.AvatarYOffset),
 				-2f + DataContext.AvatarZOffset * 0.1f);
+
+			// The shot fired on choosing a level plays its frames at 16 a second; when they run
+			// out the avatar celebrates, which starts the level.
+			if (DataContext.AnimationState == CharacterAnimationState.JustShot)
+			{
+				shotTime += Time.deltaTime;
+				if (shotTime * 16f >= characterAnimationManager.ShootingFrames.Length)
+				{
+					shotTime = 0f;
+					DataContext.AnimationState = CharacterAnimationState.Celebrate;
+				}
+			}
 		}
 
 		protected override void OnInitialize()
