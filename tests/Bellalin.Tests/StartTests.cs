@@ -48,6 +48,42 @@ namespace Bellalin.Tests
             }
         }
 
+        [Fact]
+        public void TheTrialStoryMapOffersTheUpgradeAndItsFirstLevelOpensOnItsCutscene()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "StartTests-" + Guid.NewGuid().ToString("N"));
+            var resources = Path.Combine(Path.GetDirectoryName(SourceFile()), "..", "..", "001_BellalinUnityAssets", "Resources");
+            var start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
+            foreach (var argument in new[] { Path.Combine(AppContext.BaseDirectory, "Player.dll"), "--data", folder, "--resources", resources, "Down", "Down", "Enter", "Backspace", "Enter" })
+            {
+                start.ArgumentList.Add(argument);
+            }
+
+            try
+            {
+                using (var player = Process.Start(start))
+                {
+                    player.StandardInput.Close();
+                    var log = player.StandardError.ReadToEndAsync();
+                    var screens = player.StandardOutput.ReadToEnd().Split('[');
+                    player.WaitForExit();
+                    log.Wait();
+
+                    Assert.StartsWith("Enter] state: Overworld + ArcadeTrialExpired", screens[4]);
+                    Assert.StartsWith("Backspace] state: Overworld\n", screens[5]);
+                    Assert.StartsWith("Enter] state: CutscenePlayer", screens[6]);
+                    Assert.NotEqual(string.Empty, screens[6].Split('\n')[1].Trim());
+                }
+            }
+            finally
+            {
+                if (Directory.Exists(folder))
+                {
+                    Directory.Delete(folder, true);
+                }
+            }
+        }
+
         private static int Focused(string screen)
         {
             return screen.Split('\n').ToList().FindIndex(line => line.StartsWith("  > "));
