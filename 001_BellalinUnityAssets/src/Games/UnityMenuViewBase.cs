@@ -37,6 +37,12 @@ namespace Bellalin.Unity.Assets.Games
 				UpdateSelection();
 			}
 
+			// Labels follow the values and descriptions of their commands as they change.
+			if (this.options != null && this.options.Length == DataContext.Options.Length)
+			{
+				this.RefreshCommands();
+			}
+
 			// Runs only when the back button's active state disagrees with NeverShowBackButton, so
 			// SetActive is not called every frame.
 			if (this.backView != null && ExpoSettings.Instance.NeverShowBackButton == (this.backView.gameObject.activeSelf))
@@ -117,7 +123,24 @@ namespace Bellalin.Unity.Assets.Games
 
 		protected virtual string GetLabelFor(ICommand command)
 		{
-			return Resources.Strings.Localize(command.Id);
+			var label = Resources.Strings.Localize(command.Id, command.GetStringArg);
+			var argument = (command is AnimatedCommand ? ((AnimatedCommand)command).InnerCommand : command) as IArgumentCommand;
+			if (argument == null)
+			{
+				return label;
+			}
+
+			// An option that cycles through values shows the current one after its label, as a
+			// radio-button cell does.
+			object value = argument.SelectedOption;
+			Common.Models.Resources.StringId valueId;
+			if (Common.Models.Resources.StringIdHelper.TryGetStringId(value, out valueId))
+			{
+				value = valueId;
+			}
+
+			var valueText = Resources.Strings.Localize(argument.OptionId, value);
+			return label + ": " + (valueText.Length > 0 ? valueText : value.ToString());
 		}
 
 		private void UpdateSelection()
