@@ -71,6 +71,7 @@ namespace DG.Tweening
         internal bool relative;
         internal bool started;
         internal bool isActive = true;
+        internal bool completed;
         internal Ease ease;
         internal TweenCallback onComplete;
         internal TweenCallback onKill;
@@ -108,6 +109,13 @@ namespace DG.Tweening
 
         internal void Finish()
         {
+            // A tween completes once; while its OnComplete runs it is no longer playing.
+            if (this.completed)
+            {
+                return;
+            }
+
+            this.completed = true;
             if (this.onComplete != null)
             {
                 this.onComplete();
@@ -328,7 +336,7 @@ namespace DG.Tweening
     {
         public static bool IsPlaying(this Tween t)
         {
-            return t.isActive;
+            return t.isActive && !t.completed;
         }
 
         /// <summary>Jumps to the end, calls OnComplete and kills the tween.</summary>
