@@ -84,6 +84,40 @@ namespace Bellalin.Tests
             }
         }
 
+        [Fact]
+        public void QuickMatchReachesTheLobbyWithoutAnError()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "StartTests-" + Guid.NewGuid().ToString("N"));
+            var resources = Path.Combine(Path.GetDirectoryName(SourceFile()), "..", "..", "001_BellalinUnityAssets", "Resources");
+            var start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
+            foreach (var argument in new[] { Path.Combine(AppContext.BaseDirectory, "Player.dll"), "--data", folder, "--resources", resources, "Down", "Enter" })
+            {
+                start.ArgumentList.Add(argument);
+            }
+
+            try
+            {
+                using (var player = Process.Start(start))
+                {
+                    player.StandardInput.Close();
+                    var log = player.StandardError.ReadToEndAsync();
+                    var screens = player.StandardOutput.ReadToEnd().Split('[');
+                    player.WaitForExit();
+                    log.Wait();
+
+                    Assert.StartsWith("Enter] state: Configuring", screens[3]);
+                    Assert.DoesNotContain("Exception:", log.Result);
+                }
+            }
+            finally
+            {
+                if (Directory.Exists(folder))
+                {
+                    Directory.Delete(folder, true);
+                }
+            }
+        }
+
         private static int Focused(string screen)
         {
             return screen.Split('\n').ToList().FindIndex(line => line.StartsWith("  > "));
