@@ -233,6 +233,9 @@ namespace Bellalin.Common.Models.Matches
             this.SetupRound();
             this.MatchState = MatchState.CountingDown;
             this.CountingDown = this.countingDownFactory.Create(this, false);
+            // A countdown started again (Playing re-entered after a pause or an upsell during the
+            // countdown) replaces the running one.
+            this.states.Clear();
             this.states.Enqueue(this.CountingDown);
         }
 
