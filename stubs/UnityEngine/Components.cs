@@ -221,6 +221,13 @@ namespace UnityEngine
     }
 
     /// <summary>
+    /// Draws a mesh (the glyphs of a world-space text) with its material.
+    /// </summary>
+    public class MeshRenderer : Renderer
+    {
+    }
+
+    /// <summary>
     /// Shows a sprite with a tint.
     /// </summary>
     public class SpriteRenderer : Renderer
@@ -493,15 +500,23 @@ namespace UnityEngine
     /// </summary>
     public class Material : Object
     {
+        private readonly string colorProperty = "_Color";
+
         internal Material()
         {
+        }
+
+        /// <summary>A material whose shader names its colour otherwise (a text's face colour).</summary>
+        internal Material(string colorProperty)
+        {
+            this.colorProperty = colorProperty;
         }
 
         public Color color { get; set; } = Color.white;
 
         public bool HasProperty(string name)
         {
-            return name == "_Color";
+            return name == this.colorProperty;
         }
     }
 

@@ -85,11 +85,19 @@ namespace TMPro
     }
 
     /// <summary>
-    /// A text in the world (a font size of 10 is one world unit tall).
+    /// A text in the world (a font size of 10 is one world unit tall), drawn by its mesh renderer
+    /// with the font's material, whose colour property is the face colour.
     /// </summary>
+    [RequireComponent(typeof(MeshRenderer))]
     public class TextMeshPro : TMP_Text
     {
         public int sortingLayerID { get; set; }
+
+        private void Awake()
+        {
+            var meshRenderer = this.GetComponent<MeshRenderer>();
+            meshRenderer.sharedMaterial = meshRenderer.sharedMaterial ?? new Material("_FaceColor");
+        }
 
         internal override float LineHeight
         {
