@@ -118,6 +118,48 @@ namespace Bellalin.Tests
             }
         }
 
+        [Fact]
+        public void ArcadeMarathonStartsAMatchThatTheKeysPlayAndPause()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "StartTests-" + Guid.NewGuid().ToString("N"));
+            var resources = Path.Combine(Path.GetDirectoryName(SourceFile()), "..", "..", "001_BellalinUnityAssets", "Resources");
+            var start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
+            foreach (var argument in new[] { Path.Combine(AppContext.BaseDirectory, "Player.dll"), "--data", folder, "--resources", resources,
+                "Down", "Down", "Down", "Enter", "Down", "Enter", "Backspace", "Left", "Enter", "Escape" })
+            {
+                start.ArgumentList.Add(argument);
+            }
+
+            try
+            {
+                using (var player = Process.Start(start))
+                {
+                    player.StandardInput.Close();
+                    var log = player.StandardError.ReadToEndAsync();
+                    var screens = player.StandardOutput.ReadToEnd().Split('[');
+                    player.WaitForExit();
+                    log.Wait();
+
+                    // Try Arcade Mode, Try Marathon; the trial's upsell comes up a second into the
+                    // round and Backspace dismisses it; the round goes on under Left and Enter.
+                    Assert.StartsWith("Enter] state: SelectMode", screens[5]);
+                    Assert.StartsWith("Enter] state: Playing", screens[7]);
+                    Assert.StartsWith("Backspace] state: Playing\n", screens[8].Replace("\r", string.Empty));
+                    Assert.StartsWith("Left] state: Playing\n", screens[9].Replace("\r", string.Empty));
+                    Assert.StartsWith("Enter] state: Playing\n", screens[10].Replace("\r", string.Empty));
+                    Assert.StartsWith("Escape] state: Playing + Pausing", screens[11]);
+                    Assert.Contains("  > Resume", screens[11]);
+                }
+            }
+            finally
+            {
+                if (Directory.Exists(folder))
+                {
+                    Directory.Delete(folder, true);
+                }
+            }
+        }
+
         private static int Focused(string screen)
         {
             return screen.Split('\n').ToList().FindIndex(line => line.StartsWith("  > "));
