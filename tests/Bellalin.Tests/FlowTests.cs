@@ -90,6 +90,30 @@ namespace Bellalin.Tests
             Assert.Equal(GameStateType.SelectExtra, flow.Game.CurrentState.GameStateType);
         }
 
+        [Fact]
+        public void ArcadeTrialTimeOutEndsTheRoundInTheResultsLobby()
+        {
+            var flow = new Flow(Entitlement.ViralEntitlement);
+            flow.Choose(StringId.TryArcadeMode);
+            flow.Choose(StringId.TryMarathon);
+            var simulation = flow.Versus.Match.Simulations[0];
+            flow.Press(ActionType.Fire);
+            while (simulation.ElapsedPlayTime < 60 && flow.Game.CurrentState.GameStateType != GameStateType.Configuring)
+            {
+                // The viral upsell of the first second is dismissed back to play.
+                flow.Press(flow.Game.CurrentState.GameStateType == GameStateType.ArcadeTrialExpired ? ActionType.CloseMenu : ActionType.Fire);
+            }
+
+            flow.Press(ActionType.Fire);
+            Assert.Equal(GameStateType.ArcadeTrialExpired, flow.Game.CurrentState.GameStateType);
+            while (flow.Game.CurrentState.GameStateType == GameStateType.ArcadeTrialExpired)
+            {
+                flow.Press(ActionType.CloseMenu);
+            }
+
+            Assert.Equal(GameStateType.Configuring, flow.Game.CurrentState.GameStateType);
+        }
+
         /// <summary>
         /// The title screen started as GameView starts it, for a profile with the given
         /// entitlement.
@@ -101,6 +125,7 @@ namespace Bellalin.Tests
             public Flow(Entitlement entitlement)
             {
                 var settings = new Common.Models.Settings.Settings();
+                Common.Models.Pooling.PoolManager.Initialize(settings.GameServiceSettings);
                 var entitlements = new GivenEntitlement(entitlement);
                 var platformServices = Fake.Of<IPlatformServices>("GameServiceSettings", settings.GameServiceSettings, "EntitlementManager", entitlements, "OnTitleMenuAction", true);
                 var soundPlayer = Fake.Of<ISoundPlayer>();
@@ -116,12 +141,15 @@ namespace Bellalin.Tests
                 var versus = new Versus(manager, matchFactory, this.input, notificationFactory, notificationManager, platformServices, sessionManager, settings, soundPlayer, null, new NullPresenceFactory(), new RandomHelper(), recordings);
                 var title = new Title(this.App, this.input, versus, settings, soundPlayer, manager, Fake.Of<IScoreboardService>(), null, platformServices);
                 this.Profile = manager.PrimaryProfile;
+                this.Versus = versus;
                 this.Game = new Game(manager, null, title, null, this.input, versus, settings, sessionManager, Fake.Of<IScoreboardService>(), presenceManager, platformServices, soundPlayer);
             }
 
             public QuitCounter App { get; } = new QuitCounter();
 
             public IPlayerProfile Profile { get; private set; }
+
+            public Versus Versus { get; private set; }
 
             public Game Game { get; private set; }
 

@@ -76,8 +76,9 @@ namespace Bellalin.Common.Models.Games.States
         }
 
         /// <summary>
-        /// The form the match's trial checks name their arguments in: the request followed after
-        /// upgrading (configuring) and, when given, the one followed on dismissing (cancel).
+        /// The form the match's trial checks name their arguments in: the request followed on
+        /// dismissing (configuring, as the viral upsell's Pop back to play) and, when given, the one
+        /// followed after upgrading (cancel).
         /// </summary>
         public TrialExpired(
             ISoundPlayer soundPlayer,
@@ -100,7 +101,7 @@ namespace Bellalin.Common.Models.Games.States
             bool isSongs,
             UpsellReason upsellReason,
             GameStateChangeRequest? cancelChangeRequest = null)
-            : this(soundPlayer, versus, profile, hostController, isValidUpgrade, configuringChangeRequest, cancelChangeRequest, entitlementManager, title, explanation, continuePlaying, upsellTitle, upsellBullet1, upsellBullet2, upsellBullet3, upsellBullet4, upsellIcons, upsellBlurbs, isSongs, upsellReason)
+            : this(soundPlayer, versus, profile, hostController, isValidUpgrade, cancelChangeRequest, configuringChangeRequest, entitlementManager, title, explanation, continuePlaying, upsellTitle, upsellBullet1, upsellBullet2, upsellBullet3, upsellBullet4, upsellIcons, upsellBlurbs, isSongs, upsellReason)
         {
         }
 
