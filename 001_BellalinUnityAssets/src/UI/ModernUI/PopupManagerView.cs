@@ -73,7 +73,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
                 currentPopups.Add(currentState);
             }
 
-            gameObject.transform.SetParent(transform, false);
+            popupMenu.transform.SetParent(transform, false);
         }
 
         public void Hide(IGameState currentState, GameObject currentMenu, IGameState nextState)
