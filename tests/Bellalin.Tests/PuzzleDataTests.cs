@@ -5,6 +5,9 @@ using Bellalin.Common.Models.Games.Modes.Puzzle;
 using Bellalin.Common.Models.Settings;
 using Xunit;
 
+// The model's pools and the stand-ins keep static state: test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Bellalin.Tests
 {
     public class PuzzleDataTests
