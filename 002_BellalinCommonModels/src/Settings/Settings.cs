@@ -138,6 +138,9 @@ namespace Bellalin.Common.Models.Settings
             heartbeat.HeartbeatInitialTime = 6f;
             heartbeat.HeartbeatAccelerationTime = 0.1f;
             var infinipuzzle = this.CreateMode(ModeType.InfinitePuzzle, StringId.Infinipuzzle, StringId.Empty, StatType.InfinipuzzleSegmentsCleared, StatType.InfinipuzzleSegmentsCleared, StatType.BestInfinipuzzleSegmentsCleared, StringId.NumberOfSegmentsScoreType, StringId.NumberOfSegmentsScoreType, ScoreboardId.Infinipuzzle, "Infinipuzzle", PuzzleFormat.ArcadeInfinipuzzle, NoLimits(), solo, anyAvatar);
+            infinipuzzle.LoadBoardFromPuzzleFactory = true;
+            infinipuzzle.ResetPuzzleFormatAtRoundSetup = true;
+            infinipuzzle.GetNewPuzzleIDWhenBoardCleared = true;
             infinipuzzle.NewRowAdditionStyle = NewRowAdditionStyle.BurstOfSmallPuzzlesInfinite;
             infinipuzzle.IsConfigurationModifierConfigurableArcadeMode = true;
             infinipuzzle.OnlyAllowOneModifierAndAllBinary = true;
