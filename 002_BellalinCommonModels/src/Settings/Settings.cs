@@ -221,7 +221,8 @@ namespace Bellalin.Common.Models.Settings
         }
 
         /// <summary>
-        /// One mode's rules: a board of 5 columns by 12 rows with unlimited mistakes, one life,
+        /// One mode's rules: a board of 5 columns by 12 rows (a puzzle loads whole, cut only where
+        /// the board ends; a random board starts on 4 rows) with unlimited mistakes, one life,
         /// and the stats named after the mode (statPrefix) where such stats exist. Single-player
         /// rounds open on the quest card, multiplayer ones on the countdown; only boards that are
         /// not puzzles get bonus blocks when cleared.
@@ -230,7 +231,7 @@ namespace Bellalin.Common.Models.Settings
             MatchModeLimitSettings limits, MatchPlayerSettings players, IAvatarSelector avatarSelector)
         {
             var victoryStat = primaryStat ?? StatType.WinsInSession;
-            return new MatchModeSettings(modeType, modeName, modeWinLimit, players.IsMultiplayer, ClearEffect.RoundOver, BlockType.Purple, NumberOfColumns, NumberOfRows, 3, 3, 4, 6,
+            return new MatchModeSettings(modeType, modeName, modeWinLimit, players.IsMultiplayer, ClearEffect.RoundOver, BlockType.Purple, NumberOfColumns, NumberOfRows, 3, 3, puzzleFormat == PuzzleFormat.None ? 4 : NumberOfRows, puzzleFormat == PuzzleFormat.None ? 6 : NumberOfRows,
                 1, -1, primaryStat, primaryStat, highscoreStat, bestHighscoreStat, new[] { victoryStat }, 0f, 0f, deaths => 3f,
                 victoryStat, statLabel, oneStatLabel, statLabel, oneStatLabel, players.IsMultiplayer, players.IsMultiplayer, true, !players.IsMultiplayer, false, SimulationTargeterType.Random, false, scoreboardId.HasValue, scoreboardId,
                 10, 0f, 0, true, true, true, limits, CreateStatSettings(statPrefix), avatarSelector,
