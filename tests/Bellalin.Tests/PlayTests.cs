@@ -217,6 +217,37 @@ namespace Bellalin.Tests
             Assert.Same(player, this.session.LastWinner);
         }
 
+        [Fact]
+        public void AStoryPuzzleLoadsWholeAndAMismatchOnItAddsARow()
+        {
+            // Six reds in the first column (taller than a random board's start), three blues in the second.
+            string puzzle = "0" + Bits(3, 3) + Bits(0, 18) + "0" + Bits(0, 3) + Bits(1, 3) + Bits(1, 3) + Bits(1, 3);
+            for (int column = 2; column < 5; column++)
+            {
+                puzzle += "1" + Bits(0, 6);
+            }
+
+            byte[] file = Pack("11111" + puzzle + "00000" + "00000");
+            var puzzles = new PuzzleModeFactory((IPuzzleModeFactory f, int index, int bitOffset, int? removals, out PuzzleData data) => f.LoadPuzzleFromBinaryData(bitOffset, file, removals, out data), null);
+            puzzles.AddPuzzleIndexMaps(PuzzleFormat.StoryMain, Pack(Bits(1, 30) + Bits(2, 8) + Bits(5, 20)));
+            puzzles.InitializePlayedPuzzlesCache();
+            var world = new World1();
+            ((PuzzleAvatarSelector)this.settings.MatchModesAvailable[(int)ModeType.StandardStoryPuzzle].AvatarSelector).CurrentWorld = world;
+            this.settings.PuzzleSettings = new PuzzleSettings { SelectedWorld = world, SelectedLevelIndex = 0, PuzzleFormat = PuzzleFormat.StoryMain, PuzzleId = 0 };
+
+            this.Start(ModeType.StandardStoryPuzzle, this.keyboard, puzzles);
+            ISimulation simulation = this.match.Simulations[0];
+            this.match.StartRound();
+            this.RunUntil(() => !simulation.Board.HasPendingRowToAddForInitialConfiguration);
+            Assert.Equal(6, simulation.Board.Columns[0].Count);
+
+            this.Shoot(this.match.Players[0], simulation, 0);
+            this.Shoot(this.match.Players[0], simulation, 1);
+            this.Run(2f);
+            Assert.True(simulation.HasMadeMismatch);
+            Assert.NotEmpty(simulation.Board.Columns[4]);
+        }
+
         /// <summary>
         /// Ends the match as the program does when it leaves one, which frees what boards hold
         /// across matches (the final-shot slowdown).

@@ -257,6 +257,8 @@ namespace Bellalin.Common.Models.BoardPieces
         /// </summary>
         public List<BlockType?>[] CreateStartingBoardFromPuzzleData(PuzzleData puzzleData, int startingNumberOfRows, ref int[] solution)
         {
+            // As CreateStartingBoard: a fresh seed for the rows added later (a mismatch adds one).
+            NewBoard(false);
             var startingBoardPieceInitializer = new List<BlockType?>[puzzleData.StartingConfiguration.Length];
 
             int maxStartingRowForAnyColumn = 0; // Keep track of the max row for any column, so its known how many rows to pass to the transition class
