@@ -39,7 +39,7 @@ namespace Bellalin.Common.Models.Settings
             this.ShipSettings = new ShipSettings(0.1f, 0.2f, 0.15f, 0.5f, 0.5f, 0.3f, 4, 2f);
             this.BlockSettings = new BlockSettings(0.1f, 0.25f, 0.5f, 0.4f);
             this.MissileSettings = new MissileSettings(0.15f);
-            this.BoardSettings = new BoardSettings(5f, 0.1f, 0f, 3f, 2f, 0.5f);
+            this.BoardSettings = new BoardSettings(0.1f, 0.1f, 0f, 3f, 2f, 0.5f);
             this.ShockWaveSettings = new ShockWaveSettings(12, 0.9f, 4f, 0.9f, 2f, 0.9f, 10f, 1f);
             this.BoardPieceFactorySettings = new BoardPieceFactorySettings(10);
             this.ConfiguringSettings = new ConfiguringSettings(30f, 60f, 30f);
