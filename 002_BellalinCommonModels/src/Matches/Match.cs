@@ -39,8 +39,6 @@ namespace Bellalin.Common.Models.Matches
         private readonly ISimulationFactory simulationFactory;
         private readonly ICountingDownFactory countingDownFactory;
         private readonly ScoreKeeper scoreKeeper;
-        private readonly ISoundPlayer soundPlayer;
-        private readonly IRecordingRepository recordingRepository;
         private readonly IEventTracker eventTracker;
         private readonly StateManager<IState> states;
         private readonly Winner winner;
@@ -61,8 +59,6 @@ namespace Bellalin.Common.Models.Matches
             this.simulationFactory = simulationFactory;
             this.countingDownFactory = countingDownFactory;
             this.scoreKeeper = scoreKeeper;
-            this.soundPlayer = soundPlayer;
-            this.recordingRepository = recordingRepository;
             this.eventTracker = eventTracker;
             this.states = new StateManager<IState>();
             this.winner = new Winner(soundPlayer);
