@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Text;
 using Bellalin.Common.Models.Achievements;
 using Bellalin.Common.Models.BoardPieces;
 using Bellalin.Common.Models.Entitlements;
@@ -23,6 +22,7 @@ using Bellalin.Common.Models.Simulations;
 using Bellalin.Common.Models.Sounds;
 using Bellalin.Common.Models.Stats;
 using Xunit;
+using static Bellalin.Tests.PuzzleDataTests;
 
 namespace Bellalin.Tests
 {
@@ -309,34 +309,6 @@ namespace Bellalin.Tests
 
             Assert.Equal(ActionType.Fire, player.TakeAction(0, ActionType.Fire, false));
             this.Run(1f);
-        }
-
-        /// <summary>
-        /// The value's bits in stream order, least significant first.
-        /// </summary>
-        private static string Bits(int value, int count)
-        {
-            var bits = new StringBuilder();
-            for (int i = 0; i < count; i++)
-            {
-                bits.Append((value >> i & 1) == 1 ? '1' : '0');
-            }
-
-            return bits.ToString();
-        }
-
-        private static byte[] Pack(string bits)
-        {
-            var bytes = new byte[(bits.Length + 7) / 8];
-            for (int k = 0; k < bits.Length; k++)
-            {
-                if (bits[k] == '1')
-                {
-                    bytes[k / 8] |= (byte)(1 << k % 8);
-                }
-            }
-
-            return bytes;
         }
     }
 }

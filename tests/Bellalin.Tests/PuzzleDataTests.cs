@@ -51,7 +51,7 @@ namespace Bellalin.Tests
         /// <summary>
         /// The value's bits in stream order, least significant first.
         /// </summary>
-        private static string Bits(int value, int count)
+        internal static string Bits(int value, int count)
         {
             var bits = new StringBuilder();
             for (int i = 0; i < count; i++)
@@ -65,7 +65,7 @@ namespace Bellalin.Tests
         /// <summary>
         /// Bit k of the stream is bit k % 8 of byte k / 8.
         /// </summary>
-        private static byte[] Pack(string bits)
+        internal static byte[] Pack(string bits)
         {
             var bytes = new byte[(bits.Length + 7) / 8];
             for (int k = 0; k < bits.Length; k++)
