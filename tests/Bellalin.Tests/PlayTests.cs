@@ -192,15 +192,7 @@ namespace Bellalin.Tests
                 puzzle += "1" + Bits(0, 6);
             }
 
-            byte[] file = Pack("11111" + puzzle + "00000" + "00000");
-            var puzzles = new PuzzleModeFactory((IPuzzleModeFactory f, int index, int bitOffset, int? removals, out PuzzleData data) => f.LoadPuzzleFromBinaryData(bitOffset, file, removals, out data), null);
-            puzzles.AddPuzzleIndexMaps(PuzzleFormat.StoryMain, Pack(Bits(1, 30) + Bits(2, 8) + Bits(5, 20)));
-            puzzles.InitializePlayedPuzzlesCache();
-            var world = new World1();
-            ((PuzzleAvatarSelector)this.settings.MatchModesAvailable[(int)ModeType.StandardStoryPuzzle].AvatarSelector).CurrentWorld = world;
-            this.settings.PuzzleSettings = new PuzzleSettings { SelectedWorld = world, SelectedLevelIndex = 0, PuzzleFormat = PuzzleFormat.StoryMain, PuzzleId = 0 };
-
-            this.Start(ModeType.StandardStoryPuzzle, this.keyboard, puzzles);
+            this.StartStoryPuzzle(puzzle);
             IPlayer player = this.match.Players[0];
             player.Profile.SelectedLevelId = this.settings.PuzzleSettings.SelectedLevelId;
             player.Profile.MarkCurrentLevelAsStarted();
@@ -227,15 +219,7 @@ namespace Bellalin.Tests
                 puzzle += "1" + Bits(0, 6);
             }
 
-            byte[] file = Pack("11111" + puzzle + "00000" + "00000");
-            var puzzles = new PuzzleModeFactory((IPuzzleModeFactory f, int index, int bitOffset, int? removals, out PuzzleData data) => f.LoadPuzzleFromBinaryData(bitOffset, file, removals, out data), null);
-            puzzles.AddPuzzleIndexMaps(PuzzleFormat.StoryMain, Pack(Bits(1, 30) + Bits(2, 8) + Bits(5, 20)));
-            puzzles.InitializePlayedPuzzlesCache();
-            var world = new World1();
-            ((PuzzleAvatarSelector)this.settings.MatchModesAvailable[(int)ModeType.StandardStoryPuzzle].AvatarSelector).CurrentWorld = world;
-            this.settings.PuzzleSettings = new PuzzleSettings { SelectedWorld = world, SelectedLevelIndex = 0, PuzzleFormat = PuzzleFormat.StoryMain, PuzzleId = 0 };
-
-            this.Start(ModeType.StandardStoryPuzzle, this.keyboard, puzzles);
+            this.StartStoryPuzzle(puzzle);
             ISimulation simulation = this.match.Simulations[0];
             this.match.StartRound();
             this.RunUntil(() => !simulation.Board.HasPendingRowToAddForInitialConfiguration);
@@ -277,6 +261,22 @@ namespace Bellalin.Tests
             var matches = new MatchFactory(this.settings, new SimulationFactory(sounds, this.settings, puzzles), new Scores(), sounds, null, new NullRecordingRepository(), this.events);
             this.match = matches.CreateMatch(this.session);
             this.session.StartGame();
+        }
+
+        /// <summary>
+        /// The first level of world 1 as the story plays it, on the one puzzle whose columns are
+        /// given (no floating blockers).
+        /// </summary>
+        private void StartStoryPuzzle(string columns)
+        {
+            byte[] file = Pack("11111" + columns + "00000" + "00000");
+            var puzzles = new PuzzleModeFactory((IPuzzleModeFactory f, int index, int bitOffset, int? removals, out PuzzleData data) => f.LoadPuzzleFromBinaryData(bitOffset, file, removals, out data), null);
+            puzzles.AddPuzzleIndexMaps(PuzzleFormat.StoryMain, Pack(Bits(1, 30) + Bits(2, 8) + Bits(5, 20)));
+            puzzles.InitializePlayedPuzzlesCache();
+            var world = new World1();
+            ((PuzzleAvatarSelector)this.settings.MatchModesAvailable[(int)ModeType.StandardStoryPuzzle].AvatarSelector).CurrentWorld = world;
+            this.settings.PuzzleSettings = new PuzzleSettings { SelectedWorld = world, SelectedLevelIndex = 0, PuzzleFormat = PuzzleFormat.StoryMain, PuzzleId = 0 };
+            this.Start(ModeType.StandardStoryPuzzle, this.keyboard, puzzles);
         }
 
         private void Run(float seconds)
