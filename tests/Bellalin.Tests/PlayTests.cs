@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Bellalin.Common.Models.Achievements;
 using Bellalin.Common.Models.BoardPieces;
-using Bellalin.Common.Models.Entitlements;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Games.Modes.Puzzle;
@@ -36,19 +35,6 @@ namespace Bellalin.Tests
         private readonly Events events = new Events();
         private LocalSession session;
         private IMatch match;
-
-        private sealed class FullEntitlementManager : EntitlementManager
-        {
-            public override Entitlement GetEntitlementFor(PlayerId playerId)
-            {
-                return Entitlement.FullEntitlement;
-            }
-
-            public override EntitlementRequest AttemptToUpgrade(PlayerId playerId)
-            {
-                return new EntitlementRequest { IsFinished = true };
-            }
-        }
 
         /// <summary>
         /// A connected keyboard nobody presses.
@@ -255,7 +241,7 @@ namespace Bellalin.Tests
             this.settings.MatchModeSettings = this.settings.MatchModesAvailable[(int)modeType];
             var sounds = new Sounds();
             var input = new InputManager(new List<IController> { this.keyboard });
-            var profiles = new PlayerProfileFactory(null, this.settings, new NullPlayerRepository(), new FullEntitlementManager());
+            var profiles = new PlayerProfileFactory(null, this.settings, new NullPlayerRepository(), new ChallengesTests.FullEntitlementManager());
             var players = new PlayerFactory(new PlayerBrainFactory(input, this.settings), profiles);
             this.session = new LocalSession(host, input, new NotificationFactory(this.settings), new NotificationManager(), players, profiles, puzzles, this.settings);
             var matches = new MatchFactory(this.settings, new SimulationFactory(sounds, this.settings, puzzles), new Scores(), sounds, null, new NullRecordingRepository(), this.events);
