@@ -197,22 +197,15 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Assets by path: text assets from files in RootFolder (file name = path + any extension), objects the
-    /// player program provides, and a blank placeholder for art (sprites, textures, sounds, materials, fonts).
+    /// Assets by path: text assets from files in RootFolder (file name = path + any extension) and a blank
+    /// placeholder for art (sprites, textures, sounds, materials, fonts).
     /// </summary>
     public static class Resources
     {
-        private static readonly Dictionary<string, Object> provided = new Dictionary<string, Object>();
         private static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
 
         /// <summary>The resources folder; set by the player program.</summary>
         public static string RootFolder { get; set; }
-
-        /// <summary>Gives the object Load returns for a path (a prefab, for example).</summary>
-        public static void Provide(string path, Object asset)
-        {
-            provided[path] = asset;
-        }
 
         public static T Load<T>(string path) where T : Object
         {
@@ -240,11 +233,6 @@ namespace UnityEngine
         private static Object Find(string path, Type type)
         {
             Object asset;
-            if (provided.TryGetValue(path, out asset) && type.IsInstanceOfType(asset))
-            {
-                return asset;
-            }
-
             var key = type.FullName + ":" + path;
             if (loaded.TryGetValue(key, out asset))
             {
