@@ -29,9 +29,14 @@ namespace Bellalin.Tests
     /// </summary>
     public class DataTests
     {
+        /// <summary>
+        /// 001_BellalinUnityAssets/Resources in this checkout.
+        /// </summary>
+        internal static readonly string ResourcesFolder = Path.Combine(Path.GetDirectoryName(SourceFile()), "..", "..", "001_BellalinUnityAssets", "Resources");
+
         public DataTests()
         {
-            UnityEngine.Resources.RootFolder = Path.Combine(Path.GetDirectoryName(SourceFile()), "..", "..", "001_BellalinUnityAssets", "Resources");
+            UnityEngine.Resources.RootFolder = ResourcesFolder;
         }
 
         [Fact]

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using Xunit;
 
 namespace Bellalin.Tests
@@ -70,9 +69,8 @@ namespace Bellalin.Tests
         private string[] Play(params string[] keys)
         {
             var folder = Path.Combine(Path.GetTempPath(), "StartTests-" + Guid.NewGuid().ToString("N"));
-            var resources = Path.Combine(Path.GetDirectoryName(SourceFile()), "..", "..", "001_BellalinUnityAssets", "Resources");
             var start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
-            foreach (var argument in new[] { Path.Combine(AppContext.BaseDirectory, "Player.dll"), "--data", folder, "--resources", resources }.Concat(keys))
+            foreach (var argument in new[] { Path.Combine(AppContext.BaseDirectory, "Player.dll"), "--data", folder, "--resources", DataTests.ResourcesFolder }.Concat(keys))
             {
                 start.ArgumentList.Add(argument);
             }
@@ -102,11 +100,6 @@ namespace Bellalin.Tests
         private static int Focused(string screen)
         {
             return screen.Split('\n').ToList().FindIndex(line => line.StartsWith("  > "));
-        }
-
-        private static string SourceFile([CallerFilePath] string path = null)
-        {
-            return path;
         }
     }
 }
