@@ -314,15 +314,13 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Keys, buttons and axes as the player program feeds them (PressKey, ReleaseKey, SetButton, SetAxis).
-    /// A key pressed is "down" for the frame that follows, and "up" after its release.
+    /// Keys as the player program feeds them (PressKey, ReleaseKey); no joystick, so no named button or axis is
+    /// ever held. A key pressed is "down" for the frame that follows, and "up" after its release.
     /// </summary>
     public static class Input
     {
         private static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
         private static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
-        private static readonly HashSet<string> buttons = new HashSet<string>();
-        private static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 
         public static bool anyKeyDown
         {
@@ -351,23 +349,6 @@ namespace UnityEngine
             held.Remove(key);
         }
 
-        public static void SetButton(string buttonName, bool pressed)
-        {
-            if (pressed)
-            {
-                buttons.Add(buttonName);
-            }
-            else
-            {
-                buttons.Remove(buttonName);
-            }
-        }
-
-        public static void SetAxis(string axisName, float value)
-        {
-            axes[axisName] = value;
-        }
-
         public static bool GetKey(KeyCode key)
         {
             return held.Contains(key);
@@ -390,13 +371,12 @@ namespace UnityEngine
 
         public static bool GetButton(string buttonName)
         {
-            return buttons.Contains(buttonName);
+            return false;
         }
 
         public static float GetAxisRaw(string axisName)
         {
-            float value;
-            return axes.TryGetValue(axisName, out value) ? value : 0f;
+            return 0f;
         }
 
         internal static void EndFrame()
