@@ -37,13 +37,12 @@ namespace Rewired
     }
 
     /// <summary>
-    /// An input player: its controllers and the state of its actions, fed by the player program
-    /// (SetButton, SetAxis, controllers.Joysticks.Add).
+    /// An input player: its controllers and the state of its button actions, fed by the caller
+    /// (SetButton, controllers.Joysticks.Add); no axis is ever moved.
     /// </summary>
     public class Player
     {
         private readonly HashSet<int> buttons = new HashSet<int>();
-        private readonly Dictionary<int, float> axes = new Dictionary<int, float>();
 
         public ControllerHelper controllers { get; } = new ControllerHelper();
 
@@ -54,8 +53,7 @@ namespace Rewired
 
         public float GetAxisRaw(int actionId)
         {
-            float value;
-            return this.axes.TryGetValue(actionId, out value) ? value : 0f;
+            return 0f;
         }
 
         public void SetButton(int actionId, bool pressed)
@@ -68,11 +66,6 @@ namespace Rewired
             {
                 this.buttons.Remove(actionId);
             }
-        }
-
-        public void SetAxis(int actionId, float value)
-        {
-            this.axes[actionId] = value;
         }
 
         /// <summary>
