@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Bellalin.Common.Models.Achievements;
 using Bellalin.Common.Models.BoardPieces;
 using Bellalin.Common.Models.Games;
@@ -216,6 +217,28 @@ namespace Bellalin.Tests
             this.Run(2f);
             Assert.True(simulation.HasMadeMismatch);
             Assert.NotEmpty(simulation.Board.Columns[4]);
+        }
+
+        [Fact]
+        public void HeartbeatAddsARowEachTimeItsWaitRunsOutAndEachWaitIsShorter()
+        {
+            this.Start(ModeType.Heartbeat, this.keyboard, null);
+            ISimulation simulation = this.match.Simulations[0];
+            this.match.StartRound();
+            var arrivals = new List<float>();
+            int blocks = simulation.Board.Columns.Sum(column => column.Count);
+            for (float time = 0.05f; arrivals.Count < 2 && time < 20f; time += 0.05f)
+            {
+                this.Run(0.05f);
+                if (blocks != (blocks = simulation.Board.Columns.Sum(column => column.Count)))
+                {
+                    arrivals.Add(time);
+                }
+            }
+
+            Assert.Equal(2, arrivals.Count);
+            Assert.InRange(arrivals[0], this.settings.MatchModeSettings.HeartbeatInitialTime - 0.01f, this.settings.MatchModeSettings.HeartbeatInitialTime + 0.1f);
+            Assert.True(arrivals[1] - arrivals[0] < arrivals[0], "second row " + (arrivals[1] - arrivals[0]) + " s after the first");
         }
 
         /// <summary>

@@ -311,6 +311,8 @@ namespace Bellalin.Common.Models.Simulations
 		private SimulationState pastSimulationState;
 		private bool lastCanJoin;
 		private float timeTillRespawn;
+		private float heartbeatWait;
+		private float timeTillHeartbeatRow;
 		private float rainbowTimer;
 		private float timeSinceLastFire;
 		private bool hasShotBlockSinceLastReset;
@@ -778,6 +780,19 @@ namespace Bellalin.Common.Models.Simulations
 					{
 						Opacity = Math.Min(Opacity + elapsedTime, 1);
 					}
+				}
+			}
+
+			// In a mode whose rows come by timer, a row is added each time the wait runs out, and
+			// each next wait is shorter, though it stays above zero.
+			if (SimulationState == SimulationState.Playing && CurrentSettings.HeartbeatInitialTime > 0)
+			{
+				this.timeTillHeartbeatRow -= elapsedTime;
+				if (this.timeTillHeartbeatRow <= 0)
+				{
+					this.heartbeatWait = Math.Max(this.heartbeatWait - CurrentSettings.HeartbeatAccelerationTime, CurrentSettings.HeartbeatAccelerationTime);
+					this.timeTillHeartbeatRow = this.heartbeatWait;
+					AddRow(null, 255);
 				}
 			}
 
@@ -2116,6 +2131,7 @@ namespace Bellalin.Common.Models.Simulations
 			ActiveDisplayStat = CurrentSettings.DisplayStat;
 			AdditionalStatText = null;
 			forceNextRowOfRandomBlocksToBeWildcards = false;
+			this.heartbeatWait = this.timeTillHeartbeatRow = CurrentSettings.HeartbeatInitialTime;
 
 			SetAdditionalDisplayBasedOnHorizontalMovementsInRound(allPlayersInMatch);
 		}
