@@ -85,7 +85,7 @@ namespace UnityPlayer
             { "HandicapWeightView", new[] { "Shadow: SpriteRenderer" } },
             { "ConfiguringView", Enumerable.Range(1, 4).Select(i => "MenuPlaceholders/Player" + i).Concat(new[] { "ModeName/Label: TextMeshProUGUI", "ModeName/SubHeader/Text: TextMeshProUGUI", "ModeName/ModifierHeader/Text: TextMeshProUGUI" }).ToArray() },
             { "LevelsView", new[] { "Background: SpriteRenderer" } },
-            { "LevelView", "Sprite Detail Shadow Path".Split(' ').Select(n => n + ": SpriteRenderer").Concat(new[] { "Number: TextMeshPro" }).ToArray() },
+            { "LevelView", "Sprite Detail Shadow Path".Split(' ').Select(n => n + ": SpriteRenderer").Concat(new[] { "Number: TextMeshPro", "CutsceneButton: CutsceneButtonView", "CutsceneButton/Label: TextMeshPro", "CutsceneButton/Icon: SpriteRenderer", "BossCleared: SpriteRenderer" }).ToArray() },
             { "DancingAvatarView", "Torso LeftHand RightHand LeftFoot RightFoot Head Hair Shadow".Split(' ').Select(n => n + ": SpriteRenderer").ToArray() },
         };
 
@@ -139,6 +139,7 @@ namespace UnityPlayer
             { "Atlases.DancingAvatars", Enum.GetNames(typeof(AvatarType)).Take(13).SelectMany(a => Enumerable.Range(0, 6).Select(i => a + i)).ToArray() },
             { "Atlases.DancingAvatarsCommon", Enumerable.Range(0, 25).Select(i => "DancingAvatarsCommon" + i).ToArray() },
             { "Atlases.Pedestals", new[] { "Big", "Medium", "Small", "LastPlace" } },
+            { "Atlases.FlagSprites", Enumerable.Range(0, 4).Select(i => "Flag" + i).ToArray() },
         };
 
         /// <summary>Abstract component types that fields name: the component the editor puts there.</summary>
