@@ -103,7 +103,7 @@ namespace Bellalin.Tests
         /// <summary>
         /// As GameView.LoadPuzzleModeFactory: the six index maps as text assets, puzzles read through PuzzleLoader.
         /// </summary>
-        private static PuzzleModeFactory LoadPuzzles()
+        internal static PuzzleModeFactory LoadPuzzles()
         {
             var loader = new PuzzleLoader();
             var factory = new PuzzleModeFactory(loader.Load, loader);

@@ -66,7 +66,7 @@ namespace Bellalin.Tests
         /// given; the screens it printed come back split at each key's "[", and its exit code and
         /// log are kept.
         /// </summary>
-        private string[] Play(params string[] keys)
+        internal string[] Play(params string[] keys)
         {
             var folder = Path.Combine(Path.GetTempPath(), "StartTests-" + Guid.NewGuid().ToString("N"));
             var start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };

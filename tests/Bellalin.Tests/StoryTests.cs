@@ -112,6 +112,65 @@ namespace Bellalin.Tests
         }
 
         [Fact]
+        public void AWonLevelPlayedOnFromTheResultsLobbyStartsTheNextLevel()
+        {
+            // Try Story Mode, the upsell dismissed, level 1 and its cutscene, a solve of the
+            // trial's first puzzle and on to the results lobby; then play on, and one key more.
+            string solve = "Left Left Left Left Enter Right Enter Enter Right Enter Enter Enter Right Enter Right Enter Enter Left Enter Enter Right Enter Left Left Left Left Enter Enter Right Enter";
+            string[] keys = ("Down Down Enter Backspace Enter " + string.Join(" ", Enumerable.Repeat("Enter", 11)) + " " + solve + " Enter Enter Enter Enter").Split(' ');
+
+            string[] screens = new StartTests().Play(keys);
+
+            Assert.StartsWith("Enter] state: Configuring", screens[screens.Length - 3]);
+            Assert.StartsWith("Enter] state: Overworld", screens[screens.Length - 2]);
+            Assert.StartsWith("Enter] state: Playing", screens[screens.Length - 1]);
+        }
+
+        [Fact]
+        public void ThePracticeTileOpensTheDifficultyMenuAndTheChosenDifficultyLoadsAPracticePuzzle()
+        {
+            // Worlds 1 and 2 cleared, the map opening on world 2's practice tile.
+            NetworkProfile profile = ChallengesTests.NewProfile();
+            for (int id = 100; id < 230; id = id % 100 == 29 ? id + 71 : id + 1)
+            {
+                profile.PlayerSettings.MarkLevelAsCompleted(id, 0);
+            }
+
+            profile.SelectedWorld = 1;
+            profile.SelectedLevelId = 299;
+            UnityEngine.Resources.RootFolder = DataTests.ResourcesFolder;
+            PuzzleModeFactory puzzles = DataTests.LoadPuzzles();
+
+            // The game's settings as Title.StartPuzzle leaves them for the map.
+            var puzzleSettings = new PuzzleSettings();
+            var gameSettings = new Common.Models.Settings.Settings { PuzzleSettings = puzzleSettings };
+            gameSettings.MatchModeSettings = gameSettings.MatchModesAvailable[2];
+            var versus = new Versus(new PlayerProfileManager(), Fake.Of<IMatchFactory>(), Fake.Of<IInputManager>(), null, null, Fake.Of<IPlatformServices>(),
+                Fake.Of<ISessionManager>(), gameSettings, Fake.Of<ISoundPlayer>(), puzzles, null, new RandomHelper(), new NullRecordingRepository());
+            var overworld = new Overworld(versus, Fake.Of<IController>(), Fake.Of<ISoundPlayer>(), profile, new PuzzleAvatarSelector(), puzzleSettings,
+                gameSettings.MatchModeSettings, gameSettings, new RandomHelper(), new ChallengesTests.FullEntitlementManager());
+            IGameState next = null;
+            overworld.StateChanged += (sender, e) => next = e.NextState;
+            overworld.Enter(Fake.Of<IGameState>());
+
+            // The tile touched; the avatar's shot plays out and it celebrates, as its view has it.
+            overworld.TakeActionOnLevel(Level.PracticePuzzleLevelIndex);
+            overworld.PlayerAvatar.AnimationState = CharacterAnimationState.Celebrate;
+            var menu = Assert.IsType<PracticePuzzleDifficultySelectionMenu>(next);
+            menu.StateChanged += (sender, e) => next = e.NextState;
+            menu.Enter(overworld);
+            PracticePuzzleDifficultySelectionMenu.DifficultyIndex = 0;
+            menu.OnInput(Fake.Of<IController>(), ActionType.MenuRight);
+            menu.OnInput(Fake.Of<IController>(), ActionType.MenuDown);
+            menu.OnInput(Fake.Of<IController>(), ActionType.SelectOption);
+
+            Assert.IsType<Playing>(next);
+            Assert.Equal(PuzzleFormat.Multiplayer, puzzleSettings.PuzzleFormat);
+            Assert.Equal(0.8f, puzzleSettings.MinimumPuzzleDifficulty);
+            Assert.True(puzzles.GetPuzzle(puzzleSettings, gameSettings.MatchModeSettings.MatchLimitSetting.ConfigurationModifierSettings).GetNumberOfSmashableBlocks() >= 3);
+        }
+
+        [Fact]
         public void CutsceneCaptionsPlayInOrderThenTheNextStateFollows()
         {
             Cutscene cutscene = new World1Cutscene1Definition().Create();
