@@ -84,6 +84,8 @@ namespace Bellalin.Unity.Assets.Resources
                     return "unlimited_play";
                 case IconId.PrismaticLogo:
                     return "Prismatic";
+                case IconId.TELVOLINLogo:
+                    return "TELVOLIN";
                 default:
                     throw new ArgumentException("Unable to convert IconId to resource name: " + icon);
             }
