@@ -246,6 +246,7 @@ namespace Steamworks
 
     public enum EOverlayToStoreFlag
     {
+        k_EOverlayToStoreFlag_None = 0,
         k_EOverlayToStoreFlag_AddToCartAndShow = 2,
     }
 
