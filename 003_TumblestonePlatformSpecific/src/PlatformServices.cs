@@ -110,6 +110,14 @@ namespace Tumblestone.PlatformSpecific
             this.eventTracker.AchievementComplete(profile, achievement);
         }
 
+        /// <summary>
+        /// A game is rated on its store page, which opens in the Steam overlay.
+        /// </summary>
+        public override void ShowRatingUI()
+        {
+            SteamFriends.ActivateGameOverlayToStore(SteamUtils.GetAppID(), EOverlayToStoreFlag.k_EOverlayToStoreFlag_None);
+        }
+
         public override void Dispose()
         {
             foreach (var service in new IDisposable[] { this.serviceNetworkTransport, this.connectionManager, this.microphone, this.PlatformOverlay as IDisposable })
