@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using Bellalin.Common.Models.Commands;
 using Bellalin.Common.Models.Entitlements;
@@ -23,6 +25,13 @@ using Bellalin.Common.Models.Simulations;
 using Bellalin.Common.Models.Sounds;
 using Bellalin.Common.Models.Stats;
 using Bellalin.Common.Models.Utilities;
+using Bellalin.Unity.Assets.Resources;
+using Bellalin.Unity.Assets.Trials;
+using Steamworks;
+using TMPro;
+using Tumblestone.PlatformSpecific;
+using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 using Fake = Bellalin.Tests.StoryTests.Fake;
 
@@ -114,6 +123,96 @@ namespace Bellalin.Tests
             Assert.Equal(GameStateType.Configuring, flow.Game.CurrentState.GameStateType);
         }
 
+        [Fact]
+        public void AfterAnHourOfPlayTheTitleAsksForARatingThatOpensTheStorePage()
+        {
+            OnSteamWithTheFullGame(flow =>
+            {
+                flow.Profile.Stats.Set(StatType.SecondsElapsedSinceFirstBlockShotInMarathon, 3601);
+                flow.Game.Update(0.1f);
+                Assert.Equal(GameStateType.RateGameMenu, flow.Game.CurrentState.GameStateType);
+
+                var screen = new StringWriter();
+                var console = Console.Out;
+                Console.SetOut(screen);
+                try
+                {
+                    flow.Press(ActionType.SelectOption);
+                }
+                finally
+                {
+                    Console.SetOut(console);
+                }
+
+                Assert.Equal("Steam overlay: store page of app " + SteamUtils.GetAppID().m_AppId, screen.ToString().Trim());
+                Assert.Equal(GameStateType.Title, flow.Game.CurrentState.GameStateType);
+            });
+        }
+
+        [Fact]
+        public void GivingAKeyWithNoKeyServerShowsTheFailure()
+        {
+            OnSteamWithTheFullGame(flow =>
+            {
+                flow.Choose(StringId.GiveSteamKey);
+                Assert.Equal(GameStateType.GiveSteamKeyTitleMenu, flow.Game.CurrentState.GameStateType);
+
+                Strings.LocalizedStrings = new LocalizedStrings(File.ReadAllText(Path.Combine(DataTests.ResourcesFolder, "LocaleSpecific", "EnUSLocalizedStrings.txt")));
+                var view = new GameObject("GiveSteamKeyTitleMenu").AddComponent<GenerateKeyMenuView>();
+                view.gameObject.AddComponent<RectTransform>();
+                view.TitleText = Text(view, "Title");
+                view.DescriptionText = Text(view, "Description");
+                view.KeyText = Text(view, "Key");
+                view.CopyButtonText = Text(Text(view, "Copy").gameObject.AddComponent<Button>(), "Label");
+                view.CloseButtonText = Text(Text(view, "Close").gameObject.AddComponent<Button>(), "Label");
+                view.Initialize((GenerateKeyMenu)flow.Game.CurrentState);
+
+                var failed = StringId.GiveSteamKeyFailed.Localize();
+                var clock = Stopwatch.StartNew();
+                while (view.KeyText.text != failed && clock.Elapsed.TotalSeconds < 5)
+                {
+                    PlayerLoop.RunFrame(0.1f);
+                }
+
+                Assert.Equal(failed, view.KeyText.text);
+            });
+        }
+
+        /// <summary>
+        /// Runs the test on the title started with the Steam platform services, in folders of its
+        /// own, with both apps of the full game granted for the test.
+        /// </summary>
+        private static void OnSteamWithTheFullGame(Action<Flow> test)
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "FlowTests-" + Guid.NewGuid().ToString("N"));
+            SteamAPI.DataFolder = Path.Combine(folder, "steam");
+            SteamApps.SetOwned(new AppId_t(484910), true);
+            SteamApps.SetOwned(new AppId_t(484920), true);
+            try
+            {
+                using (var platformServices = PlatformServicesFactory.CreateFactory().CreatePlatformServices(folder, folder))
+                {
+                    test(new Flow(platformServices));
+                }
+            }
+            finally
+            {
+                SteamApps.SetOwned(new AppId_t(484910), false);
+                SteamApps.SetOwned(new AppId_t(484920), false);
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>
+        /// A text under the given object.
+        /// </summary>
+        private static TextMeshPro Text(Component parent, string name)
+        {
+            var text = new GameObject(name).AddComponent<TextMeshPro>();
+            text.transform.SetParent(parent.transform, false);
+            return text;
+        }
+
         /// <summary>
         /// The title screen started as GameView starts it, for a profile with the given
         /// entitlement.
@@ -123,11 +222,18 @@ namespace Bellalin.Tests
             private readonly NullControllerInput input = new NullControllerInput();
 
             public Flow(Entitlement entitlement)
+                : this(Fake.Of<IPlatformServices>("GameServiceSettings", GameServiceSettings.GetNullGameServiceSettings(), "EntitlementManager", new GivenEntitlement(entitlement), "OnTitleMenuAction", true))
             {
-                var settings = new Common.Models.Settings.Settings();
+            }
+
+            /// <summary>
+            /// The title on the given platform services, with their settings and entitlements.
+            /// </summary>
+            public Flow(IPlatformServices platformServices)
+            {
+                var settings = new Common.Models.Settings.Settings(platformServices.GameServiceSettings);
                 Common.Models.Pooling.PoolManager.Initialize(settings.GameServiceSettings);
-                var entitlements = new GivenEntitlement(entitlement);
-                var platformServices = Fake.Of<IPlatformServices>("GameServiceSettings", settings.GameServiceSettings, "EntitlementManager", entitlements, "OnTitleMenuAction", true);
+                var entitlements = platformServices.EntitlementManager;
                 var soundPlayer = Fake.Of<ISoundPlayer>();
                 var notificationFactory = new NotificationFactory(settings);
                 var notificationManager = new NotificationManager();
