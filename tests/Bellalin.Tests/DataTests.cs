@@ -100,6 +100,18 @@ namespace Bellalin.Tests
                 new[] { StringId.PlayPuzzleModeNewGame, StringId.StartMultiPlayer, StringId.StartArcade, StringId.ViewQuests, StringId.ViewExtras, StringId.ExitGame }.Select(id => strings.Strings[id]));
         }
 
+        [Fact]
+        public void EveryLanguagesTableShowsTheScoreAndTheLeaderboardRank()
+        {
+            foreach (var file in Directory.GetFiles(Path.Combine(ResourcesFolder, "LocaleSpecific"), "*LocalizedStrings.txt"))
+            {
+                Strings.LocalizedStrings = new LocalizedStrings(File.ReadAllText(file));
+
+                Assert.Contains("12", StringId.MostBlocksScoreType.Localize(12, 0));
+                Assert.Equal("1", StringId.LeaderboardRank.Localize(1));
+            }
+        }
+
         /// <summary>
         /// As GameView.LoadPuzzleModeFactory: the six index maps as text assets, puzzles read through PuzzleLoader.
         /// </summary>
