@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using Bellalin.Common.Models.Challenges;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Sounds;
 using Bellalin.Unity.Assets.Games;
@@ -82,6 +83,7 @@ namespace UnityPlayer
             { "ShockWaveDustView", new[] { "ShockWaveDustPlaneFront: SpriteRenderer", "ShockWaveDustPlaneBack: SpriteRenderer" } },
             { "BoardView", new[] { "BoardParticleContainer: BoardParticleContainerView", "Frame", "ParticleContainer: ParticleContainerView", "BlocksContainer", "Shadow: SpriteRenderer", "Countdown: TextMeshPro", "Block Targets" } },
             { "ArcadeConfigureSimulationView", new[] { "Panel: RectTransform" } },
+            { "ArcadeMedalsAndStats", new[] { "Score/ScoreContainer/ScoreLabelText: TextMeshProUGUI", "Score/ScoreContainer/ScoreAmountText: TextMeshProUGUI" } },
             { "HandicapWeightView", new[] { "Shadow: SpriteRenderer" } },
             { "ConfiguringView", Enumerable.Range(1, 4).Select(i => "MenuPlaceholders/Player" + i).Concat(new[] { "ModeName/Label: TextMeshProUGUI", "ModeName/SubHeader/Text: TextMeshProUGUI", "ModeName/ModifierHeader/Text: TextMeshProUGUI" }).ToArray() },
             { "LevelsView", new[] { "Background: SpriteRenderer" } },
@@ -115,6 +117,8 @@ namespace UnityPlayer
             { "ArcadeConfigureSimulationView.OptionPrefab", new[] { "Option: RectTransform, TextMeshProUGUI, Button" } },
             { "ArcadeConfigureSimulationView.AvatarSelectPrefab", new[] { "AvatarSelect: RectTransform, ConfigureAvatarSelectionView" } },
             { "ArcadeConfigureSimulationView.MedalsAndStatsPrefab", new[] { "MedalsAndStats: RectTransform, ArcadeMedalsAndStats" } },
+            { "ArcadeConfigureSimulationView.SlotButtonPrefab", new[] { "SlotButton: Button, SlotButtonView" } },
+            { "ArcadeMedalsAndStats.MedalPrefab", new[] { "Medal: RectTransform, ArcadeConfigureSimulationMedalView" } },
             { "BackgroundView.BackgroundPrefab", new[] { "Background/Background: SpriteRenderer" } },
             { "BackgroundView.PuzzleBackgroundPrefab", new[] { "PuzzleBackground/Background: SpriteRenderer" } },
             { "CreditsView.HeaderPrefab", new[] { "Header: TextMeshPro" } },
@@ -139,6 +143,7 @@ namespace UnityPlayer
             { "Atlases.DancingAvatars", Enum.GetNames(typeof(AvatarType)).Take(13).SelectMany(a => Enumerable.Range(0, 6).Select(i => a + i)).ToArray() },
             { "Atlases.DancingAvatarsCommon", Enumerable.Range(0, 25).Select(i => "DancingAvatarsCommon" + i).ToArray() },
             { "Atlases.Pedestals", new[] { "Big", "Medium", "Small", "LastPlace" } },
+            { "Atlases.MedalSprites", Enum.GetNames(typeof(ChallengeAndMedalId)).Where(n => n.StartsWith("Medal_")).ToArray() },
         };
 
         /// <summary>Abstract component types that fields name: the component the editor puts there.</summary>
@@ -221,7 +226,7 @@ namespace UnityPlayer
         /// <summary>
         /// Fills the serialized fields the editor would have filled and that are still empty: art with blank
         /// placeholders, arrays of art with one blank element, a prefab field with a prefab of its view, other
-        /// objects and components with a child of that name; text with "", lists and arrays of plain values empty.
+        /// objects and components with a child (or a deeper one) of that name; text with "", lists and arrays of plain values empty.
         /// </summary>
         private static void Fill(Component component, int depth)
         {
@@ -276,7 +281,8 @@ namespace UnityPlayer
 
             if (type == typeof(GameObject) || (typeof(Component).IsAssignableFrom(type) && (!type.IsAbstract || Concrete.ContainsKey(type))))
             {
-                var child = owner.transform.Find(name)?.gameObject ?? Build(owner.transform, new[] { name }, depth + 1)[0];
+                var child = (owner.transform.Find(name) ?? owner.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == name && t != owner.transform))?.gameObject
+                    ?? Build(owner.transform, new[] { name }, depth + 1)[0];
                 return type == typeof(GameObject) ? (object)child : Add(child, type, depth + 1);
             }
 
