@@ -1,6 +1,7 @@
 // Stand-in for DOTween (namespaces DG.Tweening, DG.Tweening.Core, DG.Tweening.Plugins.Options): tweens move their
 // values over their duration as the player loop advances them (PlayerLoop.RunFrame), with ease, loops, relative
-// and "from" values, sequences, and their OnComplete/OnKill callbacks.
+// and "from" values, sequences, and their OnComplete/OnKill callbacks; a tween with an id is found by it, and one
+// not killed at its end stays paused there until restarted.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -75,6 +76,9 @@ namespace DG.Tweening
         internal Ease ease;
         internal TweenCallback onComplete;
         internal TweenCallback onKill;
+        internal object id;
+        internal bool autoKill = true;
+        internal bool isPlaying = true;
 
         internal float FullDuration
         {
@@ -121,7 +125,14 @@ namespace DG.Tweening
                 this.onComplete();
             }
 
-            this.Kill();
+            if (this.autoKill)
+            {
+                this.Kill();
+            }
+            else
+            {
+                this.isPlaying = false;
+            }
         }
 
         internal void Kill()
@@ -246,6 +257,8 @@ namespace DG.Tweening
             var found = Of(targetOrId);
             foreach (var t in found)
             {
+                t.completed = false;
+                t.isPlaying = true;
                 t.Goto(0f);
             }
 
@@ -268,6 +281,11 @@ namespace DG.Tweening
                     continue;
                 }
 
+                if (!t.isPlaying)
+                {
+                    continue;
+                }
+
                 float time = t.position + deltaTime;
                 t.Goto(time);
                 if (time >= t.FullDuration && t.isActive)
@@ -279,7 +297,7 @@ namespace DG.Tweening
 
         private static List<Tween> Of(object targetOrId)
         {
-            return tweens.Where(t => t.isActive && Equals(t.target, targetOrId)).ToList();
+            return tweens.Where(t => t.isActive && (Equals(t.target, targetOrId) || Equals(t.id, targetOrId))).ToList();
         }
 
         private sealed class Initialized : IDOTweenInit
@@ -349,6 +367,12 @@ namespace DG.Tweening
             }
         }
 
+        public static T Pause<T>(this T t) where T : Tween
+        {
+            t.isPlaying = false;
+            return t;
+        }
+
         public static void Kill(this Tween t, bool complete = false)
         {
             if (complete)
@@ -393,6 +417,18 @@ namespace DG.Tweening
         public static T OnKill<T>(this T t, TweenCallback action) where T : Tween
         {
             t.onKill = action;
+            return t;
+        }
+
+        public static T SetAutoKill<T>(this T t, bool autoKillOnCompletion) where T : Tween
+        {
+            t.autoKill = autoKillOnCompletion;
+            return t;
+        }
+
+        public static T SetId<T>(this T t, object objectId) where T : Tween
+        {
+            t.id = objectId;
             return t;
         }
 

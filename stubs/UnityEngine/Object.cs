@@ -691,6 +691,15 @@ namespace UnityEngine
                 return mapped;
             }
 
+            var unityEvent = value as Events.UnityEvent;
+            if (unityEvent != null)
+            {
+                // The copy's event calls the same methods on the copy's own objects, as the calls the editor sets do.
+                var copy = new Events.UnityEvent();
+                copy.listeners.AddRange(unityEvent.listeners.Select(l => (Events.UnityAction)Delegate.CreateDelegate(typeof(Events.UnityAction), Remap(l.Target, map), l.Method)));
+                return copy;
+            }
+
             var array = value as Array;
             if (array != null)
             {
