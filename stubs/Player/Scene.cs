@@ -8,6 +8,7 @@ using Bellalin.Common.Models.Challenges;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Sounds;
 using Bellalin.Unity.Assets.Games;
+using DG.Tweening;
 using UnityEngine;
 using Object = UnityEngine.Object;
 
@@ -91,6 +92,9 @@ namespace UnityPlayer
             { "DancingAvatarView", "Torso LeftHand RightHand LeftFoot RightFoot Head Hair Shadow".Split(' ').Select(n => n + ": SpriteRenderer").ToArray() },
         };
 
+        /// <summary>The leaderboard's slot, in the lobby and after an arcade round: its prompts and arrows are buttons.</summary>
+        private static readonly string[] LeaderboardSlot = { "Leaderboard: RectTransform, Button, LeaderboardSlotView", "Leaderboard/BackText: TextMeshProUGUI, Button", "Leaderboard/SelectText: TextMeshProUGUI, Button", "Leaderboard/LeftArrow: Button", "Leaderboard/RightArrow: Button" };
+
         /// <summary>Prefab fields (owner.field) whose name is not their view's: what their state or use takes.</summary>
         private static readonly Dictionary<string, string[]> PrefabLayouts = new Dictionary<string, string[]>
         {
@@ -108,7 +112,8 @@ namespace UnityPlayer
             { "ConfiguringView.PlayerSlotPrefab", new[] { "PlayerSlot: RectTransform, Button, ArcadeConfigureSimulationView" } },
             { "ConfiguringView.ArcadePlayerSlotPrefab", new[] { "ArcadePlayerSlot: RectTransform, Button, ArcadeConfigureSimulationView" } },
             { "ArcadeConfigureSimulationView.ProfilePrefab", new[] { "Profile: RectTransform, PlayerProfileView" } },
-            { "ChallengesView.LeaderboardPrefab", new[] { "Leaderboard: RectTransform, Button, LeaderboardSlotView", "Leaderboard/BackText: TextMeshProUGUI, Button", "Leaderboard/SelectText: TextMeshProUGUI, Button", "Leaderboard/LeftArrow: Button", "Leaderboard/RightArrow: Button" } },
+            { "ChallengesView.LeaderboardPrefab", LeaderboardSlot },
+            { "ArcadeLeaderboardView.LeaderboardSlotViewPrefab", LeaderboardSlot },
             { "LeaderboardSlotView.LeaderboardEntryPrefab", new[] { "LeaderboardEntry: RectTransform, ArcadeLeaderboardEntry" } },
             { "LeaderboardSlotView.PendingPrefab", new[] { "Pending: AnimateBlock", "Pending/Label: TextMeshProUGUI" } },
             { "LeaderboardSlotView.ErrorPrefab", new[] { "Error: AnimateBlock", "Error/Label: TextMeshProUGUI" } },
@@ -144,6 +149,15 @@ namespace UnityPlayer
             { "Atlases.DancingAvatarsCommon", Enumerable.Range(0, 25).Select(i => "DancingAvatarsCommon" + i).ToArray() },
             { "Atlases.Pedestals", new[] { "Big", "Medium", "Small", "LastPlace" } },
             { "Atlases.MedalSprites", Enum.GetNames(typeof(ChallengeAndMedalId)).Where(n => n.StartsWith("Medal_")).ToArray() },
+        };
+
+        /// <summary>
+        /// Tweens the editor sets up on a view's child (DOTweenAnimation, played by id), by view type: "Child: IdField, Method"
+        /// gives the tween and the view's id field the field's name less "Id"; the tween's OnComplete calls the view's method.
+        /// </summary>
+        private static readonly Dictionary<string, string[]> EditorTweens = new Dictionary<string, string[]>
+        {
+            { "LeaderboardSlotView", new[] { "SubheaderText: BoardFlipPreId, BoardMidFlip", "SubheaderText: BoardFlipPostId" } },
         };
 
         /// <summary>Abstract component types that fields name: the component the editor puts there.</summary>
@@ -343,6 +357,22 @@ namespace UnityPlayer
             }
 
             Fill(component, depth);
+            string[] tweens;
+            foreach (var line in EditorTweens.TryGetValue(type.Name, out tweens) ? tweens : new string[0])
+            {
+                var parts = line.Split(':', ',').Select(s => s.Trim()).ToArray();
+                var tween = go.transform.Find(parts[0]).gameObject.AddComponent<DOTweenAnimation>();
+                tween.id = parts[1].Substring(0, parts[1].Length - "Id".Length);
+                tween.duration = 0.1f;
+                tween.autoPlay = false;
+                tween.autoKill = false;
+                type.GetField(parts[1]).SetValue(component, tween.id);
+                if (parts.Length > 2)
+                {
+                    tween.onComplete.AddListener((UnityEngine.Events.UnityAction)Delegate.CreateDelegate(typeof(UnityEngine.Events.UnityAction), component, parts[2]));
+                }
+            }
+
             return component;
         }
     }
