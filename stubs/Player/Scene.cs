@@ -88,6 +88,10 @@ namespace UnityPlayer
             { "HandicapWeightView", new[] { "Shadow: SpriteRenderer" } },
             { "ConfiguringView", Enumerable.Range(1, 4).Select(i => "MenuPlaceholders/Player" + i).Concat(new[] { "ModeName/Label: TextMeshProUGUI", "ModeName/SubHeader/Text: TextMeshProUGUI", "ModeName/ModifierHeader/Text: TextMeshProUGUI" }).ToArray() },
             { "LevelsView", new[] { "Background: SpriteRenderer" } },
+            { "ScrollableSlotView`1", new[] { "UpArrow: Button", "DownArrow: Button", "LeftArrow: Button", "RightArrow: Button" } },
+            { "ChallengesSlotView", new[] { "ActiveQuestsHeader/ActiveSubheaderText: TextMeshProUGUI", "CompletedQuestsHeader/CompletedSubheaderText: TextMeshProUGUI", "BackOptionText: TextMeshProUGUI, Button" } },
+            { "StatsSlotView", new[] { "BackOption: TextMeshProUGUI, Button", "LeftArrow: Button", "RightArrow: Button" } },
+            { "EarnedMedalsSlotView", new[] { "BackOption: TextMeshProUGUI, Button" } },
             { "LevelView", "Sprite Detail Shadow Path".Split(' ').Select(n => n + ": SpriteRenderer").Concat(new[] { "Number: TextMeshPro" }).ToArray() },
             { "DancingAvatarView", "Torso LeftHand RightHand LeftFoot RightFoot Head Hair Shadow".Split(' ').Select(n => n + ": SpriteRenderer").ToArray() },
         };
@@ -114,6 +118,11 @@ namespace UnityPlayer
             { "ArcadeConfigureSimulationView.ProfilePrefab", new[] { "Profile: RectTransform, PlayerProfileView" } },
             { "ChallengesView.LeaderboardPrefab", LeaderboardSlot },
             { "ArcadeLeaderboardView.LeaderboardSlotViewPrefab", LeaderboardSlot },
+            { "ChallengesView.ActiveChallengesPrefab", new[] { "ActiveChallenges: ChallengesSlotView" } },
+            { "ChallengesView.StatsPrefab", new[] { "Stats: StatsSlotView" } },
+            { "ChallengesView.EarnedMedalsPrefab", new[] { "EarnedMedals: EarnedMedalsSlotView" } },
+            { "ChallengesSlotView.QuestPrefab", new[] { "Quest: LayoutElement, ChallengesSlotQuestView" } },
+            { "EarnedMedalsSlotView.MedalPrefab", new[] { "Medal: LayoutElement, MedalStatEntry" } },
             { "LeaderboardSlotView.LeaderboardEntryPrefab", new[] { "LeaderboardEntry: RectTransform, ArcadeLeaderboardEntry" } },
             { "LeaderboardSlotView.PendingPrefab", new[] { "Pending: AnimateBlock", "Pending/Label: TextMeshProUGUI" } },
             { "LeaderboardSlotView.ErrorPrefab", new[] { "Error: AnimateBlock", "Error/Label: TextMeshProUGUI" } },
@@ -148,6 +157,9 @@ namespace UnityPlayer
             { "Atlases.DancingAvatars", Enum.GetNames(typeof(AvatarType)).Take(13).SelectMany(a => Enumerable.Range(0, 6).Select(i => a + i)).ToArray() },
             { "Atlases.DancingAvatarsCommon", Enumerable.Range(0, 25).Select(i => "DancingAvatarsCommon" + i).ToArray() },
             { "Atlases.Pedestals", new[] { "Big", "Medium", "Small", "LastPlace" } },
+            { "Atlases.ChallengeBackgroundSprites", ChallengeArt("BackgroundBig") },
+            { "Atlases.ChallengeBaseSprites", ChallengeArt("BackgroundSmall") },
+            { "Atlases.ChallengeIconSprites", ChallengeArt("Foreground") },
             { "Atlases.MedalSprites", Enum.GetNames(typeof(ChallengeAndMedalId)).Where(n => n.StartsWith("Medal_")).ToArray() },
         };
 
@@ -310,6 +322,13 @@ namespace UnityPlayer
             return null;
         }
 
+        /// <summary>The challenge art of a kind (the names starting so), in the order of the atlas index the quest views take.</summary>
+        private static string[] ChallengeArt(string kind)
+        {
+            return Enum.GetValues(typeof(ChallengeImage)).Cast<ChallengeImage>().Where(i => i.ToString().StartsWith(kind))
+                .OrderBy(i => i.GetImageThumbnailFilePath()).Select(i => i.ToString()).ToArray();
+        }
+
         /// <summary>
         /// A prefab (kept out of the scene) holding the view the field names: XPrefab holds XView, XMenuView or X,
         /// or what its use takes; one prefab a description.
@@ -357,6 +376,13 @@ namespace UnityPlayer
             }
 
             Fill(component, depth);
+            var entry = component as UnityEngine.UI.LayoutElement;
+            if (entry != null)
+            {
+                // The height the editor gives a list's entry: a scrolled list counts the entries it shows by it.
+                entry.preferredHeight = 100f;
+            }
+
             string[] tweens;
             foreach (var line in EditorTweens.TryGetValue(type.Name, out tweens) ? tweens : new string[0])
             {
