@@ -88,6 +88,7 @@ namespace UnityPlayer
             { "HandicapWeightView", new[] { "Shadow: SpriteRenderer" } },
             { "ConfiguringView", Enumerable.Range(1, 4).Select(i => "MenuPlaceholders/Player" + i).Concat(new[] { "ModeName/Label: TextMeshProUGUI", "ModeName/SubHeader/Text: TextMeshProUGUI", "ModeName/ModifierHeader/Text: TextMeshProUGUI" }).ToArray() },
             { "LevelsView", new[] { "Background: SpriteRenderer" } },
+            { "AttractingView", new[] { "StartText: TextMeshPro" } },
             { "ScrollableSlotView`1", new[] { "UpArrow: Button", "DownArrow: Button", "LeftArrow: Button", "RightArrow: Button" } },
             { "ChallengesSlotView", new[] { "ActiveQuestsHeader/ActiveSubheaderText: TextMeshProUGUI", "CompletedQuestsHeader/CompletedSubheaderText: TextMeshProUGUI", "BackOptionText: TextMeshProUGUI, Button" } },
             { "StatsSlotView", new[] { "BackOption: TextMeshProUGUI, Button", "LeftArrow: Button", "RightArrow: Button" } },
