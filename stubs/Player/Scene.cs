@@ -106,6 +106,7 @@ namespace UnityPlayer
             { "GameView.TitlePrefab", new[] { "Title: SelectModeView" } },
             { "GameView.ChallengeUnlockedMenuPrefab", new[] { "ChallengeUnlockedMenu: PopupMenu" } },
             { "GameView.ConfigureModifiersMenuPrefab", new[] { "ConfigureModifiersMenu: PopupMenu" } },
+            { "GameView.PairControllerPrefab", new[] { "PairController: AlertMenuView" } },
             { "GameView.GiveSteamKeyTitleMenuPrefab", new[] { "GiveSteamKeyTitleMenu: GenerateKeyMenuView" } },
             { "AvatarsView.PlayerPrefab", new[] { "Player: ConfigureAvatarView" } },
             { "PanelView.IntroductionPrefab", new[] { "Introduction: CaptionView" } },
