@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using Steamworks;
+using UnityEngine;
 using Xunit;
 
 namespace Bellalin.Tests
@@ -61,6 +63,40 @@ namespace Bellalin.Tests
             Assert.Contains("  > Resume", screens[11]);
         }
 
+        [Fact]
+        public void AnArcadeRoundEndsInTheResultsLobbyWithItsScore()
+        {
+            // Shots fired without aiming mismatch, which adds rows until the board is full and
+            // the round ends; the keys after that play further rounds.
+            var round = Enumerable.Repeat(new[] { "Enter", "Right", "Enter", "Left" }, 14).SelectMany(k => k);
+            string[] screens = this.Play(new[] { "Down", "Down", "Down", "Enter", "Down", "Enter", "Backspace" }.Concat(round).ToArray());
+
+            Assert.Contains(screens, s => s.Contains("] state: Configuring\n") && s.Contains("\n    Blocks\n"));
+            Assert.DoesNotContain("ArcadeMedalsAndStats", this.log);
+        }
+
+        [Fact]
+        public void TheFullTierOpensItsStatsFromExtras()
+        {
+            SteamApps.SetOwned(new AppId_t(484910), true);
+            SteamApps.SetOwned(new AppId_t(484920), true);
+            try
+            {
+                string[] screens = this.PlayHere("Up", "Up", "Enter", "Enter", "Right");
+
+                Assert.StartsWith("Enter] state: SelectExtra\n  > Stats", screens[4]);
+                Assert.StartsWith("Enter] state: Challenges", screens[5]);
+                Assert.Contains("Overall Stats", screens[5]);
+                Assert.Contains("Medal Winner Description", screens[6]);
+                Assert.DoesNotContain("Exception", this.log);
+            }
+            finally
+            {
+                SteamApps.SetOwned(new AppId_t(484910), false);
+                SteamApps.SetOwned(new AppId_t(484920), false);
+            }
+        }
+
         /// <summary>
         /// Runs the player program on the shipped data files with a fresh data folder and the keys
         /// given; the screens it printed come back split at each key's "[", and its exit code and
@@ -68,25 +104,79 @@ namespace Bellalin.Tests
         /// </summary>
         private string[] Play(params string[] keys)
         {
-            var folder = Path.Combine(Path.GetTempPath(), "StartTests-" + Guid.NewGuid().ToString("N"));
-            var start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
-            foreach (var argument in new[] { Path.Combine(AppContext.BaseDirectory, "Player.dll"), "--data", folder, "--resources", DataTests.ResourcesFolder }.Concat(keys))
+            return InDataFolder(keys, arguments =>
             {
-                start.ArgumentList.Add(argument);
-            }
+                var start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
+                foreach (var argument in new[] { Path.Combine(AppContext.BaseDirectory, "Player.dll") }.Concat(arguments))
+                {
+                    start.ArgumentList.Add(argument);
+                }
 
-            try
-            {
                 using (var player = Process.Start(start))
                 {
                     player.StandardInput.Close();
                     var error = player.StandardError.ReadToEndAsync();
-                    var screens = player.StandardOutput.ReadToEnd().Split('[');
+                    var screens = player.StandardOutput.ReadToEnd();
                     player.WaitForExit();
                     this.log = error.Result;
                     this.exitCode = player.ExitCode;
                     return screens;
                 }
+            });
+        }
+
+        /// <summary>
+        /// As Play, in this process, so that what the test grants here (an app it owns) holds in
+        /// the game; the log keeps the exceptions. The objects other tests left, and the scenes
+        /// after, are put out of play, so that neither side finds the other's by name.
+        /// </summary>
+        private string[] PlayHere(params string[] keys)
+        {
+            var exceptions = new StringWriter();
+            Application.LogCallback logged = (message, stackTrace, type) =>
+            {
+                if (type == LogType.Exception)
+                {
+                    exceptions.WriteLine(message);
+                }
+            };
+            Application.logMessageReceived += logged;
+            try
+            {
+                return InDataFolder(keys, arguments =>
+                {
+                    PutAway();
+                    var screen = new StringWriter();
+                    this.exitCode = UnityPlayer.Program.Run(arguments, TextReader.Null, screen);
+                    this.log = exceptions.ToString();
+                    return screen.ToString();
+                });
+            }
+            finally
+            {
+                Application.logMessageReceived -= logged;
+                PutAway();
+            }
+        }
+
+        private static void PutAway()
+        {
+            foreach (var root in UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => t.parent == null))
+            {
+                root.gameObject.SetActive(false);
+            }
+        }
+
+        /// <summary>
+        /// Runs the program with a fresh data folder, the shipped data files and the keys; the
+        /// screens it printed come back split at each key's "[".
+        /// </summary>
+        private static string[] InDataFolder(string[] keys, Func<string[], string> run)
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "StartTests-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                return run(new[] { "--data", folder, "--resources", DataTests.ResourcesFolder }.Concat(keys).ToArray()).Split('[');
             }
             finally
             {
