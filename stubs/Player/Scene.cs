@@ -4,9 +4,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using Bellalin.Common.Models.Challenges;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Sounds;
 using Bellalin.Unity.Assets.Games;
+using DG.Tweening;
 using UnityEngine;
 using Object = UnityEngine.Object;
 
@@ -82,18 +84,29 @@ namespace UnityPlayer
             { "ShockWaveDustView", new[] { "ShockWaveDustPlaneFront: SpriteRenderer", "ShockWaveDustPlaneBack: SpriteRenderer" } },
             { "BoardView", new[] { "BoardParticleContainer: BoardParticleContainerView", "Frame", "ParticleContainer: ParticleContainerView", "BlocksContainer", "Shadow: SpriteRenderer", "Countdown: TextMeshPro", "Block Targets" } },
             { "ArcadeConfigureSimulationView", new[] { "Panel: RectTransform" } },
+            { "ArcadeMedalsAndStats", new[] { "Score/ScoreContainer/ScoreLabelText: TextMeshProUGUI", "Score/ScoreContainer/ScoreAmountText: TextMeshProUGUI" } },
             { "HandicapWeightView", new[] { "Shadow: SpriteRenderer" } },
             { "ConfiguringView", Enumerable.Range(1, 4).Select(i => "MenuPlaceholders/Player" + i).Concat(new[] { "ModeName/Label: TextMeshProUGUI", "ModeName/SubHeader/Text: TextMeshProUGUI", "ModeName/ModifierHeader/Text: TextMeshProUGUI" }).ToArray() },
             { "LevelsView", new[] { "Background: SpriteRenderer" } },
+            { "AttractingView", new[] { "StartText: TextMeshPro" } },
+            { "ScrollableSlotView`1", new[] { "UpArrow: Button", "DownArrow: Button", "LeftArrow: Button", "RightArrow: Button" } },
+            { "ChallengesSlotView", new[] { "ActiveQuestsHeader/ActiveSubheaderText: TextMeshProUGUI", "CompletedQuestsHeader/CompletedSubheaderText: TextMeshProUGUI", "BackOptionText: TextMeshProUGUI, Button" } },
+            { "StatsSlotView", new[] { "BackOption: TextMeshProUGUI, Button", "LeftArrow: Button", "RightArrow: Button" } },
+            { "EarnedMedalsSlotView", new[] { "BackOption: TextMeshProUGUI, Button" } },
             { "LevelView", "Sprite Detail Shadow Path".Split(' ').Select(n => n + ": SpriteRenderer").Concat(new[] { "Number: TextMeshPro", "CutsceneButton: CutsceneButtonView", "CutsceneButton/Label: TextMeshPro", "CutsceneButton/Icon: SpriteRenderer", "BossCleared: SpriteRenderer" }).ToArray() },
             { "DancingAvatarView", "Torso LeftHand RightHand LeftFoot RightFoot Head Hair Shadow".Split(' ').Select(n => n + ": SpriteRenderer").ToArray() },
         };
+
+        /// <summary>The leaderboard's slot, in the lobby and after an arcade round: its prompts and arrows are buttons.</summary>
+        private static readonly string[] LeaderboardSlot = { "Leaderboard: RectTransform, Button, LeaderboardSlotView", "Leaderboard/BackText: TextMeshProUGUI, Button", "Leaderboard/SelectText: TextMeshProUGUI, Button", "Leaderboard/LeftArrow: Button", "Leaderboard/RightArrow: Button" };
 
         /// <summary>Prefab fields (owner.field) whose name is not their view's: what their state or use takes.</summary>
         private static readonly Dictionary<string, string[]> PrefabLayouts = new Dictionary<string, string[]>
         {
             { "GameView.TitlePrefab", new[] { "Title: SelectModeView" } },
             { "GameView.ChallengeUnlockedMenuPrefab", new[] { "ChallengeUnlockedMenu: PopupMenu" } },
+            { "GameView.ConfigureModifiersMenuPrefab", new[] { "ConfigureModifiersMenu: PopupMenu" } },
+            { "GameView.PairControllerPrefab", new[] { "PairController: AlertMenuView" } },
             { "GameView.GiveSteamKeyTitleMenuPrefab", new[] { "GiveSteamKeyTitleMenu: GenerateKeyMenuView" } },
             { "AvatarsView.PlayerPrefab", new[] { "Player: ConfigureAvatarView" } },
             { "PanelView.IntroductionPrefab", new[] { "Introduction: CaptionView" } },
@@ -106,7 +119,13 @@ namespace UnityPlayer
             { "ConfiguringView.PlayerSlotPrefab", new[] { "PlayerSlot: RectTransform, Button, ArcadeConfigureSimulationView" } },
             { "ConfiguringView.ArcadePlayerSlotPrefab", new[] { "ArcadePlayerSlot: RectTransform, Button, ArcadeConfigureSimulationView" } },
             { "ArcadeConfigureSimulationView.ProfilePrefab", new[] { "Profile: RectTransform, PlayerProfileView" } },
-            { "ChallengesView.LeaderboardPrefab", new[] { "Leaderboard: RectTransform, Button, LeaderboardSlotView", "Leaderboard/BackText: TextMeshProUGUI, Button", "Leaderboard/SelectText: TextMeshProUGUI, Button", "Leaderboard/LeftArrow: Button", "Leaderboard/RightArrow: Button" } },
+            { "ChallengesView.LeaderboardPrefab", LeaderboardSlot },
+            { "ArcadeLeaderboardView.LeaderboardSlotViewPrefab", LeaderboardSlot },
+            { "ChallengesView.ActiveChallengesPrefab", new[] { "ActiveChallenges: ChallengesSlotView" } },
+            { "ChallengesView.StatsPrefab", new[] { "Stats: StatsSlotView" } },
+            { "ChallengesView.EarnedMedalsPrefab", new[] { "EarnedMedals: EarnedMedalsSlotView" } },
+            { "ChallengesSlotView.QuestPrefab", new[] { "Quest: LayoutElement, ChallengesSlotQuestView" } },
+            { "EarnedMedalsSlotView.MedalPrefab", new[] { "Medal: LayoutElement, MedalStatEntry" } },
             { "LeaderboardSlotView.LeaderboardEntryPrefab", new[] { "LeaderboardEntry: RectTransform, ArcadeLeaderboardEntry" } },
             { "LeaderboardSlotView.PendingPrefab", new[] { "Pending: AnimateBlock", "Pending/Label: TextMeshProUGUI" } },
             { "LeaderboardSlotView.ErrorPrefab", new[] { "Error: AnimateBlock", "Error/Label: TextMeshProUGUI" } },
@@ -115,6 +134,8 @@ namespace UnityPlayer
             { "ArcadeConfigureSimulationView.OptionPrefab", new[] { "Option: RectTransform, TextMeshProUGUI, Button" } },
             { "ArcadeConfigureSimulationView.AvatarSelectPrefab", new[] { "AvatarSelect: RectTransform, ConfigureAvatarSelectionView" } },
             { "ArcadeConfigureSimulationView.MedalsAndStatsPrefab", new[] { "MedalsAndStats: RectTransform, ArcadeMedalsAndStats" } },
+            { "ArcadeConfigureSimulationView.SlotButtonPrefab", new[] { "SlotButton: Button, SlotButtonView" } },
+            { "ArcadeMedalsAndStats.MedalPrefab", new[] { "Medal: RectTransform, ArcadeConfigureSimulationMedalView" } },
             { "BackgroundView.BackgroundPrefab", new[] { "Background/Background: SpriteRenderer" } },
             { "BackgroundView.PuzzleBackgroundPrefab", new[] { "PuzzleBackground/Background: SpriteRenderer" } },
             { "CreditsView.HeaderPrefab", new[] { "Header: TextMeshPro" } },
@@ -139,7 +160,20 @@ namespace UnityPlayer
             { "Atlases.DancingAvatars", Enum.GetNames(typeof(AvatarType)).Take(13).SelectMany(a => Enumerable.Range(0, 6).Select(i => a + i)).ToArray() },
             { "Atlases.DancingAvatarsCommon", Enumerable.Range(0, 25).Select(i => "DancingAvatarsCommon" + i).ToArray() },
             { "Atlases.Pedestals", new[] { "Big", "Medium", "Small", "LastPlace" } },
+            { "Atlases.ChallengeBackgroundSprites", ChallengeArt("BackgroundBig") },
+            { "Atlases.ChallengeBaseSprites", ChallengeArt("BackgroundSmall") },
+            { "Atlases.ChallengeIconSprites", ChallengeArt("Foreground") },
+            { "Atlases.MedalSprites", Enum.GetNames(typeof(ChallengeAndMedalId)).Where(n => n.StartsWith("Medal_")).ToArray() },
             { "Atlases.FlagSprites", Enumerable.Range(0, 4).Select(i => "Flag" + i).ToArray() },
+        };
+
+        /// <summary>
+        /// Tweens the editor sets up on a view's child (DOTweenAnimation, played by id), by view type: "Child: IdField, Method"
+        /// gives the tween and the view's id field the field's name less "Id"; the tween's OnComplete calls the view's method.
+        /// </summary>
+        private static readonly Dictionary<string, string[]> EditorTweens = new Dictionary<string, string[]>
+        {
+            { "LeaderboardSlotView", new[] { "SubheaderText: BoardFlipPreId, BoardMidFlip", "SubheaderText: BoardFlipPostId" } },
         };
 
         /// <summary>Abstract component types that fields name: the component the editor puts there.</summary>
@@ -222,7 +256,7 @@ namespace UnityPlayer
         /// <summary>
         /// Fills the serialized fields the editor would have filled and that are still empty: art with blank
         /// placeholders, arrays of art with one blank element, a prefab field with a prefab of its view, other
-        /// objects and components with a child of that name; text with "", lists and arrays of plain values empty.
+        /// objects and components with a child (or a deeper one) of that name; text with "", lists and arrays of plain values empty.
         /// </summary>
         private static void Fill(Component component, int depth)
         {
@@ -277,7 +311,8 @@ namespace UnityPlayer
 
             if (type == typeof(GameObject) || (typeof(Component).IsAssignableFrom(type) && (!type.IsAbstract || Concrete.ContainsKey(type))))
             {
-                var child = owner.transform.Find(name)?.gameObject ?? Build(owner.transform, new[] { name }, depth + 1)[0];
+                var child = (owner.transform.Find(name) ?? owner.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == name && t != owner.transform))?.gameObject
+                    ?? Build(owner.transform, new[] { name }, depth + 1)[0];
                 return type == typeof(GameObject) ? (object)child : Add(child, type, depth + 1);
             }
 
@@ -289,6 +324,13 @@ namespace UnityPlayer
             }
 
             return null;
+        }
+
+        /// <summary>The challenge art of a kind (the names starting so), in the order of the atlas index the quest views take.</summary>
+        private static string[] ChallengeArt(string kind)
+        {
+            return Enum.GetValues(typeof(ChallengeImage)).Cast<ChallengeImage>().Where(i => i.ToString().StartsWith(kind))
+                .OrderBy(i => i.GetImageThumbnailFilePath()).Select(i => i.ToString()).ToArray();
         }
 
         /// <summary>
@@ -338,6 +380,29 @@ namespace UnityPlayer
             }
 
             Fill(component, depth);
+            var entry = component as UnityEngine.UI.LayoutElement;
+            if (entry != null)
+            {
+                // The height the editor gives a list's entry: a scrolled list counts the entries it shows by it.
+                entry.preferredHeight = 100f;
+            }
+
+            string[] tweens;
+            foreach (var line in EditorTweens.TryGetValue(type.Name, out tweens) ? tweens : new string[0])
+            {
+                var parts = line.Split(':', ',').Select(s => s.Trim()).ToArray();
+                var tween = go.transform.Find(parts[0]).gameObject.AddComponent<DOTweenAnimation>();
+                tween.id = parts[1].Substring(0, parts[1].Length - "Id".Length);
+                tween.duration = 0.1f;
+                tween.autoPlay = false;
+                tween.autoKill = false;
+                type.GetField(parts[1]).SetValue(component, tween.id);
+                if (parts.Length > 2)
+                {
+                    tween.onComplete.AddListener((UnityEngine.Events.UnityAction)Delegate.CreateDelegate(typeof(UnityEngine.Events.UnityAction), component, parts[2]));
+                }
+            }
+
             return component;
         }
     }
