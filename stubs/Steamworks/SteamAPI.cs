@@ -29,7 +29,8 @@ namespace Steamworks
         public static string NetworkFolder { get; set; } = Path.Combine(Path.GetTempPath(), "SteamStandInNetwork");
 
         /// <summary>
-        /// Registers the local user on this machine (name, empty packet inbox) and reads the app
+        /// Takes a free account number, registers the local user on this machine (name, empty
+        /// packet inbox) and reads the app
         /// id from steam_appid.txt in the working folder, as Steam does for a game started
         /// outside the client. False when the folders cannot be written.
         /// </summary>
@@ -37,6 +38,7 @@ namespace Steamworks
         {
             try
             {
+                SteamUser.TakeFreeAccount();
                 string me = SteamUser.GetSteamID().m_SteamID.ToString();
                 Directory.CreateDirectory(SteamUser.Folder);
                 Directory.CreateDirectory(Path.Combine(NetworkFolder, "users"));
@@ -72,13 +74,14 @@ namespace Steamworks
         }
 
         /// <summary>
-        /// Leaves every lobby and drops what is still queued.
+        /// Leaves every lobby, drops what is still queued and lets go of the account number.
         /// </summary>
         public static void Shutdown()
         {
             SteamMatchmaking.LeaveAll();
             pending.Clear();
             results.Clear();
+            SteamUser.ReleaseAccount();
         }
 
         internal static void Post(Action dispatch)

@@ -1,6 +1,7 @@
-// Stand-in for Steamworks.NET's SteamUser, SteamFriends, SteamUtils and SteamApps: one local user,
-// no microphone, no avatars, no friends, an overlay that only reports opening and closing, and
-// nothing owned until a test's own call grants it.
+// Stand-in for Steamworks.NET's SteamUser, SteamFriends, SteamUtils and SteamApps: one local user a
+// program, with an account number no other running program on this machine holds, no microphone,
+// no avatars, no friends, an overlay that only reports opening and closing, and nothing owned until
+// a test's own call grants it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -10,12 +11,13 @@ namespace Steamworks
     public static class SteamUser
     {
         private static bool recording;
+        private static FileStream account;
 
         /// <summary>
         /// Stand-in only: account number of the local user; a second program on this machine
-        /// takes another one.
+        /// takes another one (see TakeFreeAccount).
         /// </summary>
-        public static uint AccountId { get; set; } = 1;
+        public static uint AccountId { get; private set; } = 1;
 
         internal static string Folder => Path.Combine(SteamAPI.DataFolder, AccountId.ToString());
 
@@ -25,6 +27,37 @@ namespace Steamworks
         public static CSteamID GetSteamID()
         {
             return new CSteamID(0x0110000100000000UL | AccountId);
+        }
+
+        /// <summary>
+        /// Takes the lowest account number that no running program holds: the number's file in
+        /// the network folder stays locked while this program runs, and the system lets go of it
+        /// when the program ends.
+        /// </summary>
+        internal static void TakeFreeAccount()
+        {
+            string folder = Path.Combine(SteamAPI.NetworkFolder, "accounts");
+            Directory.CreateDirectory(folder);
+            for (uint number = 1; account == null; number++)
+            {
+                try
+                {
+                    account = new FileStream(Path.Combine(folder, number + ".lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+                    AccountId = number;
+                }
+                catch (IOException)
+                {
+                }
+            }
+        }
+
+        internal static void ReleaseAccount()
+        {
+            if (account != null)
+            {
+                account.Dispose();
+                account = null;
+            }
         }
 
         public static void StartVoiceRecording()
