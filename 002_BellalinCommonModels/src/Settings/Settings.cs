@@ -126,6 +126,7 @@ namespace Bellalin.Common.Models.Settings
                 new MatchModeLimitSettings(new[] { 1, 3, 5, 7 }, null, StringId.MatchLimit, StringId.MatchLimitOption, 1, true, new ConfigurationModifierSettings(), true), this.Multiplayer(), anyAvatar);
             puzzleRace.LoadBoardFromPuzzleFactory = true;
             puzzleRace.CanResetPuzzle = true;
+            puzzleRace.SimulationTargeterType = SimulationTargeterType.Null;
             var tugOfWar = this.CreateMode(ModeType.TugOfWar, StringId.TugOfWar, StringId.RoundBasedWinLimit, StatType.WinsInSession, null, null, StringId.OneFirstToNWinsScoreType, StringId.FirstToNWinsScoreType, null, "TugOfWar", PuzzleFormat.TugOfWar,
                 new MatchModeLimitSettings(new[] { 1, 3, 5, 7 }, null, StringId.MatchLimit, StringId.MatchLimitOption, 1, false, new ConfigurationModifierSettings(), true), this.Multiplayer(), anyAvatar);
             tugOfWar.LoadBoardFromPuzzleFactory = true;
