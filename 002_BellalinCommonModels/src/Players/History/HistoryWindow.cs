@@ -26,8 +26,9 @@ namespace Bellalin.Common.Models.Players.History {
             if (this.HistoryDataLength > 0) {
                 this.HistoryData = reader.ReadBytes((int) this.HistoryDataLength);
             } else {
-                // A zero length gives null data, and Serialize then writes only the header.
-                this.HistoryData = null;
+                // A zero length (the sender's end, resent until seen) gives empty data, which
+                // the receiver's history merges as nothing new.
+                this.HistoryData = new byte[0];
             }
         }
 
