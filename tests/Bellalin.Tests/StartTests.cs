@@ -71,7 +71,7 @@ namespace Bellalin.Tests
             var round = Enumerable.Repeat(new[] { "Enter", "Right", "Enter", "Left" }, 14).SelectMany(k => k);
             string[] screens = this.Play(new[] { "Down", "Down", "Down", "Enter", "Down", "Enter", "Backspace" }.Concat(round).ToArray());
 
-            Assert.Contains(screens, s => s.Contains("] state: Configuring\n") && s.Contains("\n    Blocks\n"));
+            Assert.Contains(screens, s => s.Contains("] state: Configuring\n") && s.Contains("\n    Blocks Destroyed\n"));
             Assert.DoesNotContain("ArcadeMedalsAndStats", this.log);
         }
 
