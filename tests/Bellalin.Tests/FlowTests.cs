@@ -184,7 +184,7 @@ namespace Bellalin.Tests
         /// </summary>
         private static void OnSteamWithTheFullGame(Action<Flow> test)
         {
-            var folder = Path.Combine(Path.GetTempPath(), "FlowTests-" + Guid.NewGuid().ToString("N"));
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "FlowTests-" + Guid.NewGuid().ToString("N"))).FullName;
             SteamAPI.DataFolder = Path.Combine(folder, "steam");
             SteamApps.SetOwned(new AppId_t(484910), true);
             SteamApps.SetOwned(new AppId_t(484920), true);
@@ -233,6 +233,7 @@ namespace Bellalin.Tests
             {
                 var settings = new Common.Models.Settings.Settings(platformServices.GameServiceSettings);
                 Common.Models.Pooling.PoolManager.Initialize(settings.GameServiceSettings);
+                Common.Models.Achievements.AchievementTracker.Instance = new Common.Models.Achievements.AchievementTracker(platformServices);
                 var entitlements = platformServices.EntitlementManager;
                 var soundPlayer = Fake.Of<ISoundPlayer>();
                 var notificationFactory = new NotificationFactory(settings);

@@ -68,7 +68,7 @@ namespace Bellalin.Tests
         {
             // Shots fired without aiming mismatch, which adds rows until the board is full and
             // the round ends; the keys after that play further rounds.
-            var round = Enumerable.Repeat(new[] { "Enter", "Right", "Enter", "Left" }, 14).SelectMany(k => k);
+            var round = Enumerable.Repeat(new[] { "Enter", "Right", "Enter", "Left" }, 30).SelectMany(k => k);
             string[] screens = this.Play(new[] { "Down", "Down", "Down", "Enter", "Down", "Enter", "Backspace" }.Concat(round).ToArray());
 
             Assert.Contains(screens, s => s.Contains("] state: Configuring\n") && s.Contains("\n    Blocks Destroyed\n"));
@@ -128,7 +128,8 @@ namespace Bellalin.Tests
         /// <summary>
         /// As Play, in this process, so that what the test grants here (an app it owns) holds in
         /// the game; the log keeps the exceptions. The objects other tests left, and the scenes
-        /// after, are put out of play, so that neither side finds the other's by name.
+        /// after, are put out of play (the game quit), so that neither side finds the other's
+        /// by name or hears the other's log.
         /// </summary>
         private string[] PlayHere(params string[] keys)
         {
@@ -155,6 +156,12 @@ namespace Bellalin.Tests
             finally
             {
                 Application.logMessageReceived -= logged;
+
+                // As when the player ends: the game lets go of the log it listens to.
+                foreach (var game in UnityEngine.Object.FindObjectsOfType<Bellalin.Unity.Assets.Games.GameView>())
+                {
+                    game.OnApplicationQuit();
+                }
                 PutAway();
             }
         }
