@@ -575,7 +575,7 @@ namespace Bellalin.Common.Models.Matches
         private void Attack(ISimulation attacker, TargetActivationType activation, MatchActionType matchActionType)
         {
             ISimulationTargeter targeter = this.session.SimulationTargeter;
-            if (targeter == null || targeter.TargetActivationType != activation)
+            if (targeter == null || targeter.TargetActivationType != activation || (!this.session.IsLocal && activation == TargetActivationType.OnTripletCompleted))
             {
                 return;
             }
@@ -727,6 +727,11 @@ namespace Bellalin.Common.Models.Matches
             switch (action.MatchActionType)
             {
                 case MatchActionType.AddRow:
+                    if (this.ModeSettings.NewRowAdditionStyle == NewRowAdditionStyle.TugOfWar)
+                    {
+                        goto case MatchActionType.PuzzleOver;
+                    }
+
                     for (int row = 0; row < Math.Max(1, action.AdditionalInfo1) && target.CanAddRows; row++)
                     {
                         if (target.SimulationState == SimulationState.Respawning)
@@ -824,7 +829,7 @@ namespace Bellalin.Common.Models.Matches
 
         private void OnPuzzleSegmentRemoved(object sender, EventArgs e)
         {
-            this.Attack((ISimulation)sender, TargetActivationType.OnPuzzleSegmentRemoved, MatchActionType.PuzzleOver);
+            this.Attack((ISimulation)sender, TargetActivationType.OnPuzzleSegmentRemoved, this.session.IsLocal ? MatchActionType.PuzzleOver : MatchActionType.AddRow);
         }
 
         /// <summary>
