@@ -2,6 +2,7 @@
 // feeds the keys given on the command line or standard input, and prints the game state and the texts on screen.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -76,6 +77,15 @@ namespace UnityPlayer
                 }
             };
             Application.SetDataFolder(data);
+
+            // A Unity player runs with the system's culture; a process with none (the invariant one) gets the
+            // culture of the system's language.
+            if (CultureInfo.CurrentCulture.Equals(CultureInfo.InvariantCulture))
+            {
+                CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CreateSpecificCulture(CultureInfo.GetCultures(CultureTypes.NeutralCultures)
+                    .First(c => c.EnglishName == Application.systemLanguage.ToString()).Name);
+            }
+
             Steamworks.SteamAPI.DataFolder = Path.Combine(data, "Steam");
             UnityEngine.Resources.RootFolder = resources;
             Application.LoadLevelHook = Scene.Load;
