@@ -70,6 +70,16 @@ namespace Bellalin.Unity.Assets
         }
 
         /// <summary>
+        /// Parks an object that the scene holds for a pool, so that CreateFromPool hands it out for
+        /// a ViewType whose callers pass no prefab.
+        /// </summary>
+        public static void AddToPool(GameObject view, ViewType viewType)
+        {
+            PooledViews[view] = viewType;
+            ReturnToPool(view);
+        }
+
+        /// <summary>
         /// True while the object is a view handed out by CreateFromPool.
         /// </summary>
         public static bool IsPooled(GameObject view)

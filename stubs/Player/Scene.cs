@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Sounds;
+using Bellalin.Unity.Assets;
 using Bellalin.Unity.Assets.Games;
 using UnityEngine;
 using Object = UnityEngine.Object;
@@ -154,6 +155,9 @@ namespace UnityPlayer
 
         private static readonly Dictionary<string, GameObject> Prefabs = new Dictionary<string, GameObject>();
 
+        /// <summary>The size of the model's pool of sparkle particles (PoolManager.Initialize).</summary>
+        private const int SparkleParticles = 200;
+
         /// <summary>Scene 0: the boot object with StartView.</summary>
         public static void BuildStart()
         {
@@ -166,10 +170,24 @@ namespace UnityPlayer
             if (index == 1)
             {
                 Build(null, Game);
+                FillSparklePool();
             }
             else
             {
                 Debug.LogError("Scene " + index + " is not in the build.");
+            }
+        }
+
+        /// <summary>
+        /// The scene's sparkle particles, parked in their pool: BoardParticleContainerView passes no prefab for a
+        /// sparkle and takes it from the pool. As many as the model's pool of sparkle particles holds.
+        /// </summary>
+        private static void FillSparklePool()
+        {
+            var sparkle = Build(null, new[] { "SparkleParticle: SpriteRenderer, BoardParticleView" }, 0, true)[0];
+            for (int i = 0; i < SparkleParticles; i++)
+            {
+                ViewFactory.AddToPool(Object.Instantiate(sparkle), ViewType.SparkleParticle);
             }
         }
 
