@@ -6,8 +6,8 @@ using Versus = Bellalin.Common.Models.Games.Versus;
 namespace Bellalin.Unity.Assets.Games
 {
 	/// <summary>
-	/// Builds a match view under this object for each new match of the versus model. A match view
-	/// removes itself once its match is no longer active.
+	/// Runs the versus model each frame and builds a match view under this object for each of its
+	/// new matches. A match view removes itself once its match is no longer active.
 	/// </summary>
 	public class VersusView : ViewBase<Versus>
 	{
@@ -17,7 +17,15 @@ namespace Bellalin.Unity.Assets.Games
 
 		public void Update()
 		{
-			if (this.DataContext == null || this.DataContext.Match == this.currentMatch)
+			if (this.DataContext == null)
+			{
+				return;
+			}
+
+			// The versus model's own frame: the matches it retired (until their boards have left),
+			// the dancing avatars and the layout offset.
+			this.DataContext.Update(Time.deltaTime);
+			if (this.DataContext.Match == this.currentMatch)
 			{
 				return;
 			}
