@@ -98,15 +98,22 @@ namespace UnityPlayer
             foreach (var key in keys.Count > 0 ? keys : Lines(input).SelectMany(l => l.Split(new[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries)))
             {
                 KeyCode code;
-                if (!Aliases.TryGetValue(key, out code) && !Enum.TryParse(key, true, out code))
+                if (Pad(key, true))
+                {
+                    PlayerLoop.RunFrame(Step);
+                    Pad(key, false);
+                }
+                else if (!Aliases.TryGetValue(key, out code) && !Enum.TryParse(key, true, out code))
                 {
                     output.WriteLine("Unknown key: " + key);
                     continue;
                 }
-
-                UnityEngine.Input.PressKey(code);
-                PlayerLoop.RunFrame(Step);
-                UnityEngine.Input.ReleaseKey(code);
+                else
+                {
+                    UnityEngine.Input.PressKey(code);
+                    PlayerLoop.RunFrame(Step);
+                    UnityEngine.Input.ReleaseKey(code);
+                }
                 if (Settle(output, key, 0))
                 {
                     return 0;
@@ -114,6 +121,35 @@ namespace UnityPlayer
             }
 
             return 0;
+        }
+
+        /// <summary>
+        /// The pad's keys, on the first pad the game builds (it reads Rewired player 0): PadPlug plugs a joystick into
+        /// it (or back in), PadUnplug pulls it out, PadA holds its A button for the key's frame (down, then up).
+        /// False when the key is not one of them.
+        /// </summary>
+        private static bool Pad(string key, bool down)
+        {
+            var player = Rewired.ReInput.players.GetPlayer(0);
+            if (key.Equals("PadA", StringComparison.OrdinalIgnoreCase))
+            {
+                player.SetButton(RewiredActions.AButton, down);
+            }
+            else if (key.Equals("PadPlug", StringComparison.OrdinalIgnoreCase) || key.Equals("PadUnplug", StringComparison.OrdinalIgnoreCase))
+            {
+                if (player.controllers.joystickCount == 0)
+                {
+                    player.controllers.Joysticks.Add(new Rewired.Joystick(Guid.Empty, false));
+                }
+
+                player.controllers.Joysticks[0].isConnected = key.Equals("PadPlug", StringComparison.OrdinalIgnoreCase);
+            }
+            else
+            {
+                return false;
+            }
+
+            return true;
         }
 
         private static IEnumerable<string> Lines(TextReader input)

@@ -113,6 +113,18 @@ namespace Bellalin.Tests
             Assert.Equal(new[] { 1f, 1f }, joystick.Vibration);
         }
 
+        [Fact]
+        public void APadThatDisconnectsDuringPlayRaisesTheAlertUntilItIsBack()
+        {
+            // Try Arcade Mode from the keyboard, Try Marathon with the pad, the upsell dismissed.
+            string[] screens = new StartTests().Play("Down", "Down", "Down", "Enter", "PadPlug", "Down", "PadA", "Backspace", "PadUnplug", "PadPlug");
+
+            Assert.StartsWith("Backspace] state: Playing\n", screens[9]);
+            Assert.StartsWith("PadUnplug] state: Playing ! PairController\n", screens[10]);
+            Assert.Contains("\n    Reconnect Controller Message\n", screens[10]);
+            Assert.StartsWith("PadPlug] state: Playing\n", screens[11]);
+        }
+
         private static void SetField(GameView gameView, string name, object value)
         {
             typeof(GameView).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(gameView, value);
