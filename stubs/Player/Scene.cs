@@ -85,6 +85,7 @@ namespace UnityPlayer
             { "ShockWaveDustView", new[] { "ShockWaveDustPlaneFront: SpriteRenderer", "ShockWaveDustPlaneBack: SpriteRenderer" } },
             { "BoardView", new[] { "BoardParticleContainer: BoardParticleContainerView", "Frame", "ParticleContainer: ParticleContainerView", "BlocksContainer", "Shadow: SpriteRenderer", "Countdown: TextMeshPro", "Block Targets" } },
             { "ArcadeConfigureSimulationView", new[] { "Panel: RectTransform" } },
+            { "PlayerProfileView", new[] { "Rank/ProfileRankText: TextMeshProUGUI", "Experience/RankExpText: TextMeshProUGUI", "Bot/BotName: TextMeshProUGUI", "DailyGames/DailyGamesText: TextMeshProUGUI" } },
             { "ArcadeMedalsAndStats", new[] { "Score/ScoreContainer/ScoreLabelText: TextMeshProUGUI", "Score/ScoreContainer/ScoreAmountText: TextMeshProUGUI" } },
             { "HandicapWeightView", new[] { "Shadow: SpriteRenderer" } },
             { "ConfiguringView", Enumerable.Range(1, 4).Select(i => "MenuPlaceholders/Player" + i).Concat(new[] { "ModeName/Label: TextMeshProUGUI", "ModeName/SubHeader/Text: TextMeshProUGUI", "ModeName/ModifierHeader/Text: TextMeshProUGUI" }).ToArray() },
