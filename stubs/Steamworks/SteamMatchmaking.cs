@@ -281,13 +281,15 @@ namespace Steamworks
         }
 
         /// <summary>
-        /// Written beside and moved in, so another program never reads half a file.
+        /// Written beside (under this user's name, so two programs writing at once keep apart) and
+        /// moved in, so another program never reads half a file.
         /// </summary>
         private static void Write(CSteamID steamIDLobby, Lobby lobby)
         {
+            string written = PathOf(steamIDLobby) + "." + SteamUser.GetSteamID().m_SteamID + ".tmp";
             Directory.CreateDirectory(Path.GetDirectoryName(PathOf(steamIDLobby)));
-            File.WriteAllText(PathOf(steamIDLobby) + ".tmp", JsonSerializer.Serialize(lobby));
-            File.Move(PathOf(steamIDLobby) + ".tmp", PathOf(steamIDLobby), true);
+            File.WriteAllText(written, JsonSerializer.Serialize(lobby));
+            File.Move(written, PathOf(steamIDLobby), true);
         }
 
         private sealed class Lobby
