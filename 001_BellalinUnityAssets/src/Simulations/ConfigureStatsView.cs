@@ -7,24 +7,24 @@ namespace Bellalin.Unity.Assets.Simulations
 
     /// <summary>
     /// How the results lobby labels the stats the modes list for it (MatchModeSettings.LobbyStats):
-    /// One gives the label (the singular form for one player, the plural form on the multiplayer
-    /// menu), Two the value format and Three the stored value as shown. The labels are the stat
-    /// names the stats screens use (StatGroups); the modes' score types carry the score itself.
+    /// One gives the label (the same for one player and on the multiplayer menu), Two the value
+    /// format and Three the stored value as shown. The labels are the stat names the stats screens
+    /// use (StatGroups); the modes' score types carry the score itself.
     /// </summary>
     public static class ConfigureStatsView
     {
         public static readonly Dictionary<StatType, StatLabel> StatLabels = new Dictionary<StatType, StatLabel>
         {
-            { StatType.MatchesInSession, Label(StringId.MatchesCompleted, StringId.MatchesCompleted) },
-            { StatType.WinsInSession, Label(StringId.ScoreStat, StringId.ScoreStat) },
-            { StatType.MarathonScoreInRound, Label(StringId.BlocksDestroyed, StringId.BlocksDestroyed) },
-            { StatType.HeartbeatScoreInRound, Label(StringId.BlocksDestroyed, StringId.BlocksDestroyed) },
-            { StatType.InfinipuzzleSegmentsCleared, Label(StringId.SegmentsCleared, StringId.SegmentsCleared) },
+            { StatType.MatchesInSession, Label(StringId.MatchesCompleted) },
+            { StatType.WinsInSession, Label(StringId.ScoreStat) },
+            { StatType.MarathonScoreInRound, Label(StringId.BlocksDestroyed) },
+            { StatType.HeartbeatScoreInRound, Label(StringId.BlocksDestroyed) },
+            { StatType.InfinipuzzleSegmentsCleared, Label(StringId.SegmentsCleared) },
         };
 
-        private static StatLabel Label(StringId one, StringId many)
+        private static StatLabel Label(StringId label)
         {
-            return new StatLabel(isMultiplayer => isMultiplayer ? many : one, StringId.ScoreStatValue, value => value);
+            return new StatLabel(isMultiplayer => label, StringId.ScoreStatValue, value => value);
         }
     }
 }
