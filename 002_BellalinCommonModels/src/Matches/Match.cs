@@ -575,7 +575,7 @@ namespace Bellalin.Common.Models.Matches
         private void Attack(ISimulation attacker, TargetActivationType activation, MatchActionType matchActionType)
         {
             ISimulationTargeter targeter = this.session.SimulationTargeter;
-            if (targeter == null || targeter.TargetActivationType != activation || (!this.session.IsLocal && activation == TargetActivationType.OnTripletCompleted))
+            if (targeter == null || targeter.TargetActivationType != activation)
             {
                 return;
             }

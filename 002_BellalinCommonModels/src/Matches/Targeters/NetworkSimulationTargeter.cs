@@ -5,7 +5,8 @@ namespace Bellalin.Common.Models.Matches.Targeters
 {
     /// <summary>
     /// Wraps the mode's targeter for an online session: only the host picks targets, since its
-    /// attacks reach the other machines as match actions. A null inner targeter targets no one.
+    /// attacks reach the other machines as match actions. A null inner targeter targets no one, and
+    /// neither does a triplet: the host hands out added rows only as tug-of-war segments.
     /// </summary>
     public class NetworkSimulationTargeter : ISimulationTargeter
     {
@@ -15,7 +16,7 @@ namespace Bellalin.Common.Models.Matches.Targeters
 
         public TargetActivationType TargetActivationType
         {
-            get { return this.SimulationTargeter == null ? TargetActivationType.None : this.SimulationTargeter.TargetActivationType; }
+            get { return this.SimulationTargeter == null || this.SimulationTargeter.TargetActivationType == TargetActivationType.OnTripletCompleted ? TargetActivationType.None : this.SimulationTargeter.TargetActivationType; }
         }
 
         public void Update(float elapsedTime)
