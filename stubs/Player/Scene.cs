@@ -86,6 +86,7 @@ namespace UnityPlayer
             { "BoardView", new[] { "BoardParticleContainer: BoardParticleContainerView", "Frame", "ParticleContainer: ParticleContainerView", "BlocksContainer", "Shadow: SpriteRenderer", "Countdown: TextMeshPro", "Block Targets" } },
             { "ArcadeConfigureSimulationView", new[] { "Panel: RectTransform" } },
             { "PlayerProfileView", new[] { "Rank/ProfileRankText: TextMeshProUGUI", "Experience/RankExpText: TextMeshProUGUI", "Bot/BotName: TextMeshProUGUI", "DailyGames/DailyGamesText: TextMeshProUGUI" } },
+            { "ArcadeConfigureSimulationMedalView", new[] { "MedalImage: Image", "TitleText: TextMeshProUGUI", "XpText: TextMeshProUGUI" } },
             { "ArcadeMedalsAndStats", new[] { "Score/ScoreContainer/ScoreLabelText: TextMeshProUGUI", "Score/ScoreContainer/ScoreAmountText: TextMeshProUGUI" } },
             { "HandicapWeightView", new[] { "Shadow: SpriteRenderer" } },
             { "ConfiguringView", Enumerable.Range(1, 4).Select(i => "MenuPlaceholders/Player" + i).Concat(new[] { "ModeName/Label: TextMeshProUGUI", "ModeName/SubHeader/Text: TextMeshProUGUI", "ModeName/ModifierHeader/Text: TextMeshProUGUI" }).ToArray() },
@@ -318,7 +319,9 @@ namespace UnityPlayer
                 return Activator.CreateInstance(type);
             }
 
-            if (depth > 3 && (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type)))
+            // Past the depth that Make builds, a field still takes a child its layout made.
+            var found = (owner.transform.Find(name) ?? owner.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == name && t != owner.transform))?.gameObject;
+            if (depth > 3 && found == null && (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type)))
             {
                 return null;
             }
@@ -330,8 +333,7 @@ namespace UnityPlayer
 
             if (type == typeof(GameObject) || (typeof(Component).IsAssignableFrom(type) && (!type.IsAbstract || Concrete.ContainsKey(type))))
             {
-                var child = (owner.transform.Find(name) ?? owner.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == name && t != owner.transform))?.gameObject
-                    ?? Build(owner.transform, new[] { name }, depth + 1)[0];
+                var child = found ?? Build(owner.transform, new[] { name }, depth + 1)[0];
                 return type == typeof(GameObject) ? (object)child : Add(child, type, depth + 1);
             }
 
