@@ -1,11 +1,16 @@
 // Plays the Unity player's part: sets the data folders, builds the scenes, runs the frames with a fixed time step,
 // feeds the keys given on the command line or standard input, and prints the game state and the texts on screen.
+// Keys on the command line are played one after another as fast as the frames run; with keys from standard input
+// the frames run in real time, also while no key comes.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Threading;
 using Bellalin.Common.Models.Commands;
 using Bellalin.Unity.Assets.Games;
 using TMPro;
@@ -26,6 +31,10 @@ namespace UnityPlayer
         private const int MaxFrames = 600;
 
         private static readonly Regex Tags = new Regex("<[^>]*>");
+
+        private static BlockingCollection<string> pending;
+        private static Stopwatch clock;
+        private static long frames;
 
         private static readonly Dictionary<string, KeyCode> Aliases = new Dictionary<string, KeyCode>(StringComparer.OrdinalIgnoreCase)
         {
@@ -53,6 +62,9 @@ namespace UnityPlayer
 
             resources = Path.Combine(resources, "001_BellalinUnityAssets", "Resources");
             var keys = new List<string>();
+            pending = new BlockingCollection<string>();
+            clock = null;
+            frames = 0;
             for (int i = 0; i < args.Length; i++)
             {
                 if (args[i] == "--data" && i + 1 < args.Length)
@@ -95,12 +107,32 @@ namespace UnityPlayer
                 return 0;
             }
 
-            foreach (var key in keys.Count > 0 ? keys : Lines(input).SelectMany(l => l.Split(new[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries)))
+            // Keys from standard input come while the game runs on in real time, as a Unity player's frames go on
+            // between presses (another program in an online game keeps sending meanwhile).
+            if (keys.Count == 0)
+            {
+                var reading = new Thread(() =>
+                {
+                    foreach (var line in Lines(input))
+                    {
+                        foreach (var key in line.Split(new[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries))
+                        {
+                            pending.Add(key);
+                        }
+                    }
+
+                    pending.CompleteAdding();
+                }) { IsBackground = true };
+                clock = Stopwatch.StartNew();
+                reading.Start();
+            }
+
+            foreach (var key in keys.Count > 0 ? keys : Pending())
             {
                 KeyCode code;
                 if (Pad(key, true))
                 {
-                    PlayerLoop.RunFrame(Step);
+                    Frame();
                     Pad(key, false);
                 }
                 else if (!Aliases.TryGetValue(key, out code) && !Enum.TryParse(key, true, out code))
@@ -111,7 +143,7 @@ namespace UnityPlayer
                 else
                 {
                     UnityEngine.Input.PressKey(code);
-                    PlayerLoop.RunFrame(Step);
+                    Frame();
                     UnityEngine.Input.ReleaseKey(code);
                 }
                 if (Settle(output, key, 0))
@@ -152,6 +184,33 @@ namespace UnityPlayer
             return true;
         }
 
+        /// <summary>The keys read from standard input, each when it comes; frames run while none is waiting.</summary>
+        private static IEnumerable<string> Pending()
+        {
+            while (!pending.IsCompleted && !Application.quitRequested)
+            {
+                string key;
+                if (pending.TryTake(out key))
+                {
+                    yield return key;
+                }
+                else
+                {
+                    Frame();
+                }
+            }
+        }
+
+        /// <summary>One frame; with keys from standard input, not before its time comes.</summary>
+        private static void Frame()
+        {
+            PlayerLoop.RunFrame(Step);
+            if (clock != null && ++frames * Step * 1000 > clock.ElapsedMilliseconds)
+            {
+                Thread.Sleep((int)(frames * Step * 1000 - clock.ElapsedMilliseconds));
+            }
+        }
+
         private static IEnumerable<string> Lines(TextReader input)
         {
             string line;
@@ -168,9 +227,9 @@ namespace UnityPlayer
         private static bool Settle(TextWriter output, string after, int minFrames)
         {
             string last = null;
-            for (int frame = 0, same = 0; frame < MaxFrames && (same < SettledFrames || frame < minFrames) && !Application.quitRequested; frame++)
+            for (int frame = 0, same = 0; frame < MaxFrames && (same < SettledFrames || frame < minFrames) && !Application.quitRequested && pending.Count == 0; frame++)
             {
-                PlayerLoop.RunFrame(Step);
+                Frame();
                 var now = Screen();
                 same = now == last ? same + 1 : 0;
                 last = now;

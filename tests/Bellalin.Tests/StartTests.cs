@@ -1,7 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Loader;
+using System.Threading;
+using System.Threading.Tasks;
 using Steamworks;
 using UnityEngine;
 using Xunit;
@@ -94,6 +99,161 @@ namespace Bellalin.Tests
             {
                 SteamApps.SetOwned(new AppId_t(484910), false);
                 SteamApps.SetOwned(new AppId_t(484920), false);
+            }
+        }
+
+        [Fact]
+        public void OnlineATugOfWarAttackOnTheHostReachesTheJoinersBoardAsARow()
+        {
+            // The host is another program on this machine, the joiner a second copy of the player
+            // loaded here: they meet in the stand-in's lobby and exchange their messages through its
+            // packets. The host's robot clears a segment, and the segment it sends the host's player
+            // reaches that board on the joiner.
+            string folder = Path.Combine(Path.GetTempPath(), "StartTests-" + Guid.NewGuid().ToString("N"));
+            var start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
+            foreach (var argument in new[] { Path.Combine(AppContext.BaseDirectory, "Player.dll"), "--data", Path.Combine(folder, "host"), "--resources", DataTests.ResourcesFolder })
+            {
+                start.ArgumentList.Add(argument);
+            }
+
+            start.Environment["TMPDIR"] = folder;
+            var joiner = new SecondProgram();
+            joiner.LoadFromAssemblyName(new AssemblyName("Steamworks")).GetType("Steamworks.SteamAPI").GetProperty("NetworkFolder").SetValue(null, Path.Combine(folder, "SteamStandInNetwork"));
+            var reached = new ManualResetEventSlim();
+            var console = Console.Out;
+            var joinerLog = new StringWriter();
+            try
+            {
+                using (var host = Process.Start(start))
+                {
+                    var hostOutput = host.StandardOutput.ReadToEndAsync();
+                    var hostLog = host.StandardError.ReadToEndAsync();
+                    var hostKeys = Task.Run(() =>
+                    {
+                        // Quick Match makes a lobby; its menu turns the mode to Tug of War; once
+                        // the joiner is in, slot 3 becomes a robot and the host readies up.
+                        foreach (var line in Typed(1000, "Down Enter", 2000, "Escape", 1000, "Right", 1000, "Escape", 7000, "Right", 500, "Right", 500, "Down", 500, "Left", 500, "Left", 1000, "Enter"))
+                        {
+                            host.StandardInput.WriteLine(line);
+                        }
+                    });
+
+                    // The joiner's log and exceptions go to this process's console.
+                    Console.SetOut(joinerLog);
+                    var screen = new StringWriter();
+                    joiner.LoadFromAssemblyName(new AssemblyName("Player")).GetType("UnityPlayer.Program").GetMethod("Run").Invoke(null, new object[]
+                    {
+                        new[] { "--data", Path.Combine(folder, "joiner"), "--resources", DataTests.ResourcesFolder },
+                        new Typist(Typed(6000, "Down Enter", 9000).Concat(ReadyWhenWatched(joiner, reached))),
+                        screen,
+                    });
+                    Console.SetOut(console);
+                    hostKeys.Wait();
+                    host.StandardInput.Close();
+                    host.WaitForExit();
+
+                    Assert.True(reached.IsSet, screen + "\n" + hostOutput.Result);
+                    Assert.DoesNotContain("Exception", joinerLog.ToString());
+                    Assert.DoesNotContain("Exception", hostLog.Result);
+                }
+            }
+            finally
+            {
+                Console.SetOut(console);
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>
+        /// Readies the joiner up once its session is watched for a segment sent to a board, and
+        /// ends its keys when that board took it as a row, or after 40 seconds.
+        /// </summary>
+        private static IEnumerable<string> ReadyWhenWatched(AssemblyLoadContext joiner, ManualResetEventSlim reached)
+        {
+            Assembly game = joiner.LoadFromAssemblyName(new AssemblyName("Bellalin.Common.Models"));
+            object session = Member(Member(Member(joiner.LoadFromAssemblyName(new AssemblyName("Bellalin.Unity.Assets")).GetType("Bellalin.Unity.Assets.Games.GameView"), "Versus"), "SessionManager"), "CurrentSession");
+            object target = null;
+            EventHandler<EventArgs> watch = (sender, e) =>
+            {
+                object action = Member(e, "MatchAction");
+                if (Member(action, "MatchActionType").ToString() == "AddPuzzleSegment")
+                {
+                    target = Member(action, "TargetPlayer");
+                }
+            };
+            EventInfo matchAction = game.GetType("Bellalin.Common.Models.Sessions.ISession").GetEvent("MatchAction");
+            matchAction.AddEventHandler(session, Delegate.CreateDelegate(matchAction.EventHandlerType, watch.Target, watch.Method));
+            Type statType = game.GetType("Bellalin.Common.Models.Stats.StatType");
+            MethodInfo get = game.GetType("Bellalin.Common.Models.Stats.IStatTracker").GetMethod("Get", new[] { statType });
+
+            yield return "Enter";
+            for (var waited = Stopwatch.StartNew(); !reached.IsSet && waited.ElapsedMilliseconds < 40000; Thread.Sleep(10))
+            {
+                if (target != null && (int)get.Invoke(Member(target, "Stats"), new[] { Enum.Parse(statType, "RowsInRound") }) > 0)
+                {
+                    reached.Set();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The value of a public property or field, of the object or, given a type, of the type.
+        /// </summary>
+        private static object Member(object owner, string name)
+        {
+            var type = owner as Type ?? owner.GetType();
+            var instance = owner is Type ? null : owner;
+            var property = type.GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+            return property != null ? property.GetValue(instance) : type.GetField(name).GetValue(instance);
+        }
+
+        /// <summary>
+        /// The lines among the steps, each after the pauses (milliseconds) before it.
+        /// </summary>
+        private static IEnumerable<string> Typed(params object[] steps)
+        {
+            foreach (object step in steps)
+            {
+                if (step is int)
+                {
+                    Thread.Sleep((int)step);
+                }
+                else
+                {
+                    yield return (string)step;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Standard input typed by a test: each line when the steps give it.
+        /// </summary>
+        private sealed class Typist : TextReader
+        {
+            private readonly IEnumerator<string> lines;
+
+            public Typist(IEnumerable<string> lines)
+            {
+                this.lines = lines.GetEnumerator();
+            }
+
+            public override string ReadLine()
+            {
+                return this.lines.MoveNext() ? this.lines.Current : null;
+            }
+        }
+
+        /// <summary>
+        /// The player program and the game loaded anew, as a second program would have them, so
+        /// that what the game keeps for its process (its platform services, its one touch
+        /// controller, its Steam user) is its own.
+        /// </summary>
+        private sealed class SecondProgram : AssemblyLoadContext
+        {
+            protected override Assembly Load(AssemblyName name)
+            {
+                string path = Path.Combine(AppContext.BaseDirectory, name.Name + ".dll");
+                return File.Exists(path) ? this.LoadFromAssemblyPath(path) : null;
             }
         }
 
