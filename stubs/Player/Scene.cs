@@ -172,11 +172,14 @@ namespace UnityPlayer
 
         /// <summary>
         /// Tweens the editor sets up on a view's child (DOTweenAnimation, played by id), by view type: "Child: IdField, Method"
-        /// gives the tween and the view's id field the field's name less "Id"; the tween's OnComplete calls the view's method.
+        /// gives the tween and the view's id field the field's name less "Id" ("Child: Id, Method" gives the tween an id the
+        /// view names itself); the tween's OnComplete calls the view's method.
         /// </summary>
         private static readonly Dictionary<string, string[]> EditorTweens = new Dictionary<string, string[]>
         {
             { "LeaderboardSlotView", new[] { "SubheaderText: BoardFlipPreId, BoardMidFlip", "SubheaderText: BoardFlipPostId" } },
+            { "ConfiguringView", new[] { "ModeName: LimitFlipPre, LimitMidFlip", "ModeName: LimitFlipPost", "ModeName: ModifierFlipPre, ModifierMidFlip", "ModeName: ModifierFlipPost" } },
+            { "ArcadeConfigureSimulationView", new[] { "ModifierText: ModifierFlipPre, ModifierMidFlip", "ModifierText: ModifierFlipPost" } },
         };
 
         /// <summary>Abstract component types that fields name: the component the editor puts there.</summary>
@@ -413,11 +416,12 @@ namespace UnityPlayer
             {
                 var parts = line.Split(':', ',').Select(s => s.Trim()).ToArray();
                 var tween = go.transform.Find(parts[0]).gameObject.AddComponent<DOTweenAnimation>();
-                tween.id = parts[1].Substring(0, parts[1].Length - "Id".Length);
+                var idField = type.GetField(parts[1]);
+                tween.id = idField == null ? parts[1] : parts[1].Substring(0, parts[1].Length - "Id".Length);
                 tween.duration = 0.1f;
                 tween.autoPlay = false;
                 tween.autoKill = false;
-                type.GetField(parts[1]).SetValue(component, tween.id);
+                idField?.SetValue(component, tween.id);
                 if (parts.Length > 2)
                 {
                     tween.onComplete.AddListener((UnityEngine.Events.UnityAction)Delegate.CreateDelegate(typeof(UnityEngine.Events.UnityAction), component, parts[2]));

@@ -53,6 +53,16 @@ namespace Bellalin.Tests
         }
 
         [Fact]
+        public void TheLobbysHeaderFlipsToTheMatchLimitTheHostSets()
+        {
+            string[] screens = this.Play("Down", "Enter", "Escape", "Down", "Enter", "Right");
+
+            Assert.StartsWith("Enter] state: Configuring + LobbySettings", screens[6]);
+            Assert.Contains("\n    Round Based Win Limit: 3\n", screens[6]);
+            Assert.Contains("\n    Round Based Win Limit: 5\n", screens[7]);
+        }
+
+        [Fact]
         public void ArcadeMarathonStartsAMatchThatTheKeysPlayAndPause()
         {
             string[] screens = this.Play("Down", "Down", "Down", "Enter", "Down", "Enter", "Backspace", "Left", "Enter", "Escape");
