@@ -130,6 +130,7 @@ namespace Bellalin.Tests
             var joiner = new SecondProgram();
             joiner.LoadFromAssemblyName(new AssemblyName("Steamworks")).GetType("Steamworks.SteamAPI").GetProperty("NetworkFolder").SetValue(null, Path.Combine(folder, "SteamStandInNetwork"));
             var reached = new ManualResetEventSlim();
+            Func<bool> lobby = () => Directory.Exists(Path.Combine(folder, "SteamStandInNetwork", "lobbies")) && Directory.GetFiles(Path.Combine(folder, "SteamStandInNetwork", "lobbies"), "*.json").Length > 0;
             var console = Console.Out;
             var joinerLog = new StringWriter();
             try
@@ -142,7 +143,7 @@ namespace Bellalin.Tests
                     {
                         // Quick Match makes a lobby; its menu turns the mode to Tug of War; once
                         // the joiner is in, slot 3 becomes a robot and the host readies up.
-                        foreach (var line in Typed(1000, "Down Enter", 2000, "Escape", 1000, "Right", 1000, "Escape", 7000, "Right", 500, "Right", 500, "Down", 500, "Left", 500, "Left", 1000, "Enter"))
+                        foreach (var line in Typed(1000, "Down Enter", lobby, 2000, "Escape", 1000, "Right", 1000, "Escape", 7000, "Right", 500, "Right", 500, "Down", 500, "Left", 500, "Left", 1000, "Enter"))
                         {
                             host.StandardInput.WriteLine(line);
                         }
@@ -154,7 +155,7 @@ namespace Bellalin.Tests
                     joiner.LoadFromAssemblyName(new AssemblyName("Player")).GetType("UnityPlayer.Program").GetMethod("Run").Invoke(null, new object[]
                     {
                         new[] { "--data", Path.Combine(folder, "joiner"), "--resources", DataTests.ResourcesFolder },
-                        new Typist(Typed(6000, "Down Enter", 9000).Concat(ReadyWhenWatched(joiner, reached))),
+                        new Typist(Typed(lobby, 1000, "Down Enter", 14000).Concat(ReadyWhenWatched(joiner, reached))),
                         screen,
                     });
                     Console.SetOut(console);
@@ -218,7 +219,8 @@ namespace Bellalin.Tests
         }
 
         /// <summary>
-        /// The lines among the steps, each after the pauses (milliseconds) before it.
+        /// The lines among the steps, each after the pauses before it: a number of milliseconds,
+        /// or a condition waited for (30 seconds at most).
         /// </summary>
         private static IEnumerable<string> Typed(params object[] steps)
         {
@@ -227,6 +229,12 @@ namespace Bellalin.Tests
                 if (step is int)
                 {
                     Thread.Sleep((int)step);
+                }
+                else if (step is Func<bool>)
+                {
+                    for (var waited = Stopwatch.StartNew(); !((Func<bool>)step)() && waited.ElapsedMilliseconds < 30000; Thread.Sleep(50))
+                    {
+                    }
                 }
                 else
                 {
