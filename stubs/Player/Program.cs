@@ -113,12 +113,9 @@ namespace UnityPlayer
             {
                 var reading = new Thread(() =>
                 {
-                    foreach (var line in Lines(input))
+                    foreach (var key in Lines(input).SelectMany(l => l.Split(new[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries)))
                     {
-                        foreach (var key in line.Split(new[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries))
-                        {
-                            pending.Add(key);
-                        }
+                        pending.Add(key);
                     }
 
                     pending.CompleteAdding();
