@@ -120,17 +120,13 @@ namespace Bellalin.Tests
             // packets. The host's robot clears a segment, and the segment it sends the host's player
             // reaches that board on the joiner.
             string folder = Path.Combine(Path.GetTempPath(), "StartTests-" + Guid.NewGuid().ToString("N"));
-            var start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
-            foreach (var argument in new[] { Path.Combine(AppContext.BaseDirectory, "Player.dll"), "--data", Path.Combine(folder, "host"), "--resources", DataTests.ResourcesFolder })
-            {
-                start.ArgumentList.Add(argument);
-            }
-
+            var start = Player(new[] { "--data", Path.Combine(folder, "host"), "--resources", DataTests.ResourcesFolder });
             start.Environment["TMPDIR"] = folder;
+            string network = Path.Combine(folder, "SteamStandInNetwork");
             var joiner = new SecondProgram();
-            joiner.LoadFromAssemblyName(new AssemblyName("Steamworks")).GetType("Steamworks.SteamAPI").GetProperty("NetworkFolder").SetValue(null, Path.Combine(folder, "SteamStandInNetwork"));
+            joiner.LoadFromAssemblyName(new AssemblyName("Steamworks")).GetType("Steamworks.SteamAPI").GetProperty("NetworkFolder").SetValue(null, network);
             var reached = new ManualResetEventSlim();
-            Func<bool> lobby = () => Directory.Exists(Path.Combine(folder, "SteamStandInNetwork", "lobbies")) && Directory.GetFiles(Path.Combine(folder, "SteamStandInNetwork", "lobbies"), "*.json").Length > 0;
+            Func<bool> lobby = () => Directory.Exists(Path.Combine(network, "lobbies")) && Directory.GetFiles(Path.Combine(network, "lobbies"), "*.json").Length > 0;
             var console = Console.Out;
             var joinerLog = new StringWriter();
             try
@@ -196,11 +192,12 @@ namespace Bellalin.Tests
             matchAction.AddEventHandler(session, Delegate.CreateDelegate(matchAction.EventHandlerType, watch.Target, watch.Method));
             Type statType = game.GetType("Bellalin.Common.Models.Stats.StatType");
             MethodInfo get = game.GetType("Bellalin.Common.Models.Stats.IStatTracker").GetMethod("Get", new[] { statType });
+            object[] rowsInRound = { Enum.Parse(statType, "RowsInRound") };
 
             yield return "Enter";
             for (var waited = Stopwatch.StartNew(); !reached.IsSet && waited.ElapsedMilliseconds < 40000; Thread.Sleep(10))
             {
-                if (target != null && (int)get.Invoke(Member(target, "Stats"), new[] { Enum.Parse(statType, "RowsInRound") }) > 0)
+                if (target != null && (int)get.Invoke(Member(target, "Stats"), rowsInRound) > 0)
                 {
                     reached.Set();
                 }
@@ -284,13 +281,7 @@ namespace Bellalin.Tests
         {
             return InDataFolder(keys, arguments =>
             {
-                var start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
-                foreach (var argument in new[] { Path.Combine(AppContext.BaseDirectory, "Player.dll") }.Concat(arguments))
-                {
-                    start.ArgumentList.Add(argument);
-                }
-
-                using (var player = Process.Start(start))
+                using (var player = Process.Start(Player(arguments)))
                 {
                     player.StandardInput.Close();
                     var error = player.StandardError.ReadToEndAsync();
@@ -301,6 +292,20 @@ namespace Bellalin.Tests
                     return screens;
                 }
             });
+        }
+
+        /// <summary>
+        /// The player program started with the arguments, its standard streams the test's.
+        /// </summary>
+        private static ProcessStartInfo Player(IEnumerable<string> arguments)
+        {
+            var start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
+            foreach (var argument in new[] { Path.Combine(AppContext.BaseDirectory, "Player.dll") }.Concat(arguments))
+            {
+                start.ArgumentList.Add(argument);
+            }
+
+            return start;
         }
 
         /// <summary>
