@@ -122,6 +122,8 @@ namespace Bellalin.Tests
             Assert.StartsWith("Backspace] state: Playing\n", screens[9]);
             Assert.StartsWith("PadUnplug] state: Playing ! PairController\n", screens[10]);
             Assert.Contains("\n    Reconnect Controller Message\n", screens[10]);
+            // The alert's title and the board's overlay both name the player (the Steam stand-in's user).
+            Assert.Equal(2, screens[10].Split("    Controller Disconnected: " + System.Environment.UserName + "\n").Length - 1);
             Assert.StartsWith("PadPlug] state: Playing\n", screens[11]);
         }
 

@@ -123,7 +123,7 @@ namespace Bellalin.Unity.Assets.Simulations
             isShowingStat = true;
 
             disconnectGameObject = boardGameObject.transform.FindChild("ControllerDisconnected");
-            disconnectGameObject.FindChild("Alert").GetComponent<TextMeshPro>().text = Strings.Localize(StringId.ControllerDisconnected);
+            disconnectGameObject.FindChild("Alert").GetComponent<TextMeshPro>().text = Strings.Localize(StringId.ControllerDisconnected, DataContext.Player.Name);
             
             // The sentinels (All, -1, null, None) make the first frames repaint the background,
             // score text and line state.

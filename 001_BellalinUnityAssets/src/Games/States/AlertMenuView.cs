@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Unity.Assets.Input;
 using System.Collections;
+using System.Linq;
 
 namespace Bellalin.Unity.Assets.Games.States
 {
@@ -26,10 +27,11 @@ namespace Bellalin.Unity.Assets.Games.States
 
 			menu.gameObject.SetActive(true);
 
+			// The title's own arguments (PairController's player name) follow the platform ones.
 			var titleText = Resources.Strings.Localize(
 				DataContext.Title,
-				this.DataContext.PlatformInputType,
-				this.DataContext.PlatformSystemType
+				new object[] { this.DataContext.PlatformInputType, this.DataContext.PlatformSystemType }
+					.Concat(this.DataContext.AdditionalTitleInfo ?? new object[0]).ToArray()
 			);
 
 			var messageText = Resources.Strings.Localize(
