@@ -447,6 +447,34 @@ namespace Bellalin.Unity.Assets.Resources
         /// </summary>
         private static string ModifierToString(this ConfigurationModifier modifier)
         {
+            switch(modifier)
+            {
+                case ConfigurationModifier.None:
+                    return StringId.ConfigurationModifierNone.Localize();
+                case ConfigurationModifier.Wildcards:
+                    return StringId.ConfigurationModifierWildcards.Localize();
+                case ConfigurationModifier.ShotBlockers:
+                    return StringId.ConfigurationModifierShotBlockers.Localize();
+                case ConfigurationModifier.FloatingBlockers:
+                    return StringId.ConfigurationModifierTogglingBlockers.Localize();
+                case ConfigurationModifier.DoubleShot:
+                    return StringId.ConfigurationModifierDoubleShot.Localize();
+                case ConfigurationModifier.RepeatedColorLock:
+                    return StringId.ConfigurationModifierRepeatedColorLock.Localize();
+                case ConfigurationModifier.Sprouts:
+                    return StringId.ConfigurationModifierSprouts.Localize();
+                case ConfigurationModifier.StaggeredBlockLock:
+                    return StringId.ConfigurationModifierStaggeredBlockLock.Localize();
+                case ConfigurationModifier.ColumnFlip:
+                    return StringId.ConfigurationModifierColumnFlip.Localize();
+                case ConfigurationModifier.SecondShotPassThrough:
+                    return StringId.ConfigurationModifierSecondShotPassThrough.Localize();
+                case ConfigurationModifier.NoRepeatedColumns3:
+                    return StringId.ConfigurationModifierNoRepeatedColumns3.Localize();
+                case ConfigurationModifier.RowShift:
+                    return StringId.ConfigurationModifierRowShift.Localize();
+            }
+
             throw new ArgumentException($"Don't know how to localize modifier: {modifier}");
         }
 
