@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -110,6 +111,28 @@ namespace Bellalin.Tests
                 Assert.Contains("12", StringId.MostBlocksScoreType.Localize(12, 0));
                 Assert.Equal("1", StringId.LeaderboardRank.Localize(1));
             }
+        }
+
+        [Fact]
+        public void TheStatFormatsShowTimesLevelsAndDates()
+        {
+            Strings.LocalizedStrings = new LocalizedStrings(UnityEngine.Resources.Load<TextAsset>("LocaleSpecific/EnUSLocalizedStrings").text);
+            Strings.CurrentCulture = new CultureInfo("en-US");
+
+            Assert.Equal(
+                new[] { "2 h", "2 min", "45 s", "1:15.4", "30 s", "2-4", "Not Any", "9/27/2017", "Not Finished" },
+                new[]
+                {
+                    StringId.MagicTimeStatValue.Localize(7300),
+                    StringId.MagicTimeStatValue.Localize(150),
+                    StringId.MagicTimeStatValue.Localize(45),
+                    StringId.MagicDecisecondsStatValue.Localize(754),
+                    StringId.MagicDecisecondsStatValue.Localize(300),
+                    StringId.LevelIdStatValue.Localize(203),
+                    StringId.LevelIdStatValue.Localize(0),
+                    StringId.DateFinishedValue.Localize(1000),
+                    StringId.DateFinishedValue.Localize(int.MaxValue)
+                });
         }
 
         /// <summary>

@@ -402,6 +402,66 @@ namespace Bellalin.Unity.Assets.Resources
 
                 switch (id)
                 {
+                    case StringId.MagicTimeStatValue:
+                        // args[0] is a count of seconds.
+                        var timeElapsed = (int)args[0];
+                        str = timeElapsed.ToFriendlyTime();
+                        break;
+                    case StringId.LevelIdStatValue:
+                        str = ((int)args[0]).ToLevelId();
+                        break;
+                    case StringId.DateStartedValue:
+                    case StringId.DateFinishedValue:
+                        var startDay = (int)args[0];
+                        // int.MaxValue marks a world not started or not finished. It has to be
+                        // caught before AddDays, which would go past the DateTime range and throw.
+                        if (startDay == int.MaxValue)
+                        {
+                            str = LocalizedStrings.Strings[id == StringId.DateStartedValue ? StringId.NotStarted : StringId.NotFinished];
+                        }
+                        else
+                        {
+                            // args[0] is a day offset from Constants.BaseDate.
+                            var startDate = Common.Models.Constants.BaseDate.AddDays(startDay);
+                            str = string.Format(CurrentCulture, str, startDate);
+                        }
+
+                        break;
+                    case StringId.FavoriteModeValueMagic:
+                        return ((int)args[0]).ToModeName();
+                    case StringId.MagicDecisecondsStatValue:
+                        return ConvertDecisecondsToString(args);
+                    case StringId.MagicModifierStatValue:
+                        var configurationModifier = (ConfigurationModifier)(int)args[0];
+                        return configurationModifier.ModifierToString();
+                    case StringId.QuestMagic:
+                        var challenge = (Challenge)args[0];
+                        return challenge.Localize();
+                    case StringId.PercentWithDecimalStatValueMagic:
+                        // args[0] is in tenths of a percent: 94 gives 9.4%.
+                        return StringId.PercentWithDecimalStatValue.Localize((int)args[0] / 10.0f);
+                    case StringId.ModeSettingsOption:
+                        var multiplayerModeType = (MultiplayerModeType)(int)args[0];
+                        switch (multiplayerModeType)
+                        {
+                            case MultiplayerModeType.Battle:
+                                args[0] = StringId.Battle.Localize();
+                                break;
+                            case MultiplayerModeType.PuzzleRace:
+                                args[0] = StringId.PuzzleRace.Localize();
+                                break;
+                            case MultiplayerModeType.TugOfWar:
+                                args[0] = StringId.TugOfWar.Localize();
+                                break;
+                            default:
+                                // Only the three listed modes have short names; any other value
+                                // throws.
+                                throw new ArgumentException($"Don't know how to convert MultiplayerModeType to string: {multiplayerModeType}");
+                        }
+
+                        str = string.Format(CurrentCulture, str, args);
+                        break;
+
                     default:
                         {
                             str = string.Format(CurrentCulture, str, args);
@@ -476,6 +536,97 @@ namespace Bellalin.Unity.Assets.Resources
             }
 
             throw new ArgumentException($"Don't know how to localize modifier: {modifier}");
+        }
+
+        /// <summary>
+        /// args[0] is in deciseconds. Example: 754 gives 75.4 s, which becomes 1 minute and 15.4
+        /// seconds. Under 60 s only the seconds are shown, so 300 gives 30.
+        /// </summary>
+        private static string ConvertDecisecondsToString(object[] args)
+        {
+            var seconds = (int)args[0] / 10.0f;
+            float leftOverSeconds = seconds % 60;
+            float minutes = seconds / 60;
+            if (seconds < 60)
+            {
+                return string.Format(CurrentCulture, LocalizedStrings.Strings[StringId.SecondsOnlyTimeStatValue], leftOverSeconds);
+            }
+
+            return string.Format(CurrentCulture, LocalizedStrings.Strings[StringId.MinutesTimeStatValue], (int)Math.Floor(minutes), leftOverSeconds);
+        }
+
+        /// <summary>
+        /// A negative id means no mode and shows NotAny; any id outside the listed modes throws.
+        /// </summary>
+        private static string ToModeName(this int modeId)
+        {
+            if (modeId < 0)
+            {
+                return StringId.NotAny.Localize();
+            }
+
+            switch ((ModeType)modeId)
+            {
+                case ModeType.Freeplay:
+                    return LocalizedStrings.Strings[StringId.Freeplay];
+                case ModeType.Marathon:
+                    return LocalizedStrings.Strings[StringId.Marathon];
+                case ModeType.StandardStoryPuzzle:
+                    return LocalizedStrings.Strings[StringId.StoryModeName];
+                case ModeType.PracticePuzzle:
+                    return LocalizedStrings.Strings[StringId.PracticePuzzles];
+                case ModeType.Elimination:
+                    return LocalizedStrings.Strings[StringId.Elimination];
+                case ModeType.Heartbeat:
+                    return LocalizedStrings.Strings[StringId.Heartbeat];
+                case ModeType.PuzzleRace:
+                    return LocalizedStrings.Strings[StringId.PuzzleRace];
+                case ModeType.InfinitePuzzle:
+                    return LocalizedStrings.Strings[StringId.Infinipuzzle];
+                case ModeType.TugOfWar:
+                    return LocalizedStrings.Strings[StringId.TugOfWar];
+            }
+
+            throw new ArgumentException("Unexpected mode type");
+        }
+
+        /// <summary>
+        /// Packs the act in the hundreds and a zero-based level in the last two digits: 203 gives
+        /// "2-4", and 5 gives "0-6". Zero means no progress and shows NotAny.
+        /// </summary>
+        private static string ToLevelId(this int furthestStory)
+        {
+            if (furthestStory == 0)
+            {
+                return StringId.NotAny.Localize();
+            }
+
+            var act = (furthestStory / 100);
+            var level = (furthestStory % 100) + 1;
+
+            return string.Format(CurrentCulture, "{0}-{1}", act, level);
+
+        }
+        /// <summary>
+        /// The input is in seconds and only the largest whole unit is shown: 7300 gives 2 hours,
+        /// 150 gives 2 minutes, and 45 gives 45 seconds. Hours and minutes are truncated by integer
+        /// division.
+        /// </summary>
+        private static string ToFriendlyTime(this int time)
+        {
+            float seconds = time % 60;
+            var minutes = (time / 60);
+            var hours = minutes / 60;
+            if (hours > 0)
+            {
+                return StringId.MagicTimeHoursStatValue.Localize(hours);
+            }
+            if (minutes > 0)
+            {
+                return StringId.MagicTimeMinutesStatValue.Localize(minutes);
+            }
+
+            return StringId.MagicTimeSecondsStatValue.Localize(seconds);
         }
 
         private static string Localize(ColorMode colorMode)
