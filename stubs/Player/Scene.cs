@@ -69,7 +69,6 @@ namespace UnityPlayer
             { "ResizableBackground", new[] { ": RectTransform", "Background: RectTransform, Image" } },
             { "NotificationToastView", new[] { ": RectTransform", "Description: TextMeshProUGUI", "Title: TextMeshProUGUI" } },
             { "ConfigureAvatarView", new[] { "Avatar: DancingAvatarView, VoiceStateView", "Pedestal: SpriteRenderer" } },
-            { "OverworldView", new[] { "Levels: LevelsView" } },
             { "PanelView", new[] { "Canvas: RectTransform", "Background: SpriteRenderer" } },
             { "MatchView", new[] { "Winner: WinnerView", "Simulations/SingleplayerBoard1Placeholder" }.Concat(Enumerable.Range(1, 4).Select(i => "Simulations/MultiplayerBoard" + i + "Placeholder")).ToArray() },
             { "SimulationView", new[] { "Board: BoardView, RequiredRowGuideView", "Board/BlocksContainer: VoiceStateView", "Board/ColumnContainer", "Board/PlayerScore/Normal: TextMeshPro", "Board/PlayerScore/Defeated: TextMeshPro", "Board/PlayerScore/Mask", "Board/ControllerDisconnected/Alert: TextMeshPro", "Board/ColumnLines5", "Board/ColumnLines7" }.Concat(Enumerable.Range(1, 7).Select(i => "Board/ColumnHighlights/Column" + i)).ToArray() },
@@ -140,7 +139,7 @@ namespace UnityPlayer
             { "ArcadeConfigureSimulationView.SlotButtonPrefab", new[] { "SlotButton: Button, SlotButtonView" } },
             { "ArcadeMedalsAndStats.MedalPrefab", new[] { "Medal: RectTransform, ArcadeConfigureSimulationMedalView" } },
             { "BackgroundView.BackgroundPrefab", new[] { "Background/Background: SpriteRenderer" } },
-            { "BackgroundView.PuzzleBackgroundPrefab", new[] { "PuzzleBackground/Background: SpriteRenderer" } },
+            { "BackgroundView.PuzzleBackgroundPrefab", new[] { "PuzzleBackground: LevelsView", "PuzzleBackground/Background: SpriteRenderer" } },
             { "CreditsView.HeaderPrefab", new[] { "Header: TextMeshPro" } },
             { "CreditsView.EntryPrefab", new[] { "Entry: TextMeshPro" } },
             { "CreditsView.LogoPrefab", new[] { "Logo: SpriteRenderer" } },
@@ -168,6 +167,10 @@ namespace UnityPlayer
             { "Atlases.ChallengeIconSprites", ChallengeArt("Foreground") },
             { "Atlases.MedalSprites", Enum.GetNames(typeof(ChallengeAndMedalId)).Where(n => n.StartsWith("Medal_")).ToArray() },
             { "Atlases.FlagSprites", Enumerable.Range(0, 4).Select(i => "Flag" + i).ToArray() },
+            { "Atlases.NormalPlatforms", Enumerable.Range(0, 12).Select(i => "NormalPlatform" + i).ToArray() },
+            { "Atlases.ClearedPlatforms", Enumerable.Range(0, 12).Select(i => "ClearedPlatform" + i).ToArray() },
+            { "Atlases.PlatformConnectors", Enumerable.Range(0, 12).Select(i => "PlatformConnector" + i).ToArray() },
+            { "Atlases.PlatformDecorations", Enumerable.Range(0, 12 * 4).Select(i => "PlatformDecoration" + i).ToArray() },
         };
 
         /// <summary>
