@@ -97,7 +97,7 @@ namespace Bellalin.Tests
             SteamApps.SetOwned(new AppId_t(484920), true);
             try
             {
-                string[] screens = this.PlayHere("Up", "Up", "Enter", "Enter", "Right");
+                string[] screens = this.PlayHere(null, "Up", "Up", "Enter", "Enter", "Right");
 
                 Assert.StartsWith("Enter] state: SelectExtra\n  > Stats", screens[4]);
                 Assert.StartsWith("Enter] state: Challenges", screens[5]);
@@ -263,7 +263,7 @@ namespace Bellalin.Tests
         /// that what the game keeps for its process (its platform services, its one touch
         /// controller, its Steam user) is its own.
         /// </summary>
-        private sealed class SecondProgram : AssemblyLoadContext
+        internal sealed class SecondProgram : AssemblyLoadContext
         {
             protected override Assembly Load(AssemblyName name)
             {
@@ -312,9 +312,9 @@ namespace Bellalin.Tests
         /// As Play, in this process, so that what the test grants here (an app it owns) holds in
         /// the game; the log keeps the exceptions. The objects other tests left, and the scenes
         /// after, are put out of play (the game quit), so that neither side finds the other's
-        /// by name or hears the other's log.
+        /// by name or hears the other's log. Steps given (then) go on in the game after the keys.
         /// </summary>
-        private string[] PlayHere(params string[] keys)
+        internal string[] PlayHere(Action then, params string[] keys)
         {
             var exceptions = new StringWriter();
             Application.LogCallback logged = (message, stackTrace, type) =>
@@ -332,6 +332,7 @@ namespace Bellalin.Tests
                     PutAway();
                     var screen = new StringWriter();
                     this.exitCode = UnityPlayer.Program.Run(arguments, TextReader.Null, screen);
+                    then?.Invoke();
                     this.log = exceptions.ToString();
                     return screen.ToString();
                 });

@@ -24,6 +24,9 @@ using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Sounds;
 using Bellalin.Common.Models.Stats;
 using Bellalin.Common.Models.Utilities;
+using Bellalin.Unity.Assets.Games;
+using Bellalin.Unity.Assets.PuzzleMode;
+using Steamworks;
 using Xunit;
 
 namespace Bellalin.Tests
@@ -384,6 +387,62 @@ namespace Bellalin.Tests
 
                     previous = entry;
                 }
+            }
+        }
+
+        [Fact]
+        public void MovingOnToTheSecondWorldBuildsItsLevelsAndAViewOfItsPlayersAvatar()
+        {
+            // The game runs in a copy of the program and the game of its own, as a second game in
+            // this process cannot start.
+            new StartTests.SecondProgram().LoadFromAssemblyName(typeof(StoryTests).Assembly.GetName()).GetType(typeof(StoryTests).FullName)
+                .GetMethod(nameof(MoveOnToTheSecondWorld), BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+        }
+
+        /// <summary>
+        /// In the full tier (granted to this copy of the game) with the first world cleared and its
+        /// last level selected, Story Mode opens the map there and Right, along the path, moves on
+        /// to the second world: the map then holds that world's levels and a view of its player's
+        /// avatar, standing at its level.
+        /// </summary>
+        private static void MoveOnToTheSecondWorld()
+        {
+            SteamApps.SetOwned(new AppId_t(484910), true);
+            SteamApps.SetOwned(new AppId_t(484920), true);
+            new StartTests().PlayHere(() =>
+            {
+                IPlayerProfile profile = GameView.Game.ProfileManager.PrimaryProfile;
+                for (int id = 100; id < 130; id++)
+                {
+                    profile.PlayerSettings.MarkLevelAsCompleted(id, 0);
+                }
+
+                profile.SelectedLevelId = 129;
+                Press(UnityEngine.KeyCode.Return, 3f);
+                Press(UnityEngine.KeyCode.RightArrow, 5f);
+
+                var overworld = Assert.IsType<Overworld>(GameView.Game.CurrentState);
+                Assert.Equal(1, overworld.SelectedWorldIndex);
+                LevelView[] tiles = UnityEngine.Object.FindObjectsOfType<LevelView>();
+                Assert.Equal(overworld.SelectedWorld.Levels.Select(l => l.Id), tiles.Select(t => t.LevelId).OrderBy(id => id));
+                AvatarView avatar = UnityEngine.Object.FindObjectsOfType<AvatarView>().Single(v => v.DataContext == overworld.PlayerAvatar);
+                LevelView level = tiles.Single(t => t.LevelId == overworld.SelectedLevelId);
+                Assert.Same(level.transform.parent, avatar.transform.parent);
+                Assert.Equal(level.transform.localPosition.x, avatar.transform.localPosition.x);
+            });
+        }
+
+        /// <summary>
+        /// A key pressed in the running game as the player presses it, then the frames of the given seconds.
+        /// </summary>
+        private static void Press(UnityEngine.KeyCode key, float seconds)
+        {
+            UnityEngine.Input.PressKey(key);
+            UnityEngine.PlayerLoop.RunFrame(1f / 30f);
+            UnityEngine.Input.ReleaseKey(key);
+            for (float time = 0f; time < seconds; time += 1f / 30f)
+            {
+                UnityEngine.PlayerLoop.RunFrame(1f / 30f);
             }
         }
     }
