@@ -137,6 +137,7 @@ namespace UnityEngine.UI
     /// <summary>
     /// A UI element that would draw: its colour.
     /// </summary>
+    [RequireComponent(typeof(RectTransform))]
     public abstract class Graphic : UIBehaviour
     {
         private Color graphicColor = Color.white;
