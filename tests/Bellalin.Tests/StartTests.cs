@@ -381,5 +381,42 @@ namespace Bellalin.Tests
         {
             return screen.Split('\n').ToList().FindIndex(line => line.StartsWith("  > "));
         }
+
+        [Fact]
+        public void AModifierTurnedOnInConfigureModifiersIsNamedByItsRowAndTheLobbysHeader()
+        {
+            // Quick Match, its settings, Configure Modifiers; the modifier row's first cell,
+            // Shot Blockers, goes from off to random to on.
+            string[] screens = PlayWithTheFullGame("Down", "Enter", "Enter", "Escape", "Down", "Enter", "Down", "Enter", "Down", "Enter", "Enter");
+
+            Assert.StartsWith("Enter] state: SelectMultiplayerMode", screens[3]);
+            Assert.StartsWith("Enter] state: Configuring + ConfigureModifiersMenu", screens[12]);
+            Assert.Matches("Modifier of the Day: False\n    [^\n]*Shot Blockers\n", screens[12]);
+            Assert.Contains("\n    Modifiers: Shot Blockers\n", screens[12]);
+        }
+
+        /// <summary>
+        /// As Play, in a second program loaded here, whose Steam stand-in the test grants both apps
+        /// of the full game: a game starts once in a program, and PlayHere's game may have started
+        /// in this one (its one touch controller taken).
+        /// </summary>
+        private static string[] PlayWithTheFullGame(params string[] keys)
+        {
+            var program = new SecondProgram();
+            Assembly steam = program.LoadFromAssemblyName(new AssemblyName("Steamworks"));
+            foreach (uint app in new uint[] { 484910, 484920 })
+            {
+                steam.GetType("Steamworks.SteamApps").GetMethod("SetOwned").Invoke(null, new[] { Activator.CreateInstance(steam.GetType("Steamworks.AppId_t"), app), true });
+            }
+
+            return InDataFolder(keys, arguments =>
+            {
+                // Its lobby is passed through a folder of its own, which no later Quick Match finds.
+                steam.GetType("Steamworks.SteamAPI").GetProperty("NetworkFolder").SetValue(null, Path.Combine(arguments[1], "network"));
+                var screen = new StringWriter();
+                program.LoadFromAssemblyName(new AssemblyName("Player")).GetType("UnityPlayer.Program").GetMethod("Run").Invoke(null, new object[] { arguments, TextReader.Null, screen });
+                return screen.ToString();
+            });
+        }
     }
 }

@@ -2,6 +2,7 @@ using Bellalin.Common.Models.Commands;
 using Bellalin.Common.Models.Games.States;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Unity.Assets.Games.States;
+using Bellalin.Unity.Assets.UI.ModernUI;
 using UnityEngine;
 
 namespace Bellalin.Unity.Assets.Games
@@ -18,6 +19,7 @@ namespace Bellalin.Unity.Assets.Games
 
 		private MenuItemView[] options;
 		private MenuItemView backView;
+		private ModifierButton modifierButton;
 
 		/// <summary>
 		/// Starts at -1 so the first Update only applies focus when the data context already has a
@@ -86,6 +88,16 @@ namespace Bellalin.Unity.Assets.Games
 				// Store key commands
 				menuItemComponent.Initialize(DataContext.Options[i]);
 				options[i] = menuItemComponent;
+
+				// A configuration modifier option has no label of its own: its row of modifier
+				// cells, with their caption, stands under the menu item.
+				if (DataContext.Options[i].InnerCommand is ConfigurationModifierCommand)
+				{
+					this.modifierButton = new GameObject().AddComponent<ModifierButton>();
+					this.modifierButton.transform.SetParent(newMenuItem.transform, false);
+					this.modifierButton.Initialize(DataContext.Options[i]);
+					this.modifierButton.Setup(DataContext, 0, 0, this.modifierButton.CursorSize.x);
+				}
 			}
 
 			var showBackButton = DataContext.Back;
@@ -162,6 +174,12 @@ namespace Bellalin.Unity.Assets.Games
 			if (selectedOptionIndex >= 0)
 			{
 				this.options[selectedOptionIndex].HasFocus = true;
+			}
+
+			// The modifier row's caption explains the selected cell while the row has focus.
+			if (this.modifierButton != null)
+			{
+				this.modifierButton.IsSelected = selectedOptionIndex >= 0 && DataContext.Options[selectedOptionIndex] == this.modifierButton.DataContext;
 			}
 
 			// Update coloring if selection state changed

@@ -201,6 +201,14 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
                     case StringId.Tutorial_MenuOption_Enabled:
                     {
                         var description = command.GetCommandDescription();
+                        // An off modifier that nothing holds back has no description of its own: its
+                        // caption is the enabled text, given the modifier's name.
+                        if (description == null)
+                        {
+                            result = Strings.Localize(StringId.Tutorial_MenuOption_Enabled, options);
+                            break;
+                        }
+
                         result = Strings.Localize(description.StringId, description.Arguments);
                         break;
                     }
