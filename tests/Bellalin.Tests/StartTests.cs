@@ -263,13 +263,24 @@ namespace Bellalin.Tests
         /// that what the game keeps for its process (its platform services, its one touch
         /// controller, its Steam user) is its own.
         /// </summary>
-        internal sealed class SecondProgram : AssemblyLoadContext
+        private sealed class SecondProgram : AssemblyLoadContext
         {
             protected override Assembly Load(AssemblyName name)
             {
                 string path = Path.Combine(AppContext.BaseDirectory, name.Name + ".dll");
                 return File.Exists(path) ? this.LoadFromAssemblyPath(path) : null;
             }
+        }
+
+        /// <summary>
+        /// Runs a static method of this test assembly in a second program loaded here, with the
+        /// game of its own: a game starts once in a program, and another test's game may have
+        /// started in this one (its one touch controller taken).
+        /// </summary>
+        internal static object InSecondProgram(Type type, string method)
+        {
+            return new SecondProgram().LoadFromAssemblyName(type.Assembly.GetName()).GetType(type.FullName)
+                .GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
         }
 
         /// <summary>
@@ -386,9 +397,7 @@ namespace Bellalin.Tests
         [Fact]
         public void AModifierTurnedOnInConfigureModifiersIsNamedByItsRowAndTheLobbysHeader()
         {
-            // Quick Match, its settings, Configure Modifiers; the modifier row's first cell,
-            // Shot Blockers, goes from off to random to on.
-            string[] screens = PlayWithTheFullGame("Down", "Enter", "Enter", "Escape", "Down", "Enter", "Down", "Enter", "Down", "Enter", "Enter");
+            string[] screens = (string[])InSecondProgram(typeof(StartTests), nameof(TurnShotBlockersOnInTheFullGame));
 
             Assert.StartsWith("Enter] state: SelectMultiplayerMode", screens[3]);
             Assert.StartsWith("Enter] state: Configuring + ConfigureModifiersMenu", screens[12]);
@@ -397,27 +406,25 @@ namespace Bellalin.Tests
         }
 
         /// <summary>
-        /// As Play, in a second program loaded here, whose Steam stand-in the test grants both apps
-        /// of the full game: a game starts once in a program, and PlayHere's game may have started
-        /// in this one (its one touch controller taken).
+        /// In the full tier (granted to this copy of the game): Quick Match, its settings,
+        /// Configure Modifiers; the modifier row's first cell, Shot Blockers, goes from off to
+        /// random to on.
         /// </summary>
-        private static string[] PlayWithTheFullGame(params string[] keys)
+        private static string[] TurnShotBlockersOnInTheFullGame()
         {
-            var program = new SecondProgram();
-            Assembly steam = program.LoadFromAssemblyName(new AssemblyName("Steamworks"));
-            foreach (uint app in new uint[] { 484910, 484920 })
-            {
-                steam.GetType("Steamworks.SteamApps").GetMethod("SetOwned").Invoke(null, new[] { Activator.CreateInstance(steam.GetType("Steamworks.AppId_t"), app), true });
-            }
+            SteamApps.SetOwned(new AppId_t(484910), true);
+            SteamApps.SetOwned(new AppId_t(484920), true);
 
-            return InDataFolder(keys, arguments =>
+            // Its lobby is passed through a folder of its own, which no later Quick Match finds.
+            SteamAPI.NetworkFolder = Path.Combine(Path.GetTempPath(), "StartTests-" + Guid.NewGuid().ToString("N"));
+            try
             {
-                // Its lobby is passed through a folder of its own, which no later Quick Match finds.
-                steam.GetType("Steamworks.SteamAPI").GetProperty("NetworkFolder").SetValue(null, Path.Combine(arguments[1], "network"));
-                var screen = new StringWriter();
-                program.LoadFromAssemblyName(new AssemblyName("Player")).GetType("UnityPlayer.Program").GetMethod("Run").Invoke(null, new object[] { arguments, TextReader.Null, screen });
-                return screen.ToString();
-            });
+                return new StartTests().PlayHere(null, "Down", "Enter", "Enter", "Escape", "Down", "Enter", "Down", "Enter", "Down", "Enter", "Enter");
+            }
+            finally
+            {
+                Directory.Delete(SteamAPI.NetworkFolder, true);
+            }
         }
     }
 }

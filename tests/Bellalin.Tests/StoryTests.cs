@@ -395,8 +395,7 @@ namespace Bellalin.Tests
         {
             // The game runs in a copy of the program and the game of its own, as a second game in
             // this process cannot start.
-            new StartTests.SecondProgram().LoadFromAssemblyName(typeof(StoryTests).Assembly.GetName()).GetType(typeof(StoryTests).FullName)
-                .GetMethod(nameof(MoveOnToTheSecondWorld), BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            StartTests.InSecondProgram(typeof(StoryTests), nameof(MoveOnToTheSecondWorld));
         }
 
         /// <summary>
