@@ -243,11 +243,18 @@ namespace Bellalin.Common.Models.Matches
             }
 
             this.UpdateScoresAboveLowest();
+            StatType dateStarted = this.ModeSettings.MatchStatSettings.DateStarted;
             foreach (ISimulation simulation in this.Simulations)
             {
                 if (simulation.Player.PlayerType.IsHumanOrRobot())
                 {
                     simulation.Start(this.Players);
+
+                    // A story level's world keeps the day it was first played.
+                    if (dateStarted != StatType.Null)
+                    {
+                        simulation.Player.Stats.TrySetMin(dateStarted, Constants.Today());
+                    }
                 }
             }
 
@@ -279,14 +286,11 @@ namespace Bellalin.Common.Models.Matches
                 }
 
                 simulation.SimulationState = SimulationState.GameOverScreen;
-                if (this.IsMultiplayer)
+                bool isWinner = player == this.session.LastWinner;
+                this.RecordGame(player, isWinner);
+                if (this.IsMultiplayer && player.PlayerType == PlayerType.Local && this.eventTracker != null)
                 {
-                    bool isWinner = player == this.session.LastWinner;
-                    player.Stats.Increment(isWinner ? this.ModeSettings.MatchStatSettings.TotalMatchVictories : this.ModeSettings.MatchStatSettings.TotalMatchLosses);
-                    if (player.PlayerType == PlayerType.Local && this.eventTracker != null)
-                    {
-                        this.eventTracker.MultiplayerMatchEnd(player.Profile.PlayerId, isWinner, this.ModeSettings.ModeType, this.ConfigurationModifierSettings.GetPacketForPersistance(), onlinePlayers, nightmareBots);
-                    }
+                    this.eventTracker.MultiplayerMatchEnd(player.Profile.PlayerId, isWinner, this.ModeSettings.ModeType, this.ConfigurationModifierSettings.GetPacketForPersistance(), onlinePlayers, nightmareBots);
                 }
             }
         }
@@ -474,7 +478,12 @@ namespace Bellalin.Common.Models.Matches
             IPlayer winningPlayer = roundWinner == null ? null : roundWinner.Player;
             if (winningPlayer != null)
             {
-                winningPlayer.Stats.Increment(StatType.WinsInSession, this.ModeSettings.MatchStatSettings.TotalRoundVictories);
+                winningPlayer.Stats.Increment(StatType.WinsInSession);
+                winningPlayer.Stats.TrySetMin(StatType.FirstRoundWonInSession, this.session.CurrentRound);
+                foreach (ISimulation simulation in this.roundSimulations)
+                {
+                    this.RecordRound(simulation.Player, simulation == roundWinner);
+                }
             }
 
             bool gameOver = !this.IsMultiplayer || (roundWinner != null && roundWinner.HasWonGame);
@@ -490,7 +499,6 @@ namespace Bellalin.Common.Models.Matches
                 if (roundWinner != null)
                 {
                     simulation.MarkAsLoser();
-                    simulation.Player.Stats.Increment(this.ModeSettings.MatchStatSettings.TotalRoundLosses);
                 }
 
                 if (simulation.IsActivelyPlaying)
@@ -516,7 +524,8 @@ namespace Bellalin.Common.Models.Matches
 
         /// <summary>
         /// Nothing else records a cleared story level: it is marked on the profile here and
-        /// reported to the event tracker. A practice puzzle is only reported.
+        /// reported to the event tracker. A practice puzzle counts a victory of its world and
+        /// stars, and is reported.
         /// </summary>
         private void RecordPuzzleCleared(IPlayer player)
         {
@@ -524,6 +533,7 @@ namespace Bellalin.Common.Models.Matches
             int moves = player.Stats.Get(StatType.HorizontalMovementsInRound);
             if (this.ModeSettings.ModeType == ModeType.PracticePuzzle)
             {
+                player.Stats.Increment(StatTracker.WorldIndexToPracticePuzzleStat(this.settings.PuzzleSettings.SelectedWorld.Index, PracticePuzzleDifficultySelectionMenu.DifficultyIndex));
                 if (this.eventTracker != null)
                 {
                     this.eventTracker.PracticePuzzleCompleted(player.Profile.PlayerId, levelId, moves, PracticePuzzleDifficultySelectionMenu.DifficultyIndex, this.settings.RoundSettings.ElapsedTime);
@@ -546,6 +556,152 @@ namespace Bellalin.Common.Models.Matches
                     (int)(player.Stats.Get(StatType.PercentStoryModeComplete) / 1000f * 360),
                     furthestLevel / 100 + (furthestLevel % 100 == 29 ? 1 : 0));
             }
+        }
+
+        /// <summary>
+        /// A round's result for one of its players: the round victory or loss, the winning streak
+        /// of the game, the result against each opponent of the game, how far the player fell
+        /// behind the leader and, in a puzzle race, the modifiers it was played with.
+        /// </summary>
+        private void RecordRound(IPlayer player, bool isWinner)
+        {
+            MatchModeStatSettings stats = this.ModeSettings.MatchStatSettings;
+            RecordResult(player.Stats, isWinner, stats.TotalRoundVictories, stats.TotalRoundVictoriesConsecutive, stats.TotalRoundVictoriesConsecutiveBest, stats.TotalRoundLosses);
+            RecordResult(player.Stats, isWinner, StatType.Null, StatType.CurrentWinningStreakInSession, StatType.BestWinningStreakInSession, StatType.Null);
+            int leadersWins = 0;
+            foreach (IPlayer opponent in this.Players)
+            {
+                leadersWins = Math.Max(leadersWins, opponent.Stats.Get(StatType.WinsInSession));
+                if (opponent != player && opponent.PlayerType.IsHumanOrRobot())
+                {
+                    StatType[] against = this.GetStatsAgainst(player, opponent);
+                    RecordResult(player.Stats, isWinner, against[0], against[1], against[2], against[3]);
+                }
+            }
+
+            player.Stats.TrySetMax(StatType.PointsBehindLeader, leadersWins - player.Stats.Get(StatType.WinsInSession));
+            if (this.ModeSettings.ModeType == ModeType.PuzzleRace)
+            {
+                foreach (ConfigurationModifier modifier in Enum.GetValues(typeof(ConfigurationModifier)))
+                {
+                    if (this.ConfigurationModifierSettings.HasModifierEnabled(modifier))
+                    {
+                        player.Stats.Increment(GetModifierStat(isWinner ? "TotalWinsPuzzleRaceRoundPlaysUsing{0}" : "TotalLossesPuzzleRaceRoundPlaysUsing{0}", modifier));
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// A game's result for one of its players: a won game (a solved story or practice puzzle)
+        /// is a victory, any other a loss, and a draw where nobody won. The modifiers, handicap and
+        /// rubber banding it was played with are counted first, as the quests read them with the
+        /// victory.
+        /// </summary>
+        private void RecordGame(IPlayer player, bool isWinner)
+        {
+            ConfigurationModifierSettings modifiers = this.ConfigurationModifierSettings;
+            foreach (ConfigurationModifier modifier in Enum.GetValues(typeof(ConfigurationModifier)))
+            {
+                RecordResult(player.Stats, modifiers.HasModifierEnabled(modifier), StatType.Null, GetModifierStat("ConsecutiveMatchPlaysUsing{0}", modifier), StatType.Null, StatType.Null);
+            }
+
+            int randomModifiers = modifiers.GetNumberWithStatus(true, true, ConfigurationModifierAvailability.Random, ConfigurationModifier.None);
+            for (int count = 1; count <= 11; count++)
+            {
+                string name = count < 11 ? "ConsecutiveMatchPlaysUsing{0}OrMoreRandomModifiers" : "ConsecutiveMatchPlaysUsing{0}RandomModifiers";
+                RecordResult(player.Stats, randomModifiers >= count, StatType.Null, (StatType)Enum.Parse(typeof(StatType), string.Format(name, count)), StatType.Null, StatType.Null);
+            }
+
+            for (int level = 1; level <= 3; level++)
+            {
+                RecordResult(player.Stats, player.Profile.Handicap == level, StatType.Null, (StatType)Enum.Parse(typeof(StatType), "ConsecutiveMatchPlaysUsingHandicapLevel" + level), StatType.Null, StatType.Null);
+            }
+
+            RecordResult(player.Stats, this.ModeSettings.MatchLimitSetting.IsRubberBandingEnabled, StatType.Null, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, StatType.Null, StatType.Null);
+
+            MatchModeStatSettings stats = this.ModeSettings.MatchStatSettings;
+            RecordResult(player.Stats, isWinner, stats.TotalMatchVictories, stats.TotalMatchVictoriesConsecutive, stats.TotalMatchVictoriesConsecutiveBest, stats.TotalMatchLosses);
+            bool isDraw = this.session.LastWinner == null;
+            int nightmareBots = 0;
+            foreach (IPlayer opponent in this.Players)
+            {
+                if (opponent != player && opponent.PlayerType.IsHumanOrRobot())
+                {
+                    StatType[] against = this.GetStatsAgainst(player, opponent);
+                    RecordResult(player.Stats, isWinner, against[4], against[5], against[6], isDraw ? against[7] : against[8]);
+                    if (isWinner && opponent.PlayerType == PlayerType.Network)
+                    {
+                        player.Stats.Increment(stats.TotalMatchVictoriesOverNetworkHuman);
+                    }
+
+                    nightmareBots += opponent.PlayerType == PlayerType.RobotNightmare ? 1 : 0;
+                }
+            }
+
+            if (isWinner && nightmareBots == 3)
+            {
+                player.Stats.Increment(stats.TotalMatchVictoriesOverThreeNightmareBots);
+            }
+        }
+
+        /// <summary>
+        /// The player's stats against the opponent's kind: round victories, their consecutive and
+        /// best counts, round losses, then game victories, their consecutive and best counts, game
+        /// draws and game losses. A human opponent ranks higher with at least the player's
+        /// experience.
+        /// </summary>
+        private StatType[] GetStatsAgainst(IPlayer player, IPlayer opponent)
+        {
+            MatchModeStatSettings s = this.ModeSettings.MatchStatSettings;
+            switch (opponent.PlayerType)
+            {
+                case PlayerType.RobotBeginner:
+                    return new[] { s.TotalRoundVictoriesOverBeginnerBot, s.TotalRoundVictoriesOverBeginnerBotConsecutive, s.TotalRoundVictoriesOverBeginnerBotConsecutiveBest, s.TotalRoundLossesToBeginnerBot, s.TotalMatchVictoriesOverBeginnerBot, s.TotalMatchVictoriesOverBeginnerBotConsecutive, s.TotalMatchVictoriesOverBeginnerBotConsecutiveBest, s.TotalMatchDrawsWithBeginnerBot, s.TotalMatchLossesToBeginnerBot };
+                case PlayerType.RobotEasy:
+                    return new[] { s.TotalRoundVictoriesOverEasyBot, s.TotalRoundVictoriesOverEasyBotConsecutive, s.TotalRoundVictoriesOverEasyBotConsecutiveBest, s.TotalRoundLossesToEasyBot, s.TotalMatchVictoriesOverEasyBot, s.TotalMatchVictoriesOverEasyBotConsecutive, s.TotalMatchVictoriesOverEasyBotConsecutiveBest, s.TotalMatchDrawsWithEasyBot, s.TotalMatchLossesToEasyBot };
+                case PlayerType.RobotMedium:
+                    return new[] { s.TotalRoundVictoriesOverMediumBot, s.TotalRoundVictoriesOverMediumBotConsecutive, s.TotalRoundVictoriesOverMediumBotConsecutiveBest, s.TotalRoundLossesToMediumBot, s.TotalMatchVictoriesOverMediumBot, s.TotalMatchVictoriesOverMediumBotConsecutive, s.TotalMatchVictoriesOverMediumBotConsecutiveBest, s.TotalMatchDrawsWithMediumBot, s.TotalMatchLossesToMediumBot };
+                case PlayerType.RobotHard:
+                    return new[] { s.TotalRoundVictoriesOverHardBot, s.TotalRoundVictoriesOverHardBotConsecutive, s.TotalRoundVictoriesOverHardBotConsecutiveBest, s.TotalRoundLossesToHardBot, s.TotalMatchVictoriesOverHardBot, s.TotalMatchVictoriesOverHardBotConsecutive, s.TotalMatchVictoriesOverHardBotConsecutiveBest, s.TotalMatchDrawsWithHardBot, s.TotalMatchLossesToHardBot };
+                case PlayerType.RobotNightmare:
+                    return new[] { s.TotalRoundVictoriesOverNightmareBot, s.TotalRoundVictoriesOverNightmareBotConsecutive, s.TotalRoundVictoriesOverNightmareBotConsecutiveBest, s.TotalRoundLossesToNightmareBot, s.TotalMatchVictoriesOverNightmareBot, s.TotalMatchVictoriesOverNightmareBotConsecutive, s.TotalMatchVictoriesOverNightmareBotConsecutiveBest, s.TotalMatchDrawsWithNightmareBot, s.TotalMatchLossesToNightmareBot };
+            }
+
+            if (opponent.Challenges.Progress.Experience >= player.Challenges.Progress.Experience)
+            {
+                return new[] { s.TotalRoundVictoriesOverHigherRankedHuman, s.TotalRoundVictoriesOverHigherRankedHumanConsecutive, s.TotalRoundVictoriesOverHigherRankedHumanConsecutiveBest, s.TotalRoundLossesToHigherRankedHuman, s.TotalMatchVictoriesOverHigherRankedHuman, s.TotalMatchVictoriesOverHigherRankedHumanConsecutive, s.TotalMatchVictoriesOverHigherRankedHumanConsecutiveBest, s.TotalMatchDrawsWithHigherRankedHuman, s.TotalMatchLossesToHigherRankedHuman };
+            }
+
+            return new[] { s.TotalRoundVictoriesOverLowerRankedHuman, s.TotalRoundVictoriesOverLowerRankedHumanConsecutive, s.TotalRoundVictoriesOverLowerRankedHumanConsecutiveBest, s.TotalRoundLossesToLowerRankedHuman, s.TotalMatchVictoriesOverLowerRankedHuman, s.TotalMatchVictoriesOverLowerRankedHumanConsecutive, s.TotalMatchVictoriesOverLowerRankedHumanConsecutiveBest, s.TotalMatchDrawsWithLowerRankedHuman, s.TotalMatchLossesToLowerRankedHuman };
+        }
+
+        /// <summary>
+        /// A victory counts, adds to the consecutive count and raises its best; a loss counts and
+        /// sets the consecutive count back to 0.
+        /// </summary>
+        private static void RecordResult(IStatTracker stats, bool isVictory, StatType victories, StatType consecutive, StatType best, StatType losses)
+        {
+            if (!isVictory)
+            {
+                stats.Increment(losses);
+                stats.Reset(consecutive);
+                return;
+            }
+
+            stats.Increment(victories, consecutive);
+            if (best != StatType.Null)
+            {
+                stats.TrySetMax(best, stats.Get(consecutive));
+            }
+        }
+
+        /// <summary>
+        /// The stat of the name given for a modifier, where no modifier is NoModifier.
+        /// </summary>
+        private static StatType GetModifierStat(string name, ConfigurationModifier modifier)
+        {
+            return (StatType)Enum.Parse(typeof(StatType), string.Format(name, modifier == ConfigurationModifier.None ? "NoModifier" : modifier.ToString()));
         }
 
         /// <summary>

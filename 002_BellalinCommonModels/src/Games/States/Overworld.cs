@@ -897,6 +897,7 @@ namespace Bellalin.Common.Models.Games.States
                     MatchModeStatSettings statSettings = modeSettings.MatchStatSettings;
                     statSettings.TotalPlaytime = levelSettings.MatchStatSettings.TotalPlaytime;
                     statSettings.TotalResetseBeforeSolving = levelSettings.MatchStatSettings.TotalResetseBeforeSolving;
+                    statSettings.DateStarted = levelSettings.MatchStatSettings.DateStarted;
                     modeSettings.MatchStatSettings = statSettings;
                     modeSettings.MatchLimitSetting = levelSettings.MatchLimitSetting;
                     modeSettings.MatchPlayerSettings = levelSettings.MatchPlayerSettings ?? modeSettings.MatchPlayerSettings;
