@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Bellalin.Common.Models.Achievements;
 using Bellalin.Common.Models.BoardPieces;
+using Bellalin.Common.Models.Challenges;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Games.Modes.Puzzle;
@@ -10,6 +11,7 @@ using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Matches;
 using Bellalin.Common.Models.Notifications;
 using Bellalin.Common.Models.Persistence;
+using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Brains;
 using Bellalin.Common.Models.Players.Profiles;
@@ -158,6 +160,62 @@ namespace Bellalin.Tests
         }
 
         [Fact]
+        public void AWonGameCountsTheWinnersVictoryStreakAndVictoryOverTheRobotAndTheLosersLoss()
+        {
+            this.Start(ModeType.Freeplay, this.keyboard, null);
+            IPlayer host = this.session.Host;
+            List<IPlayer> robots = this.match.Players.FindAll(player => player != host);
+            IPlayer robot = robots[0];
+            robots.Skip(1).ToList().ForEach(other => other.RevertToNone(false));
+            host.Stats.Set(StatType.TotalMatchVictoriesConsecutiveFreeplay, 2);
+            robot.Stats.Set(StatType.TotalMatchVictoriesConsecutiveFreeplay, 2);
+            host.Stats.Set(StatType.MatchesInSession, this.settings.MatchModeSettings.MatchLimitSetting.ScoreToWin - 1);
+            this.match.StartRound();
+            ISimulation simulation = this.match.Simulations[0];
+            this.RunUntil(() => !simulation.Board.HasPendingRowToAddForInitialConfiguration);
+            foreach (IBlock block in simulation.Pattern.GetPotentialPattern())
+            {
+                this.Shoot(host, simulation, block.Column);
+            }
+
+            this.RunUntil(() => this.match.MatchState == MatchState.GameOverScreen);
+            Assert.Equal(PlayerType.RobotBeginner, robot.PlayerType);
+            Assert.Equal(1, host.Stats.Get(StatType.TotalMatchVictoriesFreeplay));
+            Assert.Equal(3, host.Stats.Get(StatType.TotalMatchVictoriesConsecutiveFreeplay));
+            Assert.Equal(3, host.Stats.Get(StatType.TotalMatchVictoriesConsecutiveBestFreeplay));
+            Assert.Equal(1, host.Stats.Get(StatType.TotalMatchVictoriesOverBeginnerBotFreeplay));
+            Assert.Equal(1, host.Stats.Get(StatType.TotalRoundVictoriesConsecutiveBattle));
+            Assert.Equal(1, robot.Stats.Get(StatType.TotalMatchLossesFreeplay));
+            Assert.Equal(0, robot.Stats.Get(StatType.TotalMatchVictoriesConsecutiveFreeplay));
+            Assert.Equal(0, robot.Stats.Get(StatType.TotalMatchVictoriesFreeplay));
+        }
+
+        [Fact]
+        public void ALostArcadeGameCountsAsALoss()
+        {
+            this.Start(ModeType.Marathon, this.keyboard, null);
+            this.match.StartRound();
+            ISimulation simulation = this.match.Simulations[0];
+            IPlayer player = this.match.Players[0];
+            this.RunUntil(() => !simulation.Board.HasPendingRowToAddForInitialConfiguration);
+
+            // A shot into each column in turn: a mismatch adds a row to every column, until the
+            // board overflows.
+            for (int shot = 0; shot < 500 && this.match.MatchState == MatchState.Playing; shot++)
+            {
+                player.TakeAction(0, shot % 10 < 5 ? ActionType.MoveShipRight : ActionType.MoveShipLeft, false);
+                this.Run(0.3f);
+                player.TakeAction(0, ActionType.Fire, false);
+                this.Run(0.5f);
+            }
+
+            Assert.Equal(MatchState.GameOverScreen, this.match.MatchState);
+            Assert.Null(this.session.LastWinner);
+            Assert.Equal(1, player.Stats.Get(StatType.TotalMatchLossesMarathon));
+            Assert.Equal(1, player.Stats.Get(StatType.TotalGamesPlayed));
+        }
+
+        [Fact]
         public void ARobotPlaysByItself()
         {
             this.Start(ModeType.Marathon, NullController.Instance, null);
@@ -170,7 +228,7 @@ namespace Bellalin.Tests
         }
 
         [Fact]
-        public void AClearedStoryPuzzleIsMarkedOnTheProfile()
+        public void AClearedStoryPuzzleIsMarkedOnTheProfileAndCountedAsAVictoryThatCompletesAQuest()
         {
             // One story puzzle: three reds in the first column, the others empty.
             string puzzle = "0" + Bits(0, 3) + Bits(0, 3) + Bits(0, 3) + Bits(0, 3);
@@ -181,8 +239,14 @@ namespace Bellalin.Tests
 
             this.StartStoryPuzzle(puzzle);
             IPlayer player = this.match.Players[0];
+            this.settings.PuzzleSettings.SelectedLevelIndex = 1;
             player.Profile.SelectedLevelId = this.settings.PuzzleSettings.SelectedLevelId;
             player.Profile.MarkCurrentLevelAsStarted();
+            // Level 1-2's minimum-moves quest waits on a won story level.
+            Challenge quest = ChallengeFactory.GetChallenge(ChallengeAndMedalId.C_MinMoves_0, new Challenge[1954], false);
+            quest.CalculateStartingValue(quest, player.Profile);
+            player.Challenges.ActiveChallenges[3] = quest;
+            AchievementTracker.Instance = new AchievementTracker(StoryTests.Fake.Of<IPlatformServices>());
             this.match.StartRound();
             this.RunUntil(() => !this.match.Simulations[0].Board.HasPendingRowToAddForInitialConfiguration);
             for (int shot = 0; shot < 3; shot++)
@@ -194,6 +258,9 @@ namespace Bellalin.Tests
             Assert.True(player.Profile.GetLevelStatus(this.settings.PuzzleSettings.SelectedLevelId).IsCleared());
             Assert.Equal(this.settings.PuzzleSettings.SelectedLevelId, this.events.StoryLevelCompleted);
             Assert.Same(player, this.session.LastWinner);
+            Assert.Equal(1, player.Stats.Get(StatType.TotalMatchVictoriesStoryLevel));
+            Assert.Equal(1, player.Stats.Get(StatType.TotalPuzzlesSolved));
+            Assert.Contains(ChallengeAndMedalId.C_MinMoves_0, player.Challenges.CompletedChallengeIds);
         }
 
         [Fact]
