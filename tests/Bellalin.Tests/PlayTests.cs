@@ -141,26 +141,7 @@ namespace Bellalin.Tests
         }
 
         [Fact]
-        public void AFreeplayGameGoesToThePlayerWhoseTripletReachesTheLimit()
-        {
-            this.Start(ModeType.Freeplay, this.keyboard, null);
-            IPlayer host = this.session.Host;
-            host.Stats.Set(StatType.MatchesInSession, this.settings.MatchModeSettings.MatchLimitSetting.ScoreToWin - 1);
-            this.match.StartRound();
-            ISimulation simulation = this.match.Simulations[0];
-            this.RunUntil(() => !simulation.Board.HasPendingRowToAddForInitialConfiguration);
-            foreach (IBlock block in simulation.Pattern.GetPotentialPattern())
-            {
-                this.Shoot(host, simulation, block.Column);
-            }
-
-            this.RunUntil(() => this.session.LastWinner != null);
-            Assert.Same(host, this.session.LastWinner);
-            Assert.Equal(MatchState.GameOverScreen, this.match.MatchState);
-        }
-
-        [Fact]
-        public void AWonGameCountsTheWinnersVictoryStreakAndVictoryOverTheRobotAndTheLosersLoss()
+        public void AFreeplayGameGoesToThePlayerWhoseTripletReachesTheLimitAndCountsTheVictoryOverTheRobotAndItsLoss()
         {
             this.Start(ModeType.Freeplay, this.keyboard, null);
             IPlayer host = this.session.Host;
@@ -178,7 +159,9 @@ namespace Bellalin.Tests
                 this.Shoot(host, simulation, block.Column);
             }
 
-            this.RunUntil(() => this.match.MatchState == MatchState.GameOverScreen);
+            this.RunUntil(() => this.session.LastWinner != null);
+            Assert.Same(host, this.session.LastWinner);
+            Assert.Equal(MatchState.GameOverScreen, this.match.MatchState);
             Assert.Equal(PlayerType.RobotBeginner, robot.PlayerType);
             Assert.Equal(1, host.Stats.Get(StatType.TotalMatchVictoriesFreeplay));
             Assert.Equal(3, host.Stats.Get(StatType.TotalMatchVictoriesConsecutiveFreeplay));
