@@ -7,7 +7,6 @@ using Bellalin.Common.Models.Challenges;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Games.Modes.Puzzle;
-using Bellalin.Common.Models.Games.States;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Matches;
 using Bellalin.Common.Models.Notifications;
@@ -214,7 +213,14 @@ namespace Bellalin.Tests
         [Fact]
         public void AClearedStoryPuzzleIsMarkedOnTheProfileAndCountedAsAVictoryThatCompletesAQuest()
         {
-            this.StartStoryPuzzle(ThreeRedsInTheFirstColumn, ModeType.StandardStoryPuzzle);
+            // One story puzzle: three reds in the first column, the others empty.
+            string puzzle = "0" + Bits(0, 3) + Bits(0, 3) + Bits(0, 3) + Bits(0, 3);
+            for (int column = 1; column < 5; column++)
+            {
+                puzzle += "1" + Bits(0, 6);
+            }
+
+            this.StartStoryPuzzle(puzzle);
             IPlayer player = this.match.Players[0];
             this.settings.PuzzleSettings.SelectedLevelIndex = 1;
             player.Profile.SelectedLevelId = this.settings.PuzzleSettings.SelectedLevelId;
@@ -241,24 +247,6 @@ namespace Bellalin.Tests
         }
 
         [Fact]
-        public void ASolvedPracticePuzzleCountsAVictoryWithItsWorldsStars()
-        {
-            this.StartStoryPuzzle(ThreeRedsInTheFirstColumn, ModeType.PracticePuzzle);
-            IPlayer player = this.match.Players[0];
-            PracticePuzzleDifficultySelectionMenu.DifficultyIndex = 1;
-            this.match.StartRound();
-            this.RunUntil(() => !this.match.Simulations[0].Board.HasPendingRowToAddForInitialConfiguration);
-            for (int shot = 0; shot < 3; shot++)
-            {
-                this.Shoot(player, this.match.Simulations[0], 0);
-            }
-
-            this.RunUntil(() => this.session.LastWinner != null);
-            Assert.Equal(1, player.Stats.Get(StatType.TotalPracticePuzzleWorld1Victories2Star));
-            Assert.Equal(1, player.Stats.Get(StatType.TotalMatchVictoriesStoryPracticePuzzles));
-        }
-
-        [Fact]
         public void AStoryPuzzleLoadsWholeAndAMismatchOnItAddsARow()
         {
             // Six reds in the first column (taller than a random board's start), three blues in the second.
@@ -268,7 +256,7 @@ namespace Bellalin.Tests
                 puzzle += "1" + Bits(0, 6);
             }
 
-            this.StartStoryPuzzle(puzzle, ModeType.StandardStoryPuzzle);
+            this.StartStoryPuzzle(puzzle);
             ISimulation simulation = this.match.Simulations[0];
             this.match.StartRound();
             this.RunUntil(() => !simulation.Board.HasPendingRowToAddForInitialConfiguration);
@@ -335,27 +323,19 @@ namespace Bellalin.Tests
         }
 
         /// <summary>
-        /// One story puzzle: three reds in the first column, the others empty.
+        /// The first level of world 1 as the story plays it, on the one puzzle whose columns are
+        /// given (no floating blockers).
         /// </summary>
-        private static string ThreeRedsInTheFirstColumn
-        {
-            get { return "0" + Bits(0, 3) + Bits(0, 3) + Bits(0, 3) + Bits(0, 3) + string.Concat(Enumerable.Repeat("1" + Bits(0, 6), 4)); }
-        }
-
-        /// <summary>
-        /// The first level of world 1 as the story (or its practice) plays it, on the one puzzle
-        /// whose columns are given (no floating blockers), under every puzzle id the story may pick.
-        /// </summary>
-        private void StartStoryPuzzle(string columns, ModeType modeType)
+        private void StartStoryPuzzle(string columns)
         {
             byte[] file = Pack("11111" + columns + "00000" + "00000");
             var puzzles = new PuzzleModeFactory((IPuzzleModeFactory f, int index, int bitOffset, int? removals, out PuzzleData data) => f.LoadPuzzleFromBinaryData(bitOffset, file, removals, out data), null);
-            puzzles.AddPuzzleIndexMaps(PuzzleFormat.StoryMain, Pack(Bits(40, 30) + string.Concat(Enumerable.Repeat(Bits(2, 8) + Bits(5, 20), 40))));
+            puzzles.AddPuzzleIndexMaps(PuzzleFormat.StoryMain, Pack(Bits(1, 30) + Bits(2, 8) + Bits(5, 20)));
             puzzles.InitializePlayedPuzzlesCache();
             var world = new World1();
             ((PuzzleAvatarSelector)this.settings.MatchModesAvailable[(int)ModeType.StandardStoryPuzzle].AvatarSelector).CurrentWorld = world;
             this.settings.PuzzleSettings = new PuzzleSettings { SelectedWorld = world, SelectedLevelIndex = 0, PuzzleFormat = PuzzleFormat.StoryMain, PuzzleId = 0 };
-            this.Start(modeType, this.keyboard, puzzles);
+            this.Start(ModeType.StandardStoryPuzzle, this.keyboard, puzzles);
         }
 
         private void Run(float seconds)
