@@ -30,7 +30,10 @@ namespace Bellalin.Tests
 {
     /// <summary>
     /// Matches made by the program's MatchFactory for a local session, with the program's settings.
+    /// Not beside the game the start tests run here: a completed quest records to the game's
+    /// scoreboard service (Game.ScoreboardService), which the tests here set.
     /// </summary>
+    [Collection("The game in this process")]
     public class PlayTests : IDisposable
     {
         private readonly Settings settings = new Settings();
@@ -230,6 +233,7 @@ namespace Bellalin.Tests
             quest.CalculateStartingValue(quest, player.Profile);
             player.Challenges.ActiveChallenges[3] = quest;
             AchievementTracker.Instance = new AchievementTracker(StoryTests.Fake.Of<IPlatformServices>());
+            Game.ScoreboardService = new Scores();
             this.match.StartRound();
             this.RunUntil(() => !this.match.Simulations[0].Board.HasPendingRowToAddForInitialConfiguration);
             for (int shot = 0; shot < 3; shot++)

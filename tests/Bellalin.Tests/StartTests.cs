@@ -16,6 +16,7 @@ namespace Bellalin.Tests
     /// <summary>
     /// The start: the player program boots the game as the Unity player does and reaches the title menu.
     /// </summary>
+    [Collection("The game in this process")]
     public class StartTests
     {
         private int exitCode;
