@@ -486,6 +486,14 @@ namespace Bellalin.Common.Models.Matches
                 }
             }
 
+            if (this.ModeSettings.ModeType == ModeType.InfinitePuzzle)
+            {
+                foreach (ISimulation simulation in this.roundSimulations)
+                {
+                    this.CountModifierPlays(simulation.Player.Stats, "TotalInfinipuzzleRoundPlaysUsing{0}");
+                }
+            }
+
             bool gameOver = !this.IsMultiplayer || (roundWinner != null && roundWinner.HasWonGame);
             foreach (ISimulation simulation in this.roundSimulations)
             {
@@ -582,12 +590,20 @@ namespace Bellalin.Common.Models.Matches
             player.Stats.TrySetMax(StatType.PointsBehindLeader, leadersWins - player.Stats.Get(StatType.WinsInSession));
             if (this.ModeSettings.ModeType == ModeType.PuzzleRace)
             {
-                foreach (ConfigurationModifier modifier in Enum.GetValues(typeof(ConfigurationModifier)))
+                this.CountModifierPlays(player.Stats, isWinner ? "TotalWinsPuzzleRaceRoundPlaysUsing{0}" : "TotalLossesPuzzleRaceRoundPlaysUsing{0}");
+            }
+        }
+
+        /// <summary>
+        /// Counts the stat of the name given for each modifier the round was played with.
+        /// </summary>
+        private void CountModifierPlays(IStatTracker stats, string name)
+        {
+            foreach (ConfigurationModifier modifier in Enum.GetValues(typeof(ConfigurationModifier)))
+            {
+                if (this.ConfigurationModifierSettings.HasModifierEnabled(modifier))
                 {
-                    if (this.ConfigurationModifierSettings.HasModifierEnabled(modifier))
-                    {
-                        player.Stats.Increment(GetModifierStat(isWinner ? "TotalWinsPuzzleRaceRoundPlaysUsing{0}" : "TotalLossesPuzzleRaceRoundPlaysUsing{0}", modifier));
-                    }
+                    stats.Increment(GetModifierStat(name, modifier));
                 }
             }
         }

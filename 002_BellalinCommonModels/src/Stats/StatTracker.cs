@@ -1850,55 +1850,56 @@ namespace Bellalin.Common.Models.Stats
                             Get(StatType.EliminationBlockSmashed) + 
 							Get(StatType.TugOfWarBlockSmashed));
                 // This case and the five after it return 0 when the total is 0 or negative rather
-                // than dividing by zero. The division is on ints, so any remainder is dropped.
+                // than dividing by zero. They give the percentage of victories; the division is on ints, so any
+                // remainder is dropped.
                 case StatType.PuzzleRaceRoundWinPercentage:
                     int totalPuzzleRaceRounds = Get(StatType.TotalRoundsPuzzleRacePlayed);
                     if (totalPuzzleRaceRounds <= 0)
                         return 0;
 
-                    return Get(StatType.TotalRoundVictoriesPuzzleRace) / totalPuzzleRaceRounds;
+                    return Get(StatType.TotalRoundVictoriesPuzzleRace) * 100 / totalPuzzleRaceRounds;
                 case StatType.PuzzleRaceGameWinPercentage:
                     int totalPuzzleRaceGames = Get(StatType.TotalGamesPuzzleRacePlayed);
                     if (totalPuzzleRaceGames <= 0)
                         return 0;
 
-                    return Get(StatType.TotalMatchVictoriesPuzzleRace) / totalPuzzleRaceGames;
+                    return Get(StatType.TotalMatchVictoriesPuzzleRace) * 100 / totalPuzzleRaceGames;
                 case StatType.EliminationRoundWinPercentage:
                     int totalEliminationRounds = Get(StatType.TotalRoundsEliminationPlayed);
                     if (totalEliminationRounds <= 0)
                         return 0;
 
-                    return Get(StatType.TotalRoundVictoriesElimination) / totalEliminationRounds;
+                    return Get(StatType.TotalRoundVictoriesElimination) * 100 / totalEliminationRounds;
                 case StatType.EliminationGameWinPercentage:
                     int totalEliminationGames = Get(StatType.TotalGamesEliminationPlayed);
                     if (totalEliminationGames <= 0)
                         return 0;
 
-                    return Get(StatType.TotalMatchVictoriesElimination) / totalEliminationGames;
+                    return Get(StatType.TotalMatchVictoriesElimination) * 100 / totalEliminationGames;
                 case StatType.FreeplayRoundWinPercentage:
                     int totalFreeplayRounds = Get(StatType.TotalRoundsFreeplayPlayed);
                     if (totalFreeplayRounds <= 0)
                         return 0;
 
-                    return Get(StatType.TotalRoundVictoriesFreeplay) / totalFreeplayRounds;
+                    return Get(StatType.TotalRoundVictoriesFreeplay) * 100 / totalFreeplayRounds;
                 case StatType.FreeplayGameWinPercentage:
                     int totalFreeplayGames = Get(StatType.TotalGamesFreeplayPlayed);
                     if (totalFreeplayGames <= 0)
                         return 0;
 
-                    return Get(StatType.TotalMatchVictoriesFreeplay) / totalFreeplayGames;
+                    return Get(StatType.TotalMatchVictoriesFreeplay) * 100 / totalFreeplayGames;
                 case StatType.TugOfWarRoundWinPercentage:
                     int totalTugOfWarRounds = Get(StatType.TotalRoundsTugOfWarPlayed);
                     if (totalTugOfWarRounds <= 0)
                         return 0;
 
-                    return Get(StatType.TotalRoundVictoriesTugOfWar) / totalTugOfWarRounds;
+                    return Get(StatType.TotalRoundVictoriesTugOfWar) * 100 / totalTugOfWarRounds;
                 case StatType.TugOfWarGameWinPercentage:
                     int totalTugOfWarGames = Get(StatType.TotalGamesTugOfWarPlayed);
                     if (totalTugOfWarGames <= 0)
                         return 0;
 
-                    return Get(StatType.TotalMatchVictoriesTugOfWar) / totalTugOfWarGames;
+                    return Get(StatType.TotalMatchVictoriesTugOfWar) * 100 / totalTugOfWarGames;
                 case StatType.AverageTimePerPuzzleWorld1:
                     return GetAverageForWorld(StatType.SecondsElapsedSinceFirstBlockShotInStoryModePuzzleWorld1, 1);
                 case StatType.AverageTimePerPuzzleWorld2:
@@ -2187,7 +2188,7 @@ namespace Bellalin.Common.Models.Stats
                         if (totalGamesBattle <= 0)
                             return 0;
 
-                        return totalVictoriesBattle / totalGamesBattle;
+                        return totalVictoriesBattle * 100 / totalGamesBattle;
                     }
                 case StatType.BattleBlockSmashed:
                     return Get(StatType.EliminationBlockSmashed) + Get(StatType.FreeplayBlockSmashed);
