@@ -177,9 +177,11 @@ namespace Bellalin.Tests
         }
 
         [Fact]
-        public void ALostArcadeGameCountsAsALoss()
+        public void ALostArcadeGameCountsAsALossAndARoundPlayedWithItsModifiers()
         {
-            this.Start(ModeType.Marathon, this.keyboard, null);
+            this.settings.MatchModesAvailable[(int)ModeType.InfinitePuzzle].MatchLimitSetting.ConfigurationModifierSettings.SetModifier(ConfigurationModifier.Wildcards, ConfigurationModifierAvailability.Enabled);
+            UnityEngine.Resources.RootFolder = DataTests.ResourcesFolder;
+            this.Start(ModeType.InfinitePuzzle, this.keyboard, DataTests.LoadPuzzles());
             this.match.StartRound();
             ISimulation simulation = this.match.Simulations[0];
             IPlayer player = this.match.Players[0];
@@ -197,8 +199,18 @@ namespace Bellalin.Tests
 
             Assert.Equal(MatchState.GameOverScreen, this.match.MatchState);
             Assert.Null(this.session.LastWinner);
-            Assert.Equal(1, player.Stats.Get(StatType.TotalMatchLossesMarathon));
+            Assert.Equal(1, player.Stats.Get(StatType.TotalMatchLossesInfinipuzzle));
             Assert.Equal(1, player.Stats.Get(StatType.TotalGamesPlayed));
+            Assert.Equal((int)ConfigurationModifier.Wildcards, player.Stats.Get(StatType.InfinipuzzleFavoriteModifier));
+        }
+
+        [Fact]
+        public void AGameWinPercentageIsTheShareOfGamesWon()
+        {
+            IStatTracker stats = ChallengesTests.NewProfile().Stats;
+            stats.Set(StatType.TotalMatchVictoriesPuzzleRace, 3);
+            stats.Set(StatType.TotalMatchLossesPuzzleRace, 1);
+            Assert.Equal(75, stats.Get(StatType.PuzzleRaceGameWinPercentage));
         }
 
         [Fact]
