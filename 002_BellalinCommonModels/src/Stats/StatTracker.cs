@@ -1849,9 +1849,9 @@ namespace Bellalin.Common.Models.Stats
                             Get(StatType.FreeplayBlockSmashed) + 
                             Get(StatType.EliminationBlockSmashed) + 
 							Get(StatType.TugOfWarBlockSmashed));
-                // This case and the five after it return 0 when the total is 0 or negative rather
-                // than dividing by zero. They give the percentage of victories; the division is on ints, so any
-                // remainder is dropped.
+                // This case and the seven after it return 0 when the total is 0 or negative rather
+                // than dividing by zero. They give the percentage of victories; the division is on
+                // ints, so any remainder is dropped.
                 case StatType.PuzzleRaceRoundWinPercentage:
                     int totalPuzzleRaceRounds = Get(StatType.TotalRoundsPuzzleRacePlayed);
                     if (totalPuzzleRaceRounds <= 0)
