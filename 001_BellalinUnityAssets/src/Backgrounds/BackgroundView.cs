@@ -30,7 +30,7 @@ namespace Bellalin.Unity.Assets.Backgrounds
         private BackgroundType currentBackground;
         /// <summary>
         /// activeBackground is the backdrop being shown and backgroundToLoad is the newest one
-        /// built. Update starts a transition whenever the two differ.
+        /// built. Update starts a transition when the two differ and none has begun for it yet.
         /// </summary>
         private GameObjectPlus activeBackground;
         private GameObjectPlus backgroundToLoad;
@@ -45,6 +45,10 @@ namespace Bellalin.Unity.Assets.Backgrounds
         /// Kept so that the next transition can cancel this one's pending transition-in.
         /// </summary>
         private ITransition lastTransition;
+        /// <summary>
+        /// The backdrop that the most recent transition is bringing in.
+        /// </summary>
+        private GameObjectPlus transitioningBackground;
 
         public void Start()
         {
@@ -98,7 +102,7 @@ namespace Bellalin.Unity.Assets.Backgrounds
 
             // Also covers the case where a backdrop built above in this same frame starts its
             // transition right away.
-            if (!backgroundToLoad.Equals(activeBackground))
+            if (!backgroundToLoad.Equals(activeBackground) && !backgroundToLoad.Equals(transitioningBackground))
             {
                 TransitionToNextBackground();
             }
@@ -123,6 +127,7 @@ namespace Bellalin.Unity.Assets.Backgrounds
                     nextBackgroundObj.transform.localPosition = Vector3.zero;
                     nextBackgroundObj.transform.localScale = Vector3.one;
                     backgroundToLoad = new GameObjectPlus(nextBackgroundObj);
+                    currentRequest = null;
                     TransitionToNextBackground();
                 }
                 else
@@ -169,6 +174,7 @@ namespace Bellalin.Unity.Assets.Backgrounds
             IGameState nextState = DataContext.CurrentState;
 
             var nextBackground = backgroundToLoad;
+            transitioningBackground = nextBackground;
             var nextBackgroundPosition = nextBackground.GameObject.transform.localPosition;
 
             ITransition transition = GetTransitionFor(nextBackground);
