@@ -255,8 +255,9 @@ namespace Bellalin.Unity.Assets.Backgrounds
 				}
 				else
 				{
-					// Any pending load stays set, so a load started earlier can still bring a
+					// Drops any pending load, so a load started earlier cannot bring a
 					// foreground back after it is cleared.
+					pendingRequest = null;
 					activeForeground = null;
 				}
 			}
