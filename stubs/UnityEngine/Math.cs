@@ -242,6 +242,11 @@ namespace UnityEngine
             }
         }
 
+        public static Quaternion Euler(float x, float y, float z)
+        {
+            return Euler(new Vector3(x, y, z));
+        }
+
         internal static Quaternion Euler(Vector3 degrees)
         {
             return Multiply(Multiply(Axis(0f, 1f, 0f, degrees.y), Axis(1f, 0f, 0f, degrees.x)), Axis(0f, 0f, 1f, degrees.z));

@@ -265,7 +265,7 @@ namespace Bellalin.Unity.Assets.BoardPieces
 				if (textGameObject.gameObject != null)
 				{
 					textGameObject.gameObject.transform.localPosition = new Vector3(textGameObject.gameObject.transform.localPosition.x, textGameObject.gameObject.transform.localPosition.y, (DataContext.YRotation == 0f) ? (-0.05f) : 0.05f);
-					textGameObject.gameObject.transform.localRotation = new Quaternion(textGameObject.gameObject.transform.localRotation.x, (DataContext.YRotation == 0f) ? 0f : 180f, textGameObject.gameObject.transform.localRotation.z, textGameObject.gameObject.transform.localRotation.w);
+					textGameObject.gameObject.transform.localRotation = Quaternion.Euler(textGameObject.gameObject.transform.localEulerAngles.x, (DataContext.YRotation == 0f) ? 0f : 180f, textGameObject.gameObject.transform.localEulerAngles.z);
 				}
 				spriteRenderer.gameObject.SetActive(true);
 				// 0 starts the pop-in from small size; 1 is above both clamp limits, so
