@@ -173,7 +173,7 @@ namespace Bellalin.Unity.Assets.BoardPieces
             if (this.guideRenderer != null)
             {
                 Color c = this.guideRenderer.color;
-                c.a = 1;
+                c.a = this.DataContext.ShipGuide.Opacity;
                 this.guideRenderer.color = c;
             }
         }
