@@ -690,9 +690,9 @@ namespace Bellalin.Unity.Assets.Games
                 this.soundPlayer.PlayAmbience(currentAmbience.Value);
             }
             
-            if (this.showCursor != this.settings.ExpoSettings.AlwaysHideCursor)
+            if (this.showCursor == this.settings.ExpoSettings.AlwaysHideCursor)
             {
-                this.showCursor = this.settings.ExpoSettings.AlwaysHideCursor;
+                this.showCursor = !this.settings.ExpoSettings.AlwaysHideCursor;
                 Cursor.visible = this.showCursor;
             }
             GameServiceSettings gameServiceSettings = this.settings.GameServiceSettings;
