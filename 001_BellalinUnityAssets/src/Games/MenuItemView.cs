@@ -566,7 +566,7 @@ namespace Bellalin.Unity.Assets.Games
         private bool ContainsTouch(Vector2 screenTouchPoint)
         {
             // Disabled options cannot be touched.
-            if (optionsState != CommandState.Selected)
+            if (optionsState == CommandState.Disabled)
             {
                 return false;
             }
