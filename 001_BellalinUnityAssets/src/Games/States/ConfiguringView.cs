@@ -619,7 +619,7 @@ namespace Bellalin.Unity.Assets.Games.States
             var newZ = -wrapped.Slot * 3;
 
             var wrapper = new GameObjectPlus( menuView );
-            var handicapWrapper = new GameObjectPlus(handicapView);
+            var handicapWrapper = handicapView != null ? new GameObjectPlus( handicapView ) : default( GameObjectPlus );
             wrapper.SetOpacity(1);
             handicapWrapper.SetOpacity(1);
 
@@ -645,10 +645,13 @@ namespace Bellalin.Unity.Assets.Games.States
             simulationView.transform.localPosition = newPosition;
             simulationView.GetComponent<ArcadeConfigureSimulationView>().SetPosition(newPosition);
 
-            var handicapPosition = simulationView.transform.position;
-            handicapPosition.y = -0.3f;
-            // The handicap follows in world space because it is not a child of the panel.
-            handicapView.transform.position = handicapPosition;
+            if( handicapView != null )
+            {
+                var handicapPosition = simulationView.transform.position;
+                handicapPosition.y = -0.3f;
+                // The handicap follows in world space because it is not a child of the panel.
+                handicapView.transform.position = handicapPosition;
+            }
 
             // Re-enabled before the fade-in, so Update may begin another swap for this wrapper
             // while it is still appearing.
