@@ -25,6 +25,14 @@ namespace Bellalin.Unity.Assets.Graphics
         public void UpdateToBytes(uint width, uint height, byte[] bytes)
         {
             UnityPicture.YFlip(width, height, bytes);
+            if (null != sprite)
+            {
+                UnityEngine.Object.Destroy(sprite);
+            }
+            if (null != texture)
+            {
+                UnityEngine.Object.Destroy(texture);
+            }
             texture = new Texture2D((int)width, (int)height, TextureFormat.RGBA32, false);
             texture.LoadRawTextureData(bytes);
             texture.Apply();
@@ -88,6 +96,10 @@ namespace Bellalin.Unity.Assets.Graphics
             {
                 // The cast requires the object to be the Texture2D created by StartAsyncUpdate.
                 var tex = (Texture2D)pendingTexture;
+                if (null != texture && texture != tex)
+                {
+                    UnityEngine.Object.Destroy(texture);
+                }
                 texture = tex;
                 textureHasData = true;
                 textureIsManuallyLoading = true;
@@ -156,6 +168,10 @@ namespace Bellalin.Unity.Assets.Graphics
         {
             textureIsReady = textureHasData;
             pictureId = getNewPictureId();
+            if (null != sprite)
+            {
+                UnityEngine.Object.Destroy(sprite);
+            }
             sprite = null;
         }
 
