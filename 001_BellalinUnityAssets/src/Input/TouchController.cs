@@ -170,6 +170,8 @@ namespace Bellalin.Unity.Assets.Input
             // Cleared every frame, so first and last contact mean "this frame".
             PointsOfFirstContact.Clear();
             PointsOfLastContact.Clear();
+            for (int i = 0; i < PointsOfCurrentContact.Count; i++)
+                PointsOfCurrentContact[i] = new TouchPositionAndDiff(PointsOfCurrentContact[i].Position, Vector2.zero, PointsOfCurrentContact[i].DiffSinceFirstTouch, PointsOfCurrentContact[i].Id);
 
             // A frame with input restarts the idle time at zero instead of adding elapsedTime.
             if (inputChanged)
