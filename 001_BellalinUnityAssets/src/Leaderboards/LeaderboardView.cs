@@ -228,9 +228,9 @@ namespace Bellalin.Unity.Assets.Leaderboards
                 {
                     if (scoreboardBounds.Contains(screenLocation, true))
                     {
-                        // Row index counted downward in 0.48 rows. For example, a touch 1.0 below
-                        // the top gives -(int)(-1.0/0.48) = 2.
-                        var touchedIndex = -(int)((screenLocation.y - scoreboardBounds.y) / scoreHeight);
+                        // Row index counted downward in 0.78 rows from the viewport offset. For
+                        // example, a touch 1.0 below the top gives offset + -(int)(-1.0/0.78) = offset + 1.
+                        var touchedIndex = DataContext.ViewportOffset - (int)((screenLocation.y - scoreboardBounds.y) / scoreHeight);
                         // Touching the row that is already selected confirms it as a Win action
                         // instead of selecting it again.
                         if (DataContext.SelectedScoreIndex == touchedIndex)
@@ -258,8 +258,8 @@ namespace Bellalin.Unity.Assets.Leaderboards
             this.selectedType = this.DataContext.SelectedScoreboardType;
 
             this.scoresContainer = new GameObjectPlus(this.transform.FindChild("Scores").gameObject);
-            // This touch row height differs from the 0.78 spacing used to draw rows.
-            this.scoreHeight = 0.48f;
+            // This touch row height matches the 0.78 spacing used to draw rows.
+            this.scoreHeight = 0.78f;
             var scorePos = scoresContainer.GameObject.transform.position;
             scorePos.y += scoreHeight / 2f;
             scoreboardBounds = new Rect(scorePos, new Vector2(4.0f, -6.0f));
