@@ -92,7 +92,7 @@ namespace Bellalin.Unity.Assets.Lobby
 		/// </summary>
 		protected virtual void UpdateTitle(TextMeshPro label)
 		{
-			StringBuilder labelBuilder = null;
+			StringBuilder labelBuilder = new StringBuilder();
 			if (DataContext.Title != Common.Models.Resources.StringId.Null)
 			{
 				labelBuilder = new StringBuilder();
