@@ -54,6 +54,13 @@ namespace Bellalin.Unity.Assets.Matches
         {
             foreach(ISimulation simulation in this.DataContext.GetNewSimulationsAdded())
             {
+                if(simulation.IsThumbnail)
+                {
+                    GameObject thumbnailObject = ViewFactory.Create<ISimulation, SimulationThumbnailView>(simulation, this.SimulationThumbnailPrefab, this.simulationsContainer);
+                    thumbnailObject.GetComponent<SimulationThumbnailView>().SetPosition(GetPositionFor(simulation, isThumbnail:true));
+                    continue;
+                }
+
                 GameObject simulationObject = ViewFactory.Create<ISimulation, SimulationView>(simulation, this.SimulationPrefab, this.simulationsContainer);
                 simulationObject.GetComponent<SimulationView>().Position = GetPositionFor(simulation, isThumbnail:false);
 
