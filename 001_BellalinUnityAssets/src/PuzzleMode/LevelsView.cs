@@ -419,7 +419,6 @@ namespace Bellalin.Unity.Assets.PuzzleMode
 			// The followed transform only changes when the new model has a view. The still
 			// position restarts there so damping begins afresh.
 			activeAvatar = DataContext.ActivelyMovingAvatar;
-			shouldScroll = false;
 			if (activeAvatar != null && avatarViews.ContainsKey(activeAvatar))
             {
                 avatar = avatarViews[activeAvatar];
