@@ -269,11 +269,12 @@ namespace Bellalin.Unity.Assets.Simulations
 
         private string TimeToString(float time)
         {
-            // minutes is the total count, not taken modulo 60. For example, 3725 gives hours 1,
-            // minutes 62 and seconds 5.
+            // minutes is the remainder after hours. For example, 3725 gives hours 1,
+            // minutes 2 and seconds 5.
             var seconds = time % 60;
-            var minutes = (int)(time / 60f);
-            var hours = minutes / 60;
+            var totalMinutes = (int)(time / 60f);
+            var hours = totalMinutes / 60;
+            var minutes = totalMinutes % 60;
 
             if (hours > 0)
                 return StringId.HoursTimeStatValue.Localize(hours, minutes, seconds);
