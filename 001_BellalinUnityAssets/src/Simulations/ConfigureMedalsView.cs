@@ -119,11 +119,11 @@ namespace Bellalin.Unity.Assets.Simulations
 
                 while (xp > 0)
                 {
-                    // Casting to int drops the fraction while xp still goes down by the whole
-                    // float, so the total passed on can come up short; with xpToRemove below 1,
-                    // zero is passed on each step.
-                    int xpRemoved = xpToRemove > xp ? xp : (int)xpToRemove;
-                    xp = (int)Mathf.Max(0f, xp - xpToRemove);
+                    // What is passed on is exactly what xp goes down by, so the total passed on
+                    // matches the medal's XP.
+                    int newXp = (int)Mathf.Max(0f, xp - xpToRemove);
+                    int xpRemoved = xp - newXp;
+                    xp = newXp;
                     this.DataContext.ChallengeMaker.Progress.AnimateExperience(xpRemoved);
 
                     medalsXp[i] = xp;
