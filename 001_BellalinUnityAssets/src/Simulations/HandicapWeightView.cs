@@ -99,6 +99,9 @@ namespace Bellalin.Unity.Assets.Simulations
             DataContext.HandicapLocks += 1;
             shadow.SetOpacity(0f);
 
+            if (isFlying) {
+                DataContext.HandicapLocks -= 1;
+            }
             isFlying = false;
             isFalling = true;
             startingPosition = this.position = new Vector3(position.x, 11);
@@ -131,8 +134,12 @@ namespace Bellalin.Unity.Assets.Simulations
         }
 
         public override void SoftDestroy() {
-            // Releases one lock whether or not an animation still holds one.
-            DataContext.HandicapLocks -= 1;
+            // Releases the lock held by a running animation, if any.
+            if (isFalling || isFlying) {
+                isFalling = false;
+                isFlying = false;
+                DataContext.HandicapLocks -= 1;
+            }
             base.SoftDestroy();
         }
 
