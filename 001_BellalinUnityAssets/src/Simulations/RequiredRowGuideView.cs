@@ -94,6 +94,8 @@ namespace Bellalin.Unity.Assets.Simulations
                 requiredRowGuide.transform.localScale = Vector3.one;
                 requiredRowGuide.transform.localPosition = Vector3.zero;
                 startingGuidePosition = requiredRowGuide.transform.localPosition;
+                // -1 forces the next visible Update to position the guide again.
+                previousY = -1f;
 
                 for (int i = 0; i < requiredRowGuide.transform.childCount; i++)
                 {
