@@ -11,7 +11,7 @@ namespace Bellalin.Unity.Assets.Simulations
     /// </summary>
     public abstract class SimulationMessageViewBase : ViewBase<ISimulationMessage>
     {
-        private float y;
+        private float y = float.NaN;
 
         protected abstract float Height { get; }
         protected abstract float YOffset { get; }
