@@ -391,9 +391,8 @@ namespace Bellalin.Unity.Assets.Simulations
 
         private void UpdatePlayerScore()
         {
-            // Uses the previous frame's cached stat, so the label hides only when the old stat,
-            // the new stat and the extra text are all null.
-            if (DataContext.HideScore || (statToShow == null && DataContext.AdditionalStatText == null && statToShow == DataContext.StatToShow))
+            // The label hides when the current stat and the extra text are both null.
+            if (DataContext.HideScore || (DataContext.StatToShow == null && DataContext.AdditionalStatText == null))
             {
                 if (isShowingStat)
                 {
