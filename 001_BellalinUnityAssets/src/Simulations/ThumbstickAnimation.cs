@@ -49,7 +49,7 @@ namespace Bellalin.Unity.Assets.Simulations
             if (tryframeIndex < 0 || tryframeIndex > (Frames.Length - 1))
             {
                 direction *= -1;
-                tryframeIndex = frameIndex + direction;
+                tryframeIndex = Mathf.Clamp(frameIndex + direction, 0, Frames.Length - 1);
             }
 
             frameIndex = tryframeIndex;
