@@ -370,7 +370,7 @@ namespace UnityEngine
         }
 
         /// <summary>Seconds of sound.</summary>
-        internal float length
+        public float length
         {
             get { return (float)this.samples.Length / this.channels / this.frequency; }
         }

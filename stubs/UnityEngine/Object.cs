@@ -68,6 +68,15 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>Destroys the object at the end of the frame in which t seconds have passed.</summary>
+        public static void Destroy(Object obj, float t)
+        {
+            if ((object)obj != null)
+            {
+                PlayerLoop.delayedDoomed.Add(new KeyValuePair<float, Object>(Time.time + t, obj));
+            }
+        }
+
         /// <summary>The live, active components of type T (the player program reads the screen with it).</summary>
         public static T[] FindObjectsOfType<T>() where T : Object
         {

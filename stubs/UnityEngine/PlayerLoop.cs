@@ -15,6 +15,7 @@ namespace UnityEngine
     public static class PlayerLoop
     {
         internal static readonly List<Object> doomed = new List<Object>();
+        internal static readonly List<KeyValuePair<float, Object>> delayedDoomed = new List<KeyValuePair<float, Object>>();
         private static readonly List<MonoBehaviour> live = new List<MonoBehaviour>();
         private static readonly List<Coroutine> routines = new List<Coroutine>();
         private static bool quitSent;
@@ -47,6 +48,8 @@ namespace UnityEngine
             DG.Tweening.DOTween.Update(deltaTime);
             Each("LateUpdate");
             Resume(true);
+            doomed.AddRange(delayedDoomed.Where(d => d.Key <= Time.time).Select(d => d.Value));
+            delayedDoomed.RemoveAll(d => d.Key <= Time.time);
             DestroyDoomed();
             Input.EndFrame();
             if (Application.quitRequested && !quitSent)

@@ -17,7 +17,7 @@ namespace Bellalin.Unity.Assets.Sounds
         {
             this.voiceChannelFactory = voiceChannelFactory;
             this.voiceSampleRate = (int) voiceSampleRate;
-            offset = 1f / voiceSampleRate;
+            offset = 1f / 32768f;
         }
 
         public void Dispose()
@@ -39,6 +39,7 @@ namespace Bellalin.Unity.Assets.Sounds
                 // PlayClipAtPoint creates a temporary audio object at the world origin and removes
                 // it when the clip ends.
                 AudioSource.PlayClipAtPoint(clip, new Vector3(0f, 0f, 0f), volumeLevel);
+                UnityEngine.Object.Destroy(clip, clip.length);
             }
         }
 
