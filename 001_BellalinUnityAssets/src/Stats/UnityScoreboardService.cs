@@ -10,18 +10,18 @@ namespace Bellalin.Unity.Assets.Stats
     public class UnityScoreboardService : IScoreboardService
     {
         private IScore highScore;
+        private string highScoreKey;
 
         /// <summary>
-        /// Clears every PlayerPrefs key, not only the score keys, each time a service is created.
+        /// Creates the service; stored PlayerPrefs keys, including saved scores, are kept.
         /// </summary>
         public UnityScoreboardService()
         {
-            PlayerPrefs.DeleteAll();
         }
 
         public IScore LoadHighScore(ScoreboardId modeType)
         {
-            if (highScore == null)
+            if (highScore == null || highScoreKey != modeType.ToString())
             {
                 var prefKey = modeType.ToString();
                 // A score is stored under four keys: <id>_Name, _Character, _Value and _Plat. The
@@ -35,6 +35,7 @@ namespace Bellalin.Unity.Assets.Stats
                 // makes Enum.Parse throw for scores already saved.
                 highScore = new Score(modeType, PlayerPrefs.GetString(prefKey + "_Name"), 1, PlayerPrefs.GetInt(prefKey + "_Character"), PlayerPrefs.GetInt(prefKey + "_Value"),
                     (PlatformServicesType) Enum.Parse(typeof (PlatformServicesType), PlayerPrefs.GetString(prefKey + "_Plat")), null);
+                highScoreKey = prefKey;
 
                 return highScore;
             }
@@ -44,13 +45,15 @@ namespace Bellalin.Unity.Assets.Stats
         public IScoreboardSetResult SaveHighScore(ScoreboardId scoreboardId, IScore score)
         {
             var isHighScore = false;
+            var best = LoadHighScore(scoreboardId);
             // Only a strictly higher value replaces the best. A tie keeps the old score and
             // reports IsNewHighScore as false.
-            if (highScore == null || (score.Value > highScore.Value))
+            if (best == null || (score.Value > best.Value))
             {
                 isHighScore = true;
                 highScore = score;
                 var prefKey = scoreboardId.ToString();
+                highScoreKey = prefKey;
                 PlayerPrefs.SetString(prefKey + "_Name", score.PlayerName);
                 PlayerPrefs.SetInt(prefKey + "_Character", score.CharacterIndex);
                 PlayerPrefs.SetInt(prefKey + "_Value", score.Value);
