@@ -41,7 +41,7 @@ namespace TMPro
 
         public TextAlignmentOptions alignment { get; set; }
 
-        public TextOverflowModes OverflowMode { get; set; }
+        public TextOverflowModes overflowMode { get; set; }
 
         public TMP_FontAsset font { get; set; }
 

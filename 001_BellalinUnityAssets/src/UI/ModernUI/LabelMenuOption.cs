@@ -108,7 +108,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
 			component.alignment = isTitleCommand || LayoutManager.Instance.IsInPortraitMode() ? TextAlignmentOptions.Center : TextAlignmentOptions.Left;
 			component.transform.localScale = Vector3.one;
 			component.enableWordWrapping = false;
-			component.OverflowMode = TextOverflowModes.Overflow;
+			component.overflowMode = TextOverflowModes.Overflow;
 			label = component;
 			RectTransform rectTransform = label.GetComponent<RectTransform>();
 			rectTransform.pivot = new Vector2(0.5f, 0.5f);

@@ -109,7 +109,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
             // position.
             text.transform.SetParent(transform, false);
             text.color = MenuControlBase.HIGHLIGHTED_FONT_COLOR;
-            text.OverflowMode = TextOverflowModes.Overflow;
+            text.overflowMode = TextOverflowModes.Overflow;
             text.alignment = TextAlignmentOptions.Right;
             text.transform.localScale = Vector3.one;
             
