@@ -89,7 +89,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
                 this.label.alignment = TextAlignmentOptions.Center;
                 this.label.color = MenuControlBase.TITLE_FONT_COLOR;
                 this.label.enableWordWrapping = false;
-                this.label.OverflowMode = TextOverflowModes.Overflow;
+                this.label.overflowMode = TextOverflowModes.Overflow;
                 this.label.transform.localScale = Vector3.one;
 
                 // Auto-sizing lets the font shrink to as little as a quarter of
