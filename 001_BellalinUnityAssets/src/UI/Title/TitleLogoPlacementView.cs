@@ -82,7 +82,11 @@ namespace Bellalin.Unity.Assets.UI.Title
                 this.container.SetActive(false);
             }
 
-            this.blocks.Hide();
+            if (this.blocks != null)
+            {
+                this.blocks.Hide();
+            }
+
             // Cancels an AnimateIn still in progress.
             this.StopAllCoroutines();
         }
