@@ -202,7 +202,7 @@ namespace Bellalin.Common.Models.Achievements
 
         /// <summary>
         /// Scans every unfinished definition against current stats. Completion is remembered per
-        /// tracker instance, not per player.
+        /// player on this tracker instance.
         /// </summary>
         public void TryCompleteAchievement(IStatTracker stats)
         {
@@ -211,10 +211,11 @@ namespace Bellalin.Common.Models.Achievements
                 return;
             }
 
+            var completed = this.GetCompletedAchievements(stats.Profile.PlayerId);
             foreach (var achievement in AchievementDefinitions)
             {
-                // Ids already done here are skipped, so each is reported at most once per tracker.
-                if (this.completedAchievements[(int)achievement.Key] == true)
+                // Ids already done here are skipped, so each is reported at most once per player.
+                if (completed[(int)achievement.Key] == true)
                 {
                     continue;
                 }
@@ -237,7 +238,7 @@ namespace Bellalin.Common.Models.Achievements
                         MarkAchievementAsCompletedinTrial(stats.Profile.PlayerId, achievement.Key);
                     }
 
-                    this.completedAchievements[(int)achievement.Key] = true;
+                    completed[(int)achievement.Key] = true;
                 }
                 else if (stat == StatType.MinMoves28 && current <= needed)
                 {
@@ -249,7 +250,7 @@ namespace Bellalin.Common.Models.Achievements
                     {
                         MarkAchievementAsCompletedinTrial(stats.Profile.PlayerId, achievement.Key);
                     }
-                    this.completedAchievements[(int)achievement.Key] = true;
+                    completed[(int)achievement.Key] = true;
                 }
             }
         }
@@ -359,7 +360,7 @@ namespace Bellalin.Common.Models.Achievements
             }
 
             // Marked done even when only parked, so the stat scan will not park it again.
-            this.completedAchievements[(int)achievement] = true;
+            this.GetCompletedAchievements(profile.PlayerId)[(int)achievement] = true;
         }
 
         /// <summary>
@@ -441,9 +442,26 @@ namespace Bellalin.Common.Models.Achievements
             pendingAlertAchievements.Add(achievement);
         }
 
+        private bool[] GetCompletedAchievements(PlayerId playerId)
+        {
+            foreach (var entry in this.completedAchievementsByPlayer)
+            {
+                if (entry.One == playerId)
+                {
+                    return entry.Two;
+                }
+            }
+
+            var completed = new bool[AchievementDefinitions.Count];
+            this.completedAchievementsByPlayer.Add(new Tuple<PlayerId, bool[]>(playerId, completed));
+            return completed;
+        }
+
         private readonly IPlatformServices platformServices;
 
         private readonly bool[] completedAchievements;
+
+        private readonly List<Tuple<PlayerId, bool[]>> completedAchievementsByPlayer = new List<Tuple<PlayerId, bool[]>>();
 
         /// <summary>
         /// Each id maps to the stat it watches and the threshold to meet. Story thresholds are
