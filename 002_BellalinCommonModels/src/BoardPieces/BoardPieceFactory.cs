@@ -300,7 +300,7 @@ namespace Bellalin.Common.Models.BoardPieces
                 bool breakOut = true;
                 // Walks from the top row down, so the highest rows are dequeued first after the
                 // shot-blocker row. The walk stops at the first row that some column lacks.
-                for (int row = maxStartingRowForAnyColumn - 1; row > startingNumberOfRows && breakOut; row--)
+                for (int row = maxStartingRowForAnyColumn - 1; row >= startingNumberOfRows && breakOut; row--)
                 {
                     for (int column = 0; column < startingBoardPieceInitializer.Length; column++)
                     {
