@@ -164,7 +164,7 @@ namespace Bellalin.Common.Models.BoardPieces
         _soundPlayer.Play(SoundEffect.LastShotFired);
       }
       else {
-        _soundPlayer.Play(SoundEffect.FireDoubleShot);
+        _soundPlayer.Play(_fireSound);
       }
       var missileColorMask = MissileColorConverter.GetNextMissileColorMask(boardPieceToDestroy as IBlock, ShipGuide.GuideColorMask);
       // With no target the missile flies to the truncated beam height; otherwise it flies to the
