@@ -1085,7 +1085,7 @@ namespace Bellalin.Common.Models.Boards
 
             // When every column's bottom block is a live segment divider, the whole divider row
             // flies away together. The count loop stops at the first column that fails.
-            if (simulation.IsActivelyPlaying && !simulation.FinalShotFired)
+            if (simulation != null && simulation.IsActivelyPlaying && !simulation.FinalShotFired)
             {
                 int numberOfDividersOnBottom = 0;
                 for (int c = 0; c < Columns.Length; c++)
@@ -1111,7 +1111,7 @@ namespace Bellalin.Common.Models.Boards
             }
 
             // Zero FallTime disables the slide-in and leaves globalYOffset as it is.
-            if (settings.BlockSettings.FallTime > 0 && simulation.IsActivelyPlaying)
+            if (settings.BlockSettings.FallTime > 0 && simulation != null && simulation.IsActivelyPlaying)
             {
                 float yOffsetDifferential = 1 / settings.BlockSettings.FallTime;
                 float newOffset = this.globalYOffset + yOffsetDifferential * elapsedTime;
@@ -1128,7 +1128,7 @@ namespace Bellalin.Common.Models.Boards
             // Update markers
             for (int i = 0; i < this.markers.Count; i++)
             {
-                this.markers[i].IsSimulationPlaying = simulation.IsActivelyPlaying;
+                this.markers[i].IsSimulationPlaying = simulation != null && simulation.IsActivelyPlaying;
                 this.markers[i].Update(elapsedTime);
                 // A marker is dropped from the list once it has fully faded.
                 if (this.markers[i].Opacity <= 0)
@@ -1138,7 +1138,7 @@ namespace Bellalin.Common.Models.Boards
                 }
             }
 
-            if (simulation.IsActivelyPlaying)
+            if (simulation != null && simulation.IsActivelyPlaying)
             {
                 // Add pieces
                 UpdateRowTimer(simulation, elapsedTime);
@@ -1323,7 +1323,7 @@ namespace Bellalin.Common.Models.Boards
                 {
                     // The column under the ship expands only before the third shot, and only if
                     // finishing a triplet there is still possible for the guide colour.
-                    bool isAboutToFlipColumn = this.ship != null && this.ship.TargetedBlock != null && numberOfBlocksShot % 3 == 2 && this.ship.Column == c && CanStartOrCompleteTriplet(simulation.Pattern, this.ship.TargetedBlock.GetBoardsShipGuideColorMask(false), this.ship.Column) && !isAddingStartingBoard && !ship.TargetedBlock.IsScheduledToBeRemovedByMissile && ship.TargetedBlock.BlockType.IsSmashable();
+                    bool isAboutToFlipColumn = this.ship != null && this.ship.TargetedBlock != null && numberOfBlocksShot % 3 == 2 && this.ship.Column == c && simulation != null && CanStartOrCompleteTriplet(simulation.Pattern, this.ship.TargetedBlock.GetBoardsShipGuideColorMask(false), this.ship.Column) && !isAddingStartingBoard && !ship.TargetedBlock.IsScheduledToBeRemovedByMissile && ship.TargetedBlock.BlockType.IsSmashable();
 
                     List<IBlock> column = this.Columns[c];
                     if (column.Count > 0)
@@ -2541,7 +2541,7 @@ namespace Bellalin.Common.Models.Boards
             }
 
             // Only add up to and including the first shot blocker row
-            if (!forInitialSegmentOnly)
+            if (forInitialSegmentOnly)
             {
                 for (int r = 0; r < numberOfRows; r++)
                 {
