@@ -187,17 +187,16 @@ namespace Bellalin.Common.Models.Boards
         }
 
         /// <summary>
-        /// Removes and deactivates only the particles still in the new batch; particles from
-        /// earlier batches keep running.
+        /// Removes and deactivates every live particle, including those from earlier batches.
         /// </summary>
         public void Clear()
         {
-            foreach ( var particle in newParticles )
+            foreach ( var particle in particles )
             {
-                particles.Remove( particle );
                 particle.ForceInactive();
             }
 
+            particles.Clear();
             newParticles.Clear();
         }
 
