@@ -934,11 +934,15 @@ namespace Bellalin.Common.Models.Boards
                     peekingBlock.StaggeredOffset = true;
                     if (alterations != null)
                     {
-                        alterations.Add(new BoardAlteration(AlterationType.ToggleStaggeredState, column, 0, peekingBlock));
+                        alterations.Add(new BoardAlteration(AlterationType.ToggleStaggeredState, column, lowestRowIndex + 1, peekingBlock));
                     }
                 }
-                for (int r = 1; r < Columns[column].Count; r++)
+                for (int r = 0; r < Columns[column].Count; r++)
                 {
+                    if (r == lowestRowIndex + 1)
+                    {
+                        continue;
+                    }
                     Columns[column][r].StaggeredOffset = !Columns[column][r].StaggeredOffset;
                     if (alterations != null)
                     {
