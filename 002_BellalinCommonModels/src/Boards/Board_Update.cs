@@ -205,8 +205,9 @@ namespace Bellalin.Common.Models.Boards
             {
                 if(this.settings.MatchModeSettings.MatchLimitSetting.ScoreToWin == 0 || this.segmentsAdded < this.settings.MatchModeSettings.MatchLimitSetting.ScoreToWin)
                 {
-                    // The segment marker is placed with the first row only.
-                    if (this.rowsAddedInternally == 1)
+                    // The segment marker is placed with the first row only, when that row holds
+                    // a divider; the later ones come as each divider is removed.
+                    if (this.rowsAddedInternally == 1 && addDivider)
                     {
                         lastActiveBlockRow++;
 
