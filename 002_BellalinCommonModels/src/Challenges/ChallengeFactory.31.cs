@@ -199,11 +199,11 @@ namespace Bellalin.Common.Models.Challenges
                     {
                         // The text arguments and the numbers given to the test are separate
                         // values. Editing one does not change the other.
-                        return new Challenge(ChallengeAndMedalId.E10_HeartbeatTripletStreakAfterScore_0, ChallengeImage.BackgroundBigCopper02, ChallengeImage.BackgroundSmallCopper11, ChallengeImage.ForegroundHeartbeat, 1275, StringId.QuestHeartbeatTripletStreakAfterScore, new ContentString("50"), new ContentString("300"), null, null, null, ChallengeBucketId.HeartbeatBucket, -1, statsEHeartbeatTriplets, noEnhancer, StatType.Null, null, TestStatAfterScore(StatType.HeartbeatTripletStreak, 25, StatType.HeartbeatScoreInRound, 150));
+                        return new Challenge(ChallengeAndMedalId.E10_HeartbeatTripletStreakAfterScore_0, ChallengeImage.BackgroundBigCopper02, ChallengeImage.BackgroundSmallCopper11, ChallengeImage.ForegroundHeartbeat, 1275, StringId.QuestHeartbeatTripletStreakAfterScore, new ContentString("25"), new ContentString("150"), null, null, null, ChallengeBucketId.HeartbeatBucket, -1, statsEHeartbeatTriplets, noEnhancer, StatType.Null, null, TestStatAfterScore(StatType.HeartbeatTripletStreak, 25, StatType.HeartbeatScoreInRound, 150));
                     }
                     else
                     {
-                        return new Challenge(ChallengeAndMedalId.E10_HeartbeatTripletStreakAfterScore_0, ChallengeImage.BackgroundBigCopper02, ChallengeImage.BackgroundSmallCopper11, ChallengeImage.ForegroundHeartbeat, 1275, StringId.QuestHeartbeatTripletStreakAfterScore, new ContentString("50"), new ContentString("300"), null, null, null, ChallengeBucketId.HeartbeatBucket, -1, null, null, StatType.Null, null, null);
+                        return new Challenge(ChallengeAndMedalId.E10_HeartbeatTripletStreakAfterScore_0, ChallengeImage.BackgroundBigCopper02, ChallengeImage.BackgroundSmallCopper11, ChallengeImage.ForegroundHeartbeat, 1275, StringId.QuestHeartbeatTripletStreakAfterScore, new ContentString("25"), new ContentString("150"), null, null, null, ChallengeBucketId.HeartbeatBucket, -1, null, null, StatType.Null, null, null);
                     }
 
                 // Third timer tier: 200 points within 90. The enhancer value must match the second
