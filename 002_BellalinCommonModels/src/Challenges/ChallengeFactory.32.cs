@@ -67,7 +67,7 @@ namespace Bellalin.Common.Models.Challenges
                         if(!isCompleted)
                         {
                             // This test is passed when the triplet streak reaches 50 after the
-                            // round score reaches 150. The text values are "50" and "300". Edit
+                            // round score reaches 150. The text values are "50" and "150". Edit
                             // the text and the threshold together so the description keeps
                             // matching the test.
                             return new Challenge(
@@ -77,7 +77,7 @@ namespace Bellalin.Common.Models.Challenges
                                 ChallengeImage.ForegroundHeartbeat,
                                 2000,
                                 StringId.QuestHeartbeatTripletStreakAfterScore,
-                                new ContentString("50"), new ContentString("300"), null, null, null,
+                                new ContentString("50"), new ContentString("150"), null, null, null,
                                 ChallengeBucketId.HeartbeatBucket,
                                 -1,
                                 statsEHeartbeatTriplets, noEnhancer, StatType.Null, null,
@@ -90,7 +90,7 @@ namespace Bellalin.Common.Models.Challenges
                             ChallengeImage.ForegroundHeartbeat,
                             2000,
                             StringId.QuestHeartbeatTripletStreakAfterScore,
-                            new ContentString("50"), new ContentString("300"), null, null, null,
+                            new ContentString("50"), new ContentString("150"), null, null, null,
                             ChallengeBucketId.HeartbeatBucket,
                             -1,
                             null, null, StatType.Null, null, null);
