@@ -103,9 +103,9 @@ namespace Bellalin.Common.Models.Challenges
                 case ChallengeAndMedalId.E31_HeartbeatBlocksClearedNoMismatch_2:
                     if (!isCompleted)
                     {
-                        return new Challenge(ChallengeAndMedalId.E31_HeartbeatBlocksClearedNoMismatch_2, ChallengeImage.BackgroundBigPlatinum02, ChallengeImage.BackgroundSmallSilver10, ChallengeImage.ForegroundHeartbeat, 2975, StringId.QuestHeartbeatBlocksClearedNoMismatchPlural, new ContentString("2"), null, null, null, null, ChallengeBucketId.HeartbeatBucket, -1, statsEHeartbeatBlocksCleared, noEnhancer, StatType.Null, null, TestStat(StatType.HeartbeatAllBlocksClearedBeforeMismatch, 3));
+                        return new Challenge(ChallengeAndMedalId.E31_HeartbeatBlocksClearedNoMismatch_2, ChallengeImage.BackgroundBigPlatinum02, ChallengeImage.BackgroundSmallSilver10, ChallengeImage.ForegroundHeartbeat, 2975, StringId.QuestHeartbeatBlocksClearedNoMismatchPlural, new ContentString("3"), null, null, null, null, ChallengeBucketId.HeartbeatBucket, -1, statsEHeartbeatBlocksCleared, noEnhancer, StatType.Null, null, TestStat(StatType.HeartbeatAllBlocksClearedBeforeMismatch, 3));
                     }
-                    return new Challenge(ChallengeAndMedalId.E31_HeartbeatBlocksClearedNoMismatch_2, ChallengeImage.BackgroundBigPlatinum02, ChallengeImage.BackgroundSmallSilver10, ChallengeImage.ForegroundHeartbeat, 2975, StringId.QuestHeartbeatBlocksClearedNoMismatchPlural, new ContentString("2"), null, null, null, null, ChallengeBucketId.HeartbeatBucket, -1, null, null, StatType.Null, null, null);
+                    return new Challenge(ChallengeAndMedalId.E31_HeartbeatBlocksClearedNoMismatch_2, ChallengeImage.BackgroundBigPlatinum02, ChallengeImage.BackgroundSmallSilver10, ChallengeImage.ForegroundHeartbeat, 2975, StringId.QuestHeartbeatBlocksClearedNoMismatchPlural, new ContentString("3"), null, null, null, null, ChallengeBucketId.HeartbeatBucket, -1, null, null, StatType.Null, null, null);
 
                 case ChallengeAndMedalId.E40_HeartbeatWildcardTripletTimer_3:
                     if (!isCompleted)
@@ -207,9 +207,9 @@ namespace Bellalin.Common.Models.Challenges
                 case ChallengeAndMedalId.E31_HeartbeatBlocksClearedNoMismatch_3:
                     if (!isCompleted)
                     {
-                        return new Challenge(ChallengeAndMedalId.E31_HeartbeatBlocksClearedNoMismatch_3, ChallengeImage.BackgroundBigRainbow01, ChallengeImage.BackgroundSmallRainbow01, ChallengeImage.ForegroundHeartbeat, 3225, StringId.QuestHeartbeatBlocksClearedNoMismatchPlural, new ContentString("2"), null, null, null, null, ChallengeBucketId.HeartbeatBucket, -1, statsEHeartbeatBlocksCleared, noEnhancer, StatType.Null, null, TestStat(StatType.HeartbeatAllBlocksClearedBeforeMismatch, 4));
+                        return new Challenge(ChallengeAndMedalId.E31_HeartbeatBlocksClearedNoMismatch_3, ChallengeImage.BackgroundBigRainbow01, ChallengeImage.BackgroundSmallRainbow01, ChallengeImage.ForegroundHeartbeat, 3225, StringId.QuestHeartbeatBlocksClearedNoMismatchPlural, new ContentString("4"), null, null, null, null, ChallengeBucketId.HeartbeatBucket, -1, statsEHeartbeatBlocksCleared, noEnhancer, StatType.Null, null, TestStat(StatType.HeartbeatAllBlocksClearedBeforeMismatch, 4));
                     }
-                    return new Challenge(ChallengeAndMedalId.E31_HeartbeatBlocksClearedNoMismatch_3, ChallengeImage.BackgroundBigRainbow01, ChallengeImage.BackgroundSmallRainbow01, ChallengeImage.ForegroundHeartbeat, 3225, StringId.QuestHeartbeatBlocksClearedNoMismatchPlural, new ContentString("2"), null, null, null, null, ChallengeBucketId.HeartbeatBucket, -1, null, null, StatType.Null, null, null);
+                    return new Challenge(ChallengeAndMedalId.E31_HeartbeatBlocksClearedNoMismatch_3, ChallengeImage.BackgroundBigRainbow01, ChallengeImage.BackgroundSmallRainbow01, ChallengeImage.ForegroundHeartbeat, 3225, StringId.QuestHeartbeatBlocksClearedNoMismatchPlural, new ContentString("4"), null, null, null, null, ChallengeBucketId.HeartbeatBucket, -1, null, null, StatType.Null, null, null);
 
                 case ChallengeAndMedalId.E41_HeartbeatWildcardTripletNoMismatch_0:
                     if (!isCompleted)
@@ -245,9 +245,9 @@ namespace Bellalin.Common.Models.Challenges
                 case ChallengeAndMedalId.E33_HeartbeatBlocksClearedAfterScore_4:
                     if (!isCompleted)
                     {
-                        return new Challenge(ChallengeAndMedalId.E33_HeartbeatBlocksClearedAfterScore_4, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallSilver08, ChallengeImage.ForegroundHeartbeat, 3325, StringId.QuestHeartbeatBlocksClearedAfterScorePlural, new ContentString("2"), new ContentString("150"), null, null, null, ChallengeBucketId.HeartbeatBucket, -1, statsEHeartbeatBlocksShotBlocksCleared, noEnhancer, StatType.Null, null, TestStatAfterScore(StatType.HeartbeatAllBlocksCleared, 2, StatType.HeartbeatScoreInRound, 300));
+                        return new Challenge(ChallengeAndMedalId.E33_HeartbeatBlocksClearedAfterScore_4, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallSilver08, ChallengeImage.ForegroundHeartbeat, 3325, StringId.QuestHeartbeatBlocksClearedAfterScorePlural, new ContentString("2"), new ContentString("300"), null, null, null, ChallengeBucketId.HeartbeatBucket, -1, statsEHeartbeatBlocksShotBlocksCleared, noEnhancer, StatType.Null, null, TestStatAfterScore(StatType.HeartbeatAllBlocksCleared, 2, StatType.HeartbeatScoreInRound, 300));
                     }
-                    return new Challenge(ChallengeAndMedalId.E33_HeartbeatBlocksClearedAfterScore_4, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallSilver08, ChallengeImage.ForegroundHeartbeat, 3325, StringId.QuestHeartbeatBlocksClearedAfterScorePlural, new ContentString("2"), new ContentString("150"), null, null, null, ChallengeBucketId.HeartbeatBucket, -1, null, null, StatType.Null, null, null);
+                    return new Challenge(ChallengeAndMedalId.E33_HeartbeatBlocksClearedAfterScore_4, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallSilver08, ChallengeImage.ForegroundHeartbeat, 3325, StringId.QuestHeartbeatBlocksClearedAfterScorePlural, new ContentString("2"), new ContentString("300"), null, null, null, ChallengeBucketId.HeartbeatBucket, -1, null, null, StatType.Null, null, null);
 
 
                 default:
