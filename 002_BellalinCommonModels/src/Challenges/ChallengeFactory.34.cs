@@ -68,8 +68,8 @@ namespace Bellalin.Common.Models.Challenges
                             );
                     }
 
-                // The check requires 5 HeartbeatAllBlocksClearedBeforeMismatch, while the content
-                // string passes "2". These are independent values, so editing one does not update
+                // The check requires 5 HeartbeatAllBlocksClearedBeforeMismatch, and the content
+                // string passes "5". These are independent values, so editing one does not update
                 // the other.
                 case ChallengeAndMedalId.E31_HeartbeatBlocksClearedNoMismatch_4:
                     if (!isCompleted)
@@ -82,7 +82,7 @@ namespace Bellalin.Common.Models.Challenges
                             ChallengeImage.ForegroundHeartbeat,
                             3375,
                             StringId.QuestHeartbeatBlocksClearedNoMismatchPlural,
-                            new ContentString("2"),
+                            new ContentString("5"),
                             null, null, null, null,
                             ChallengeBucketId.HeartbeatBucket,
                             gameplayStatsTracker: statsEHeartbeatBlocksCleared,
@@ -102,7 +102,7 @@ namespace Bellalin.Common.Models.Challenges
                             ChallengeImage.ForegroundHeartbeat,
                             3375,
                             StringId.QuestHeartbeatBlocksClearedNoMismatchPlural,
-                            new ContentString("2"),
+                            new ContentString("5"),
                             null, null, null, null,
                             ChallengeBucketId.HeartbeatBucket
                             );
