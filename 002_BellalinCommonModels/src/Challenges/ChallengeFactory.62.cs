@@ -356,14 +356,14 @@ namespace Bellalin.Common.Models.Challenges
 							return new Challenge(ChallengeAndMedalId.G031RmRb_PuzzleRaceMatchVictoryOverAnyHumanUsingRandomModifier_11, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallCopper09, ChallengeImage.ForegroundPuzzleRace, 5375, StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifierRubberBanding, new ContentString(StringId.PuzzleRace), new ContentString("3"), new ContentString(StringId.PlayerHumanPlural), new ContentString("4"), null, ChallengeBucketId.PuzzleRaceBucket, 409,null, null, StatType.Null, null, null);
 						}
                    }
-				   // This case uses TestStat with threshold 1 on the nightmare-bot stat, while its
-				   // first text argument is "2".
+				   // This case uses the reset-on-query test with threshold 2 on the nightmare-bot
+				   // stat, matching its first text argument "2", as the other bot cases do.
 				   case ChallengeAndMedalId.G030RmRb_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_22:
                    {
 						if(isCompleted == false)
 						{
 							return new Challenge(ChallengeAndMedalId.G030RmRb_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_22, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallCopper10, ChallengeImage.ForegroundPuzzleRace, 5375, StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifier, new ContentString(StringId.PuzzleRace), new ContentString("2"), new ContentString(StringId.RobotNightmarePlural), new ContentString("4"), null, ChallengeBucketId.PuzzleRaceBucket, 409, statsGPuzzleRaceMatchVictories, noEnhancer, StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, StartingValueFromStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace),
-							TestStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 1,
+							TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 2,
 								StatType.ConsecutiveMatchPlaysUsing4OrMoreRandomModifiers, 1,
 								StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1));
 						}
