@@ -335,9 +335,9 @@ namespace Bellalin.Common.Models.Challenges
 							null,
 							null);
 					}
-				// This uses plain TestStat with a count of 1, even though the description shows
-				// "2" nightmare-bot wins. The tracked stat is still the consecutive nightmare-bot
-				// victory stat.
+				// The count 2 passed to TestStatAndResetStartingValueWhenQueried matches the "2"
+				// nightmare-bot wins in the description. The tracked stat is the consecutive
+				// nightmare-bot victory stat.
 				case ChallengeAndMedalId.G030RmRb_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_27:
 					if (!isCompleted)
 					{
@@ -360,7 +360,7 @@ namespace Bellalin.Common.Models.Challenges
 							noEnhancer,
 							StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace,
 							StartingValueFromStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace),
-							TestStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 1,
+							TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 2,
 								StatType.ConsecutiveMatchPlaysUsing9OrMoreRandomModifiers, 1,
 								StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1));
 					}
