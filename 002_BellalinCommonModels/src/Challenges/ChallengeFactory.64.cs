@@ -410,8 +410,8 @@ namespace Bellalin.Common.Models.Challenges {
                     );
                 // The test here pairs the Nightmare-bot consecutive-victory stat with
                 // ConsecutiveMatchPlaysUsing5OrMoreRandomModifiers, which matches the "5" in the
-                // text, and with the rubber-banding stat. Each of the three stats gets a count of
-                // 1, so the plain TestStat is used.
+                // text, and with the rubber-banding stat. The "2" nightmare bots in the text is the
+                // count of 2 passed to the reset-on-query test.
                 case ChallengeAndMedalId.G030RmRb_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_23:
                     if (!isCompleted) {
                         return new Challenge(
@@ -432,9 +432,9 @@ namespace Bellalin.Common.Models.Challenges {
                             noEnhancer,
                             StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace,
                             StartingValueFromStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace),
-                            TestStat(
+                            TestStatAndResetStartingValueWhenQueried(
                                 StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace,
-                                1,
+                                2,
                                 StatType.ConsecutiveMatchPlaysUsing5OrMoreRandomModifiers,
                                 1,
                                 StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
@@ -1168,9 +1168,9 @@ namespace Bellalin.Common.Models.Challenges {
                             noEnhancer,
                             StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace,
                             StartingValueFromStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace),
-                            TestStat(
+                            TestStatAndResetStartingValueWhenQueried(
                                 StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace,
-                                1,
+                                2,
                                 StatType.ConsecutiveMatchPlaysUsing6OrMoreRandomModifiers,
                                 1,
                                 StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
@@ -1328,9 +1328,9 @@ namespace Bellalin.Common.Models.Challenges {
                             noEnhancer,
                             StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace,
                             StartingValueFromStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace),
-                            TestStat(
+                            TestStatAndResetStartingValueWhenQueried(
                                 StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace,
-                                1,
+                                2,
                                 StatType.ConsecutiveMatchPlaysUsing7OrMoreRandomModifiers,
                                 1,
                                 StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,

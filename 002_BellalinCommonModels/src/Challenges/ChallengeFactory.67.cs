@@ -18,8 +18,8 @@ namespace Bellalin.Common.Models.Challenges {
             // between the completed and active forms. Editing only one form makes a challenge look
             // different once it is completed.
             switch (challengeId) {
-                // Description parameters here: "2" matches the StatValue.One requirement only in
-                // the wording. Progress is counted by TestStat on the consecutive nightmare-bot
+                // Description parameters here: "2" is the count of 2 passed to the reset-on-query
+                // test. Progress is counted on the consecutive nightmare-bot
                 // victory stat. The "10" parameter must stay in step with the
                 // ConsecutiveMatchPlaysUsing10OrMoreRandomModifiers condition.
                 case ChallengeAndMedalId.G030RmRb_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_28:
@@ -39,7 +39,7 @@ namespace Bellalin.Common.Models.Challenges {
                         noEnhancer,
                         StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 
                         StartingValueFromStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace),
-                        TestStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, StatStorage.StatValue.One,
+                        TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 2,
                             StatType.ConsecutiveMatchPlaysUsing10OrMoreRandomModifiers, StatStorage.StatValue.One,
                             StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, StatStorage.StatValue.One
                         ));
@@ -162,8 +162,8 @@ namespace Bellalin.Common.Models.Challenges {
                     // The reward value 5850 and the Platinum06 image distinguish it from _28. The
                     // id, parameters and price must match the active form.
                     if (isCompleted) return new Challenge(ChallengeAndMedalId.G030RmRb_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_29, ChallengeImage.BackgroundBigRainbow01, ChallengeImage.BackgroundSmallPlatinum06, ChallengeImage.ForegroundPuzzleRace, 5850, StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifier, new ContentString(StringId.PuzzleRace), new ContentString("2"), new ContentString(StringId.RobotNightmarePlural), new ContentString("11"), null, ChallengeBucketId.PuzzleRaceBucket, 1109, null, null, StatType.Null, null, null);
-                    // Progress uses TestStat with One on the consecutive nightmare-bot stat, even
-                    // though the description shows "2".
+                    // Progress uses the reset-on-query test with 2 on the consecutive nightmare-bot
+                    // stat, as the description shows "2".
                     return new Challenge(
                         ChallengeAndMedalId.G030RmRb_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_29, ChallengeImage.BackgroundBigRainbow01, ChallengeImage.BackgroundSmallPlatinum06, ChallengeImage.ForegroundPuzzleRace, 5850, StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifier, new ContentString(StringId.PuzzleRace), new ContentString("2"), new ContentString(StringId.RobotNightmarePlural), new ContentString("11"), null,
                         ChallengeBucketId.PuzzleRaceBucket,
@@ -172,7 +172,7 @@ namespace Bellalin.Common.Models.Challenges {
                         noEnhancer,
                         StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 
                         StartingValueFromStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace),
-                        TestStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, StatStorage.StatValue.One,
+                        TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 2,
                             StatType.ConsecutiveMatchPlaysUsing11RandomModifiers, StatStorage.StatValue.One,
                             StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, StatStorage.StatValue.One
                         ));

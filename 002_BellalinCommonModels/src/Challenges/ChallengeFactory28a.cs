@@ -800,9 +800,9 @@ namespace Bellalin.Common.Models.Challenges
 					new ContentString("3"),
 					bucketId: ChallengeBucketId.PuzzleRaceBucket,
 					questTypeSortOrder: 409);
-				// The text shows "2" nightmare bots and "8" modifiers. The test uses TestStat with
-				// a threshold of 1 on the nightmare streak stat, not the reset-on-query helper the
-				// other bot cases use.
+				// The text shows "2" nightmare bots and "8" modifiers. The test uses the
+				// reset-on-query helper with a threshold of 2 on the nightmare streak stat, as the
+				// other bot cases do.
 				case ChallengeAndMedalId.G030RmRb_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_26:
 				if (!isCompleted)
 				{
@@ -822,7 +822,7 @@ namespace Bellalin.Common.Models.Challenges
 						statType1: statsGPuzzleRaceMatchVictories,
 						statType3: StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace,
 						startingValue3: StartingValueFromStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace),
-						testMethod3: TestStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsing8OrMoreRandomModifiers, 1, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1),
+						testMethod3: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 2, StatType.ConsecutiveMatchPlaysUsing8OrMoreRandomModifiers, 1, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1),
 						enhancer1: noEnhancer
 						);
 				}
