@@ -112,7 +112,7 @@ namespace Bellalin.Common.Models.DancingAvatars.Dances
         {
             // Once the spread is past its midpoint of 0.42, the hands show the outer pose; nearer
             // together, the inner pose.
-            return this.cosCache <= Clap.Amplitude ? HandType.ClapDownOuter : HandType.ClapDownInner;
+            return this.cosCache <= Clap.Amplitude ? HandType.ClapDownInner : HandType.ClapDownOuter;
         }
 
         public override HandType GetRightHandType(
