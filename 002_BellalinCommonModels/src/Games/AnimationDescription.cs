@@ -84,7 +84,7 @@ namespace Bellalin.Common.Models.Games
             {
                 if (this.frames[i].Time >= this.ElapsedTime)
                 {
-                    return frames[i - 1];
+                    return frames[i == 0 ? 0 : i - 1];
                 }
             }
 
