@@ -30,7 +30,7 @@ namespace Bellalin.Common.Models.Games.States
             : base(GameStateType.ConfigureModifiersMenu, hostController, settings, soundPlayer, versus, StringId.ConfigureModifiersMenuTitle)
         {
             // Non-hosts see the host's configuration and cannot edit it.
-            isReadOnly = !versus.SessionManager.CurrentSession.IsLocalPlayerHost;
+            isReadOnly = versus.SessionManager.CurrentSession != null && !versus.SessionManager.CurrentSession.IsLocalPlayerHost;
             this.settings = settings;
             this.playerProfile = playerProfile;
             limitSettings = this.settings.MatchModeSettings.MatchLimitSetting;
