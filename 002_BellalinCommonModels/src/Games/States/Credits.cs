@@ -232,7 +232,7 @@ namespace Bellalin.Common.Models.Games.States
 
                 for (int index = 0; index < CreditsList.Count; index++)
                 {
-                    if (CreditsList[index].One == CreditType.ManyThanks)
+                    if (CreditsList[index].One == CreditType.ManyThanks || CreditsList[index].Two == StringId.ThanksAndHighFives)
                     {
                         for (int j = 0; j < gameServiceSettings.PlatformSpecificCredits.Length; j++) {
                             // Each insert shifts the matched entry one place further on, so
