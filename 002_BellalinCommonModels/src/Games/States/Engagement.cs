@@ -58,10 +58,12 @@ namespace Bellalin.Common.Models.Games.States
             // A signed-in profile, a sign-in in progress or pending loading all count as signing
             // in, so the prompt to press a button is not offered yet.
             IsSigningIn = (this.profileManager.PrimaryProfile != null) || ((this.platformOverlay != null) && this.platformOverlay.IsUserSigningIn) || loading;
-            // Uses the inherited Versus property rather than the versus field, so the null check
-            // above does not cover these calls.
-            this.Versus.HideAvatars();
-            this.Versus.CanShowFireworks = false;
+            // Uses the versus field, with the same null check as above.
+            if (this.versus != null)
+            {
+                this.versus.HideAvatars();
+                this.versus.CanShowFireworks = false;
+            }
         }
 
         public override void Exit(IGameState nextGameState)
