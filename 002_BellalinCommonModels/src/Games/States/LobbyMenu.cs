@@ -374,7 +374,14 @@ namespace Bellalin.Common.Models.Games.States
                 }
             }
 
-            ChangeMode(modeType, this.settings, this.hostProfile);
+            // Battle falls back to the other battle mode when the remembered one is not offered.
+            if (ChangeMode(modeType, this.settings, this.hostProfile) < 0
+                && (multiplayerModeType != MultiplayerModeType.Battle
+                    || ChangeMode(modeType == ModeType.Freeplay ? ModeType.Elimination : ModeType.Freeplay, this.settings, this.hostProfile) < 0))
+            {
+                return;
+            }
+
             argumentCommand.SelectedIndex = selectedIndex;
             // Marks the settings text for rebuilding so it shows the new mode name.
             this.settingsDescription.IsDirty = true;
