@@ -276,9 +276,9 @@ namespace Bellalin.Common.Models.Games.States
 
 		private void NavigateWithConfirmation(StringId confirmationTitle, Func<IVersus, GameStateChangeRequest> confirmationAction)
 		{
-			// Needs a current session. The action runs now if no prompt is needed, or later from
-			// ConfirmationMenu.
-			if (versus.SessionManager.CurrentSession.ShouldPromptBeforeLeaving)
+			// The action runs now if there is no current session or no prompt is needed, or later
+			// from ConfirmationMenu.
+			if (versus.SessionManager.CurrentSession != null && versus.SessionManager.CurrentSession.ShouldPromptBeforeLeaving)
 			{
 				var confirmationMenu = new ConfirmationMenu(HostController, SoundPlayer, versus, settings, confirmationTitle, confirmationAction);
 
