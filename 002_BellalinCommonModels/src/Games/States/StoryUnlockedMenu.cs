@@ -118,13 +118,14 @@ namespace Bellalin.Common.Models.Games.States
         private void GoBack()
         {
             // A cutscene queued while this screen was up is consumed only once, cleared before
-            // navigating so it cannot play twice. NavigateBack still runs afterwards in either
-            // case.
+            // navigating so it cannot play twice. Otherwise NavigateBack returns to the
+            // overworld.
             if (NotificationStateManager.PendingCutscene != null)
             {
                 var cutscene = NotificationStateManager.PendingCutscene;
                 NotificationStateManager.PendingCutscene = null;
                 NavigateTo(cutscene, GameStateChangeType.ReplaceNonOverlay);
+                return;
             }
 
             NavigateBack(Games.GameStateType.Overworld);
