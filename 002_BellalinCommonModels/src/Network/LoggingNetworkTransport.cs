@@ -54,7 +54,14 @@ namespace Bellalin.Common.Models.Network
 
         ~LoggingNetworkTransport()
         {
-            CleanUpNativeResources();
+            try
+            {
+                CleanUpNativeResources();
+            }
+            catch (Exception)
+            {
+                // The stream may already have been finalized; nothing more can be done here.
+            }
         }
 
         public event EventHandler<NetworkMessageEventArgs> MessageReceived;
