@@ -96,7 +96,11 @@ namespace Bellalin.Common.Models.Persistence
             // The delta is capped at 1000 per pending change.
             this.DeltaAttempts = Math.Min(this.DeltaAttempts.Value + 1, MaxIncrement);
 
-            if (this.IsAttempted() && this.Type < Replayed)
+            if (this.Type == Locked)
+            {
+                this.Type = Attempted;
+            }
+            else if (this.IsAttempted() && this.Type < Replayed)
             {
                 // Attempt values stop at 1100, so NumberOfAttempts tops out at 1001.
                 this.Type = Math.Min(this.Type + 1, MaxValue);
@@ -104,8 +108,12 @@ namespace Bellalin.Common.Models.Persistence
             else
             {
                 // A cleared level, or an already replayed one, moves into the replay range.
-                // Example: Cleared is 3, so the first replay gives 4, which reads as cleared
-                // flawlessly rather than replayed. Replays stop at 1001000.
+                // Example: Cleared is 3, so the first replay gives 1000001. Replays stop at 1001000.
+                if (this.Type < Replayed)
+                {
+                    this.Type = Replayed;
+                }
+
                 this.Type = Math.Min(this.Type + 1, MaxReplayValue);
                 this.ReplayStartDate = Constants.Now();
             }
