@@ -145,6 +145,11 @@ namespace Bellalin.Common.Models.Persistence
 
             hasMergedLocalData = true;
 
+            if(FailedToLoadNetworkData)
+            {
+                MarkLoadAsFinished();
+            }
+
             // Network data reported first is resolved here, against the merged local state.
             if(pendingNetworkData != null)
             {
@@ -186,7 +191,23 @@ namespace Bellalin.Common.Models.Persistence
         {
             FailedToLoadLocalData = true;
 
-            if(FailedToLoadNetworkData || pendingNetworkData != null)
+            if(pendingNetworkData != null)
+            {
+                if(Stats.Id < pendingNetworkData.Two.Id
+                   && localDataIsLegacySave == false)
+                {
+                    PlayerSettings.Reset();
+                    Stats.ResetAll();
+                    Challenges.Reset();
+                }
+                Persistence.PlayerSettings.Merge(pendingNetworkData.One, PlayerSettings, false);
+                StatTracker.Merge(pendingNetworkData.Two, Stats, false);
+                ChallengeMaker.Merge(pendingNetworkData.Three, Challenges);
+                hasMergedNetworkData = true;
+                pendingNetworkData = null;
+            }
+
+            if(FailedToLoadNetworkData || hasMergedNetworkData)
             {
                 MarkLoadAsFinished();
             }
@@ -200,11 +221,12 @@ namespace Bellalin.Common.Models.Persistence
         public void OnNetworkReadSucceeded(IPlayerSettings networkSettings, IStatTracker networkStats, ChallengeData networkChallenges)
         {
             // The same greater-Id rule as the pending path, but it is held back until local data
-            // is merged so that both checks run against the merged local state.
+            // is merged, or has failed to load, so that both checks run against the merged local
+            // state.
             if(Stats.Id < networkStats.Id
                && localDataIsLegacySave == false)
             {
-                if(hasMergedLocalData == false)
+                if(hasMergedLocalData == false && FailedToLoadLocalData == false)
                 {
                     pendingNetworkData = new Utilities.Tuple<IPlayerSettings, IStatTracker, ChallengeData>(networkSettings, networkStats, networkChallenges);
                 }
@@ -226,7 +248,7 @@ namespace Bellalin.Common.Models.Persistence
                 hasMergedNetworkData = true;
                 MarkLoadAsFinished();
             }
-            else if(hasMergedLocalData == false)
+            else if(hasMergedLocalData == false && FailedToLoadLocalData == false)
             {
                 pendingNetworkData = new Utilities.Tuple<IPlayerSettings, IStatTracker, ChallengeData>(networkSettings, networkStats, networkChallenges);
             }
