@@ -184,6 +184,7 @@ namespace Bellalin.Common.Models.Persistence
             PlayerRepositoryBase.SavesInProgress++;
             CurrentSaveState = SaveGameState.SavingLocally;
             NumberOfTimesLocalDataSaved = 0;
+            isCorruptedNetworkSave = false;
             // A version of 0 marks a reset profile, the value OnNetworkReadFailed sets after
             // corruption. Starting a save lifts it to 1, so the written version begins at 1 or
             // more.
