@@ -21,8 +21,8 @@ namespace Bellalin.Common.Models.Players.Brains
         /// </summary>
         public int Compare(IBlock x, IBlock y)
         {
-            IBlock descendingValue = isAscending ? y : x;
-            IBlock ascendingValue = isAscending ? x : y;
+            IBlock descendingValue = isAscending ? x : y;
+            IBlock ascendingValue = isAscending ? y : x;
 
             if (x.Column != y.Column)
             {
