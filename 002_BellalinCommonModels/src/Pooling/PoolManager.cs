@@ -244,11 +244,13 @@ namespace Bellalin.Common.Models.Pooling
         #region Simulations
 
         /// <summary>
-        /// This getter has no DisableNoncriticalParticles check, yet the pool is size 0 when that
-        /// flag is set, so a call then throws instead of returning null.
+        /// The pool is size 0 when DisableNoncriticalParticles is set, so this getter returns null
+        /// in that case.
         /// </summary>
         internal static CelebrationParticle GetNewCelebrationParticle(UInt32 id, byte colorMask, float x, float y)
         {
+            if (PoolManager.gameServiceSettings.DisableNoncriticalParticles) { return null; }
+
             var result = PoolManager.celebrationParticlePool.GetNext();
             result.Reset(id, colorMask, x, y);
             return result;
