@@ -16,6 +16,7 @@ namespace Bellalin.Common.Models.Replays
         public const int MaxFrames = 120;
         public readonly int MaxNumberOfFrames;
         private int newestFrame;
+        private bool newestYielded;
         private List<object> frames = new List<object>(120);
 
         // Methods
@@ -63,15 +64,22 @@ namespace Bellalin.Common.Models.Replays
             {
                 return false;
             }
-            // Steps from NewestFrame round the filled slots, oldest first, and stops on getting
-            // back to it.
+            if (this.newestYielded)
+            {
+                this.newestYielded = false;
+                return false;
+            }
+            // Steps from NewestFrame round the filled slots, oldest first, yields it last and
+            // then stops.
             this.currentIndex = (this.currentIndex + 1 + maxnumberofframes) % maxnumberofframes;
-            return (this.currentIndex != this.NewestFrame);
+            this.newestYielded = (this.currentIndex == this.NewestFrame);
+            return true;
         }
 
         public void Reset()
         {
             this.currentIndex = this.NewestFrame;
+            this.newestYielded = false;
         }
 
         IEnumerator IEnumerable.GetEnumerator()
