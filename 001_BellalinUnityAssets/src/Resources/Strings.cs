@@ -102,8 +102,9 @@ namespace Bellalin.Unity.Assets.Resources
                     stringFileName = "EnUSLocalizedStrings";
                     break;
                 case "zh":
-                    // Chinese is split by full culture name: zh-HK gets its own file and every
-                    // other Chinese culture gets ZhCN.
+                    // Chinese is split by full culture name: Hong Kong, Macau, Taiwan and
+                    // Traditional-script cultures get the ZhHK file and every other Chinese
+                    // culture gets ZhCN.
                     switch (cultureInfo.Name)
                     {
                         case "zh-CH":
@@ -111,11 +112,14 @@ namespace Bellalin.Unity.Assets.Resources
                             break;
 
                         case "zh-HK":
+                        case "zh-MO":
+                        case "zh-TW":
+                        case "zh-CHT":
                             stringFileName = "ZhHKLocalizedStrings";
                             break;
 
                         default:
-                            stringFileName = "ZhCNLocalizedStrings";
+                            stringFileName = cultureInfo.Name.StartsWith("zh-Hant", StringComparison.OrdinalIgnoreCase) ? "ZhHKLocalizedStrings" : "ZhCNLocalizedStrings";
                             break;
                     }
 

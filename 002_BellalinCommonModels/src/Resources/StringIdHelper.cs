@@ -201,17 +201,23 @@ namespace Bellalin.Common.Models.Resources
                 case("uk"):
                     return StringId.LanguageOptionUkranian;
                 case("zh"):
-                    // Chinese is the only language that also checks the full culture name. Only
-                    // zh-HK selects Traditional, and every other Chinese culture name selects
-                    // Simplified.
+                    // Chinese is the only language that also checks the full culture name. Hong
+                    // Kong, Macau, Taiwan and Traditional-script cultures select Traditional, and
+                    // every other Chinese culture name selects Simplified.
                     switch(culture.Name)
                     {
                         case("zh-CH"):
                             return StringId.LanguageOptionSimplifiedChinese;
                         case("zh-HK"):
+                        case("zh-MO"):
+                        case("zh-TW"):
+                        case("zh-Hant"):
+                        case("zh-CHT"):
                             return StringId.LanguageOptionTraditionalChinese;
                         default:
-                            return StringId.LanguageOptionSimplifiedChinese;
+                            return culture.Name.StartsWith("zh-Hant", StringComparison.OrdinalIgnoreCase)
+                                ? StringId.LanguageOptionTraditionalChinese
+                                : StringId.LanguageOptionSimplifiedChinese;
                     }
                 default:
                     return StringId.LanguageOptionEnglish;
