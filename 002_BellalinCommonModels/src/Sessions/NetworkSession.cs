@@ -395,7 +395,7 @@ namespace Bellalin.Common.Models.Sessions {
 			get {
 				int count = 0;
 				for (int index = 0; index < players.Count; ++index) {
-					if (players[index].Profile.PlayerId.PlayerType == PlayerType.Network) {
+					if (players[index].Profile != null && players[index].Profile.PlayerId.PlayerType == PlayerType.Network) {
 						++count;
 					}
 				}
@@ -407,7 +407,7 @@ namespace Bellalin.Common.Models.Sessions {
 			get {
 				int count = 0;
 				for (int index = 0; index < players.Count; ++index) {
-					if (players[index].Profile.HasNetworkProfile) {
+					if (players[index].Profile != null && players[index].Profile.HasNetworkProfile) {
 						++count;
 					}
 				}
