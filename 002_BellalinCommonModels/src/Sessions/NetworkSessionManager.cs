@@ -68,6 +68,8 @@ namespace Bellalin.Common.Models.Sessions
 
         public override ISession CreateNetworkSession(IController hostController, SessionPrivacy sessionPrivacy)
         {
+            this.CloseCurrentSession();
+
             ISession session = this.networkSessionFactory.CreateNewNetworkSession(hostController, sessionPrivacy);
             this.CurrentSession = session;
 
