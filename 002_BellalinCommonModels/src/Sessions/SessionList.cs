@@ -44,10 +44,11 @@ namespace Bellalin.Common.Models.Sessions
             writer.Write((ushort)list.Count);
 
             int sessionCount = Math.Min(list.Count, MaxSessions);
+            list.Reset();
             for (int sessionIndex = 0; sessionIndex < sessionCount; ++sessionIndex)
             {
                 SessionId sessionId;
-                // Reads from the list's current cursor, not from the start, and always resets the
+                // Reads from the start of the list, and always resets the
                 // cursor afterward.
                 if (list.GetNextSessionId(out sessionId))
                 {
