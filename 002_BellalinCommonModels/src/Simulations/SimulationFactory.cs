@@ -39,8 +39,8 @@ namespace Bellalin.Common.Models.Simulations {
             var board = new Board(settings, player, factory, 
                 puzzleModeFactory, settings.MatchModeSettings.AvatarSelector.GetCharacterIndex(player.CharacterIndex, slot),
                 settings.MatchModeSettings.ShakeWhenAlmostFull, delayedEnter);
-            // The board keeps the untagged player while the simulation gets the slot-tagged one.
-            board.SoundPlayer = soundPlayer;
+            // The board and the simulation both get the slot-tagged player.
+            board.SoundPlayer = soundPlayerToUse;
             return new Simulation(soundPlayerToUse, settings, board, new Collisions.Collider(), player, animateEnter,
                 delayedEnter, slot, isThumbnail, thumbnailSlot);
         }
