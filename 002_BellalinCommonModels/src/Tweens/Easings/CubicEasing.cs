@@ -27,9 +27,10 @@ namespace Bellalin.Common.Models.Tweens.Easings
         public float EaseOut(float startingValue, float targetValue, float targetRunTime, float elapsedTime)
         {
             float t = (float) (elapsedTime/targetRunTime);
+            t--;
             var c = targetValue - startingValue;
 
-            return c*t*t*t + startingValue;
+            return c*(t*t*t + 1) + startingValue;
         }
     }
 
