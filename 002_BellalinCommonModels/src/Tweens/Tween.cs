@@ -59,7 +59,8 @@ namespace Bellalin.Common.Models.Tweens
         /// </summary>
         public void Reset(float start, float target, float targetRunTime, Func<float, float, float, float, float>  easingFunction)
         {
-            Value = this.start = start;
+            this.start = start;
+            Value = targetRunTime == 0 ? target : start;
             this.target = target;
             this.targetRunTime = targetRunTime;
             this.easingFunction = easingFunction;
@@ -143,7 +144,7 @@ namespace Bellalin.Common.Models.Tweens
             var tempStart = start;
             start = target;
             target = tempStart;
-            elapsedTime = targetRunTime - elapsedTime;
+            elapsedTime -= targetRunTime;
         }
     }
 
