@@ -210,6 +210,10 @@ namespace Tumblestone.PlatformSpecific
                 // returns null.
                 defaultController = firstXBoxControllerFound ?? firstControllerFound;
             }
+            else if (hasMultipleXBoxControllers)
+            {
+                defaultController = null;
+            }
 
             return defaultController;
         }
