@@ -103,14 +103,14 @@ namespace Tumblestone.PlatformSpecific.Network
         }
 
         /// <summary>
-        /// Sends immediately only when the handle is known, no find is in flight and the head
-        /// request is not blocking; otherwise it waits in the queue.
+        /// Sends immediately only when the handle is known, no find is in flight and no queued
+        /// request is blocking; otherwise it waits in the queue.
         /// </summary>
         public void EnqueueMessage(NetworkMessage message)
         {
             SteamLeaderboardRequest request = new SteamLeaderboardRequest(this, message, networkMessageFactory);
-            // A blocking request at the head holds later ones until RemoveMessage releases them.
-            bool finding = pendingLeaderboardMessages.Count > 0 && pendingLeaderboardMessages[0].IsBlockingMessage;
+            // A queued blocking request holds later ones until RemoveMessage releases them.
+            bool finding = pendingLeaderboardMessages.Exists(pending => pending.IsBlockingMessage);
 
             pendingLeaderboardMessages.Add(request);
 
@@ -138,19 +138,24 @@ namespace Tumblestone.PlatformSpecific.Network
         }
 
         /// <summary>
-        /// When a blocking request finishes, every request still queued is sent against the current
-        /// handle.
+        /// When a blocking request finishes, the requests queued behind it are sent against the
+        /// current handle, up to and including the next blocking one.
         /// </summary>
         public void RemoveMessage(SteamLeaderboardRequest leaderboardRequest)
         {
+            int index = pendingLeaderboardMessages.IndexOf(leaderboardRequest);
             pendingLeaderboardMessages.Remove(leaderboardRequest);
 
-            if (leaderboardRequest.IsBlockingMessage)
+            if (leaderboardRequest.IsBlockingMessage && index >= 0)
             {
                 // Blocked messages have been send to STEAM, we'll now see what happens
-                foreach (var pendingMessage in pendingLeaderboardMessages)
+                for (int i = index; i < pendingLeaderboardMessages.Count; ++i)
                 {
-                    pendingMessage.HandleMessage(currentLeaderboard);
+                    pendingLeaderboardMessages[i].HandleMessage(currentLeaderboard);
+                    if (pendingLeaderboardMessages[i].IsBlockingMessage)
+                    {
+                        break;
+                    }
                 }
             }
         }
@@ -162,6 +167,11 @@ namespace Tumblestone.PlatformSpecific.Network
             foreach (var request in pendingLeaderboardMessagesCopy)
             {
                 request.HandleMessage(currentLeaderboard);
+                if (request.IsBlockingMessage)
+                {
+                    // Later messages wait until RemoveMessage releases them
+                    break;
+                }
             }
         }
 
