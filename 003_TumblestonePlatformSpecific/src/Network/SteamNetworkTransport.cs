@@ -149,7 +149,7 @@ namespace Tumblestone.PlatformSpecific.Network
                 {
                     if (this.reusableSenders[reusableBufferIndex] == sender)
                     {
-                        sender.ToPlayerId();
+                        this.HandlePacket(reusableBufferIndex, this.reusableMessageSizes[reusableBufferIndex], sender);
                         nextBuffer = reusableBufferIndex;
                         this.reusableSenders[reusableBufferIndex] = CSteamID.Nil;
                         break;
@@ -170,7 +170,7 @@ namespace Tumblestone.PlatformSpecific.Network
                 {
                     // Hold the current packet in its buffer and move reading to the chosen buffer.
                     // When the chosen buffer held this sender's earlier packet, that earlier
-                    // packet is overwritten before it is dispatched.
+                    // packet has already been dispatched above.
                     this.reusableMessageSizes[bufferToUse] = messageSize;
                     this.reusableSenders[bufferToUse] = sender;
                     bufferToUse = nextBuffer;
