@@ -87,7 +87,7 @@ namespace Tumblestone.PlatformSpecific.Persistence {
 
             // The cloud file name is the network id plus ".cloud". Save and delete must build the
             // same name.
-            string fullFileName = string.Format("{0}.{1}", load.Profile.PlayerId.NetworkId, NetworkExtension);
+            string fullFileName = string.Format("{0}.{1}", load.PlayerId.NetworkId, NetworkExtension);
 
             if (SteamRemoteStorage.FileExists(fullFileName)) {
                 try {
