@@ -10,9 +10,12 @@ using Bellalin.Common.Models.Players.Profiles;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Sessions;
 using Bellalin.Common.Models.Settings;
+using Bellalin.Unity.Assets;
+using Bellalin.Unity.Assets.Backgrounds;
 using Bellalin.Unity.Assets.Games;
 using Bellalin.Unity.Assets.Games.States;
 using Bellalin.Unity.Assets.Input;
+using Bellalin.Unity.Assets.Layout;
 using Bellalin.Unity.Assets.Resources;
 using Bellalin.Unity.Assets.Sounds;
 using Bellalin.Unity.Assets.UI.ModernUI;
@@ -127,9 +130,92 @@ namespace Bellalin.Tests
             Assert.StartsWith("PadPlug] state: Playing\n", screens[11]);
         }
 
+        [Fact]
+        public void AForegroundClearedWhileItsSpriteStillLoadsStaysCleared()
+        {
+            // In a copy of the program, whose loads and views are its own.
+            StartTests.InSecondProgram(typeof(ViewsTests), nameof(ClearTheForegroundWhileItsSpriteLoads));
+        }
+
+        /// <summary>
+        /// The multiplayer foreground's sprite waits behind another load; the state clears the
+        /// foreground before that sprite is in, and the foreground stays without one afterwards.
+        /// </summary>
+        private static void ClearTheForegroundWhileItsSpriteLoads()
+        {
+            var state = new SceneryState { Background = BackgroundType.TheKing, Foreground = ForegroundType.Multiplayer };
+            var view = new GameObject("Scenery").AddComponent<ForegroundView>();
+            foreach (var part in new[] { "Foreground", "Backdrop", "Background" })
+            {
+                new GameObject(part).AddComponent<SpriteRenderer>().transform.SetParent(view.transform, false);
+            }
+
+            ResourceLoader.LoadResource<Sprite>("background_theking_front", "AvatarSpecific/background_theking_front", new BackgroundResourceScope(BackgroundType.TheKing), false);
+            view.Initialize(GameShowing(state));
+            view.OnActivate();
+            state.Foreground = ForegroundType.None;
+            view.Update();
+            ResourceLoader.Update();
+            view.Update();
+
+            Assert.Null(view.transform.FindChild("Foreground").GetComponent<SpriteRenderer>().sprite);
+        }
+
         private static void SetField(GameView gameView, string name, object value)
         {
             typeof(GameView).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(gameView, value);
+        }
+
+        /// <summary>
+        /// A game whose one state is the given one, with the scene's camera and its layout.
+        /// </summary>
+        private static Game GameShowing(IGameState state)
+        {
+            var keyboard = new KeyboardController();
+            var input = new InputManager(new List<IController> { keyboard });
+            var camera = new GameObject("Main Camera");
+            camera.AddComponent<Camera>();
+            camera.AddComponent<LayoutManager>();
+            var sounds = camera.AddComponent<UnitySoundPlayer>();
+            var settings = new Settings();
+            var profiles = new PlayerProfileManager();
+            return new Game(profiles, state, state, null, input, null, settings,
+                new LocalSessionManager(input, null, new NotificationManager(), null, null, null, settings), null,
+                new PresenceManager(PresenceDetailLevel.None, 0, 0, null, null, null, profiles), null, sounds);
+        }
+
+        /// <summary>
+        /// A state showing the background and foreground that the test sets.
+        /// </summary>
+        private sealed class SceneryState : GameStateBase
+        {
+            public SceneryState()
+                : base(GameStateType.Title)
+            {
+            }
+
+            public BackgroundType? Background { get; set; }
+
+            public ForegroundType? Foreground { get; set; }
+
+            public override BackgroundType? BackgroundType
+            {
+                get { return this.Background; }
+            }
+
+            public override ForegroundType? ForegroundType
+            {
+                get { return this.Foreground; }
+            }
+
+            public override void OnUpdate(ref float elapsedTime)
+            {
+            }
+
+            public override bool OnInput(IController controller, ActionType inputType)
+            {
+                return false;
+            }
         }
     }
 }
