@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.States;
@@ -159,6 +160,36 @@ namespace Bellalin.Tests
             view.Update();
 
             Assert.Null(view.transform.FindChild("Foreground").GetComponent<SpriteRenderer>().sprite);
+        }
+
+        [Fact]
+        public void ACutsceneBegunWhileABackdropStillLoadsStaysTheBackdrop()
+        {
+            StartTests.InSecondProgram(typeof(ViewsTests), nameof(BeginACutsceneWhileABackdropLoads));
+        }
+
+        /// <summary>
+        /// A puzzle backdrop's sprite waits behind another load; the state turns to a cutscene
+        /// before that sprite is in, and the cutscene stays the one backdrop after it.
+        /// </summary>
+        private static void BeginACutsceneWhileABackdropLoads()
+        {
+            var state = new SceneryState { Background = BackgroundType.TheKingPuzzle };
+            var view = new GameObject("BackgroundImage").AddComponent<BackgroundView>();
+            var puzzleBackground = new GameObject("PuzzleBackground");
+            new GameObject("Background").AddComponent<SpriteRenderer>().transform.SetParent(puzzleBackground.transform, false);
+            view.PuzzleBackgroundPrefab = PlayerLoop.Prefab(puzzleBackground);
+            view.CutscenePrefab = PlayerLoop.Prefab(new GameObject("Cutscene"));
+
+            ResourceLoader.LoadResource<Sprite>("background_theking_front", "AvatarSpecific/background_theking_front", new BackgroundResourceScope(BackgroundType.TheKing), false);
+            view.Initialize(GameShowing(state));
+            view.Update();
+            state.Background = BackgroundType.Cutscene;
+            view.Update();
+            ResourceLoader.Update();
+            view.Update();
+
+            Assert.Equal(new[] { "Cutscene(Clone)" }, view.GetComponentsInChildren<Transform>().Where(t => t.parent == view.transform).Select(t => t.name));
         }
 
         private static void SetField(GameView gameView, string name, object value)
