@@ -11,6 +11,7 @@ using Bellalin.Common.Models.Players.Profiles;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Sessions;
 using Bellalin.Common.Models.Settings;
+using Bellalin.Common.Models.Stats;
 using Bellalin.Unity.Assets;
 using Bellalin.Unity.Assets.Backgrounds;
 using Bellalin.Unity.Assets.Games;
@@ -19,6 +20,7 @@ using Bellalin.Unity.Assets.Input;
 using Bellalin.Unity.Assets.Layout;
 using Bellalin.Unity.Assets.Resources;
 using Bellalin.Unity.Assets.Sounds;
+using Bellalin.Unity.Assets.Stats;
 using Bellalin.Unity.Assets.UI.ModernUI;
 using UnityEngine;
 using Xunit;
@@ -190,6 +192,27 @@ namespace Bellalin.Tests
             view.Update();
 
             Assert.Equal(new[] { "Cutscene(Clone)" }, view.GetComponentsInChildren<Transform>().Where(t => t.parent == view.transform).Select(t => t.name));
+        }
+
+        [Fact]
+        public void ABestScoreSavedOnOneBoardIsKeptForTheNextStartAndIsNotAnotherBoards()
+        {
+            string data = Application.persistentDataPath;
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ViewsTests-" + System.Guid.NewGuid().ToString("N"));
+            Application.SetDataFolder(folder);
+            try
+            {
+                new UnityScoreboardService().SaveHighScore(ScoreboardId.Marathon, new Score(ScoreboardId.Marathon, "Me", 1, 0, 500, PlatformServicesType.SteamLinux, null));
+                var scores = new UnityScoreboardService();
+
+                Assert.Equal(500, scores.LoadHighScore(ScoreboardId.Marathon).Value);
+                Assert.Null(scores.LoadHighScore(ScoreboardId.Heartbeat));
+            }
+            finally
+            {
+                Application.SetDataFolder(data);
+                System.IO.Directory.Delete(folder, true);
+            }
         }
 
         private static void SetField(GameView gameView, string name, object value)
