@@ -115,6 +115,19 @@ namespace Bellalin.Tests
         }
 
         [Fact]
+        public void AMarathonQuestForTwoBoardsClearedWithoutAMismatchNeedsTheSecondBoard()
+        {
+            NetworkProfile profile = NewProfile();
+            Challenge quest = ChallengeFactory.GetChallenge(ChallengeAndMedalId.D41_MarathonBlocksClearedNoMismatch_1, new Challenge[1954], false);
+
+            profile.Stats.Increment(StatType.MarathonAllBlocksClearedBeforeMismatch);
+            Assert.False(quest.TestCompleted(quest, profile));
+
+            profile.Stats.Increment(StatType.MarathonAllBlocksClearedBeforeMismatch);
+            Assert.True(quest.TestCompleted(quest, profile));
+        }
+
+        [Fact]
         public void TheStoryBucketGoesFirstAndGivesOneQuestAtATime()
         {
             NetworkProfile profile = NewProfile();
