@@ -128,6 +128,24 @@ namespace Bellalin.Tests
         }
 
         [Fact]
+        public void APuzzleRaceQuestOverTwoNightmareRobotsIsNotCompletedByAWinOverOne()
+        {
+            NetworkProfile profile = NewProfile();
+            // Two nightmare-bot wins between two queries, with 4 or more random modifiers and
+            // rubber banding.
+            Challenge quest = ChallengeFactory.GetChallenge(ChallengeAndMedalId.G030RmRb_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_22, new Challenge[1954], false);
+            profile.Stats.Add(StatType.ConsecutiveMatchPlaysUsing4OrMoreRandomModifiers, 1);
+            profile.Stats.Add(StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1);
+            quest.CalculateStartingValue(quest, profile);
+
+            profile.Stats.Add(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 1);
+            Assert.False(quest.TestCompleted(quest, profile));
+
+            profile.Stats.Add(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 2);
+            Assert.True(quest.TestCompleted(quest, profile));
+        }
+
+        [Fact]
         public void TheStoryBucketGoesFirstAndGivesOneQuestAtATime()
         {
             NetworkProfile profile = NewProfile();
