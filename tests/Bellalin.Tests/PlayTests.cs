@@ -286,6 +286,40 @@ namespace Bellalin.Tests
         }
 
         [Fact]
+        public void AnInfinipuzzleTallerThanTheRowsItStartsOnBringsItsLastRowInLater()
+        {
+            // Three reds over a blue in the first column, a blue alone at the foot of the others;
+            // the board starts on the first three rows.
+            string puzzle = "0" + Bits(1, 3) + Bits(0, 3) + Bits(0, 3) + Bits(0, 3) + Bits(1, 3);
+            for (int column = 1; column < 5; column++)
+            {
+                puzzle += "0" + Bits(1, 3) + Bits(7, 3) + Bits(7, 3) + Bits(7, 3) + Bits(1, 3);
+            }
+
+            byte[] file = Pack("11111" + puzzle + "00000" + "00000");
+            var puzzles = new PuzzleModeFactory((IPuzzleModeFactory f, int index, int bitOffset, int? removals, out PuzzleData data) => f.LoadPuzzleFromBinaryData(5, file, removals, out data), null);
+            UnityEngine.Resources.RootFolder = DataTests.ResourcesFolder;
+            puzzles.AddPuzzleIndexMaps(PuzzleFormat.ArcadeInfinipuzzle, ((UnityEngine.TextAsset)UnityEngine.Resources.LoadAsync<UnityEngine.TextAsset>("PuzzleData/InfinipuzzleData").asset).bytes);
+            puzzles.InitializePlayedPuzzlesCache();
+            this.settings.MatchModesAvailable[(int)ModeType.InfinitePuzzle].StartingNumberOfRows = 3;
+            this.Start(ModeType.InfinitePuzzle, this.keyboard, puzzles);
+            ISimulation simulation = this.match.Simulations[0];
+            this.match.StartRound();
+            this.RunUntil(() => !simulation.Board.HasPendingRowToAddForInitialConfiguration);
+
+            // The reds, then the three rows of bonus wildcards that clearing the board brings.
+            for (int shot = 0; shot < 18; shot++)
+            {
+                this.Shoot(this.match.Players[0], simulation, shot < 3 ? 0 : shot % 5);
+            }
+
+            this.Run(2f);
+            List<IBlock> colours = simulation.Board.Columns.SelectMany(column => column).Where(block => block.BlockType.IsSmashable() && block.BlockType != BlockType.Wildcard).ToList();
+            Assert.Equal(5, colours.Count);
+            Assert.All(colours, block => Assert.Equal(BlockType.Blue, block.BlockType));
+        }
+
+        [Fact]
         public void HeartbeatAddsARowEachTimeItsWaitRunsOutAndEachWaitIsShorter()
         {
             this.Start(ModeType.Heartbeat, this.keyboard, null);
