@@ -72,6 +72,18 @@ namespace Bellalin.Tests
         }
 
         [Fact]
+        public void AProfileLoadFinishesWhenItsNetworkReadFailsBeforeItsLocalReadSucceeds()
+        {
+            NetworkProfile profile = ChallengesTests.NewProfile();
+            var load = new LoadGame(profile);
+
+            load.OnNetworkReadFailed(false);
+            load.OnLocalReadSucceeded(new PlayerSettings(), new StatTracker(profile), new ChallengeData());
+
+            Assert.Equal(LoadGame.LoadGameState.Finished, load.CurrentLoadingState);
+        }
+
+        [Fact]
         public void StartingABossLevelPlaysTheWorldsBossBattle()
         {
             NetworkProfile profile = ChallengesTests.NewProfile();
