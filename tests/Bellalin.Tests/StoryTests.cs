@@ -84,6 +84,32 @@ namespace Bellalin.Tests
         }
 
         [Fact]
+        public void AProfileWhoseLocalReadFailsTakesItsNetworkCopyWhicheverReadReportsFirst()
+        {
+            foreach (bool networkFirst in new[] { true, false })
+            {
+                NetworkProfile profile = ChallengesTests.NewProfile();
+                var networkStats = new StatTracker(profile) { Id = profile.Stats.Id + 1 };
+                networkStats.Set(StatType.TotalMatchVictoriesStoryLevel, 1500);
+                var load = new LoadGame(profile);
+
+                if (networkFirst)
+                {
+                    load.OnNetworkReadSucceeded(new PlayerSettings(), networkStats, new ChallengeData());
+                    load.OnLocalReadFailed();
+                }
+                else
+                {
+                    load.OnLocalReadFailed();
+                    load.OnNetworkReadSucceeded(new PlayerSettings(), networkStats, new ChallengeData());
+                }
+
+                Assert.Equal(LoadGame.LoadGameState.Finished, load.CurrentLoadingState);
+                Assert.Equal(1500, profile.Stats.Get(StatType.TotalMatchVictoriesStoryLevel));
+            }
+        }
+
+        [Fact]
         public void StartingABossLevelPlaysTheWorldsBossBattle()
         {
             NetworkProfile profile = ChallengesTests.NewProfile();
