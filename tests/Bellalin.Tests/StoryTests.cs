@@ -110,6 +110,32 @@ namespace Bellalin.Tests
         }
 
         [Fact]
+        public void ASecondSaveWhoseLocalWriteFailsKeepsTheIdTheFirstSaveGaveItsCorruptedNetworkCopy()
+        {
+            // The first save finds the network copy corrupted and writes it anew under the next Id.
+            NetworkProfile profile = ChallengesTests.NewProfile();
+            profile.PlayerSettings.NumberOfFailedNetworkReads = 3;
+            var save = new SaveGame(profile);
+            save.StartSave();
+            save.OnLocalSaveSucceeded(false);
+            save.OnNetworkReadFailed(true);
+            save.OnNetworkSaveSucceeded();
+            save.OnLocalSaveSucceeded(true);
+            uint id = profile.Stats.Id;
+
+            // The second save reads that copy and writes it, but its last local write fails.
+            save.StopSave(false);
+            save.StartSave();
+            save.OnLocalSaveSucceeded(false);
+            save.OnNetworkReadSucceeded(new PlayerSettings(), new StatTracker(profile), new ChallengeData());
+            save.OnNetworkSaveSucceeded();
+            save.OnLocalSaveFailed();
+            save.StopSave(false);
+
+            Assert.Equal(id, profile.Stats.Id);
+        }
+
+        [Fact]
         public void StartingABossLevelPlaysTheWorldsBossBattle()
         {
             NetworkProfile profile = ChallengesTests.NewProfile();
