@@ -7,6 +7,7 @@ using Bellalin.Common.Models.Persistence;
 using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Profiles;
+using Bellalin.Common.Models.Sessions;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Stats;
 using Steamworks;
@@ -131,6 +132,35 @@ namespace Bellalin.Tests
             receiver.Update(0.1f);
 
             Assert.Equal(this.me, ((RemoveProfileNetworkMessage)received).Player);
+        }
+
+        [Fact]
+        public void ASessionListWhoseFirstLobbyWasTakenIsSentWhole()
+        {
+            var messages = new NetworkMessageFactory();
+            var sender = new SteamNetworkTransport(messages, null);
+            var receiver = new SteamNetworkTransport(messages, null);
+            NetworkMessage received = null;
+            receiver.MessageReceived += (source, args) => received = args.Message;
+            var found = new MemoryStream();
+            var writer = new BinaryWriter(found);
+            writer.Write((ushort)2);
+            writer.Write(11UL);
+            writer.Write(12UL);
+            found.Position = 0;
+            ISessionList lobbies = new SessionList(new BinaryReader(found));
+            SessionId lobby;
+            lobbies.GetNextSessionId(out lobby);
+
+            sender.SendDirectMessage(messages.CreateNetworkSessionList(lobbies), this.me);
+            receiver.Update(0.1f);
+
+            ISessionList sent = ((NetworkSessionListNetworkMessage)received).SessionsFound;
+            Assert.Equal(2, sent.Count);
+            Assert.True(sent.GetNextSessionId(out lobby));
+            Assert.Equal(11UL, lobby.NetworkId);
+            Assert.True(sent.GetNextSessionId(out lobby));
+            Assert.Equal(12UL, lobby.NetworkId);
         }
 
         /// <summary>
