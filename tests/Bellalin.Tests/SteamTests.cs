@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using Bellalin.Common.Models.Achievements;
 using Bellalin.Common.Models.Entitlements;
@@ -117,6 +118,24 @@ namespace Bellalin.Tests
 
             Assert.Equal(this.me.NetworkId + " 1234 2 " + (int)PlatformServicesType.SteamLinux, File.ReadAllText(SteamUserStats.LeaderboardFile("Marathon")).Trim());
             Assert.Equal(NetworkMessageType.NetworkScoreList, answer.MessageType);
+        }
+
+        [Fact]
+        public void ScoresAndAQueryQueuedBeforeTheLeaderboardIsFoundAreEachAnsweredOnce()
+        {
+            var leaderboards = new SteamLeaderboardManager(new NetworkMessageFactory());
+            var answers = new List<ScoreboardType>();
+            leaderboards.MessageReceived += (sender, args) => answers.Add(((NetworkScoreListNetworkMessage)args.Message).ScoreboardType);
+
+            leaderboards.AddScore(new NetworkScoreNetworkMessage(this.me, 2, PlatformServicesType.SteamLinux, ScoreboardId.Marathon, 0, 1234));
+            leaderboards.AddScore(new NetworkScoreNetworkMessage(this.me, 2, PlatformServicesType.SteamLinux, ScoreboardId.Marathon, 0, 1500));
+            leaderboards.QueryScores(new QueryScoresNetworkMessage(NetworkMessageType.NetworkQueryScores, this.me, ScoreboardId.Marathon, ScoreboardType.Global, 0, 10));
+            for (int frame = 0; frame < 10; frame++)
+            {
+                SteamAPI.RunCallbacks();
+            }
+
+            Assert.Equal(new[] { ScoreboardType.PersonalBest, ScoreboardType.PersonalBest, ScoreboardType.Global }, answers);
         }
 
         [Fact]
