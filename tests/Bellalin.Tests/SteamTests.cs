@@ -182,6 +182,23 @@ namespace Bellalin.Tests
             Assert.Equal(12UL, lobby.NetworkId);
         }
 
+        [Fact]
+        public void PacketsFromOneSenderInOneFrameAreAllReceivedInOrder()
+        {
+            var messages = new NetworkMessageFactory();
+            var sender = new SteamNetworkTransport(messages, null);
+            var receiver = new SteamNetworkTransport(messages, null);
+            var received = new List<PlayerId>();
+            receiver.MessageReceived += (source, args) => received.Add(((RemoveProfileNetworkMessage)args.Message).Player);
+            var other = new PlayerId(PlayerType.Network, this.me.NetworkId + 1, 0);
+
+            sender.SendDirectMessage(messages.CreateRemoveProfile(this.me, this.me), this.me);
+            sender.SendDirectMessage(messages.CreateRemoveProfile(this.me, other), this.me);
+            receiver.Update(0.1f);
+
+            Assert.Equal(new[] { this.me, other }, received);
+        }
+
         /// <summary>
         /// The primary profile as the game makes it: loaded through a new Steam repository.
         /// </summary>
