@@ -12,7 +12,7 @@ namespace Bellalin.Common.Models.Challenges
         /// completion. Only the open branch adds stat tracking. Change both returns of a case
         /// together.
         /// </summary>
-        private static Challenge GetChallenge16b(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetBattle1793To1815Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             switch (challengeId)
             {

@@ -22,7 +22,7 @@ namespace Bellalin.Common.Models.Challenges
 		/// the same display data is built, but every tracking argument is null and the stat is
 		/// StatType.Null.
 		/// </summary>
-		private static Challenge GetChallenge17a( ChallengeAndMedalId challengeId, bool isCompleted )
+		private static Challenge GetBattle1816To1842Challenge( ChallengeAndMedalId challengeId, bool isCompleted )
 		{
 
 			// Every case returns from both of its branches, so no break is needed. C# forbids
@@ -1672,7 +1672,7 @@ namespace Bellalin.Common.Models.Challenges
 
 
 
-		} //END Challenge GetChallenge17a()
+		} //END Challenge GetBattle1816To1842Challenge()
 
 
 

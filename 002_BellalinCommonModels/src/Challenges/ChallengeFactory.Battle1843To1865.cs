@@ -16,7 +16,7 @@ namespace Bellalin.Common.Models.Challenges
     /// carries the stat chain that tracks progress. Once completed, only the display fields are
     /// passed: id, images, reward value, description and content strings, bucket and money reward.
     /// </summary>
-    private static Challenge GetChallenge17b(ChallengeAndMedalId challengeId, bool isCompleted)
+    private static Challenge GetBattle1843To1865Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
     {
       // Each case builds two Challenge objects that must show the same images, reward value,
       // description id and content strings. Otherwise the card would change look or text at the

@@ -17,7 +17,7 @@ namespace Bellalin.Common.Models.Challenges
         /// arguments must stay the same in both branches, or a challenge would change its look or
         /// its text when it is completed.
         /// </summary>
-        private static Challenge GetChallenge18a(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetBattle1866To1892Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // The cases are ordered by the difficulty score passed after the images, which rises
             // from 3400 to 3800 through this switch. Keep new entries in that order so the batch

@@ -14,7 +14,7 @@ namespace Bellalin.Common.Models.Challenges
 		/// arguments only, so it has no progress to track. Any id outside this block returns null,
 		/// so callers can try the next block.
 		/// </summary>
-		private static Challenge GetChallenge18b(ChallengeAndMedalId challengeId, bool isCompleted)
+		private static Challenge GetBattle1893To1915Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
 		{
 			// Each case repeats its display arguments in both branches. Image, reward, string id
 			// and content strings must match between the two, or a challenge would change its

@@ -16,7 +16,7 @@ namespace Bellalin.Common.Models.Challenges
 		/// therefore never reads or resets a stat. Both versions must be edited together, because
 		/// the player sees the same card before and after completion.
 		/// </summary>
-		private static Challenge GetChallenge19a(ChallengeAndMedalId challengeId,
+		private static Challenge GetBattle1916To1942Challenge(ChallengeAndMedalId challengeId,
 				bool isCompleted)
 		{
 			// The cases are listed in ascending reward order, from 4100 up to 4325, and each one

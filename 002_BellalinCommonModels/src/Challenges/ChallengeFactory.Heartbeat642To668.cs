@@ -16,7 +16,7 @@ namespace Bellalin.Common.Models.Challenges
         /// numeric value, the text id, the text values and the bucket. Any id not listed here gets
         /// null, so callers have to handle a null result.
         /// </summary>
-        private static Challenge GetChallenge11a(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetHeartbeat642To668Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Each case repeats the same id, images, number, text id, text values and bucket in
             // both branches. A change to any of these has to be made in both, or a challenge will

@@ -12,7 +12,7 @@ namespace Bellalin.Common.Models.Challenges
         /// stats, gameplay enhancer and completion test, or a display-only challenge once
         /// isCompleted is true. Ids not listed here give null.
         /// </summary>
-        private static Challenge GetChallenge11b(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetHeartbeat669To691Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // The cases run in ascending reward order, from 2800 to 3325. The order is only for
             // reading; a switch on an enum value does not depend on case order. Every case here

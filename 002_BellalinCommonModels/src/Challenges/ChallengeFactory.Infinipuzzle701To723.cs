@@ -17,7 +17,7 @@ namespace Bellalin.Common.Models.Challenges
         /// case must keep both branches identical in those display fields, or the same challenge
         /// would look different once it is done.
         /// </summary>
-        private static Challenge GetChallenge14a(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetInfinipuzzle701To723Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Cases are listed in order of rising reward, from 950 to 2125. The first group uses
             // BackgroundBigCopper01 and the rest use BackgroundBigCopper02.

@@ -27,7 +27,7 @@ namespace Bellalin.Common.Models.Challenges
 		/// <returns>
 		/// <see cref="Challenge"/>
 		/// </returns>
-		private static Challenge GetChallenge14b(ChallengeAndMedalId challengeId, Boolean isCompleted)
+		private static Challenge GetInfinipuzzle724To750Challenge(ChallengeAndMedalId challengeId, Boolean isCompleted)
 		{
 			switch (challengeId)
 			{

@@ -13,7 +13,7 @@ namespace Bellalin.Common.Models.Challenges {
         /// the same before and after completion. Any id not listed here returns null, which is what
         /// lets other partial batches be tried in turn.
         /// </summary>
-        private static Challenge GetChallenge15a(ChallengeAndMedalId challengeId, bool isCompleted) {
+        private static Challenge GetInfinipuzzle751To774Challenge(ChallengeAndMedalId challengeId, bool isCompleted) {
             switch (challengeId) {
                 // The timer argument "20" in the description must equal the enhancer's last
                 // argument, 20, or the text will show a different countdown than the game runs.

@@ -16,7 +16,7 @@ namespace Bellalin.Common.Models.Challenges
         /// this partial does not handle fall through to a null return, so callers must be ready for
         /// null.
         /// </summary>
-        private static Challenge GetChallenge15b(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetInfinipuzzle775To800Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Each case repeats the same display fields in both branches. A change to artwork,
             // priority, quest text, parameters, bucket or challengeId has to be made in both

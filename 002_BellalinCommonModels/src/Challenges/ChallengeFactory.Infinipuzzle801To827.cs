@@ -17,7 +17,7 @@ namespace Bellalin.Common.Models.Challenges
 	/// lists, gameplay tweak, tracked stat, starting value and progress test. A completed quest
 	/// gets only the fields needed to show it.
 	/// </summary>
-	private static Challenge GetChallenge16a(ChallengeAndMedalId challengeId, bool isCompleted)
+	private static Challenge GetInfinipuzzle801To827Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
 	{
 		
 		// Both branches of every case return, so no case falls through and no break is needed.

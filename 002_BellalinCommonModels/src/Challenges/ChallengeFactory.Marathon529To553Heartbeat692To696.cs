@@ -18,7 +18,7 @@ namespace Bellalin.Common.Models.Challenges
         /// completion check, so a finished quest is never re-tracked. Ids outside this switch fall
         /// through to the null return, so callers must handle null.
         /// </summary>
-        private static Challenge GetChallenge12a(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetMarathon529To553Heartbeat692To696Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Within every case, both branches must pass the same id, images, reward, string id
             // and content strings. Only the trailing named arguments may differ. A change made to

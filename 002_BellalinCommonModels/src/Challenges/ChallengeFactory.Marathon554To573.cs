@@ -17,7 +17,7 @@ namespace Bellalin.Common.Models.Challenges
         /// stay identical: same id, images, reward value, string id and content strings. A player
         /// should see the same badge and text before and after completing it.
         /// </summary>
-        private static Challenge GetChallenge12b(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetMarathon554To573Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Every case returns from both of its branches, so no case falls through to the next.
             // An id handled in another partial part of the factory reaches the null at the end of

@@ -15,7 +15,7 @@ namespace Bellalin.Common.Models.Challenges
         /// branches of a case in step: any change to the artwork, points, text id or text values
         /// must be made in both, or the card will look different once the challenge is completed.
         /// </summary>
-        private static Challenge GetChallenge13a(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetMarathon574To597Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             switch (challengeId)
             {

@@ -13,7 +13,7 @@ namespace Bellalin.Common.Models.Challenges {
 		/// return null, so callers can chain several of these partial lookups and try the next one
 		/// on null.
 		/// </summary>
-		private static Challenge GetChallenge13b(ChallengeAndMedalId challengeId, bool isCompleted) {
+		private static Challenge GetMarathon598To619Infinipuzzle697To700Challenge(ChallengeAndMedalId challengeId, bool isCompleted) {
 			// Every case builds the incomplete and completed variants from the same leading
 			// arguments; when editing one variant, change the other to match, or the catalog will
 			// show different art, points or text before and after completion.

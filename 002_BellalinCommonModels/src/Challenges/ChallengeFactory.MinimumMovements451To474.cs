@@ -14,7 +14,7 @@ namespace Bellalin.Common.Models.Challenges {
 		/// listed here. An incomplete challenge gets progress tracking, a moves counter and a
 		/// completion test. A completed one gets the same display data with no tracking.
 		/// </summary>
-		private static Challenge GetChallenge9a(ChallengeAndMedalId challengeId, bool isCompleted) {
+		private static Challenge GetMinimumMovements451To474Challenge(ChallengeAndMedalId challengeId, bool isCompleted) {
 			// Each case repeats one pattern, so a new entry must copy every value into both of its
 			// branches. The level text, the level number and the move limit must also agree with
 			// each other, as noted below.

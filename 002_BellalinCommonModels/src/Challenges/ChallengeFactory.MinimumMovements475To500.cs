@@ -13,7 +13,7 @@ namespace Bellalin.Common.Models.Challenges
         /// alone. Open challenges also get the stat set, the on-screen move counter and a win check
         /// on story-level victories.
         /// </summary>
-        private static Challenge GetChallenge9b(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetMinimumMovements475To500Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Each id in this block has exactly one case, and every case returns from both
             // branches, so no case falls through to the next.

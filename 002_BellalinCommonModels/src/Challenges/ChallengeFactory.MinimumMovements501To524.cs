@@ -13,7 +13,7 @@ namespace Bellalin.Common.Models.Challenges
 		/// several partial factories in turn can treat null as "not in this group" and move on.
 		/// Every case returns from both of its branches, so no case falls through to the next one.
 		/// </summary>
-		private static Challenge GetChallenge10a(ChallengeAndMedalId challengeId, bool isCompleted)
+		private static Challenge GetMinimumMovements501To524Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
 		{
 			// In every case the number after the bucket id repeats as the third argument of the
 			// enhancer, and the move target in the last enhancer argument equals the second

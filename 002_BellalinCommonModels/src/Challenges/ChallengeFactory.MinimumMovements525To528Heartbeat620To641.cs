@@ -15,7 +15,7 @@ namespace Bellalin.Common.Models.Challenges
         /// enhancer, starting value and test, and StatType.Null, so a finished challenge can no
         /// longer be tested or alter gameplay.
         /// </summary>
-        private static Challenge GetChallenge10b(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetMinimumMovements525To528Heartbeat620To641Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Each case has two branches that repeat the display arguments by hand. When a reward,
             // image or text changes, edit both branches, or the completed view will differ from

@@ -15,7 +15,7 @@ namespace Bellalin.Common.Models.Challenges
 		/// display fields: images, sub-parameter, title, parameter strings, bucket and display
 		/// order. Ids not listed here give null.
 		/// </summary>
-		private static Challenge GetChallenge2a(ChallengeAndMedalId challengeId, bool isCompleted)
+		private static Challenge GetPracticePuzzles101To124Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
 		{
 			// Each case returns from both of its branches, so no case falls through. Only ids
 			// missing from this switch reach the default branch.

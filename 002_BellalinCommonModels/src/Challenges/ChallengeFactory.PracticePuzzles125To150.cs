@@ -12,7 +12,7 @@ namespace Bellalin.Common.Models.Challenges
         /// The display arguments are the same in both forms, so only the tracking differs between
         /// an open and a completed challenge. The bucket and 1219 are the same for every id here.
         /// </summary>
-        private static Challenge GetChallenge2b(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPracticePuzzles125To150Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // The cases run in order of the number after the foreground image, and that number
             // never falls from one case to the next. It goes from 3650 at the top to 3975 at the

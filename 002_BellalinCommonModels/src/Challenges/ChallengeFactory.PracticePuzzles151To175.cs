@@ -15,7 +15,7 @@ namespace Bellalin.Common.Models.Challenges
         /// arguments. Any change to a shared argument has to be made in both branches, or the quest
         /// will look or score differently once it is completed.
         /// </summary>
-        private static Challenge GetChallenge3a(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPracticePuzzles151To175Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             //switch based upon the challenge we're building.
             switch (challengeId)

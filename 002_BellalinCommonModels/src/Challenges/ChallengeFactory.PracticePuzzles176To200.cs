@@ -13,7 +13,7 @@ namespace Bellalin.Common.Models.Challenges
         /// then keeps the same images, number, wording, bucket and 1219, but has nothing to track
         /// progress with.
         /// </summary>
-        private static Challenge GetChallenge3b(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPracticePuzzles176To200Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // C# does not allow control to fall from one case section into the next. These
             // sections need no break only because each if/else returns on both paths. A path added

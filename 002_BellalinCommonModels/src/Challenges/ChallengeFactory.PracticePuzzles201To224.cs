@@ -13,7 +13,7 @@ namespace Bellalin.Common.Models.Challenges
         /// An id outside this group falls through to the default case and returns null, which
         /// callers have to handle.
         /// </summary>
-        private static Challenge GetChallenge4a(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPracticePuzzles201To224Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             switch (challengeId)
             {

@@ -14,7 +14,7 @@ namespace Bellalin.Common.Models.Challenges
         /// stat, its starting value and the completion test. A new Challenge is constructed on
         /// every call, so two calls for the same id give two separate objects.
         /// </summary>
-        private static Challenge GetChallenge4b(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPracticePuzzles225To250Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // The switch matches on the enum value, so case order has no effect on which Challenge
             // comes back. The entries are kept in non-decreasing challengeStrengthLevel order,

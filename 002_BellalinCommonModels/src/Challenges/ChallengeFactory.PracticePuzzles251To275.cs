@@ -19,7 +19,7 @@ namespace Bellalin.Common.Models.Challenges
 		/// TotalPracticePuzzleVictories3Star, for tracking, for the starting value and for the
 		/// test.
 		/// </summary>
-		private static Challenge GetChallenge5a(ChallengeAndMedalId challengeId, bool isCompleted)
+		private static Challenge GetPracticePuzzles251To275Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
 		{
 			// Each id may appear only once in this switch, because C# rejects duplicate case
 			// labels at compile time. To add a challenge here, add a new case. Do not extend an

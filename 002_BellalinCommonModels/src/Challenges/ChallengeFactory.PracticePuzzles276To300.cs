@@ -12,7 +12,7 @@ namespace Bellalin.Common.Models.Challenges
         /// data, so nothing on it is tracked or tested again. Ids not listed here return null, so
         /// callers must check the result before using it.
         /// </summary>
-        private static Challenge GetChallenge5b(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPracticePuzzles276To300Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Every case below uses the same values in both branches: BackgroundBigPlatinum01,
             // ForegroundPracticePuzzles, PracticePuzzlesBucket, the four nulls and 1219. There are

@@ -13,7 +13,7 @@ namespace Bellalin.Common.Models.Challenges {
         /// modifiers must therefore be made in both returns, or the challenge is built from
         /// different data before and after completion.
         /// </summary>
-        private static Challenge GetChallenge6a(ChallengeAndMedalId challengeId, bool isCompleted) {
+        private static Challenge GetPracticePuzzles301To325Challenge(ChallengeAndMedalId challengeId, bool isCompleted) {
             // Every case returns from both of its branches, so no break is needed and no case can
             // fall through into the next. Case order has no effect on which case runs for a given
             // id.

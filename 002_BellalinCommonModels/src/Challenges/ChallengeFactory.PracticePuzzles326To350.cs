@@ -12,7 +12,7 @@ namespace Bellalin.Common.Models.Challenges
         /// test, so a finished challenge is still shown but no longer tracked. Any id not listed
         /// here yields null.
         /// </summary>
-        private static Challenge GetChallenge6b(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPracticePuzzles326To350Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Every case shares the big background BackgroundBigPlatinum02, the practice-puzzle
             // foreground, the practice-puzzle bucket, sortOrder 1219 and the noEnhancer checker.

@@ -14,7 +14,7 @@ namespace Bellalin.Common.Models.Challenges
         /// call and nothing is cached, so two calls with the same arguments return two separate
         /// objects.
         /// </summary>
-        private static Challenge GetChallenge7a(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPracticePuzzles351To375Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             switch (challengeId)
             {

@@ -12,7 +12,7 @@ namespace Bellalin.Common.Models.Challenges
         /// isCompleted flag never changes the text, images, reward, modifiers or bucket. It only
         /// decides whether progress tracking is attached.
         /// </summary>
-        private static Challenge GetChallenge7b(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPracticePuzzles376To400Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // All cases share the description, the bucket, the foreground image and the value
             // 1219, and all modifier lists open with ConfigurationModifier3Union. Only the id, the

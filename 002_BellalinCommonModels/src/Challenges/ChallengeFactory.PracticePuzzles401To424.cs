@@ -14,7 +14,7 @@ namespace Bellalin.Common.Models.Challenges
         /// return null whatever isCompleted is, so callers must expect null rather than an
         /// exception. A new Challenge is built on every call and nothing is cached between calls.
         /// </summary>
-        private static Challenge GetChallenge8a(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPracticePuzzles401To424Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             #region Challenges 8a
 

@@ -16,7 +16,7 @@ namespace Bellalin.Common.Models.Challenges
 	    /// and only the display data is kept. Ids this method does not handle return null, so
 	    /// callers can try other sections in turn.
 	    /// </summary>
-	    private static Challenge GetChallenge8b(ChallengeAndMedalId challengeId, bool isCompleted)
+	    private static Challenge GetPracticePuzzles425To429MinimumMovements430To450Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
 	    {
 	        // Each case builds its two Challenge objects with the same display arguments: id, big
 	        // and small background, foreground, reward, title string, content strings, bucket and

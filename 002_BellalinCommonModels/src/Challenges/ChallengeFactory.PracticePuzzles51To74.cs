@@ -13,7 +13,7 @@ namespace Bellalin.Common.Models.Challenges
         /// the stats, the optional timer enhancer, the tracked stat, the starting value and the
         /// completion test. Any id not handled here yields null.
         /// </summary>
-        private static Challenge GetChallenge1a(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPracticePuzzles51To74Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Each case has two constructor calls that share the same leading display arguments:
             // id, big and small background, foreground, reward points, description StringId,

@@ -14,7 +14,7 @@ namespace Bellalin.Common.Models.Challenges
         /// <param name="challengeId"></param>
         /// <param name="isCompleted"></param>
         /// <returns></returns>
-        private static Challenge GetChallenge1b(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPracticePuzzles75To100Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Maps each practice-puzzle id to a Challenge. Every case builds the same challenge
             // twice. The completed form is display-only. The open form adds the stats set, the

@@ -15,7 +15,7 @@ namespace Bellalin.Common.Models.Challenges
         /// arguments, bucket and priority, so a finished challenge displays just like an open one.
         /// Only the open form carries stat tracking.
         /// </summary>
-        private static Challenge GetChallenge23b(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPuzzleRace1017To1039Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             switch (challengeId)
             {

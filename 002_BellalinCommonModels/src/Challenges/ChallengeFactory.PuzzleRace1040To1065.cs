@@ -11,7 +11,7 @@ namespace Bellalin.Common.Models.Challenges {
 		/// tracked stat, starting value and winning test. When editing a case, change both branches
 		/// together, or the challenge will look different before and after it is completed.
 		/// </summary>
-		private static Challenge GetChallenge24a(
+		private static Challenge GetPuzzleRace1040To1065Challenge(
 			ChallengeAndMedalId challengeId,
 			bool isCompleted) {
 

@@ -20,7 +20,7 @@ namespace Bellalin.Common.Models.Challenges
         /// same thirteen arguments come first, followed by the stats group, the enhancer, the
         /// tracked stat, its starting value and the test.
         /// </summary>
-        private static Challenge GetChallenge24b(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPuzzleRace1066To1089Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Each id appears in exactly one case, and each case returns in both branches, so no
             // case falls through. Adding an id means adding both the in-progress and the completed

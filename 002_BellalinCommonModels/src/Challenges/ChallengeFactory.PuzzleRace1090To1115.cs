@@ -9,7 +9,7 @@ namespace Bellalin.Common.Models.Challenges
         /// Builds one puzzle-race challenge from its id; returns null for any id not handled in
         /// this block, so callers can try other blocks in turn.
         /// </summary>
-        private static Challenge GetChallenge25a(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPuzzleRace1090To1115Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Each case returns from both branches, so no case falls through; adding a case
             // without a return on every path will not compile.

@@ -14,7 +14,7 @@ namespace Bellalin.Common.Models.Challenges
         /// progress machinery. Returns null for any identifier not handled in this switch, so
         /// callers must treat null as "not in this group" rather than as a failure.
         /// </summary>
-        static Challenge GetChallenge25b(ChallengeAndMedalId challengeId, bool isCompleted)
+        static Challenge GetPuzzleRace1116To1139Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Each case returns from both branches, so no case falls through. A new identifier
             // needs its own case here or it ends in the default null.

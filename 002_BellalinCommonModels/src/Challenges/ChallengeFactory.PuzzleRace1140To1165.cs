@@ -14,7 +14,7 @@ namespace Bellalin.Common.Models.Challenges
         /// change both branches together, or a completed challenge will show different text or art
         /// from the one the player was working on.
         /// </summary>
-        private static Challenge GetChallenge26a(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPuzzleRace1140To1165Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Any id without a case here falls through to default and gets null, so callers must
             // handle a null result.

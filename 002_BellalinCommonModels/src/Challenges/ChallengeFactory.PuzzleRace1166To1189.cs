@@ -11,7 +11,7 @@ namespace Bellalin.Common.Models.Challenges {
         /// artwork, reward, description text and bucket, but all tracking arguments are null or
         /// StatType.Null.
         /// </summary>
-        private static Challenge GetChallenge26b(ChallengeAndMedalId challengeId, bool isCompleted) {
+        private static Challenge GetPuzzleRace1166To1189Challenge(ChallengeAndMedalId challengeId, bool isCompleted) {
             switch (challengeId) {
                 // This case and the other NoResets cases pass PuzzleRaceResetsInSession to
                 // TestStat as a trailing stat with no count. The other cases never pass such a

@@ -11,7 +11,7 @@ namespace Bellalin.Common.Models.Challenges {
         /// method does not list reaches the default and yields null, so a null result means "not in
         /// this block" rather than a failure.
         /// </summary>
-        private static Challenge GetChallenge27a(ChallengeAndMedalId challengeId, bool isCompleted) {
+        private static Challenge GetPuzzleRace1190To1215Challenge(ChallengeAndMedalId challengeId, bool isCompleted) {
             // Every case returns in both branches, which C# requires because a case may not fall
             // into the next. A new case must keep the open return inside the if and the completed
             // return after it.

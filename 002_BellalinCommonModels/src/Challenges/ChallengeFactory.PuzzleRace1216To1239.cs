@@ -17,7 +17,7 @@ namespace Bellalin.Common.Models.Challenges {
         /// Both branches of each case must pass identical display arguments, or a challenge would
         /// look different once completed.
         /// </summary>
-        private static Challenge GetChallenge27b(ChallengeAndMedalId challengeId, bool isCompleted) {
+        private static Challenge GetPuzzleRace1216To1239Challenge(ChallengeAndMedalId challengeId, bool isCompleted) {
             // Points rise in case order, from 5650 to 5725, and the small background image steps
             // through the Silver, Gold and Platinum series. Keep both progressions in step when
             // inserting or reordering cases.

@@ -15,7 +15,7 @@ namespace Bellalin.Common.Models.Challenges
 		/// displayed: images, reward, description, format arguments, bucket and sort order. Any id
 		/// not listed here returns null, so callers must handle null or try the next batch.
 		/// </summary>
-		private static Challenge GetChallenge28a(ChallengeAndMedalId challengeId, bool isCompleted)
+		private static Challenge GetPuzzleRace1240To1265Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
 		{
 			// Each case repeats the same display fields in both of its constructor calls. A change
 			// to an image, reward, string id, format argument, bucket or sort order must be made

@@ -14,7 +14,7 @@ namespace Bellalin.Common.Models.Challenges
 		/// group, enhancer, tracked stat, starting value and test are all null or StatType.Null, so
 		/// a finished challenge carries no tracking logic.
 		/// </summary>
-		private static Challenge GetChallenge28b(ChallengeAndMedalId challengeId, bool isCompleted)
+		private static Challenge GetPuzzleRace1266To1289Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
 		{
 			// Each case has two constructor calls. Their first twelve arguments and the value
 			// after the bucket must stay identical; only the last five differ. If you edit one,

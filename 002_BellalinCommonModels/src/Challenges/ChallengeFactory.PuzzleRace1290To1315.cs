@@ -12,7 +12,7 @@ namespace Bellalin.Common.Models.Challenges {
         /// only the display, reward, bucket and price data. The active form also carries the stat
         /// conditions and an optional gameplay enhancer.
         /// </summary>
-        private static Challenge GetChallenge29a(ChallengeAndMedalId challengeId, bool isCompleted) {
+        private static Challenge GetPuzzleRace1290To1315Challenge(ChallengeAndMedalId challengeId, bool isCompleted) {
             // Each case builds the same challenge twice. The id, three images, reward value,
             // description string, the five ContentString parameters, bucket and price must match
             // between the completed and active forms. Editing only one form makes a challenge look

@@ -18,7 +18,7 @@ namespace Bellalin.Common.Models.Challenges
         /// progress-tracking arguments. Once it is completed, the same display arguments are passed
         /// with the tracking ones emptied.
         /// </summary>
-        private static Challenge GetChallenge29b(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPuzzleRace1316To1339Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Every case follows the same pattern. The tracked stat type is passed three times: as
             // the tracked stat, to StartingValueFromStat, and as the first TestStat argument. All

@@ -10,7 +10,7 @@ namespace Bellalin.Common.Models.Challenges
         /// <summary>
         /// Get challenge, completed or not
         /// </summary>
-        private static Challenge GetChallenge30a(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPuzzleRace1340To1365Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Each case returns one of two forms of the same challenge. The open form carries the
             // stat set, gameplay enhancer, tracked stat, starting value and completion test. The

@@ -15,7 +15,7 @@ namespace Bellalin.Common.Models.Challenges
         /// completion test. If it is completed, it carries the same display data with all tracking
         /// arguments left empty. Any id not listed here yields null.
         /// </summary>
-        private static Challenge GetChallenge30b(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPuzzleRace1366TugOfWar1367To1389Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // The cases are ordered by ascending reward within the tug-of-war series, and the
             // small background images follow the same progression from copper through silver to

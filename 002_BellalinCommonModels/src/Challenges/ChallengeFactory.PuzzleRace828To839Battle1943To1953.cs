@@ -15,7 +15,7 @@ namespace Bellalin.Common.Models.Challenges {
         /// reward or text argument changes, both branches need the same change, or a challenge
         /// would look different once it is completed.
         /// </summary>
-        private static Challenge GetChallenge19b(ChallengeAndMedalId challengeId, bool isCompleted) {
+        private static Challenge GetPuzzleRace828To839Battle1943To1953Challenge(ChallengeAndMedalId challengeId, bool isCompleted) {
             switch (challengeId) {
                 // The elimination timer challenge uses a CountdownTimer enhancer whose last two
                 // arguments, 3 and 120, match the "3" and "120" description texts. The test needs

@@ -18,7 +18,7 @@ namespace Bellalin.Common.Models.Challenges
         /// the stats group, the gameplay enhancer, the starting stat, its starting value and the
         /// completion test.
         /// </summary>
-        private static Challenge GetChallenge20a(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPuzzleRace840To865Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Each case needs two returns with the same display values. Editing the points,
             // artwork or text in only one of them makes a mission look different once it is

@@ -15,7 +15,7 @@ namespace Bellalin.Common.Models.Challenges
 				/// thirteen arguments identical, or a challenge would look different once it is
 				/// done.
 				/// </summary>
-				private static Challenge GetChallenge20b(ChallengeAndMedalId challengeId, bool isCompleted)
+				private static Challenge GetPuzzleRace866To889Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
 				{
 						// Every case returns from both branches, so no case falls through and the
 						// order of the cases has no effect on the result.

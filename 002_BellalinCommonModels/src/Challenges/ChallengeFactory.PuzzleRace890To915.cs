@@ -17,7 +17,7 @@ namespace Bellalin.Common.Models.Challenges
 		/// arguments identical in both branches, or the card will change look or text once it is
 		/// completed.
 		/// </summary>
-		private static Challenge GetChallenge21a(ChallengeAndMedalId challengeId, bool isCompleted)
+		private static Challenge GetPuzzleRace890To915Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
 		{
 			// Across the cases below, the number after the foreground image never goes down in
 			// case order: 3125, 3150, 3175, 3200 and on up to 3650. The small background image

@@ -12,7 +12,7 @@ namespace Bellalin.Common.Models.Challenges {
         /// are null or StatType.Null, so nothing is tracked. If you edit a case, change both
         /// returns together so the two variants stay identical apart from the tracking slots.
         /// </summary>
-        private static Challenge GetChallenge21b(ChallengeAndMedalId challengeId, bool isCompleted) {
+        private static Challenge GetPuzzleRace916To939Challenge(ChallengeAndMedalId challengeId, bool isCompleted) {
             switch (challengeId) {
                 // Text arguments: the mode, then "2" as the random-modifier count. The "2" must
                 // match the ConsecutiveMatchPlaysUsing2OrMoreRandomModifiers stat in the test

@@ -11,7 +11,7 @@ namespace Bellalin.Common.Models.Challenges
         /// StatType.Null, a null starting value and a null test, so nothing is tracked after
         /// completion. Ids this method doesn't list return null.
         /// </summary>
-        private static Challenge GetChallenge22a(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPuzzleRace940To965Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Down the switch, the reward value never decreases (3975 up to 4225), and the small
             // background moves from copper through silver to gold. New cases inserted out of order

@@ -14,7 +14,7 @@ namespace Bellalin.Common.Models.Challenges
         /// contentBucketOrder must be made in both returns, or the quest changes its look the
         /// moment it is completed.
         /// </summary>
-        private static Challenge GetChallenge22b (ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPuzzleRace966To989Challenge (ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Cases are listed in non-decreasing sortOrder, from 4225 to 4425 in steps of 25, and
             // several quests share a value. Each case takes the next BackgroundSmall image in the

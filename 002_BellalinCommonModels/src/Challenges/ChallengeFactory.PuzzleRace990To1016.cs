@@ -13,7 +13,7 @@ namespace Bellalin.Common.Models.Challenges
         /// values. If one branch is edited and the other is not, a challenge will look different
         /// before and after it is won.
         /// </summary>
-        private static Challenge GetChallenge23a(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetPuzzleRace990To1016Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Each case fills a positional constructor, so argument order matters. The same slot
             // always holds the same kind of value: images, a number, the description StringId, up

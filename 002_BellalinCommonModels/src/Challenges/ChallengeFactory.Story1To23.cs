@@ -12,7 +12,7 @@ namespace Bellalin.Common.Models.Challenges
         /// isCompleted is true those are null, so a finished challenge carries no progress
         /// tracking.
         /// </summary>
-        private static Challenge GetChallenge0a(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetStory1To23Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Entries form a chain. The value passed to TestCompletedStory in one case reappears
             // as the preceding-challenge argument of the next case, so A_Story_0 tests 0x6d and

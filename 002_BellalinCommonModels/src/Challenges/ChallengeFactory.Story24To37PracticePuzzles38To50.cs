@@ -18,7 +18,7 @@ namespace Bellalin.Common.Models.Challenges
         /// therefore be edited in both branches of a case, or a completed medal will look different
         /// from the open one.
         /// </summary>
-        private static Challenge GetChallenge0b(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetStory24To37PracticePuzzles38To50Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Story
             switch (challengeId)

@@ -15,7 +15,7 @@ namespace Bellalin.Common.Models.Challenges
         /// StatType.Null. Changing any display value means editing both branches, or the challenge
         /// will look different after it is completed.
         /// </summary>
-        private static Challenge GetChallenge31a(ChallengeAndMedalId challengeId, Boolean isCompleted)
+        private static Challenge GetTugOfWar1390To1415Challenge(ChallengeAndMedalId challengeId, Boolean isCompleted)
         {
             // Every case below fills the constructor in the same order: large background, small
             // background, foreground, reward, description template, up to five content strings

@@ -13,7 +13,7 @@ namespace Bellalin.Common.Models.Challenges
 		/// tracked stat, its starting value and the completion test. All cases share
 		/// BackgroundBigCopper02, ForegroundTugOfWar, the TugOfWar first text and TugOfWarBucket.
 		/// </summary>
-		private static Challenge GetChallenge31b(ChallengeAndMedalId challengeId, bool isCompleted)
+		private static Challenge GetTugOfWar1416To1439Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
 		{
 			// Going down the cases, the number after the images never decreases, from 2825 to
 			// 3375, while the small background moves from copper through silver and gold to

@@ -4,7 +4,7 @@ using Bellalin.Common.Models.Stats;
 namespace Bellalin.Common.Models.Challenges {
 	public static partial class ChallengeFactory {
 		/// <returns> a new instance of a Challenge with the given ID, or null if the ID is not handled here. </returns>
-		private static Challenge GetChallenge32a(ChallengeAndMedalId challengeId, bool isCompleted) {
+		private static Challenge GetTugOfWar1440To1465Challenge(ChallengeAndMedalId challengeId, bool isCompleted) {
 			// Each identifier gets two builds that must agree on every display argument: images,
 			// the fifth number, description id, the five ContentString slots, bucket and the
 			// number after the bucket. Only the tracking tail differs. When editing one build of a

@@ -11,7 +11,7 @@ namespace Bellalin.Common.Models.Challenges
         /// type (three ChallengeImage values, five ContentString values), so a swapped pair still
         /// compiles and only shows up at run time.
         /// </summary>
-        private static Challenge GetChallenge32b(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetTugOfWar1466To1489Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // A duplicate case label does not compile in C#, so each id can be defined only once
             // in this switch. Cases run in order of rising points (3800 up to 4100 in steps of

@@ -18,7 +18,7 @@ namespace Bellalin.Common.Models.Challenges
         /// description, text arguments, bucket and bucket number, so no progress is tracked. Any id
         /// not listed here gets null, so the caller can try the next batch method.
         /// </summary>
-        private static Challenge GetChallenge33a(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetTugOfWar1490To1515Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Every case below follows one rule: the incomplete and completed constructors get
             // identical first fourteen arguments. If you edit the artwork, number, string id, text

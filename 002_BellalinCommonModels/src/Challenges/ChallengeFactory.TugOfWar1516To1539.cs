@@ -6,7 +6,7 @@ namespace Bellalin.Common.Models.Challenges
     public static partial class ChallengeFactory
     {
         #region GetChallenge
-        #region GetChallenge33b
+        #region GetTugOfWar1516To1539Challenge
         /// <summary>
         /// Builds one tug-of-war challenge for the given id. A caller that receives null from this
         /// method needs another source for the challenge. The isCompleted flag selects one of two
@@ -14,7 +14,7 @@ namespace Bellalin.Common.Models.Challenges
         /// completion test. The completed version keeps only the display data. In both versions the
         /// images, reward, text and bucket must stay identical.
         /// </summary>
-        private static Challenge GetChallenge33b(
+        private static Challenge GetTugOfWar1516To1539Challenge(
             ChallengeAndMedalId challengeId, 
             bool isCompleted)
         {

@@ -14,7 +14,7 @@ namespace Bellalin.Common.Models.Challenges
 		/// The completed form keeps only the images, points, display strings, bucket and sort
 		/// order.
 		/// </summary>
-		private static Challenge GetChallenge34a(ChallengeAndMedalId challengeId, bool isCompleted)
+		private static Challenge GetTugOfWar1540To1565Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
 		{
 			// Every case keeps the display fields of its open and completed branches identical, so
 			// a finished challenge looks the same as it did while open. When you edit one branch,

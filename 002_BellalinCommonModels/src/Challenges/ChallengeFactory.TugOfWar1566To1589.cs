@@ -12,7 +12,7 @@ namespace Bellalin.Common.Models.Challenges
         /// this group. When isCompleted is true, the challenge is built for display only and has no
         /// stat tracking.
         /// </summary>
-        private static Challenge GetChallenge34b(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetTugOfWar1566To1589Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Each case has the same two-way shape, tracking or completed, and always returns from
             // both branches. A new case must also return from both branches, or C# rejects the

@@ -16,7 +16,7 @@ namespace Bellalin.Common.Models.Challenges
         /// and test used to follow progress. Returns null for any id that is not in this batch, so
         /// callers have to be ready for null.
         /// </summary>
-        private static Challenge GetChallenge35a(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetTugOfWar1590To1615Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Every case builds both branches with the same id, images, reward, description, text
             // parameters, bucket and trailing number. A change to any of these must be made in

@@ -8,7 +8,7 @@ namespace Bellalin.Common.Models.Challenges
 		/// <summary>
 		/// Challenge ID Number: 35b
 		/// </summary>
-        private static Challenge GetChallenge35b(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetTugOfWar1616To1639Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Every case returns from both of its branches, so no case can fall through and no
             // break is needed. An id not listed here reaches the final return null.

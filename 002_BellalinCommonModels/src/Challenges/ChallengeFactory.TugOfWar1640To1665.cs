@@ -16,7 +16,7 @@ namespace Bellalin.Common.Models.Challenges
 		/// type, its starting value and the completion test. The completed form passes null, null,
 		/// StatType.Null, null, null in their place.
 		/// </summary>
-		private static Challenge GetChallenge36a (ChallengeAndMedalId challengeId, bool isCompleted)
+		private static Challenge GetTugOfWar1640To1665Challenge (ChallengeAndMedalId challengeId, bool isCompleted)
 		{
 			// Case order has no effect. Each label is a distinct constant and C# rejects a
 			// duplicate label, so an id can be mapped only once here. Every branch returns, which

@@ -14,7 +14,7 @@ namespace Bellalin.Common.Models.Challenges
         /// arguments, bucket and bucket value. If only one copy is edited, the challenge looks
         /// different before and after it is completed.
         /// </summary>
-        private static Challenge GetChallenge36b(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetTugOfWar1666To1689Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             switch (challengeId)
             {

@@ -19,7 +19,7 @@ namespace Bellalin.Common.Models.Challenges
         /// null result therefore means the id is not defined in this batch; it does not mean the
         /// challenge failed to build.
         /// </summary>
-        private static Challenge GetChallenge37a(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetTugOfWar1690To1714Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             Challenge result;
             // Each case assigns result in both branches and then breaks. That keeps result

@@ -18,7 +18,7 @@ namespace Bellalin.Common.Models.Challenges {
     	/// its starting value and the pass test. Both forms of a case must agree on every shared
     	/// argument, or a challenge would look different once it is finished.
     	/// </summary>
-    	private static Challenge GetChallenge37b(ChallengeAndMedalId challengeId, bool isCompleted) {
+    	private static Challenge GetTugOfWar1715To1739Challenge(ChallengeAndMedalId challengeId, bool isCompleted) {
     		switch (challengeId) {
     			case ChallengeAndMedalId.H531_TugOfWarMatchVictoryOverAnyHumanUsingModifierHandicapping_83:
     				// A completed challenge has nothing left to track, so it passes null stats, a

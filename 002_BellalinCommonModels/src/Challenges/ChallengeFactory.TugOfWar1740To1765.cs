@@ -13,7 +13,7 @@ namespace Bellalin.Common.Models.Challenges
         /// <summary>
         /// Tug of War (Rainbow)
         /// </summary>
-        private static Challenge GetChallenge38a(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetTugOfWar1740To1765Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Each id may appear only once, since C# rejects a duplicate case label. Case order
             // has no effect on which branch runs; the cases are laid out by large background, then

@@ -14,7 +14,7 @@ namespace Bellalin.Common.Models.Challenges
 		/// null at the end, so callers must treat null as "not handled by this part of the
 		/// catalogue".
 		/// </summary>
-		private static Challenge GetChallenge38b(ChallengeAndMedalId challengeId, bool isCompleted)
+		private static Challenge GetTugOfWar1766To1789Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
 		{
 			// Case order has no effect because each id matches exactly one case. What matters is
 			// that each id appears only once across all the partial GetChallenge methods.

@@ -8,12 +8,12 @@ namespace Bellalin.Common.Models.Challenges
     {
         /// <summary>
         /// Returns null for any id this partial does not handle. Callers probing several
-        /// GetChallengeNN methods therefore need a null check before using the result. Each handled
+        /// builder methods therefore need a null check before using the result. Each handled
         /// id builds both variants with identical display and reward fields. The two variants
         /// differ only in the tracking arguments, so any edit to a shared field must be made in
         /// both constructor calls of that case.
         /// </summary>
-        private static Challenge GetChallenge39(ChallengeAndMedalId challengeId, bool isCompleted)
+        private static Challenge GetTugOfWar1790To1792Challenge(ChallengeAndMedalId challengeId, bool isCompleted)
         {
             // Case labels are ChallengeAndMedalId members. The comment above each case gives the
             // numeric challenge id, which matches the member's numeric suffix (88, 80, 89).

@@ -306,553 +306,553 @@ namespace Bellalin.Common.Models.Challenges
 
             // Builders are tried in this fixed order, and the first non-null result wins. An id
             // that more than one builder accepts is therefore always built by the earliest one.
-            challenge = GetChallenge0a(challengeId, isCompleted);
+            challenge = GetStory1To23Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge0b(challengeId, isCompleted);
+            challenge = GetStory24To37PracticePuzzles38To50Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge1a(challengeId, isCompleted);
+            challenge = GetPracticePuzzles51To74Challenge(challengeId, isCompleted);
             if(challenge != null)
             { 
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge1b(challengeId, isCompleted);
+            challenge = GetPracticePuzzles75To100Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge2a(challengeId, isCompleted);
+            challenge = GetPracticePuzzles101To124Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge2b(challengeId, isCompleted);
+            challenge = GetPracticePuzzles125To150Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                allChallengesById[(int)challengeId] = challenge;
                return challenge;
             }
 
-            challenge = GetChallenge3a(challengeId, isCompleted);
+            challenge = GetPracticePuzzles151To175Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge3b(challengeId, isCompleted);
+            challenge = GetPracticePuzzles176To200Challenge(challengeId, isCompleted);
             if(null != challenge)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge4a(challengeId, isCompleted);
+            challenge = GetPracticePuzzles201To224Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge4b(challengeId, isCompleted);
+            challenge = GetPracticePuzzles225To250Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge5a(challengeId, isCompleted);
+            challenge = GetPracticePuzzles251To275Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge5b(challengeId, isCompleted);
+            challenge = GetPracticePuzzles276To300Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 		
-			challenge = GetChallenge6a(challengeId, isCompleted);
+			challenge = GetPracticePuzzles301To325Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge6b(challengeId, isCompleted);
+            challenge = GetPracticePuzzles326To350Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge7a(challengeId, isCompleted);
+			challenge = GetPracticePuzzles351To375Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge7b(challengeId, isCompleted);
+            challenge = GetPracticePuzzles376To400Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge8a(challengeId, isCompleted);
+			challenge = GetPracticePuzzles401To424Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge8b(challengeId, isCompleted);
+            challenge = GetPracticePuzzles425To429MinimumMovements430To450Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge9a(challengeId, isCompleted);
+			challenge = GetMinimumMovements451To474Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge9b(challengeId, isCompleted);
+            challenge = GetMinimumMovements475To500Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge10a(challengeId, isCompleted);
+			challenge = GetMinimumMovements501To524Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge10b(challengeId, isCompleted);
+            challenge = GetMinimumMovements525To528Heartbeat620To641Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge11a(challengeId, isCompleted);
+			challenge = GetHeartbeat642To668Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge11b(challengeId, isCompleted);
+            challenge = GetHeartbeat669To691Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge12a(challengeId, isCompleted);
+			challenge = GetMarathon529To553Heartbeat692To696Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge12b(challengeId, isCompleted);
+            challenge = GetMarathon554To573Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge13a(challengeId, isCompleted);
+			challenge = GetMarathon574To597Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge13b(challengeId, isCompleted);
+            challenge = GetMarathon598To619Infinipuzzle697To700Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge14a(challengeId, isCompleted);
+			challenge = GetInfinipuzzle701To723Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge14b(challengeId, isCompleted);
+            challenge = GetInfinipuzzle724To750Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge15a(challengeId, isCompleted);
+			challenge = GetInfinipuzzle751To774Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge15b(challengeId, isCompleted);
+            challenge = GetInfinipuzzle775To800Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge16a(challengeId, isCompleted);
+			challenge = GetInfinipuzzle801To827Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge16b(challengeId, isCompleted);
+            challenge = GetBattle1793To1815Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge17a(challengeId, isCompleted);
+			challenge = GetBattle1816To1842Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge17b(challengeId, isCompleted);
+            challenge = GetBattle1843To1865Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge18a(challengeId, isCompleted);
+			challenge = GetBattle1866To1892Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge18b(challengeId, isCompleted);
+            challenge = GetBattle1893To1915Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge19a(challengeId, isCompleted);
+			challenge = GetBattle1916To1942Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge19b(challengeId, isCompleted);
+            challenge = GetPuzzleRace828To839Battle1943To1953Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge20a(challengeId, isCompleted);
+			challenge = GetPuzzleRace840To865Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge20b(challengeId, isCompleted);
+            challenge = GetPuzzleRace866To889Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge21a(challengeId, isCompleted);
+			challenge = GetPuzzleRace890To915Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge21b(challengeId, isCompleted);
+            challenge = GetPuzzleRace916To939Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge22a(challengeId, isCompleted);
+			challenge = GetPuzzleRace940To965Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge22b(challengeId, isCompleted);
+            challenge = GetPuzzleRace966To989Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge23a(challengeId, isCompleted);
+			challenge = GetPuzzleRace990To1016Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge23b(challengeId, isCompleted);
+            challenge = GetPuzzleRace1017To1039Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge24a(challengeId, isCompleted);
+			challenge = GetPuzzleRace1040To1065Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge24b(challengeId, isCompleted);
+            challenge = GetPuzzleRace1066To1089Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge25a(challengeId, isCompleted);
+			challenge = GetPuzzleRace1090To1115Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge25b(challengeId, isCompleted);
+            challenge = GetPuzzleRace1116To1139Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge26a(challengeId, isCompleted);
+			challenge = GetPuzzleRace1140To1165Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge26b(challengeId, isCompleted);
+            challenge = GetPuzzleRace1166To1189Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge27a(challengeId, isCompleted);
+			challenge = GetPuzzleRace1190To1215Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge27b(challengeId, isCompleted);
+            challenge = GetPuzzleRace1216To1239Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge28a(challengeId, isCompleted);
+			challenge = GetPuzzleRace1240To1265Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge28b(challengeId, isCompleted);
+            challenge = GetPuzzleRace1266To1289Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge29a(challengeId, isCompleted);
+			challenge = GetPuzzleRace1290To1315Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge29b(challengeId, isCompleted);
+            challenge = GetPuzzleRace1316To1339Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge30a(challengeId, isCompleted);
+			challenge = GetPuzzleRace1340To1365Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge30b(challengeId, isCompleted);
+            challenge = GetPuzzleRace1366TugOfWar1367To1389Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge31a(challengeId, isCompleted);
+			challenge = GetTugOfWar1390To1415Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge31b(challengeId, isCompleted);
+            challenge = GetTugOfWar1416To1439Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge32a(challengeId, isCompleted);
+			challenge = GetTugOfWar1440To1465Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge32b(challengeId, isCompleted);
+            challenge = GetTugOfWar1466To1489Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge33a(challengeId, isCompleted);
+			challenge = GetTugOfWar1490To1515Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge33b(challengeId, isCompleted);
+            challenge = GetTugOfWar1516To1539Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge34a(challengeId, isCompleted);
+			challenge = GetTugOfWar1540To1565Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge34b(challengeId, isCompleted);
+            challenge = GetTugOfWar1566To1589Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge35a(challengeId, isCompleted);
+			challenge = GetTugOfWar1590To1615Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge35b(challengeId, isCompleted);
+            challenge = GetTugOfWar1616To1639Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge36a(challengeId, isCompleted);
+			challenge = GetTugOfWar1640To1665Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge36b(challengeId, isCompleted);
+            challenge = GetTugOfWar1666To1689Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge37a(challengeId, isCompleted);
+			challenge = GetTugOfWar1690To1714Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge37b(challengeId, isCompleted);
+			challenge = GetTugOfWar1715To1739Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge38a(challengeId, isCompleted);
+			challenge = GetTugOfWar1740To1765Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-            challenge = GetChallenge38b(challengeId, isCompleted);
+            challenge = GetTugOfWar1766To1789Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
                 return challenge;
             }
 
-			challenge = GetChallenge39(challengeId, isCompleted);
+			challenge = GetTugOfWar1790To1792Challenge(challengeId, isCompleted);
             if(challenge != null)
             {
                 allChallengesById[(int)challengeId] = challenge;
