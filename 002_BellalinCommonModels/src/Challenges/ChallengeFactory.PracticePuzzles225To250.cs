@@ -62,7 +62,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, (ushort)133));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, 133));
 
                 // This entry is at strength 4600 with badge Rainbow01. It adds ShotBlockers,
                 // StaggeredBlockLock and RowShift after 3Union, and its completion value is 1090.
@@ -98,7 +98,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, (ushort)1090));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, 1090));
 
                 // The modifiers match the entry above except that SecondShotPassThrough replaces
                 // RowShift. The badge is Rainbow02 and the completion value is 322 against 1090
@@ -133,7 +133,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, (ushort)322));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, 322));
 
                 // Every entry whose id starts with B30_ differs from the B3_ entries in four
                 // linked places. It uses the Quest3StarPracticePuzzleModifierNoMismatch title. It
@@ -170,7 +170,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, (ushort)136));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 136));
 
                 // This is the last entry at 4600; the next case rises to 4625, so a new 4600 entry
                 // belongs above this one to keep the ordering. Its badge is Rainbow05 and its
@@ -206,7 +206,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, (ushort)82));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, 82));
 
                 // This is the first entry at 4625 and the second B30_ one. It follows the B30_
                 // pattern with 2Union plus Sprouts and ColumnFlip, reset stats, flag false and
@@ -238,7 +238,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, (ushort)160));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 160));
 
                 // This entry is at strength 4625 with badge Rainbow08 and completion value 1044.
                 // It follows the B3_ pattern: 3Union with three modifiers, statsBPP3Star and flag
@@ -270,7 +270,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, (ushort)1044));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, 1044));
 
                 // This entry is at strength 4625 with badge Rainbow09. It combines Wildcards,
                 // StaggeredBlockLock and SecondShotPassThrough, and its completion value is 321.
@@ -301,7 +301,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, (ushort)321));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, 321));
 
                 // This is the last entry on BackgroundBigGold01 and the last at 4625, with badge
                 // Rainbow11 and completion value 164. From the next case on, both the quest
@@ -333,7 +333,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, (ushort)164));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, 164));
 
                 // This is the first entry on BackgroundBigGold02 and at strength 4650. Its badge
                 // is Copper01 and its completion value is 385.
@@ -364,7 +364,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, (ushort)385));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, 385));
 
                 // This entry is at strength 4650 with badge Copper03. It adds ShotBlockers,
                 // RowShift and DoubleShot, and its completion value is 1034.
@@ -395,7 +395,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, (ushort)1034));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, 1034));
 
                 // This entry is at strength 4650 with badge Copper04 and completion value 530. It
                 // is the first entry in this method to use NoRepeatedColumns3.
@@ -426,7 +426,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, (ushort)530));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, 530));
 
                 // This entry is at strength 4650 with badge Copper05. It adds Wildcards, Sprouts
                 // and SecondShotPassThrough, and its completion value is 289.
@@ -457,7 +457,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, (ushort)289));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, 289));
 
                 // This is the last entry at 4650, with badge Copper07 and completion value 148.
                 // Its modifiers are ToggleBlockers, RepeatedColorLock and ColumnFlip.
@@ -488,7 +488,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, (ushort)148));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, 148));
 
                 // This is the only entry at 4675, with badge Copper08. Its completion value of
                 // 1537 is the largest in this method and still far below the 65535 limit of the
@@ -520,7 +520,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, (ushort)1537));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, 1537));
 
                 // This B30_ entry is at strength 4700 and uses 2Union with RepeatedColorLock and
                 // Sprouts. Its completion value is 48, with reset stats and flag false as for
@@ -552,7 +552,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, (ushort)48));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 48));
 
                 // This entry is at strength 4700 with badge Copper11, the last Copper badge. Its
                 // completion value is 642.
@@ -583,7 +583,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, (ushort)642));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, 642));
 
                 // This B30_ entry is at strength 4700 with badge Silver01, the first Silver badge.
                 // It pairs RepeatedColorLock with NoRepeatedColumns3, and its completion value is
@@ -615,7 +615,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, (ushort)528));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 528));
 
                 // This entry is at strength 4700 with badge Silver03. It adds ToggleBlockers,
                 // RowShift and SecondShotPassThrough, and its completion value is 1284.
@@ -646,7 +646,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, (ushort)1284));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, 1284));
 
                 // This B30_ entry is at strength 4700 with badge Silver04. It pairs ColumnFlip
                 // with NoRepeatedColumns3, and its completion value is 640.
@@ -677,7 +677,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, (ushort)640));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 640));
 
                 // This entry is at strength 4700 with badge Silver06. It adds Wildcards,
                 // DoubleShot and SecondShotPassThrough, and its completion value is 265.
@@ -708,7 +708,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, (ushort)265));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, 265));
 
                 // This entry is at strength 4700 with badge Silver07. It adds ToggleBlockers,
                 // SecondShotPassThrough and NoRepeatedColumns3, and its completion value is 772.
@@ -739,7 +739,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, (ushort)772));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, 772));
 
                 // This entry is at strength 4700 with badge Silver08. Its completion value of 42
                 // is the smallest in this method.
@@ -770,7 +770,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, (ushort)42));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, 42));
 
                 // This is the last entry at 4700, with badge Silver10 and completion value 273.
                 // Its modifiers are Wildcards, RepeatedColorLock and SecondShotPassThrough.
@@ -801,7 +801,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, (ushort)273));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, 273));
 
                 // This is the only entry at 4725 and the last B30_ one, with badge Silver11. It
                 // pairs RowShift with DoubleShot, and its completion value is 1032.
@@ -832,7 +832,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, (ushort)1032));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 1032));
 
                 // This is the strongest entry, at 4750, so new stronger entries go after it to
                 // keep the order. BackgroundSmallGold02 is its badge and is a separate image from
@@ -864,7 +864,7 @@ namespace Bellalin.Common.Models.Challenges
                             nextEnhancement: noEnhancer,
                             statType: StatType.TotalPracticePuzzleVictories3Star,
                             valueBeforeChallengeIsComplete: StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, (ushort)50));
+                            conditionForCompletion: TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, true, 50));
 
                 default:
                     // Ids not listed above get null instead of an exception, so callers must check

@@ -37,7 +37,7 @@ namespace Bellalin.Common.Models.Challenges
                     // this path, so building a completed challenge never reads the player's stats.
                     if (isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_RS_DS, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallSilver05, ChallengeImage.ForegroundPracticePuzzles, 5525, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierTogglingBlockers, StringId.ConfigurationModifierRowShift, StringId.ConfigurationModifierDoubleShot), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
                     // Open shape. It tracks StatType.TotalPracticePuzzleVictories3Star through
                     // statsBPP3StarWithReset and noEnhancer. StartingValueFromStat runs here, at
                     // construction, so the starting value is whatever the stat holds when this
@@ -47,7 +47,7 @@ namespace Bellalin.Common.Models.Challenges
                     // progress from one counter while the test checks another.
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_RS_DS, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallSilver05, ChallengeImage.ForegroundPracticePuzzles, 5525, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierTogglingBlockers, StringId.ConfigurationModifierRowShift, StringId.ConfigurationModifierDoubleShot), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 1036));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 1036));
 
 
                 // As in the case above, the completion test takes 11 and false, and every case in
@@ -57,10 +57,10 @@ namespace Bellalin.Common.Models.Challenges
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_S_SSPT:
                     if (isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_S_SSPT, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallSilver07, ChallengeImage.ForegroundPracticePuzzles, 5525, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierSprouts, StringId.ConfigurationModifierSecondShotPassThrough), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_S_SSPT, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallSilver07, ChallengeImage.ForegroundPracticePuzzles, 5525, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierSprouts, StringId.ConfigurationModifierSecondShotPassThrough), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 304));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 304));
 
 
                 // The ContentString always starts with ConfigurationModifier3Union, followed by
@@ -69,10 +69,10 @@ namespace Bellalin.Common.Models.Challenges
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_SBL_RS:
                     if (isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_SBL_RS, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallSilver08, ChallengeImage.ForegroundPracticePuzzles, 5525, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierShotBlockers, StringId.ConfigurationModifierStaggeredBlockLock, StringId.ConfigurationModifierRowShift), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_SBL_RS, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallSilver08, ChallengeImage.ForegroundPracticePuzzles, 5525, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierShotBlockers, StringId.ConfigurationModifierStaggeredBlockLock, StringId.ConfigurationModifierRowShift), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 1090));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 1090));
 
 
                 // The fifth argument steps from 5525 to 5550 here, again with the same value in
@@ -80,19 +80,19 @@ namespace Bellalin.Common.Models.Challenges
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_CF_CB:
                     if (isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_CF_CB, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallSilver09, ChallengeImage.ForegroundPracticePuzzles, 5550, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierWildcards, StringId.ConfigurationModifierColumnFlip, StringId.ConfigurationModifierNoRepeatedColumns3), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_CF_CB, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallSilver09, ChallengeImage.ForegroundPracticePuzzles, 5550, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierWildcards, StringId.ConfigurationModifierColumnFlip, StringId.ConfigurationModifierNoRepeatedColumns3), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 641));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 641));
 
 
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_RS_SSPT:
                     if (isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_RS_SSPT, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallSilver11, ChallengeImage.ForegroundPracticePuzzles, 5550, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierRowShift, StringId.ConfigurationModifierSecondShotPassThrough), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_RS_SSPT, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallSilver11, ChallengeImage.ForegroundPracticePuzzles, 5550, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierRowShift, StringId.ConfigurationModifierSecondShotPassThrough), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 1296));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 1296));
 
 
                 // The small background moves from the Silver series to the Gold series here. Each
@@ -103,28 +103,28 @@ namespace Bellalin.Common.Models.Challenges
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_S_SBL:
                     if (isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_S_SBL, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallGold01, ChallengeImage.ForegroundPracticePuzzles, 5550, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierWildcards, StringId.ConfigurationModifierSprouts, StringId.ConfigurationModifierStaggeredBlockLock), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_S_SBL, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallGold01, ChallengeImage.ForegroundPracticePuzzles, 5550, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierWildcards, StringId.ConfigurationModifierSprouts, StringId.ConfigurationModifierStaggeredBlockLock), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 97));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 97));
 
 
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_RCL_DS:
                     if (isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_RCL_DS, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallGold03, ChallengeImage.ForegroundPracticePuzzles, 5550, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierShotBlockers, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierDoubleShot), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_RCL_DS, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallGold03, ChallengeImage.ForegroundPracticePuzzles, 5550, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierShotBlockers, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierDoubleShot), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 26));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 26));
 
 
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_RS_CB:
                     if (isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_RS_CB, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallGold04, ChallengeImage.ForegroundPracticePuzzles, 5550, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierTogglingBlockers, StringId.ConfigurationModifierRowShift, StringId.ConfigurationModifierNoRepeatedColumns3), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_RS_CB, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallGold04, ChallengeImage.ForegroundPracticePuzzles, 5550, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierTogglingBlockers, StringId.ConfigurationModifierRowShift, StringId.ConfigurationModifierNoRepeatedColumns3), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 1540));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 1540));
 
 
                 // This is the only case that uses 5575 as its fifth argument. It also ends the run
@@ -132,10 +132,10 @@ namespace Bellalin.Common.Models.Challenges
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_S_DS:
                     if (isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_S_DS, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallGold05, ChallengeImage.ForegroundPracticePuzzles, 5575, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierSprouts, StringId.ConfigurationModifierDoubleShot), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_S_DS, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallGold05, ChallengeImage.ForegroundPracticePuzzles, 5575, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierSprouts, StringId.ConfigurationModifierDoubleShot), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 56));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 56));
 
 
                 // From this case on, the test is negated: !isCompleted returns the open shape
@@ -147,10 +147,10 @@ namespace Bellalin.Common.Models.Challenges
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SBL_CF_SSPT:
                     if (!isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SBL_CF_SSPT, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallGold07, ChallengeImage.ForegroundPracticePuzzles, 5600, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierStaggeredBlockLock, StringId.ConfigurationModifierColumnFlip, StringId.ConfigurationModifierSecondShotPassThrough), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 448));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 448));
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SBL_CF_SSPT, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallGold07, ChallengeImage.ForegroundPracticePuzzles, 5600, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierStaggeredBlockLock, StringId.ConfigurationModifierColumnFlip, StringId.ConfigurationModifierSecondShotPassThrough), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
 
 
                 // This uses the same negated test as the case above, so the open shape is returned
@@ -159,28 +159,28 @@ namespace Bellalin.Common.Models.Challenges
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_RS_DS:
                     if (!isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_RS_DS, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallGold08, ChallengeImage.ForegroundPracticePuzzles, 5600, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierRowShift, StringId.ConfigurationModifierDoubleShot), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 1048));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 1048));
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_RS_DS, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallGold08, ChallengeImage.ForegroundPracticePuzzles, 5600, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierRowShift, StringId.ConfigurationModifierDoubleShot), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
 
 
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_CF_SSPT_CB:
                     if (!isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_CF_SSPT_CB, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallGold10, ChallengeImage.ForegroundPracticePuzzles, 5600, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierColumnFlip, StringId.ConfigurationModifierSecondShotPassThrough, StringId.ConfigurationModifierNoRepeatedColumns3), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 896));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 896));
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_CF_SSPT_CB, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallGold10, ChallengeImage.ForegroundPracticePuzzles, 5600, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierColumnFlip, StringId.ConfigurationModifierSecondShotPassThrough, StringId.ConfigurationModifierNoRepeatedColumns3), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
 
 
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_SSPT_CB:
                     if (!isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_SSPT_CB, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallGold11, ChallengeImage.ForegroundPracticePuzzles, 5600, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierSecondShotPassThrough, StringId.ConfigurationModifierNoRepeatedColumns3), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 784));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 784));
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_SSPT_CB, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallGold11, ChallengeImage.ForegroundPracticePuzzles, 5600, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierSecondShotPassThrough, StringId.ConfigurationModifierNoRepeatedColumns3), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
 
 
                 // This case goes back to testing isCompleted directly, so the completed shape
@@ -188,10 +188,10 @@ namespace Bellalin.Common.Models.Challenges
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_S_DS_SSPT:
                     if (isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_S_DS_SSPT, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallPlatinum01, ChallengeImage.ForegroundPracticePuzzles, 5600, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierSprouts, StringId.ConfigurationModifierDoubleShot, StringId.ConfigurationModifierSecondShotPassThrough), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_S_DS_SSPT, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallPlatinum01, ChallengeImage.ForegroundPracticePuzzles, 5600, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierSprouts, StringId.ConfigurationModifierDoubleShot, StringId.ConfigurationModifierSecondShotPassThrough), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 296));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 296));
 
 
                 // The negated test returns from here on, with the open shape first, and it holds
@@ -199,46 +199,46 @@ namespace Bellalin.Common.Models.Challenges
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_SBL_RS:
                     if (!isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_SBL_RS, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallPlatinum03, ChallengeImage.ForegroundPracticePuzzles, 5600, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierStaggeredBlockLock, StringId.ConfigurationModifierRowShift), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 1104));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 1104));
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_SBL_RS, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallPlatinum03, ChallengeImage.ForegroundPracticePuzzles, 5600, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierStaggeredBlockLock, StringId.ConfigurationModifierRowShift), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
 
 
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_S_SSPT:
                     if (!isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_S_SSPT, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallPlatinum04, ChallengeImage.ForegroundPracticePuzzles, 5600, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierShotBlockers, StringId.ConfigurationModifierSprouts, StringId.ConfigurationModifierSecondShotPassThrough), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 290));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 290));
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_S_SSPT, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallPlatinum04, ChallengeImage.ForegroundPracticePuzzles, 5600, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierShotBlockers, StringId.ConfigurationModifierSprouts, StringId.ConfigurationModifierSecondShotPassThrough), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
 
 
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_SBL_CF:
                     if (!isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_SBL_CF, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallPlatinum06, ChallengeImage.ForegroundPracticePuzzles, 5600, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierStaggeredBlockLock, StringId.ConfigurationModifierColumnFlip), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 208));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 208));
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_SBL_CF, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallPlatinum06, ChallengeImage.ForegroundPracticePuzzles, 5600, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierStaggeredBlockLock, StringId.ConfigurationModifierColumnFlip), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
 
 
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RS_SSPT_CB:
                     if (!isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RS_SSPT_CB, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallPlatinum07, ChallengeImage.ForegroundPracticePuzzles, 5600, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRowShift, StringId.ConfigurationModifierSecondShotPassThrough, StringId.ConfigurationModifierNoRepeatedColumns3), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 1792));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 1792));
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RS_SSPT_CB, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallPlatinum07, ChallengeImage.ForegroundPracticePuzzles, 5600, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRowShift, StringId.ConfigurationModifierSecondShotPassThrough, StringId.ConfigurationModifierNoRepeatedColumns3), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
 
 
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_S_DS_CF:
                     if (!isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_S_DS_CF, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallPlatinum08, ChallengeImage.ForegroundPracticePuzzles, 5600, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierSprouts, StringId.ConfigurationModifierDoubleShot, StringId.ConfigurationModifierColumnFlip), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 168));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 168));
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_S_DS_CF, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallPlatinum08, ChallengeImage.ForegroundPracticePuzzles, 5600, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierSprouts, StringId.ConfigurationModifierDoubleShot, StringId.ConfigurationModifierColumnFlip), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
 
 
                 // The fifth argument steps from 5600 to 5625 here, and it stays at 5625 for this
@@ -246,19 +246,19 @@ namespace Bellalin.Common.Models.Challenges
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_S_SBL_SSPT:
                     if (!isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_S_SBL_SSPT, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallPlatinum10, ChallengeImage.ForegroundPracticePuzzles, 5625, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierSprouts, StringId.ConfigurationModifierStaggeredBlockLock, StringId.ConfigurationModifierSecondShotPassThrough), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 352));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 352));
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_S_SBL_SSPT, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallPlatinum10, ChallengeImage.ForegroundPracticePuzzles, 5625, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierSprouts, StringId.ConfigurationModifierStaggeredBlockLock, StringId.ConfigurationModifierSecondShotPassThrough), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
 
 
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_DS_CF:
                     if (!isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_DS_CF, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallPlatinum11, ChallengeImage.ForegroundPracticePuzzles, 5625, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierDoubleShot, StringId.ConfigurationModifierColumnFlip), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 152));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 152));
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_DS_CF, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallPlatinum11, ChallengeImage.ForegroundPracticePuzzles, 5625, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierDoubleShot, StringId.ConfigurationModifierColumnFlip), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
 
 
                 // The small background moves into the Rainbow series here.
@@ -267,19 +267,19 @@ namespace Bellalin.Common.Models.Challenges
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SBL_RS_SSPT:
                     if (!isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SBL_RS_SSPT, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallRainbow02, ChallengeImage.ForegroundPracticePuzzles, 5625, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierStaggeredBlockLock, StringId.ConfigurationModifierRowShift, StringId.ConfigurationModifierSecondShotPassThrough), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 1344));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 1344));
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SBL_RS_SSPT, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallRainbow02, ChallengeImage.ForegroundPracticePuzzles, 5625, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierStaggeredBlockLock, StringId.ConfigurationModifierRowShift, StringId.ConfigurationModifierSecondShotPassThrough), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
 
 
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_RCL_S:
                     if (!isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_RCL_S, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallRainbow03, ChallengeImage.ForegroundPracticePuzzles, 5625, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierWildcards, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierSprouts), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 49));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 49));
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_RCL_S, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallRainbow03, ChallengeImage.ForegroundPracticePuzzles, 5625, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierWildcards, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierSprouts), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
 
 
                 // This is the last case in the block and the only one using 5650 as its fifth
@@ -288,10 +288,10 @@ namespace Bellalin.Common.Models.Challenges
                 case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_DS_CF_SSPT:
                     if (!isCompleted) return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_DS_CF_SSPT, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallRainbow04, ChallengeImage.ForegroundPracticePuzzles, 5650, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierDoubleShot, StringId.ConfigurationModifierColumnFlip, StringId.ConfigurationModifierSecondShotPassThrough), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 392));
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 392));
                     return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_DS_CF_SSPT, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallRainbow04, ChallengeImage.ForegroundPracticePuzzles, 5650, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierDoubleShot, StringId.ConfigurationModifierColumnFlip, StringId.ConfigurationModifierSecondShotPassThrough), null, null,
-                        null, null, ChallengeBucketId.PracticePuzzlesBucket, (ushort)1219, null, null, StatType.Null, null, null);
+                        null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, null, null, StatType.Null, null, null);
 
 
                 // Any id not listed above lands here and returns null rather than throwing.

@@ -46,7 +46,7 @@ namespace Bellalin.Common.Models.Challenges
 	                                         null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset,
 	                                         noEnhancer, StatType.TotalPracticePuzzleVictories3Star, 
 											 StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-											 TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, (ushort)1552));
+											 TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 1552));
 	                }
 					else
 					{
@@ -74,7 +74,7 @@ namespace Bellalin.Common.Models.Challenges
 	                                         null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset,
 	                                         noEnhancer, StatType.TotalPracticePuzzleVictories3Star, 
 											 StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), 
-											 TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, (ushort)1288));
+											 TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 1288));
 	                }
 					else
 					{
@@ -100,7 +100,7 @@ namespace Bellalin.Common.Models.Challenges
 	                                         null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset,
 	                                         noEnhancer, StatType.TotalPracticePuzzleVictories3Star, 
 											 StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), 
-											 TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, (ushort)224));
+											 TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 224));
 	                }
 					else
 					{
@@ -125,7 +125,7 @@ namespace Bellalin.Common.Models.Challenges
 	                                         ChallengeImage.ForegroundPracticePuzzles, 5650, StringId.Quest3StarPracticePuzzleModifierNoMismatch,
 	                                         new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierDoubleShot, StringId.ConfigurationModifierSecondShotPassThrough),
 	                                         null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset,
-	                                         noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, (ushort)280));
+	                                         noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 280));
 	                }
 					else
 					{
@@ -151,7 +151,7 @@ namespace Bellalin.Common.Models.Challenges
 	                                         ChallengeImage.ForegroundPracticePuzzles, 5675, StringId.Quest3StarPracticePuzzleModifierNoMismatch, 
 											 new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierColumnFlip, StringId.ConfigurationModifierNoRepeatedColumns3),
 											 null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset,
-											 noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, (ushort)656));
+											 noEnhancer, StatType.TotalPracticePuzzleVictories3Star, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, 11, false, 656));
 	                }
 					else
 					{
