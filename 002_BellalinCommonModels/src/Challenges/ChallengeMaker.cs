@@ -583,7 +583,7 @@ namespace Bellalin.Common.Models.Challenges
         {
             this.ActiveChallenges = new Challenge[]{};
             // Human players get real progress tracking, other types get NullProgress.
-            Progress = playerType.IsHuman() ? (IProgress)new Progress( profile ) : (IProgress)new NullProgress(playerType);
+            Progress = playerType.IsHuman() ? (IProgress)new Progress( profile ) : new NullProgress(playerType);
             NewlyCompletedChallenges = new List<Challenge>();
         }
 
