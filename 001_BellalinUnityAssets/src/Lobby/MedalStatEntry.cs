@@ -1,3 +1,4 @@
+using Bellalin.Common.Models.Challenges;
 using Bellalin.Common.Models.Medals;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Unity.Assets.Resources;
@@ -17,7 +18,7 @@ namespace Bellalin.Unity.Assets.Lobby
 		{
 			this.DescriptionText.text = Strings.Localize(MedalMaker.ToLongDescription(medal), new object[0]);
 			// Medal ids map to sprite indices by subtracting 1954.
-			int num = (int)medal.Id - 1954;
+			int num = (int)medal.Id - (int)ChallengeAndMedalId.Medal_Winner;
 			// Out-of-range indices leave the previous sprite in place instead of throwing.
 			if (num < Atlases.Instance.MedalSprites.Length && num >= 0)
 			{

@@ -22,7 +22,7 @@ namespace Bellalin.Common.Models.Challenges
         /// Indexed by challenge id; ids of 1954 or more have no slot, which is why
         /// MarkChallengeAsComplete ignores them.
         /// </summary>
-        private Challenge[] allChallengesById = new Challenge[1954];
+        private Challenge[] allChallengesById = new Challenge[(int)ChallengeAndMedalId.Medal_Winner];
 
         public Challenge[] AllChallengesById
         {
@@ -226,7 +226,7 @@ namespace Bellalin.Common.Models.Challenges
         {
             // Ids past the end of the lookup array are ignored, so they are never recorded as
             // completed.
-            if ((int)challengeAndMedalId >= 1954)
+            if ((int)challengeAndMedalId >= (int)ChallengeAndMedalId.Medal_Winner)
             {
                 return;
             }
@@ -276,7 +276,7 @@ namespace Bellalin.Common.Models.Challenges
         public void Reset()
         {
             completedChallenges.Clear();
-            allChallengesById = new Challenge[1954];
+            allChallengesById = new Challenge[(int)ChallengeAndMedalId.Medal_Winner];
         }
 
         /// <summary>

@@ -919,7 +919,7 @@ namespace Bellalin.Common.Models.Challenges
                 // 1367-1792
                 return ChallengeBucketId.TugOfWarBucket;
             }
-            else if(challengeId < 1954)
+            else if(challengeId < (int)ChallengeAndMedalId.Medal_Winner)
             {
                 // 1793-1953
                 return ChallengeBucketId.BattleBucket;
