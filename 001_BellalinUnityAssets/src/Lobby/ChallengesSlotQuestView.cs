@@ -27,7 +27,7 @@ namespace Bellalin.Unity.Assets.Lobby
 			// SetNativeSize follows each sprite assignment so the layer takes the new sprite's
 			// pixel size, keeping the stacked artwork aligned.
 			this.questBackgroundImage.SetNativeSize();
-			this.questForegroundImage.sprite = Atlases.Instance.ChallengeBaseSprites[Bellalin.Common.Models.Challenges.ChallengeFactory.GetImageThumbnailFilePath(quest.IconForegroudSmallTexture)];
+			this.questForegroundImage.sprite = Atlases.Instance.ChallengeBaseSprites[Bellalin.Common.Models.Challenges.ChallengeFactory.GetImageThumbnailFilePath(quest.IconForegroundSmallTexture)];
 			this.questForegroundImage.SetNativeSize();
 			this.questIconImage.sprite = Atlases.Instance.ChallengeIconSprites[Bellalin.Common.Models.Challenges.ChallengeFactory.GetImageThumbnailFilePath(quest.IconForegroundTexture)];
 			this.questIconImage.SetNativeSize();

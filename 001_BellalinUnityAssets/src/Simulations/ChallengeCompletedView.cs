@@ -70,7 +70,7 @@ namespace Bellalin.Unity.Assets.Simulations
             foregroundAImageGameObjectPlus =
                 new GameObjectPlus(icon.transform.FindChild("ForegroundAImage").gameObject);
             foregroundAImageGameObjectPlus.SpriteRenderer.sprite = Atlases
-                .Instance.ChallengeBaseSprites[challenge.IconForegroudSmallTexture.GetImageThumbnailFilePath()];
+                .Instance.ChallengeBaseSprites[challenge.IconForegroundSmallTexture.GetImageThumbnailFilePath()];
 
             foregroundBImageGameObjectPlus =
                 new GameObjectPlus(icon.transform.FindChild("ForegroundBImage").gameObject);

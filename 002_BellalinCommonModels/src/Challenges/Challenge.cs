@@ -25,7 +25,7 @@ namespace Bellalin.Common.Models.Challenges
 
 		public ChallengeImage IconBackgroundBigTexture { get; private set; }
 		
-		public ChallengeImage IconForegroudSmallTexture { get; private set; }
+		public ChallengeImage IconForegroundSmallTexture { get; private set; }
 
 		public ChallengeImage IconForegroundTexture { get; private set; }
 
@@ -87,7 +87,7 @@ namespace Bellalin.Common.Models.Challenges
         {
             Id = id;
             IconBackgroundBigTexture = iconBackgroundBigTexture;
-            IconForegroudSmallTexture = iconForegroundSmallTexture;
+            IconForegroundSmallTexture = iconForegroundSmallTexture;
             IconForegroundTexture = iconForegroundTexture;
             Xp = xp;
             Description = description;
