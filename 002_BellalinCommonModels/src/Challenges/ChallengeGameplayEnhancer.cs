@@ -32,7 +32,7 @@ namespace Bellalin.Common.Models.Challenges
         public int Value;
 
         public ChallengeGameplayEnhancer(
-            ChallengeGameplayEnhancerType enhancerTyper,
+            ChallengeGameplayEnhancerType enhancerType,
 
             ModeType modeType,
             int storyLevelId,
@@ -48,7 +48,7 @@ namespace Bellalin.Common.Models.Challenges
             int value
         )
         {
-            EnhancerType = enhancerTyper;
+            EnhancerType = enhancerType;
             ModeType = modeType;
             StoryLevelId = storyLevelId;
             ActiveAfterFirstMismatch = activeAfterFirstMismatch;
@@ -67,24 +67,24 @@ namespace Bellalin.Common.Models.Challenges
         // name stands in the place of the parameter of the first constructor at the same position.
 
         /// <summary>Mode as an optional value; no competitor requirement.</summary>
-        public ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType enhancerTyper, NullableWithNone<ModeType> modeType, int enablerSubParameterId, bool enablerValue,
+        public ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType enhancerType, NullableWithNone<ModeType> modeType, int enablerSubParameterId, bool enablerValue,
             ushort min, ushort max, byte third, bool shouldUpdateTimerSubParameter, PlayerType playerType, int fromUIValue)
-            : this(enhancerTyper, modeType, enablerSubParameterId, enablerValue, min, max, third, shouldUpdateTimerSubParameter, playerType, false, 0, fromUIValue)
+            : this(enhancerType, modeType, enablerSubParameterId, enablerValue, min, max, third, shouldUpdateTimerSubParameter, playerType, false, 0, fromUIValue)
         {
         }
 
         /// <summary>A countdown against a number of competitors of a player type; no modifiers.</summary>
-        public ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType enhancerTyper, ModeType modeType, int storyLevelId, bool trueIfNoMismatchesAndLevelMustComplete,
+        public ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType enhancerType, ModeType modeType, int storyLevelId, bool trueIfNoMismatchesAndLevelMustComplete,
             int sessionTimeRemainingSeconds, int countdownSessionTimerPlayerPosition, PlayerType countdownTimerBotType)
-            : this(enhancerTyper, modeType, storyLevelId, trueIfNoMismatchesAndLevelMustComplete, 0, 0, 0, false, countdownTimerBotType, false,
+            : this(enhancerType, modeType, storyLevelId, trueIfNoMismatchesAndLevelMustComplete, 0, 0, 0, false, countdownTimerBotType, false,
                 countdownSessionTimerPlayerPosition, sessionTimeRemainingSeconds)
         {
         }
 
         /// <summary>Every argument after the story level named.</summary>
-        public ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType enhancerTyper, ModeType modeType, int storyLevelId, int countdownTimerValue, bool isMultiplayer,
+        public ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType enhancerType, ModeType modeType, int storyLevelId, int countdownTimerValue, bool isMultiplayer,
             ushort modifierBits, ushort blockVolatility, byte blockVolatilityMax, bool hasComputer, PlayerType computerType, bool countdownComputerPlayer, int lockTop)
-            : this(enhancerTyper, modeType, storyLevelId, isMultiplayer, modifierBits, blockVolatility, blockVolatilityMax, hasComputer, computerType,
+            : this(enhancerType, modeType, storyLevelId, isMultiplayer, modifierBits, blockVolatility, blockVolatilityMax, hasComputer, computerType,
                 countdownComputerPlayer, lockTop, countdownTimerValue)
         {
         }
