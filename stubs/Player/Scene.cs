@@ -357,7 +357,7 @@ namespace UnityPlayer
         private static string[] ChallengeArt(string kind)
         {
             return Enum.GetValues(typeof(ChallengeImage)).Cast<ChallengeImage>().Where(i => i.ToString().StartsWith(kind))
-                .OrderBy(i => i.GetImageThumbnailFilePath()).Select(i => i.ToString()).ToArray();
+                .OrderBy(i => i.GetThumbnailIndex()).Select(i => i.ToString()).ToArray();
         }
 
         /// <summary>

@@ -23,13 +23,13 @@ namespace Bellalin.Unity.Assets.Lobby
 			// Each layer reads from its own atlas dictionary, keyed by the thumbnail path of its
 			// texture; a key absent from that dictionary throws rather than leaving the old
 			// sprite.
-			this.questBackgroundImage.sprite = Atlases.Instance.ChallengeBackgroundSprites[Bellalin.Common.Models.Challenges.ChallengeFactory.GetImageThumbnailFilePath(quest.IconBackgroundBigTexture)];
+			this.questBackgroundImage.sprite = Atlases.Instance.ChallengeBackgroundSprites[Bellalin.Common.Models.Challenges.ChallengeFactory.GetThumbnailIndex(quest.IconBackgroundBigTexture)];
 			// SetNativeSize follows each sprite assignment so the layer takes the new sprite's
 			// pixel size, keeping the stacked artwork aligned.
 			this.questBackgroundImage.SetNativeSize();
-			this.questForegroundImage.sprite = Atlases.Instance.ChallengeBaseSprites[Bellalin.Common.Models.Challenges.ChallengeFactory.GetImageThumbnailFilePath(quest.IconForegroundSmallTexture)];
+			this.questForegroundImage.sprite = Atlases.Instance.ChallengeBaseSprites[Bellalin.Common.Models.Challenges.ChallengeFactory.GetThumbnailIndex(quest.IconForegroundSmallTexture)];
 			this.questForegroundImage.SetNativeSize();
-			this.questIconImage.sprite = Atlases.Instance.ChallengeIconSprites[Bellalin.Common.Models.Challenges.ChallengeFactory.GetImageThumbnailFilePath(quest.IconForegroundTexture)];
+			this.questIconImage.sprite = Atlases.Instance.ChallengeIconSprites[Bellalin.Common.Models.Challenges.ChallengeFactory.GetThumbnailIndex(quest.IconForegroundTexture)];
 			this.questIconImage.SetNativeSize();
 		}
 		

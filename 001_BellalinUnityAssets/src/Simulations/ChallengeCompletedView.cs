@@ -65,17 +65,17 @@ namespace Bellalin.Unity.Assets.Simulations
             backgroundImageGameObjectPlus =
                 new GameObjectPlus(icon.transform.FindChild("BackgroundImage").gameObject);
             backgroundImageGameObjectPlus.SpriteRenderer.sprite = Atlases
-                .Instance.ChallengeBackgroundSprites[challenge.IconBackgroundBigTexture.GetImageThumbnailFilePath()];
+                .Instance.ChallengeBackgroundSprites[challenge.IconBackgroundBigTexture.GetThumbnailIndex()];
 
             foregroundAImageGameObjectPlus =
                 new GameObjectPlus(icon.transform.FindChild("ForegroundAImage").gameObject);
             foregroundAImageGameObjectPlus.SpriteRenderer.sprite = Atlases
-                .Instance.ChallengeBaseSprites[challenge.IconForegroundSmallTexture.GetImageThumbnailFilePath()];
+                .Instance.ChallengeBaseSprites[challenge.IconForegroundSmallTexture.GetThumbnailIndex()];
 
             foregroundBImageGameObjectPlus =
                 new GameObjectPlus(icon.transform.FindChild("ForegroundBImage").gameObject);
             foregroundBImageGameObjectPlus.SpriteRenderer.sprite = Atlases
-                .Instance.ChallengeIconSprites[challenge.IconForegroundTexture.GetImageThumbnailFilePath()];
+                .Instance.ChallengeIconSprites[challenge.IconForegroundTexture.GetThumbnailIndex()];
 
             base.OnInitialize();
 

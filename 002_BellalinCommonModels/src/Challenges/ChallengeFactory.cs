@@ -176,7 +176,7 @@ namespace Bellalin.Common.Models.Challenges
         /// expected. The big background indices are interleaved: all 01 variants take 0-4 and all
         /// 02 variants take 5-9.
         /// </summary>
-        public static int GetImageThumbnailFilePath(this ChallengeImage challengeImage)
+        public static int GetThumbnailIndex(this ChallengeImage challengeImage)
         {
             switch(challengeImage)
             {
