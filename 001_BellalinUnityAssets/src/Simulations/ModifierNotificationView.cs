@@ -20,7 +20,7 @@ namespace Bellalin.Unity.Assets.Simulations
         private float runTime;
 
         private GameObjectPlus gameObjectPlus;
-        private ModifierNoficationState state;
+        private ModifierNotificationState state;
 
         private GameObject modifierNotificationGameObject;
         private TextMeshPro label;
@@ -42,7 +42,7 @@ namespace Bellalin.Unity.Assets.Simulations
             // below.
             modifier = (ConfigurationModifier)DataContext.Argument;
             gameObjectPlus = new GameObjectPlus(this.gameObject);
-            state = ModifierNoficationState.SlammingIn;
+            state = ModifierNotificationState.SlammingIn;
             label = this.transform.FindChild("Label").GetComponent<TextMeshPro>();
             labelGameObject = new GameObjectPlus(label.gameObject);
 
@@ -126,7 +126,7 @@ namespace Bellalin.Unity.Assets.Simulations
             gameObjectPlus.SetOpacity(0f);
         }
 
-        private enum ModifierNoficationState
+        private enum ModifierNotificationState
         {
             SlammingIn,
             BouncingBack,
@@ -140,41 +140,41 @@ namespace Bellalin.Unity.Assets.Simulations
             // lifetime goes below zero before the switch.
             float progress = (runTime - lifetime) / runTime;
             switch (state) {
-                case ModifierNoficationState.SlammingIn:
+                case ModifierNotificationState.SlammingIn:
                     // Scales from 2x to 0.8x over 1 s, then BouncingBack grows it to 1x over 0.1
                     // s.
                     Vector3 scale = Vector3.Lerp(startingScale, targetScale, progress);
                     transform.localScale = scale;
                     gameObjectPlus.SetOpacity(progress);
                     if (lifetime <= 0f) {
-                        state = ModifierNoficationState.BouncingBack;
+                        state = ModifierNotificationState.BouncingBack;
                         runTime = 0.1f;
                         lifetime = runTime;
                     }
                     break;
-                case ModifierNoficationState.BouncingBack:
+                case ModifierNotificationState.BouncingBack:
                     scale = Vector3.Lerp(targetScale, finalScale, progress);
                     transform.localScale = scale;
 
                     if (lifetime <= 0f) {
-                        state = ModifierNoficationState.AnimateLabel;
+                        state = ModifierNotificationState.AnimateLabel;
                         label.gameObject.SetActive(true);
                         labelGameObject.SetOpacity(0);
                         runTime = 0.5f;
                         lifetime = runTime;
                     }
                     break;
-                case ModifierNoficationState.AnimateLabel:
+                case ModifierNotificationState.AnimateLabel:
                     AnimateLeft(progress);
                     break;
-                case ModifierNoficationState.Wait:
+                case ModifierNotificationState.Wait:
                     if (lifetime <= 0f) {
-                        state = ModifierNoficationState.TransitionOut;
+                        state = ModifierNotificationState.TransitionOut;
                         runTime = 2f;
                         lifetime = runTime;
                     }
                     break;
-                case ModifierNoficationState.TransitionOut:
+                case ModifierNotificationState.TransitionOut:
                     // The cubic fade stays near full opacity early, e.g. halfway through the 2 s
                     // fade it is 0.875.
                     gameObjectPlus.SetOpacity(1 - progress * progress * progress);
@@ -212,7 +212,7 @@ namespace Bellalin.Unity.Assets.Simulations
             labelGameObject.SetOpacity(p * p * p);
 
             if (lifetime <= 0f) {
-                state = ModifierNoficationState.Wait;
+                state = ModifierNotificationState.Wait;
                 runTime = 1f;
                 lifetime = runTime;
             }
