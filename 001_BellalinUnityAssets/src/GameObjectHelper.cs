@@ -72,7 +72,7 @@ namespace Bellalin.Unity.Assets
 
 		private SpriteRenderer spriteRenderer;
 
-		private UnityEngine.UI.Image nguiSprite;
+		private UnityEngine.UI.Image image;
 
 		private GameObjectPlus[] children;
 
@@ -92,7 +92,7 @@ namespace Bellalin.Unity.Assets
 			}
 
 			this.spriteRenderer = this.gameObject.GetComponent<SpriteRenderer>();
-			this.nguiSprite = this.gameObject.GetComponent<UnityEngine.UI.Image>();
+			this.image = this.gameObject.GetComponent<UnityEngine.UI.Image>();
 			this.children = null;
 		}
 
@@ -151,13 +151,13 @@ namespace Bellalin.Unity.Assets
 			{
 				if (sprite != null)
 				{
-					this.nguiSprite.enabled = true;
-					this.nguiSprite.sprite = sprite;
-					this.nguiSprite.SetNativeSize();
+					this.image.enabled = true;
+					this.image.sprite = sprite;
+					this.image.SetNativeSize();
 				}
 				else
 				{
-					this.nguiSprite.enabled = false;
+					this.image.enabled = false;
 				}
 			}
 		}
