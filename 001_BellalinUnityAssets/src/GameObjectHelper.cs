@@ -247,7 +247,7 @@ namespace Bellalin.Unity.Assets
 		/// </summary>
 		public static bool SetSortLayerRecursively(GameObject gameObject, string layerName, bool overrideLayer)
 		{
-			bool rsl = false;
+			bool changed = false;
 
 			setSortLayerRecursivelyVisitedCache.Clear();
 			SetSortLayerRecursivelyOpenCache.Clear();
@@ -264,23 +264,23 @@ namespace Bellalin.Unity.Assets
 				var current = open.Pop();
 				visited.Add(current);
 
-				var spr = current.GetComponent<SpriteRenderer>();
-				if (spr != null)
+				var spriteRenderer = current.GetComponent<SpriteRenderer>();
+				if (spriteRenderer != null)
 				{
-					if (overrideLayer || spr.sortingLayerID == defaultID)
+					if (overrideLayer || spriteRenderer.sortingLayerID == defaultID)
 					{
-						spr.sortingLayerID = layerID;
-						rsl = true;
+						spriteRenderer.sortingLayerID = layerID;
+						changed = true;
 					}
 				}
 
-				var tmp = current.GetComponent<TMPro.TextMeshPro>();
-				if (tmp != null)
+				var textMeshPro = current.GetComponent<TMPro.TextMeshPro>();
+				if (textMeshPro != null)
 				{
-					if (overrideLayer || tmp.sortingLayerID == defaultID)
+					if (overrideLayer || textMeshPro.sortingLayerID == defaultID)
 					{
-						tmp.sortingLayerID = layerID;
-						rsl = true;
+						textMeshPro.sortingLayerID = layerID;
+						changed = true;
 					}
 				}
 
@@ -298,7 +298,7 @@ namespace Bellalin.Unity.Assets
 			setSortLayerRecursivelyVisitedCache.Clear();
 			SetSortLayerRecursivelyOpenCache.Clear();
 
-			return rsl;
+			return changed;
 		}
 
 		private void CreateChildren()
