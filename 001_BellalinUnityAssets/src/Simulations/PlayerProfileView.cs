@@ -110,7 +110,7 @@ namespace Bellalin.Unity.Assets.Simulations
             var playerTypeChanged = !playerType.HasValue || playerType != type;
             
             uint? thisPictureId = null;
-            var picIsitUnityReady = false;
+            var isPictureReady = false;
             var mustRefreshUnity = false;
             var unityPicture = DataContext.Profile.Picture as IUnityPicture;
             if (unityPicture != null)
@@ -123,7 +123,7 @@ namespace Bellalin.Unity.Assets.Simulations
                 }
 
                 thisPictureId = unityPicture.Id;
-                picIsitUnityReady = unityPicture.Sprite != null;
+                isPictureReady = unityPicture.Sprite != null;
             }
 
             OpenState? thisOpenState = null;
@@ -170,7 +170,7 @@ namespace Bellalin.Unity.Assets.Simulations
                         showExp = showRank = DataContext.ShowProgress;
                         // The loaded picture is used only once its sprite exists. Otherwise the
                         // sprite comes from the character index.
-                        ProfilePic.sprite = picIsitUnityReady ? unityPicture.Sprite : ProfileSpriteFactory.Instance.GetProfileSpriteForAvatarType((AvatarType) avatarType);
+                        ProfilePic.sprite = isPictureReady ? unityPicture.Sprite : ProfileSpriteFactory.Instance.GetProfileSpriteForAvatarType((AvatarType) avatarType);
                         level = DataContext.ChallengeMaker.Progress.Level;
                     }
                 }

@@ -215,8 +215,8 @@ namespace Bellalin.Unity.Assets.Simulations
             var touchController = TouchController.Instance;
             // Only the simulation driven by the touch controller, or by the controller linked to
             // it, reacts to touches.
-            var isControllerOnthiSim = localController.Equals(TouchController.Instance) || (touchController.LinkedController != null && touchController.LinkedController.Equals(localController));
-            if (!isControllerOnthiSim)
+            var isControllerOnThisSimulation = localController.Equals(TouchController.Instance) || (touchController.LinkedController != null && touchController.LinkedController.Equals(localController));
+            if (!isControllerOnThisSimulation)
             {
                 return;
             }

@@ -321,12 +321,12 @@ namespace Bellalin.Unity.Assets.Games.States
             prefab.gameObject.SetActive( false );
 
 
-            // Example: with orthographic size 5.4 on a 16:9 screen, ocamPrime is 9.6 and all four
+            // Example: with orthographic size 5.4 on a 16:9 screen, halfScreenWidth is 9.6 and all four
             // bounds come out 0.
             var orthoCameraSize = Camera.main.GetComponent<Camera>().orthographicSize;
-            var ocamPrime = orthoCameraSize * ( ( float ) Screen.width / ( float ) Screen.height );
-            this.leftBound = ( ocamPrime - 9.6f );
-            this.rightBound = ( 9.6f - ocamPrime );
+            var halfScreenWidth = orthoCameraSize * ( ( float ) Screen.width / ( float ) Screen.height );
+            this.leftBound = ( halfScreenWidth - 9.6f );
+            this.rightBound = ( 9.6f - halfScreenWidth );
             this.bottomBound = ( orthoCameraSize - 5.4f );
             this.topBound = ( 5.4f - orthoCameraSize );
 
