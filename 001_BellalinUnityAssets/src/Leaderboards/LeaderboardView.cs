@@ -352,27 +352,27 @@ namespace Bellalin.Unity.Assets.Leaderboards
                 // scrolling reuses them.
                 if (!profilePics.ContainsKey(i - start))
                 {
-                    var pp = new GameObject();
-                    pp.name = "ProfilePic" + (i - start);
+                    var profilePic = new GameObject();
+                    profilePic.name = "ProfilePic" + (i - start);
 
-                    pp.transform.SetParent(scoresContainer.GameObject.transform);
-                    pp.transform.localScale = Vector3.one;
-                    pp.transform.localPosition = new Vector3(0.45f, (0.78f * -(i - start)) - 0.2f);
-                    pp.layer = scoresContainer.GameObject.layer;
+                    profilePic.transform.SetParent(scoresContainer.GameObject.transform);
+                    profilePic.transform.localScale = Vector3.one;
+                    profilePic.transform.localPosition = new Vector3(0.45f, (0.78f * -(i - start)) - 0.2f);
+                    profilePic.layer = scoresContainer.GameObject.layer;
 
-                    spriteRenderer = pp.AddComponent<SpriteRenderer>();
+                    spriteRenderer = profilePic.AddComponent<SpriteRenderer>();
                     profilePics[i - start] = spriteRenderer;
 
-                    var ppb = new GameObject();
-                    ppb.name = "ProfilePicBorder" + (i - start);
-                    ppb.transform.SetParent(scoresContainer.GameObject.transform);
-                    ppb.transform.localScale = Vector3.one;
+                    var profilePicBorder = new GameObject();
+                    profilePicBorder.name = "ProfilePicBorder" + (i - start);
+                    profilePicBorder.transform.SetParent(scoresContainer.GameObject.transform);
+                    profilePicBorder.transform.localScale = Vector3.one;
                     // The border sits at z = -1, one unit toward the camera from the picture.
-                    ppb.transform.localPosition = new Vector3(0.45f, (0.78f * -(i - start)) - 0.2f, -1f);
-                    ppb.layer = scoresContainer.GameObject.layer;
-                    var ppbSpriteRenderer = ppb.AddComponent<SpriteRenderer>();
-                    ppbSpriteRenderer.sprite = ProfileBorder;
-                    profileBorders[i - start] = ppb.transform;
+                    profilePicBorder.transform.localPosition = new Vector3(0.45f, (0.78f * -(i - start)) - 0.2f, -1f);
+                    profilePicBorder.layer = scoresContainer.GameObject.layer;
+                    var borderSpriteRenderer = profilePicBorder.AddComponent<SpriteRenderer>();
+                    borderSpriteRenderer.sprite = ProfileBorder;
+                    profileBorders[i - start] = profilePicBorder.transform;
                 }
                 else
                 {
