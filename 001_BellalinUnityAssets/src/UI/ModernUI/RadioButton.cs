@@ -77,10 +77,10 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
             this.option.IsActive = true;
             this.option.DoUpdate();
 
-            float mul = this.IsSelected ? 1 : -1;
+            float direction = this.IsSelected ? 1 : -1;
             // Moves toward 1 while selected and toward 0 otherwise, clamped to [0,1]. At 8 per
             // second a full change takes 0.125 s.
-            this.timer = Mathf.Min(1.0f, Mathf.Max(0.0f, this.timer + (Time.deltaTime * mul * 8.0f)));
+            this.timer = Mathf.Min(1.0f, Mathf.Max(0.0f, this.timer + (Time.deltaTime * direction * 8.0f)));
 
             this.label.IsSelected = this.IsSelected;
             this.label.Opacity = this.DataContext.Opacity;
