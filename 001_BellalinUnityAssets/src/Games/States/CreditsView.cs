@@ -40,69 +40,69 @@ namespace Bellalin.Unity.Assets.Games.States
 		/// </summary>
 		public void Update()
 		{
-			bool flag = TouchController.Instance.PointsOfLastContact.Count > 0;
-			if (flag && !ignoreTouchUntilReleased)
+			bool isTouching = TouchController.Instance.PointsOfLastContact.Count > 0;
+			if (isTouching && !ignoreTouchUntilReleased)
 			{
 				TouchController.Instance.AddInput(TouchController.Instance, ActionType.CloseMenu);
 			}
-			else if (!flag && ignoreTouchUntilReleased)
+			else if (!isTouching && ignoreTouchUntilReleased)
 			{
 				ignoreTouchUntilReleased = false;
 			}
 			// Credits scroll 0.75 world units per second. The same amount is taken off
 			// timeTillNextCredit, so every delay is a gap in world units. For example, a 1.5 delay
 			// is a 1.5-unit gap, which is 2 seconds.
-			float num = Time.deltaTime * 0.75f;
-			UpdateActiveCredits(num);
+			float scrollDistance = Time.deltaTime * 0.75f;
+			UpdateActiveCredits(scrollDistance);
 			if (DataContext.CurrentCredit >= Credits.CreditsList.Count)
 			{
 				return;
 			}
-			timeTillNextCredit -= num;
+			timeTillNextCredit -= scrollDistance;
 			// The overshoot below zero is kept because the next delay is added to it. This keeps
 			// the spacing steady when frame times vary.
 			if (!(timeTillNextCredit > 0f))
 			{
-				Tuple<CreditType, StringId> tuple = Credits.CreditsList[DataContext.CurrentCredit];
-				if (tuple.One != CreditType.EntryRow2 && tuple.One != CreditType.EntryRow3)
+				Tuple<CreditType, StringId> credit = Credits.CreditsList[DataContext.CurrentCredit];
+				if (credit.One != CreditType.EntryRow2 && credit.One != CreditType.EntryRow3)
 				{
 					float delay = 0f;
-					GameObject item = CreateViewFor(tuple.One, tuple.Two, out delay);
-					activeCredits.Add(item);
+					GameObject creditView = CreateViewFor(credit.One, credit.Two, out delay);
+					activeCredits.Add(creditView);
 					timeTillNextCredit += delay;
 					DataContext.CurrentCredit++;
 				}
 				else
 				{
-					GameObject obj = UnityEngine.Object.Instantiate(EntryRowPrefab);
+					GameObject entryRow = UnityEngine.Object.Instantiate(EntryRowPrefab);
 					DataContext.CurrentCredit++;
-					obj.transform.FindChild("Left").GetComponent<TextMeshPro>().text = Strings.Localize(tuple.Two);
+					entryRow.transform.FindChild("Left").GetComponent<TextMeshPro>().text = Strings.Localize(credit.Two);
 					if (Credits.CreditsList[DataContext.CurrentCredit].One == CreditType.EntryRow2 || Credits.CreditsList[DataContext.CurrentCredit].One == CreditType.EntryRow3)
 					{
-						Tuple<CreditType, StringId> tuple2 = Credits.CreditsList[DataContext.CurrentCredit];
+						Tuple<CreditType, StringId> secondEntry = Credits.CreditsList[DataContext.CurrentCredit];
 						DataContext.CurrentCredit++;
-						string name = (tuple2.One != CreditType.EntryRow2) ? "Center" : "Right";
-						obj.transform.FindChild(name).GetComponent<TextMeshPro>().text = Strings.Localize(tuple2.Two);
+						string name = (secondEntry.One != CreditType.EntryRow2) ? "Center" : "Right";
+						entryRow.transform.FindChild(name).GetComponent<TextMeshPro>().text = Strings.Localize(secondEntry.Two);
 					}
 					if (Credits.CreditsList[DataContext.CurrentCredit].One == CreditType.EntryRow3)
 					{
-						Tuple<CreditType, StringId> tuple3 = Credits.CreditsList[DataContext.CurrentCredit];
+						Tuple<CreditType, StringId> thirdEntry = Credits.CreditsList[DataContext.CurrentCredit];
 						DataContext.CurrentCredit++;
-						obj.transform.FindChild("Right").GetComponent<TextMeshPro>().text = Strings.Localize(tuple3.Two);
+						entryRow.transform.FindChild("Right").GetComponent<TextMeshPro>().text = Strings.Localize(thirdEntry.Two);
 					}
-					float num2 = 0.5f;
+					float rowGap = 0.5f;
 					// Rows are 0.5 apart. After the last row of a block, a 1.5 gap comes before
 					// the next non-row entry.
 					if (DataContext.CurrentCredit < Credits.CreditsList.Count - 1 && Credits.CreditsList[DataContext.CurrentCredit].One != CreditType.EntryRow2 && Credits.CreditsList[DataContext.CurrentCredit].One != CreditType.EntryRow3)
 					{
-						num2 = 1.5f;
+						rowGap = 1.5f;
 					}
-					timeTillNextCredit += num2;
-					obj.transform.SetParent(base.transform, false);
+					timeTillNextCredit += rowGap;
+					entryRow.transform.SetParent(base.transform, false);
 					// New entries spawn 1.5 units below the bottom edge, so they scroll in from
 					// off-screen.
-					obj.transform.localPosition = new Vector3(0f, screenBottom - 1.5f);
-					activeCredits.Add(obj);
+					entryRow.transform.localPosition = new Vector3(0f, screenBottom - 1.5f);
+					activeCredits.Add(entryRow);
 				}
 			}
 		}
