@@ -592,24 +592,24 @@ namespace Bellalin.Unity.Assets.BoardPieces
 		/// </summary>
 		private float GetAnimationTransparency()
 		{
-			float num = 1f;
+			float opacity = 1f;
 			if (DataContext.IsVirtualBlock)
 			{
-				num = 0.4f;
+				opacity = 0.4f;
 			}
 			else if (DataContext.RenderAsPassThrough)
 			{
-				num = (DataContext.BlockType.IsFloatingBlocker() ? 1f : 0.25f);
+				opacity = (DataContext.BlockType.IsFloatingBlocker() ? 1f : 0.25f);
 			}
 			else if (DataContext.WillRenderAsPassThrough)
 			{
-				num = 0.6f;
+				opacity = 0.6f;
 			}
 			if (!targetOpacity.HasValue)
 			{
-				currentOpacity = num;
+				currentOpacity = opacity;
 			}
-			targetOpacity = num;
+			targetOpacity = opacity;
 			return currentOpacity;
 		}
 

@@ -18,11 +18,11 @@ namespace Bellalin.Unity.Assets.Lobby
 		{
 			this.DescriptionText.text = Strings.Localize(MedalMaker.ToLongDescription(medal), new object[0]);
 			// Medal ids map to sprite indices by subtracting 1954.
-			int num = (int)medal.Id - (int)ChallengeAndMedalId.Medal_Winner;
+			int spriteIndex = (int)medal.Id - (int)ChallengeAndMedalId.Medal_Winner;
 			// Out-of-range indices leave the previous sprite in place instead of throwing.
-			if (num < Atlases.Instance.MedalSprites.Length && num >= 0)
+			if (spriteIndex < Atlases.Instance.MedalSprites.Length && spriteIndex >= 0)
 			{
-				this.MedalImage.sprite = Atlases.Instance.MedalSprites[num];
+				this.MedalImage.sprite = Atlases.Instance.MedalSprites[spriteIndex];
 			}
 			this.EarnedDescriptionBackground.SetActive(timesEarned > 0);
 			this.EarnedObj.SetActive(timesEarned > 0);

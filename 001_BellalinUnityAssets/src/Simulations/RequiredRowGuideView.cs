@@ -25,8 +25,8 @@ namespace Bellalin.Unity.Assets.Simulations
 
             // Tiles the sprite across x from -2.4 up to 2.4, one sprite width apart, and raises
             // each by half its height so the strip's bottom edge sits at y 0.
-            float num = 2.4f;
-            for (float index = -num; index < num; index += glassSprite.bounds.extents.x*2)
+            float halfStripWidth = 2.4f;
+            for (float index = -halfStripWidth; index < halfStripWidth; index += glassSprite.bounds.extents.x*2)
             {
                 GameObject spriteObject = new GameObject();
                 spriteObject.name = "Sprite" + index;
