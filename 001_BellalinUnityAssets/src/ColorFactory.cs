@@ -88,7 +88,7 @@ namespace Bellalin.Unity.Assets
                 return GetColorFromHue((UnityEngine.Time.timeSinceLevelLoad*2f) % 1f, alpha);
             }
             // Any other mask cycles through only the standard colours it contains.
-            return InterolateBetweenColorsInMask(Time.timeSinceLevelLoad*2f, blockTypeMask, alpha);
+            return InterpolateBetweenColorsInMask(Time.timeSinceLevelLoad*2f, blockTypeMask, alpha);
         }
 
 
@@ -110,7 +110,7 @@ namespace Bellalin.Unity.Assets
         /// back to the first. With three colours and totalTime 8.5: 8.5/3 % 1 * 3 = 2.5, so index 2
         /// blends halfway into index 0.
         /// </summary>
-        public static Color InterolateBetweenColorsInMask(float totalTime, byte colorMask, float alpha)
+        public static Color InterpolateBetweenColorsInMask(float totalTime, byte colorMask, float alpha)
         {
             BlockType[] activeStandardBlockTypesInMask = BlockTypeCollisionMaskHelper.GetActiveStandardBlockTypesInMask(colorMask);
             if (activeStandardBlockTypesInMask.Length == 0)

@@ -86,17 +86,17 @@ namespace Bellalin.Unity.Assets.Boards
         /// </summary>
         public GameObject GetBackground(int columns, int characterIndex, ISimulation simulation)
         {
-            GameObject backgoundGameObject = Instantiate(BoardTemplateGameObject);
+            GameObject backgroundGameObject = Instantiate(BoardTemplateGameObject);
 
             int size = columns >= 7 ? 13 : 5;
             AvatarType avatar = CharacterIndexToAvatar(characterIndex);
 
             if (size == 5)
             {
-                SpriteRenderer srTop = backgoundGameObject.transform.FindChild("ForegroundTop").GetComponent<SpriteRenderer>();
-                SpriteRenderer srBottom = backgoundGameObject.transform.FindChild("ForegroundBottom").GetComponent<SpriteRenderer>();
-                SpriteRenderer srLeft = backgoundGameObject.transform.FindChild("ForegroundLeft").GetComponent<SpriteRenderer>();
-                SpriteRenderer srRight = backgoundGameObject.transform.FindChild("ForegroundRight").GetComponent<SpriteRenderer>();
+                SpriteRenderer srTop = backgroundGameObject.transform.FindChild("ForegroundTop").GetComponent<SpriteRenderer>();
+                SpriteRenderer srBottom = backgroundGameObject.transform.FindChild("ForegroundBottom").GetComponent<SpriteRenderer>();
+                SpriteRenderer srLeft = backgroundGameObject.transform.FindChild("ForegroundLeft").GetComponent<SpriteRenderer>();
+                SpriteRenderer srRight = backgroundGameObject.transform.FindChild("ForegroundRight").GetComponent<SpriteRenderer>();
                 // Paths are built from the avatar enum name and the size, for example
                 // "Avatars/{avatar}/Foreground5Top"; renaming an enum member breaks the lookup.
                 srTop.sprite = UnityEngine.Resources.Load<Sprite>(string.Format("Avatars/{0}/Foreground{1}Top", avatar, size));
@@ -105,30 +105,30 @@ namespace Bellalin.Unity.Assets.Boards
                 srRight.sprite = UnityEngine.Resources.Load<Sprite>(string.Format("Avatars/{0}/Foreground{1}Right", avatar, size));
 
                 //Hide the marathon - but we need to make sure that it's there for 13
-                backgoundGameObject.transform.FindChild("ForegroundMarathon").gameObject.SetActive(false);
+                backgroundGameObject.transform.FindChild("ForegroundMarathon").gameObject.SetActive(false);
             }
             else
             {
                 // Wide boards use one combined "Foreground13" sprite in place of the four edge
                 // pieces.
-                SpriteRenderer srMarathon = backgoundGameObject.transform.FindChild("ForegroundMarathon").GetComponent<SpriteRenderer>();
+                SpriteRenderer srMarathon = backgroundGameObject.transform.FindChild("ForegroundMarathon").GetComponent<SpriteRenderer>();
                 srMarathon.sprite = UnityEngine.Resources.Load<Sprite>(string.Format("Avatars/{0}/Foreground{1}", avatar, size));
 
                 //Hide the regular blend
-                backgoundGameObject.transform.FindChild("ForegroundTop").gameObject.SetActive(false);
-                backgoundGameObject.transform.FindChild("ForegroundBottom").gameObject.SetActive(false);
-                backgoundGameObject.transform.FindChild("ForegroundLeft").gameObject.SetActive(false);
-                backgoundGameObject.transform.FindChild("ForegroundRight").gameObject.SetActive(false);
+                backgroundGameObject.transform.FindChild("ForegroundTop").gameObject.SetActive(false);
+                backgroundGameObject.transform.FindChild("ForegroundBottom").gameObject.SetActive(false);
+                backgroundGameObject.transform.FindChild("ForegroundLeft").gameObject.SetActive(false);
+                backgroundGameObject.transform.FindChild("ForegroundRight").gameObject.SetActive(false);
             }
 
-            SpriteRenderer srBackground = backgoundGameObject.transform.FindChild("Background").GetComponent<SpriteRenderer>();
+            SpriteRenderer srBackground = backgroundGameObject.transform.FindChild("Background").GetComponent<SpriteRenderer>();
             srBackground.sprite = UnityEngine.Resources.Load<Sprite>(string.Format("Avatars/Background{0}", size));
 
-            SpriteRenderer srBackgroundMask = backgoundGameObject.transform.FindChild("BackgroundMask").GetComponent<SpriteRenderer>();
+            SpriteRenderer srBackgroundMask = backgroundGameObject.transform.FindChild("BackgroundMask").GetComponent<SpriteRenderer>();
             srBackgroundMask.sprite = UnityEngine.Resources.Load<Sprite>(string.Format("Avatars/Background{0}", size));
             srBackgroundMask.sortingLayerName = "Mask" + (simulation.Slot + 1);
 
-            return backgoundGameObject;
+            return backgroundGameObject;
         }
 
         /// <summary>

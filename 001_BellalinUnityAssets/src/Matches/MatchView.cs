@@ -17,7 +17,7 @@ namespace Bellalin.Unity.Assets.Matches
         public GameObject SimulationThumbnailPrefab;
 
         private Transform simulationsContainer;
-        private bool hasSoftDestoyedChildren;
+        private bool hasSoftDestroyedChildren;
 
 
 
@@ -25,7 +25,7 @@ namespace Bellalin.Unity.Assets.Matches
         {
             // After a soft destroy the children are already released, so the rest of the frame's
             // checks are skipped.
-            if(this.hasSoftDestoyedChildren)
+            if(this.hasSoftDestroyedChildren)
             {
                 return;
             }
@@ -75,7 +75,7 @@ namespace Bellalin.Unity.Assets.Matches
 
         public override void SoftDestroyChildren()
         {
-            if(this.hasSoftDestoyedChildren)
+            if(this.hasSoftDestroyedChildren)
             {
                 return;
             }
@@ -92,7 +92,7 @@ namespace Bellalin.Unity.Assets.Matches
                 }
             }
             
-            this.hasSoftDestoyedChildren = true;
+            this.hasSoftDestroyedChildren = true;
         }
 
 
@@ -102,7 +102,7 @@ namespace Bellalin.Unity.Assets.Matches
 		    // The "Simulations" child must exist, since every placeholder lookup below goes
 		    // through it.
 		    this.simulationsContainer = this.gameObject.transform.FindChild("Simulations");
-            this.hasSoftDestoyedChildren = false;
+            this.hasSoftDestroyedChildren = false;
 
             // The winner view under this object is initialized by message, so it must be in the
             // hierarchy before OnInitialize runs.

@@ -222,10 +222,10 @@ namespace Bellalin.Unity.Assets.Sounds
 			musicPlayerGo.name = "MusicAudioSource";
 			musicPlayer = CreateAudioSource(musicPlayerGo);
 
-			var ambienceePlayerGo = new GameObject();
-			ambienceePlayerGo.transform.SetParent(transform, false);
-			ambienceePlayerGo.name = "AmbienceAudioSource";
-			ambiencePlayer = CreateAudioSource(ambienceePlayerGo);
+			var ambiencePlayerGo = new GameObject();
+			ambiencePlayerGo.transform.SetParent(transform, false);
+			ambiencePlayerGo.name = "AmbienceAudioSource";
+			ambiencePlayer = CreateAudioSource(ambiencePlayerGo);
 			ambiencePlayer.loop = true;
 			// The low-pass filter is attached to the music object and left off until TogglePause
 			// turns it on. TogglePause relies on Start having added it.

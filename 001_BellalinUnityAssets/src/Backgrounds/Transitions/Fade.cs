@@ -53,8 +53,8 @@ namespace Bellalin.Unity.Assets.Backgrounds.Transitions
 			var time = 0f;
 			while (time < Duration)
 			{
-				var opactiy = 1.0f - (time / Duration);
-				gameObject.SetOpacity(opactiy);
+				var opacity = 1.0f - (time / Duration);
+				gameObject.SetOpacity(opacity);
 
 				yield return null;
 				time += Time.deltaTime;
