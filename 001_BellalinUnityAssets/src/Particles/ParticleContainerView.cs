@@ -38,8 +38,8 @@ namespace Bellalin.Unity.Assets.Particles
             {
                 // Pooled views need a model, so one placeholder object is shared by every
                 // particle.
-                GameObject spiner = ViewFactory.CreateFromPool<object, ParticleView>(this.sharedUnusedFakeModel, this.ParticlePrefab, ViewType.StandardParticle, this.transform);
-                spiner.GetComponent<ParticleView>().Setup(particleDescription);
+                GameObject particle = ViewFactory.CreateFromPool<object, ParticleView>(this.sharedUnusedFakeModel, this.ParticlePrefab, ViewType.StandardParticle, this.transform);
+                particle.GetComponent<ParticleView>().Setup(particleDescription);
             }
         }
         public void SoftDestroyChildren()
