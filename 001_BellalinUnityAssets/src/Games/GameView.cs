@@ -454,18 +454,18 @@ namespace Bellalin.Unity.Assets.Games
 
             this.SetDefaultCulture(platformServices);
 
-            Title titleScreen = new Title(app, inputManager, (IVersus)versus, this.settings, this.soundPlayer, manager, scoreboardService, overlay, platformServices);
+            Title titleScreen = new Title(app, inputManager, versus, this.settings, this.soundPlayer, manager, scoreboardService, overlay, platformServices);
 
             if (startupError != StringId.Empty)
             {
                 confirmMenu = titleScreen;
-                displayError = new FatalError((IVersus)versus, overlay, app, linkedController, this.soundPlayer, this.settings, startupError, titleScreen);
+                displayError = new FatalError(versus, overlay, app, linkedController, this.soundPlayer, this.settings, startupError, titleScreen);
             }
             else
             {
                 if (primaryProfile == null || gameServiceSettings.UsersCanSwitch || !puzzleModeFactory.IsReady || GameStateBase.ChangingCulture)
                 {
-                    startMenu = new Engagement((IVersus)versus, overlay, manager, puzzleModeFactory, this.settings, titleScreen);
+                    startMenu = new Engagement(versus, overlay, manager, puzzleModeFactory, this.settings, titleScreen);
                 }
 
                 if (primaryProfile != null && puzzleModeFactory.IsReady && !GameStateBase.ChangingCulture)
@@ -497,7 +497,7 @@ namespace Bellalin.Unity.Assets.Games
                 if (startupError == StringId.Empty)
                 {
                     Fonts.ForceLoadSimplifiedChinese();
-                    displayError = new AlertMenu(linkedController, this.soundPlayer, (IVersus)versus, overlay, settings.GameServiceSettings.PlatformServicesType, StringId.FontIssueTitle, new ContentString(StringId.FontIssue));
+                    displayError = new AlertMenu(linkedController, this.soundPlayer, versus, overlay, settings.GameServiceSettings.PlatformServicesType, StringId.FontIssueTitle, new ContentString(StringId.FontIssue));
                 }
             }
 
@@ -605,7 +605,7 @@ namespace Bellalin.Unity.Assets.Games
                     this.profileForCulture = null;
                 }
 
-                ((IDisposable)PlatformServicesView.Instance).Dispose();
+                PlatformServicesView.Instance.Dispose();
             }
         }
 
@@ -847,7 +847,7 @@ namespace Bellalin.Unity.Assets.Games
 
         private IPuzzleModeFactory LoadPuzzleModeFactory()
         {
-            IPuzzleModeFactory factory = new PuzzleModeFactory((PuzzleModeFactory.PuzzleLoader)this.puzzleLoader.Load, this.puzzleLoader);
+            IPuzzleModeFactory factory = new PuzzleModeFactory(this.puzzleLoader.Load, this.puzzleLoader);
 
             this.DoPuzzleModeFactoryIndexMapLoad(factory, PuzzleFormat.StoryMain, "PuzzleData/StoryMainData");
             this.DoPuzzleModeFactoryIndexMapLoad(factory, PuzzleFormat.StoryInfinipuzzle, "PuzzleData/StoryInfinipuzzleData");

@@ -110,7 +110,7 @@ namespace Bellalin.Unity.Assets.Games
 				var backButton = back.transform.FindChild("BackButton");
 				backView = backButton.GetComponent<MenuItemView>();
 				backView.PressedOptionOffset = this.PressedOptionOffset;
-				((MenuItemView)backView).Initialize(showBackButton);
+				backView.Initialize(showBackButton);
 			}
 
 			this.MenuHeight = Mathf.RoundToInt(DataContext.Options.Length * menuItemView.DistanceBetweenMenuItems);

@@ -131,7 +131,7 @@ namespace Bellalin.Unity.Assets.Input
 
             // Input that arrives through another controller turns off that controller's rumble
             // until its next input.
-            if (!((IEquatable<IController>)controller).Equals(this) && controller.Rumbler != null)
+            if (!controller.Equals(this) && controller.Rumbler != null)
             {
                 controller.Rumbler.DisableRumbleUntilNextInput = true;
             }

@@ -206,8 +206,8 @@ namespace Bellalin.Unity.Assets.Layout
                 Height = lastHeight = height;
                 Width = lastWidth = width;
                 
-                BottomRight = Camera.main.ScreenToWorldPoint((Vector2)new Vector2(Width, 0));
-                TopLeft = Camera.main.ScreenToWorldPoint((Vector2)new Vector2(0, Height));
+                BottomRight = Camera.main.ScreenToWorldPoint(new Vector2(Width, 0));
+                TopLeft = Camera.main.ScreenToWorldPoint(new Vector2(0, Height));
                 
                 if (LayoutChanged != null)
                     LayoutChanged(this, EventArgs.Empty);

@@ -42,8 +42,8 @@ namespace Bellalin.Unity.Assets.Lobby
 
         protected override void OnInitialize()
         {
-            this.Header.text = Resources.Strings.Localize(((LobbySlotBase)DataContext).Title);
-            this.BackOption.text = Resources.Strings.Localize(Common.Models.Resources.StringId.BackKeyPrompt, ((LobbySlotBase)DataContext).Controller.PlatformInputType, ((LobbySlotBase)DataContext).Profile.PlatformServicesType);
+            this.Header.text = Resources.Strings.Localize(DataContext.Title);
+            this.BackOption.text = Resources.Strings.Localize(Common.Models.Resources.StringId.BackKeyPrompt, DataContext.Controller.PlatformInputType, DataContext.Profile.PlatformServicesType);
             // A blank HiddenString means the player has stats to list.
             if (DataContext.HiddenString == Common.Models.Resources.StringId.Null)
             {

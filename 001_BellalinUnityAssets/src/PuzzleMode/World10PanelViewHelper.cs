@@ -17,7 +17,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
         {
             // Only ids for this world are listed. Callers pass ids from other worlds to their own
             // helpers.
-            switch ((PanelId)panelId)
+            switch (panelId)
             {
                 case PanelId.World1011:
                     return "story_10.1.1";

@@ -17,7 +17,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
         {
             // Only world 11 ids are listed here. Ids from other worlds belong to their own
             // helpers.
-            switch ((PanelId)panelId)
+            switch (panelId)
             {
                 case PanelId.World1111:
                     return "story_11.1.1";

@@ -19,7 +19,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
         {
             // Only the ids listed below get a name. Any other world 12 scene or panel number falls
             // through to the default.
-            switch ((PanelId)panelId)
+            switch (panelId)
             {
                 case PanelId.World1211:
                     return "story_12.1.1";

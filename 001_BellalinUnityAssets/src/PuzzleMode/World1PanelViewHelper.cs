@@ -16,7 +16,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
         public static string PanelIdToName(PanelId panelId)
         {
             // Only world 1 ids are handled here. Ids from other worlds go to their own helpers.
-            switch ((PanelId)panelId)
+            switch (panelId)
             {
                 case PanelId.World111:
                     return "story_1.1.1";

@@ -16,7 +16,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
         public static string PanelIdToName(PanelId panelId)
         {
             // Only the world 2 ids listed below get a name.
-            switch ((PanelId)panelId)
+            switch (panelId)
             {
                 case PanelId.World211:
                     return "story_2.1.1";

@@ -16,7 +16,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
         public static string PanelIdToName(PanelId panelId)
         {
             // Only world 3 ids are listed here. Ids from other worlds belong to their own helpers.
-            switch ((PanelId)panelId)
+            switch (panelId)
             {
                 case PanelId.World311:
                     return "story_3.1.1";

@@ -16,7 +16,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
         public static string PanelIdToName(PanelId panelId)
         {
             // Only world 4 ids are listed here. Ids from other worlds belong to their own helpers.
-            switch ((PanelId)panelId)
+            switch (panelId)
             {
                 case PanelId.World411:
                     return "story_4.1.1";

@@ -123,7 +123,7 @@ namespace Bellalin.Unity.Assets.Simulations
 				this.pedestalType = this.DataContext.PedestalType;
 
 				// Only show the pedestal when it has a visible type.
-				((GameObject)pedestal.gameObject).SetActive(
+				pedestal.gameObject.SetActive(
 					this.pedestalType != Common.Models.Lobby.PedestalType.None);
 				if(pedestalType != Common.Models.Lobby.PedestalType.None)
 				{
@@ -147,7 +147,7 @@ namespace Bellalin.Unity.Assets.Simulations
 					}
 
 					// Make sure its positioned correctly.
-					((GameObject)pedestal.gameObject).transform.localPosition = 
+					pedestal.gameObject.transform.localPosition = 
 						new Vector3(0, yOffset, 10);
 
 					// Don't animated if this is the initial pedestal set.
