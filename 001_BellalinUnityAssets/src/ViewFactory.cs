@@ -36,7 +36,7 @@ namespace Bellalin.Unity.Assets
         public static GameObject Create<TModel, TView>(TModel model, GameObject prefab, Transform parent)
             where TView : ViewBase<TModel>
         {
-            GameObject view = (GameObject)Object.Instantiate(prefab);
+            GameObject view = Object.Instantiate(prefab);
             view.transform.SetParent(parent, false);
             view.GetComponent<TView>().Initialize(model);
             return view;
@@ -58,7 +58,7 @@ namespace Bellalin.Unity.Assets
 
             if (view == null)
             {
-                view = (GameObject)Object.Instantiate(prefab);
+                view = Object.Instantiate(prefab);
             }
 
             PooledViews[view] = viewType;

@@ -206,7 +206,7 @@ namespace UnityEngine
             {
                 if ((object)this.instanceMaterial == null)
                 {
-                    this.instanceMaterial = this.sharedMaterial == null ? new Material() : (Material)Object.Instantiate(this.sharedMaterial);
+                    this.instanceMaterial = this.sharedMaterial == null ? new Material() : Object.Instantiate(this.sharedMaterial);
                     this.sharedMaterial = this.instanceMaterial;
                 }
 

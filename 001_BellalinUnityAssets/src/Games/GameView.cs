@@ -793,7 +793,7 @@ namespace Bellalin.Unity.Assets.Games
                 {
                     GameObject viewObject = this.viewMap[(int)newStateType];
 
-                    currentStateView = GameObject.Instantiate(viewObject) as GameObject;
+                    currentStateView = GameObject.Instantiate(viewObject);
 
                     Transform parent = this.transform;
                     bool isAlert = false;

@@ -66,7 +66,7 @@ namespace Bellalin.Unity.Assets.Games
 			{
 				// Clones sit under the same parent as the prototype; with false in SetParent the
 				// local position is set below rather than kept from world space.
-				var newMenuItem = (GameObject)Instantiate(protoMenuItem, Vector3.zero, Quaternion.identity);
+				var newMenuItem = Instantiate(protoMenuItem, Vector3.zero, Quaternion.identity);
 				newMenuItem.transform.SetParent(menu, false);
 
 				// Space items out by preconfigured distance

@@ -56,7 +56,7 @@ namespace Bellalin.Unity.Assets.Layout
                 }
                 else
                 {
-                    newInstance = ((GameObject)Instantiate(newPrefab)).transform;
+                    newInstance = Instantiate(newPrefab).transform;
                     // Passing false keeps the prefab's local transform, so it is placed relative
                     // to this parent rather than kept at its world position.
                     newInstance.SetParent(this.transform, false);

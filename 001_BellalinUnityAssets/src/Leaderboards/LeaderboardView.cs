@@ -92,7 +92,7 @@ namespace Bellalin.Unity.Assets.Leaderboards
                     && this.DataContext.Scores.Count == 0
                     && this.noResultsView == null)
                 {
-                    var noResults = GameObject.Instantiate(this.NoResultsPrefab) as GameObject;
+                    var noResults = GameObject.Instantiate(this.NoResultsPrefab);
                     // SetParent is called without false, so the world transform is kept. The local
                     // position is then reset to the parent's origin.
                     noResults.transform.SetParent(this.transform);
@@ -123,7 +123,7 @@ namespace Bellalin.Unity.Assets.Leaderboards
 
                 if (shouldSeeErrors && this.errorView == null)
                 {
-                    var error = GameObject.Instantiate(this.ErrorPrefab) as GameObject;
+                    var error = GameObject.Instantiate(this.ErrorPrefab);
                     error.transform.SetParent(this.transform);
                     error.transform.localPosition = Vector3.zero;
                     var errorString = newState == ScoreboardResultState.Error ?
@@ -150,7 +150,7 @@ namespace Bellalin.Unity.Assets.Leaderboards
 
                 if (newState == ScoreboardResultState.Pending && this.pendingView == null)
                 {
-                    var pending = GameObject.Instantiate(this.ProgressPrefab) as GameObject;
+                    var pending = GameObject.Instantiate(this.ProgressPrefab);
                     pending.transform.SetParent(this.transform);
                     pending.transform.localPosition = Vector3.zero;
                     pending.transform.FindChild("Label").GetComponent<TMPro.TextMeshPro>().text = Strings.Localize(Common.Models.Resources.StringId.Fetching);

@@ -97,7 +97,7 @@ namespace Bellalin.Unity.Assets.Simulations
 
         private GameObject CreateSpeechPrefab(GameObject prefab)
         {
-            GameObject instance = (GameObject)Instantiate(prefab, Vector3.zero, Quaternion.identity);
+            GameObject instance = Instantiate(prefab, Vector3.zero, Quaternion.identity);
             // SetPlatform goes out before Initialize so receivers know the input platform when
             // they initialize; neither message needs a receiver.
             instance.SendMessage("SetPlatform", DataContext.Player.LocalController.PlatformInputType, SendMessageOptions.DontRequireReceiver);
