@@ -216,7 +216,7 @@ namespace Bellalin.Unity.Assets.Boards
                 var boardYCenter = (DataContext.NumberOfRows - 1) / 2;
                 var boardXCenter = (DataContext.NumberOfColumns - 1) / 2;
                 var outlineMask = Common.Models.BoardPieces.MissileColorConverter.GetNextMissileColorMask(
-                    DataContext.BlockShotAtLastFrame, (byte)255);
+                    DataContext.BlockShotAtLastFrame, 255);
                 var color = ColorFactory.BlockTypeMaskToColor(outlineMask, .5f);
 
                 float fastestSpeed = .85f;
@@ -238,7 +238,7 @@ namespace Bellalin.Unity.Assets.Boards
                                        (12.5f) - boardYCenter);
                 // Masks that mix several colours get a random colour per particle instead of the
                 // single blended colour.
-                if (outlineMask != (byte)255 && !Common.Models.BoardPieces.BlockTypeCollisionMaskHelper.CollidesWithExactlyOneColor(outlineMask))
+                if (outlineMask != 255 && !Common.Models.BoardPieces.BlockTypeCollisionMaskHelper.CollidesWithExactlyOneColor(outlineMask))
                 {
                     description.WithRandomStartingColor(outlineMask);
                 }
@@ -484,7 +484,7 @@ namespace Bellalin.Unity.Assets.Boards
             if (DataContext.ShouldDisplayShotParticles && !GameView.IsPaused)
             {
                 var outlineMask = Common.Models.BoardPieces.MissileColorConverter.GetNextMissileColorMask(
-                                    DataContext.BlockShotAtLastFrame, (byte)255);
+                                    DataContext.BlockShotAtLastFrame, 255);
                 var color = ColorFactory.BlockTypeMaskToColor(outlineMask, .5f);
 
                 float width = DataContext.NumberOfColumns * .3f;

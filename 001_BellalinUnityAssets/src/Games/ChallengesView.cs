@@ -47,7 +47,7 @@ namespace Bellalin.Unity.Assets.Games
 				throw new ArgumentOutOfRangeException(slot.SlotType.ToString());
 			}
 			// Slots are laid out 4.217 units apart along x. For example, slot 2 sits at x = 8.434.
-			slotView.SetPosition(new Vector3(4.217f * (float)i, 0f, 0f));
+			slotView.SetPosition(new Vector3(4.217f * i, 0f, 0f));
 			return result;
 		}
 

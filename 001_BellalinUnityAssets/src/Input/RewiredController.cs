@@ -38,11 +38,11 @@ namespace Bellalin.Unity.Assets.Input
         /// Hardware type GUIDs compared with each joystick's hardwareTypeGuid to recognise pad
         /// models. They must match Rewired's values exactly.
         /// </summary>
-        private static readonly Guid Xbox360 = new Guid(3611964686, (ushort)65163, 1257, 187, 205, 239, 255, 22, 211, 65, 21 );
-        private static readonly Guid XboxOne = new Guid(419440264, (short)29702, (short)20298, 131, 64, 141, 37, 51, 84, 6, 200);
-        private static readonly Guid AmazonFireGameController = new Guid(225996745, (ushort)33973, 18704, 160, 254, 181, 122, 156, 247, 242, 138);
-        private static readonly Guid PS3 = new Guid(1910499016, (ushort)40577, (ushort)17039, 165, 142, 199, 230, 100, 183, 251, 237);
-        private static readonly Guid PS4 = new Guid(3449231551, (ushort)43130, (ushort)17596, 135, 22, 96, 160, 222, 242, 138, 159);
+        private static readonly Guid Xbox360 = new Guid(3611964686, 65163, 1257, 187, 205, 239, 255, 22, 211, 65, 21 );
+        private static readonly Guid XboxOne = new Guid(419440264, 29702, 20298, 131, 64, 141, 37, 51, 84, 6, 200);
+        private static readonly Guid AmazonFireGameController = new Guid(225996745, 33973, 18704, 160, 254, 181, 122, 156, 247, 242, 138);
+        private static readonly Guid PS3 = new Guid(1910499016, 40577, 17039, 165, 142, 199, 230, 100, 183, 251, 237);
+        private static readonly Guid PS4 = new Guid(3449231551, 43130, 17596, 135, 22, 96, 160, 222, 242, 138, 159);
 
         public RewiredController(ControllerId id, string name, PlatformType platformType)
             : base(id)

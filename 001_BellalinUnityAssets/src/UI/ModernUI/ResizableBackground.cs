@@ -99,7 +99,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
         {
             this.targetHeight = targetHeight;
             // The parent snaps to the new height at once; only the child background animates.
-            parentTransform.sizeDelta = new Vector2(0f, (float)targetHeight);
+            parentTransform.sizeDelta = new Vector2(0f, targetHeight);
         }
     }
 }
