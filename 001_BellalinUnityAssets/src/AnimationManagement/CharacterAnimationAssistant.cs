@@ -78,12 +78,12 @@ namespace Bellalin.Unity.Assets.AnimationManagement
             {
                 // Hands move only while idle. The right hand rises on upRamp and the left on
                 // downRamp, so they move in turn.
-                rightHandPlane.transform.transform.localPosition = new Vector3(-0.215f, -0.215f + (upRamp * 0.041f), rightHandPlane.transform.transform.localPosition.z) * this.Scale;
-                leftHandPlane.transform.transform.localPosition = new Vector3(0.215f, -0.2010f + (downRamp * 0.041f), leftHandPlane.transform.transform.localPosition.z) * this.Scale;
+                rightHandPlane.transform.localPosition = new Vector3(-0.215f, -0.215f + (upRamp * 0.041f), rightHandPlane.transform.localPosition.z) * this.Scale;
+                leftHandPlane.transform.localPosition = new Vector3(0.215f, -0.2010f + (downRamp * 0.041f), leftHandPlane.transform.localPosition.z) * this.Scale;
             }
 
-            rightFootPlane.transform.transform.localPosition = new Vector3(-0.096f, -0.264f + (downRamp * 0.026f), rightFootPlane.transform.transform.localPosition.z) * this.Scale;
-            leftFootPlane.transform.transform.localPosition = new Vector3(0.096f, -0.264f + (upRamp * 0.026f), leftFootPlane.transform.transform.localPosition.z) * this.Scale;
+            rightFootPlane.transform.localPosition = new Vector3(-0.096f, -0.264f + (downRamp * 0.026f), rightFootPlane.transform.localPosition.z) * this.Scale;
+            leftFootPlane.transform.localPosition = new Vector3(0.096f, -0.264f + (upRamp * 0.026f), leftFootPlane.transform.localPosition.z) * this.Scale;
 
             if (characterAnimationState != CharacterAnimationState.Idle)
             {

@@ -738,7 +738,7 @@ namespace Bellalin.Unity.Assets.Simulations
             // Single-player profiles sit 14 units higher than multiplayer ones.
             float offset = DataContext.IsSinglePlayer ? -230f : -244f;
 
-            profile.transform.transform.localPosition = new Vector3(0f, offset);
+            profile.transform.localPosition = new Vector3(0f, offset);
 
             RectTransform rt = profile.GetComponent<RectTransform>();
 
