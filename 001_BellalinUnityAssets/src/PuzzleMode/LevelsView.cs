@@ -165,7 +165,7 @@ namespace Bellalin.Unity.Assets.PuzzleMode
 			// The map spans 19.2 x 10.8 units, so 9.6 and 5.4 are its half extents. For example,
 			// orthographic size 5.4 at 1440x1080 gives an offset of 7.2, so x is kept within
 			// -2.4..2.4 and y at 0.
-			var cameraSize = Camera.main.GetComponent<Camera>().orthographicSize;
+			var cameraSize = Camera.main.orthographicSize;
 			var cameraOffset = cameraSize * Screen.width / Screen.height;
 
 			leftBound = cameraOffset - 9.6f;

@@ -323,7 +323,7 @@ namespace Bellalin.Unity.Assets.Games.States
 
             // Example: with orthographic size 5.4 on a 16:9 screen, halfScreenWidth is 9.6 and all four
             // bounds come out 0.
-            var orthoCameraSize = Camera.main.GetComponent<Camera>().orthographicSize;
+            var orthoCameraSize = Camera.main.orthographicSize;
             var halfScreenWidth = orthoCameraSize * ( ( float ) Screen.width / ( float ) Screen.height );
             this.leftBound = ( halfScreenWidth - 9.6f );
             this.rightBound = ( 9.6f - halfScreenWidth );
