@@ -87,8 +87,7 @@ namespace Bellalin.Unity.Assets
 			// The body is whatever repository.ToBytes produces, sent as XML. Giving a body makes
 			// WWW send a POST.
 			headers.Add("Content-Type", "application/xml");
-			WWW www = new WWW(url, this.repository.ToBytes(Analytics.Events), headers);
-			return www;
+			return new WWW(url, this.repository.ToBytes(Analytics.Events), headers);
 		}
 	}
 }

@@ -286,12 +286,11 @@ namespace Steamworks
             }
 
             string file = LeaderboardFile(leaderboardNames[index]);
-            var rows = File.Exists(file) ? File.ReadAllLines(file).Select(line => line.Split(' ')).Select((fields, i) => new Row
+            return File.Exists(file) ? File.ReadAllLines(file).Select(line => line.Split(' ')).Select((fields, i) => new Row
             {
                 Entry = new LeaderboardEntry_t { m_steamIDUser = new CSteamID(ulong.Parse(fields[0])), m_nScore = int.Parse(fields[1]), m_nGlobalRank = i + 1, m_cDetails = fields.Length - 2 },
                 Details = fields.Skip(2).Select(int.Parse).ToArray(),
             }).ToList() : new List<Row>();
-            return rows;
         }
 
         private sealed class Row

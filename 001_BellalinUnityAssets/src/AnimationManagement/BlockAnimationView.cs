@@ -118,8 +118,7 @@ namespace Bellalin.Unity.Assets.AnimationManagement
             // Ranks span 0 to 14, so the subtraction cannot overflow. Any name not listed below,
             // including "yellowgreen" and "grey", ranks 14, and all such names compare equal to
             // each other.
-            var compared = SpriteNameToInt(x) - SpriteNameToInt(y);
-            return compared;
+            return SpriteNameToInt(x) - SpriteNameToInt(y);
         }
         
         private int SpriteNameToInt(Sprite s)

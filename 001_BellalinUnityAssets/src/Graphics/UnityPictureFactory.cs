@@ -12,14 +12,12 @@ namespace Bellalin.Unity.Assets.Graphics
 
         public IPicture CreatePicture(uint width, uint height, byte[] rgba)
         {
-            var result = new UnityPicture(GetNewPictureId(), width, height, rgba);
-            return result;
+            return new UnityPicture(GetNewPictureId(), width, height, rgba);
         }
 
         public IUpdatablePicture CreateUpdatablePicture()
         {
-            var picture = new UnityUpdatablePicture(GetNewPictureId);
-            return picture;
+            return new UnityUpdatablePicture(GetNewPictureId);
         }
         
         private uint pictureId;

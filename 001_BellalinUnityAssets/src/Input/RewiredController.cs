@@ -165,8 +165,7 @@ namespace Bellalin.Unity.Assets.Input
                     throw new ArgumentOutOfRangeException("inputType", "InputType is not a valid axis input");
             }
 
-            float value = player.GetAxisRaw(axisName1);
-            return value;
+            return player.GetAxisRaw(axisName1);
         }
 
         /// <summary>

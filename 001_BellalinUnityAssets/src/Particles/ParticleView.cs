@@ -293,8 +293,7 @@ namespace Bellalin.Unity.Assets.Particles
                 y = RandomHelper.RandomBetween(description.VerticalPositionRange.X, description.VerticalPositionRange.Y);
             }
 
-            var position = new Vector3(x, y, description.Z);
-            return position;
+            return new Vector3(x, y, description.Z);
         }
 
         private Vector3 GetVelocityFor(ParticleDescription description, out float velocityMagnitude)
@@ -309,8 +308,7 @@ namespace Bellalin.Unity.Assets.Particles
             velocityMagnitude = 0;
             var x = RandomHelper.RandomBetween(description.HorizontalVelocityRange.X, description.HorizontalVelocityRange.Y);
             var y = RandomHelper.RandomBetween(description.VerticalVelocityRange.X, description.VerticalVelocityRange.Y);
-            var velocity = new Vector3(x, y, 0);
-            return velocity;
+            return new Vector3(x, y, 0);
         }
 
         private Vector3 GetVelocityWithTheta(ParticleDescription description, out float magnitude)
@@ -321,9 +319,7 @@ namespace Bellalin.Unity.Assets.Particles
 
             // Theta is in degrees: 90 gives a direction of (0, 1) times the magnitude.
             var thetaInRadians = Mathf.PI * theta / 180f;
-            var velocity = new Vector3(Mathf.Cos(thetaInRadians), Mathf.Sin(thetaInRadians)) * magnitude;
-
-            return velocity;
+            return new Vector3(Mathf.Cos(thetaInRadians), Mathf.Sin(thetaInRadians)) * magnitude;
         }
     }
 }

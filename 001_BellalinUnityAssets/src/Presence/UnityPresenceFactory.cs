@@ -101,9 +101,7 @@ namespace Bellalin.Unity.Assets.Presence
             // below throws if it leaves the type null.
             this.presenceStrategy.DeterminePresence(modeType, currentScore, sessionState, gameStateType, levelId, starRating, sessionPrivacy, numberOfOpenSlots, ref potentialPresenceType, out statusStringId);
 
-            var returnValue = new PresenceData(playerId, potentialPresenceType.Value, modeType, currentScore, sessionState, gameStateType, levelId, starRating, sessionPrivacy, numberOfOpenSlots, statusStringId);
-
-            return returnValue;
+            return new PresenceData(playerId, potentialPresenceType.Value, modeType, currentScore, sessionState, gameStateType, levelId, starRating, sessionPrivacy, numberOfOpenSlots, statusStringId);
         }
     }
 }

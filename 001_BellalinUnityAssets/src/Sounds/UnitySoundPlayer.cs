@@ -513,8 +513,7 @@ namespace Bellalin.Unity.Assets.Sounds
 
 		private static AudioSource CreateAudioSource(GameObject gameObjectToHostSource)
 		{
-			var source = gameObjectToHostSource.AddComponent<AudioSource>();
-			return source;
+			return gameObjectToHostSource.AddComponent<AudioSource>();
 		}
 
 		/// <summary>
