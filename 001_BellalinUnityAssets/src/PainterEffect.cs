@@ -151,8 +151,7 @@ namespace Bellalin.Unity.Assets
                 // The scale of 4 overwrites the parent scale copied a few lines above.
                 cloneRenderer.transform.localScale = Vector3.one * 4;
 
-                UnityEngine.Rendering.ShadowCastingMode mode = UnityEngine.Rendering.ShadowCastingMode.Off;
-                cloneRenderer.shadowCastingMode = mode;
+                cloneRenderer.shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
                 cloneRenderer.receiveShadows = false;
 
                 cloneRenderer.sortingLayerID = this.spriteRenderer.sortingLayerID;

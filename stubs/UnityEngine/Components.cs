@@ -109,8 +109,7 @@ namespace UnityEngine
 
         public void SetSizeWithCurrentAnchors(Axis axis, float size)
         {
-            var parentSize = this.ParentSize;
-            this.sizeDeltaValue.x = size - parentSize.x * (this.anchorMaxValue.x - this.anchorMinValue.x);
+            this.sizeDeltaValue.x = size - this.ParentSize.x * (this.anchorMaxValue.x - this.anchorMinValue.x);
         }
     }
 

@@ -59,10 +59,9 @@ namespace Bellalin.Unity.Assets.AnimationManagement
         {
             if (this.IsEnabled)
             {
-                float deltaTime = Time.deltaTime;
                 // When disabled, time does not advance and the frame only changes through an
                 // override or a view change.
-                this.elapsedTime += deltaTime * gameSpeed;
+                this.elapsedTime += Time.deltaTime * gameSpeed;
             }
 
             if (blockState != BlockState.Idle)

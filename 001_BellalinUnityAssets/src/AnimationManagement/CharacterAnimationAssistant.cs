@@ -36,8 +36,7 @@ namespace Bellalin.Unity.Assets.AnimationManagement
 
         public void UpdateAnimation(int gameSpeed, AvatarType avatarType, GameObject shootingAnimationPlane, GameObject rightFootPlane, GameObject leftFootPlane, GameObject rightHandPlane, GameObject leftHandPlane, ref CharacterAnimationState characterAnimationState, CharacterAnimationView characterAnimationView)
         {
-            float deltaTime = Time.deltaTime;
-            this.elapsedTime += deltaTime * gameSpeed;
+            this.elapsedTime += Time.deltaTime * gameSpeed;
             bool changedTexture = false;
 
             if (this.previousAnimationState != characterAnimationState)

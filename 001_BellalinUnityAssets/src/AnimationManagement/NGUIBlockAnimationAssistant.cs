@@ -58,8 +58,7 @@ namespace Bellalin.Unity.Assets.AnimationManagement
         {
             if (this.IsEnabled)
             {
-                float deltaTime = Time.deltaTime;
-                this.elapsedTime += deltaTime * gameSpeed;
+                this.elapsedTime += Time.deltaTime * gameSpeed;
             }
 
             if (blockState != BlockState.Idle)

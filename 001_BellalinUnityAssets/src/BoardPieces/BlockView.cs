@@ -455,10 +455,9 @@ namespace Bellalin.Unity.Assets.BoardPieces
 				Vector3 scaleDelta = endScale - startScale;
 				Vector3 positionDelta = endPosition - startPosition;
 				float duration = 0.5f;
-				float deltaTime = Time.deltaTime;
 				// Countdown blockers only grow: 0.5 s from scale 0.1, 0.5 up, to full size at
 				// rest.
-				floatingBlockTimer = Math.Min(duration, Math.Max(0f, floatingBlockTimer + deltaTime));
+				floatingBlockTimer = Math.Min(duration, Math.Max(0f, floatingBlockTimer + Time.deltaTime));
 				spriteTransform.localScale = startScale + ElasticEasing.BackOut(0f, 1f, duration, floatingBlockTimer) * scaleDelta;
 				spriteTransform.localPosition = startPosition + ElasticEasing.BackOut(0f, 1f, duration, floatingBlockTimer) * positionDelta;
 			}

@@ -264,9 +264,7 @@ namespace Bellalin.Unity.Assets.Games
                 controllers.Add(controller);
             }
 
-            PlatformType platformType = gameServiceSettings.PlatformType;
-
-            NullController.Instance.PlatformInputType = platformType;
+            NullController.Instance.PlatformInputType = gameServiceSettings.PlatformType;
 
             // Add the keyboard controller if needed
             if (gameServiceSettings.KeyboardUsageAvailable)
@@ -579,11 +577,9 @@ namespace Bellalin.Unity.Assets.Games
 
         public void OnApplicationPause(bool isPaused)
         {
-            bool currentlyPaused = isPaused;
-
             if (!HasQuit && PlatformServicesView.Instance.PlatformOverlay is IApplicationEventSink)
             {
-                (PlatformServicesView.Instance.PlatformOverlay as IApplicationEventSink).SetIsApplicationPaused(currentlyPaused);
+                (PlatformServicesView.Instance.PlatformOverlay as IApplicationEventSink).SetIsApplicationPaused(isPaused);
             }
         }
 

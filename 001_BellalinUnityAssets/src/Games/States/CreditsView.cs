@@ -149,8 +149,7 @@ namespace Bellalin.Unity.Assets.Games.States
 				gameObject = UnityEngine.Object.Instantiate(HeaderPrefab);
 				gameObject.GetComponent<TextMeshPro>().text = Strings.Localize(stringId);
 				// Header rows get 0.75 and ManyThanks gets 2.
-				float num = (creditType != CreditType.Header) ? 2f : 0.75f;
-				delay = num;
+				delay = (creditType != CreditType.Header) ? 2f : 0.75f;
 				break;
 			}
 			case CreditType.GameLogo:

@@ -37,8 +37,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
             // This color is overwritten on the next lines, so the cursor keeps the sprite's own
             // colours.
             image.color = MenuOption.NormalFontColor;
-            Color color = Color.white;
-            image.color = color;
+            image.color = Color.white;
             this.background = image;
             RectTransform rectTransform = cursor.GetComponent<RectTransform>();
             rectTransform.pivot = new Vector2(0.5f, 0.5f);
