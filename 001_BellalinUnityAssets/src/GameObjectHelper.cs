@@ -17,7 +17,7 @@ namespace Bellalin.Unity.Assets
 			if (textMeshPro != null)
 			{
 				// Change the opacity
-				if (Math.Abs(textMeshPro.color.a - value) > 0.005f)
+				if (Math.Abs(textMeshPro.color.a - value) > Constants.FloatEqualityDelta)
 				{
 					Color color = textMeshPro.color;
 					color.a = value;
@@ -37,7 +37,7 @@ namespace Bellalin.Unity.Assets
 					Material material = renderer.material;
 					if (material != null)
 					{
-						if (Math.Abs(material.color.a - value) > 0.005f)
+						if (Math.Abs(material.color.a - value) > Constants.FloatEqualityDelta)
 						{
 							Color color = material.color;
 							color.a = value;

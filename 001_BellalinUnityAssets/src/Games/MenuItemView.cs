@@ -509,7 +509,7 @@ namespace Bellalin.Unity.Assets.Games
             }
 
             // The 0.005 threshold skips tiny changes from the per-frame mouse opacity.
-            if (Math.Abs(newOpacity - currentOpacity) > 0.005f)
+            if (Math.Abs(newOpacity - currentOpacity) > Constants.FloatEqualityDelta)
             {
                 currentOpacity = newOpacity;
                 GameObjectPlus.SetOpacity(currentOpacity);

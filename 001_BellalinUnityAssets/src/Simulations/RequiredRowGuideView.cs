@@ -67,7 +67,7 @@ namespace Bellalin.Unity.Assets.Simulations
 
             // Repositions only when Y has moved more than 0.005, avoiding a transform write every
             // frame.
-            if (DataContext.IsVisible && Mathf.Abs(previousY - DataContext.Y) > 0.005f)
+            if (DataContext.IsVisible && Mathf.Abs(previousY - DataContext.Y) > Constants.FloatEqualityDelta)
             {
                 UpdateRequiredRowGuide();
             }

@@ -172,7 +172,7 @@ namespace Bellalin.Unity.Assets.Simulations
         {
             // Changes under 0.005 are ignored so tiny float drift does not repaint every renderer
             // each frame.
-            if (System.Math.Abs(opacity - DataContext.Opacity) > 0.005f)
+            if (System.Math.Abs(opacity - DataContext.Opacity) > Constants.FloatEqualityDelta)
             {
                 opacity = DataContext.Opacity;
                 GameObjectPlus.SetOpacity(DataContext.Opacity);

@@ -376,7 +376,7 @@ namespace Bellalin.Unity.Assets.Simulations
         private void UpdateOpacity()
         {
             // Opacity changes smaller than 0.005 are not pushed through the hierarchy.
-            if (Math.Abs(opacity - DataContext.Opacity) > .005f)
+            if (Math.Abs(opacity - DataContext.Opacity) > Constants.FloatEqualityDelta)
             {
                 opacity = DataContext.Opacity;
                 GameObjectPlus.SetOpacity(DataContext.Opacity);
