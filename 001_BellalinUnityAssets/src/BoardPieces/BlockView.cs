@@ -149,7 +149,7 @@ namespace Bellalin.Unity.Assets.BoardPieces
 		/// </summary>
 		protected override void OnInitialize()
 		{
-			gameToScreenScale = 0.6f * (DataContext.IsThumbnail ? 0.25f : 1f);
+			gameToScreenScale = Constants.GameToScreenRatio * (DataContext.IsThumbnail ? 0.25f : 1f);
 			if (DataContext.IsThumbnail)
 			{
 				base.transform.localScale = new Vector3(0.25f, 0.25f, 1f);

@@ -153,7 +153,7 @@ namespace Bellalin.Unity.Assets.BoardPieces
             this.transform.localPosition =
                 new Vector3(this.DataContext.Column + .5f,
                     -this.DataContext.Y - this.DataContext.YOffset - .5f,
-                    -this.DataContext.Z - this.DataContext.ZOffset - .5f)*.6f;
+                    -this.DataContext.Z - this.DataContext.ZOffset - .5f)*Constants.GameToScreenRatio;
 
             this.column = this.DataContext.Column;
         }

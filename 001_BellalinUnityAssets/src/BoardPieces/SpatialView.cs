@@ -21,7 +21,7 @@ namespace Bellalin.Unity.Assets.BoardPieces
         protected float previousZRotation;
         protected float previousOpacity;
 
-        protected float gameToScreenScale = 0.6f;
+        protected float gameToScreenScale = Constants.GameToScreenRatio;
 
         /// <summary>
         /// Values are copied before OnUpdate, so subclasses see the transform already updated this

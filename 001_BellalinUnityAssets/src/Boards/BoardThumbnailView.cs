@@ -52,7 +52,7 @@ namespace Bellalin.Unity.Assets.Boards
 
             // Offsets are in grid units scaled by 0.3 (0.6 × 0.5). Y is negated so that positive
             // YOffset moves down, and an XOffset of 2 shifts the board by 0.6.
-            this.transform.localPosition = this.offset + new Vector3(DataContext.XOffset, -DataContext.YOffset, 0) * .6f * 0.5f;
+            this.transform.localPosition = this.offset + new Vector3(DataContext.XOffset, -DataContext.YOffset, 0) * Constants.GameToScreenRatio * 0.5f;
 
             if (DataContext.MarkersToAdd.Count > 0)
             {

@@ -135,7 +135,7 @@ namespace Bellalin.Unity.Assets.Boards
 
             // Model offsets are scaled by 0.6, the world width of one column; Y is negated because
             // the model counts rows downward.
-            transform.localPosition = offset + new Vector3(DataContext.XOffset, -DataContext.YOffset, 0) * 0.6f;
+            transform.localPosition = offset + new Vector3(DataContext.XOffset, -DataContext.YOffset, 0) * Constants.GameToScreenRatio;
 
             // Drains the queue from the end so each RemoveAt is cheap; markers are therefore
             // created in reverse order of queuing.

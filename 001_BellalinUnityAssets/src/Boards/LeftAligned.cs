@@ -23,7 +23,7 @@ namespace Bellalin.Unity.Assets.Boards
         /// </summary>
         public static float GetXOffset(bool isLeftAligned, int numberOfColumns)
         {
-            var offset = ((numberOfColumns - 5) * .6f) / 2;
+            var offset = ((numberOfColumns - 5) * Constants.GameToScreenRatio) / 2;
             return isLeftAligned ? -offset : offset;
         }
 

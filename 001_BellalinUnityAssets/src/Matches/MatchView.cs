@@ -68,7 +68,7 @@ namespace Bellalin.Unity.Assets.Matches
                 {
                     // Non-thumbnail boards are stacked by Y and pushed back in z by slot, then
                     // scaled by 0.6; slot 2 at Y 1 gives (0, -0.6, -3.6).
-                    simulationObject.transform.localPosition = (new Vector3(0, -simulation.Y, -simulation.Slot * 3) * 0.6f);
+                    simulationObject.transform.localPosition = (new Vector3(0, -simulation.Y, -simulation.Slot * 3) * Constants.GameToScreenRatio);
                 }
             }
         }
@@ -140,7 +140,7 @@ namespace Bellalin.Unity.Assets.Matches
                 position.x += (this.DataContext.ShowSimulationsOnLeft) ? -2.5f : 2.5f;
                 // Thumbnails step 3 units per slot (20 * 0.6 * 0.25): slot 0 sits at -2.55, slot 1
                 // at 0.45.
-                position.y += simulation.ThumbnailSlot * 20 * 0.6f * 0.25f - 2.5500002f;
+                position.y += simulation.ThumbnailSlot * 20 * Constants.GameToScreenRatio * 0.25f - 2.5500002f;
             }
 
             return position;

@@ -131,7 +131,7 @@ namespace Bellalin.Unity.Assets.Simulations
             // offset at 0.6 world units per row unit.
             heightDifference -= DataContext.Height / 2f - 0.16f;
             Vector3 position = requiredRowGuide.transform.localPosition;
-            requiredRowGuide.transform.localPosition = new Vector3(position.x, startingGuidePosition.y - heightDifference * 0.6f, position.z);
+            requiredRowGuide.transform.localPosition = new Vector3(position.x, startingGuidePosition.y - heightDifference * Constants.GameToScreenRatio, position.z);
         }
     }
 }

@@ -29,7 +29,7 @@ namespace Bellalin.Unity.Assets.Simulations
                 Vector3 position = transform.localPosition;
                 // Model Y grows downward, at 0.6 world units per unit, then is shifted by each
                 // subclass's YOffset.
-                position.y = -(y * 0.6f);
+                position.y = -(y * Constants.GameToScreenRatio);
                 position.y -= YOffset;
                 transform.localPosition = position;
             }

@@ -370,7 +370,7 @@ namespace Bellalin.Unity.Assets.Simulations
         private void UpdatePosition()
         {
             // X comes from Position, Y is scaled by the 0.6 cell size, and Z is negated.
-            transform.localPosition = new Vector3(Position.x, -DataContext.Y * .6f, -DataContext.Z);
+            transform.localPosition = new Vector3(Position.x, -DataContext.Y * Constants.GameToScreenRatio, -DataContext.Z);
         }
 
         private void UpdateOpacity()

@@ -69,7 +69,7 @@ namespace Bellalin.Unity.Assets.Simulations
             {
                 xOffset = DataContext.HelpXOffset;
                 Vector3 position = activeSpeechBubble.GameObject.transform.localPosition;
-                position.x = Offset.x + xOffset * 0.6f;
+                position.x = Offset.x + xOffset * Constants.GameToScreenRatio;
                 activeSpeechBubble.GameObject.transform.localPosition = position;
             }
 
@@ -104,7 +104,7 @@ namespace Bellalin.Unity.Assets.Simulations
             instance.SendMessage("Initialize", DataContext, SendMessageOptions.DontRequireReceiver);
             var position = Offset;
             xOffset = DataContext.HelpXOffset;
-            position.x += xOffset * 0.6f;
+            position.x += xOffset * Constants.GameToScreenRatio;
             // Parented without keeping world position so Offset and Scale apply in this view's
             // local space.
             instance.transform.SetParent(gameObject.transform, false);
