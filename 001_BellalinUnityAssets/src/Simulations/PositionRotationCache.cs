@@ -41,7 +41,7 @@ namespace Bellalin.Unity.Assets.Simulations
             if (gameObjectPlus.IsNGUISprite)
             {
                 // NGUI sprites work in units 100 times larger, e.g. 1.5 becomes 150.
-                position *= 100f;
+                position *= Constants.PixelsPerUnit;
             }
 
             if (position.Y != previousY || position.X != previousX)

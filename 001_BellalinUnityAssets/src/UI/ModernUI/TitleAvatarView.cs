@@ -103,7 +103,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
                 this.transform.localPosition = this.position = new Vector3(cameraWidth - (actualSpriteWidth / 200f), -orthographicSize + (actualSpriteHeight / 200f), this.transform.localPosition.z);
                 // The full scaled width in world units, about 6.85. The portrait slides by this
                 // much to move fully off screen.
-                this.width = actualSpriteWidth / 100f;
+                this.width = actualSpriteWidth / Constants.PixelsPerUnit;
                 this.isHidden = false;
             }
         }
