@@ -30,7 +30,7 @@ namespace Bellalin.Common.Models.PuzzleMode.Cutscenes
                 new Panel(PanelId.World441,
                     new Caption(Speaker.GoblinKing, StringId.StoryWorld441a, 4.2f, false, SoundEffect.None, SoundEffect.None, CaptionEffect.None),
                     new Caption(Speaker.GoblinKing, StringId.StoryWorld441b, 4.2f, false, SoundEffect.None, SoundEffect.None, CaptionEffect.None),
-                    new Caption(Speaker.GoblinKing, StringId.StoryWorld411c, 4.2f, false, SoundEffect.None, SoundEffect.None, CaptionEffect.StepIn),
+                    new Caption(Speaker.GoblinKing, StringId.StoryWorld441c, 4.2f, false, SoundEffect.None, SoundEffect.None, CaptionEffect.StepIn),
                     new Caption(Speaker.SausageKing, StringId.StoryWorld441d, 6.512563f, false, SoundEffect.None, SoundEffect.None, CaptionEffect.None)),
                 new Panel(PanelId.World442,
                     new Caption(Speaker.SausageKing, StringId.StoryWorld442a, 7.675511f, false, SoundEffect.None, SoundEffect.None, CaptionEffect.None),

@@ -29,7 +29,7 @@ namespace Bellalin.Common.Models.PuzzleMode.Cutscenes
                         PanelId.World731,
                         new[]
                         {
-                            new Caption(Speaker.SnowQueen, StringId.StoryWOrld731a, 5.612415f, true),
+                            new Caption(Speaker.SnowQueen, StringId.StoryWorld731a, 5.612415f, true),
                             new Caption(Speaker.SeaQueen, StringId.StoryWorld731b, 14.03004f, true),
                             new Caption(Speaker.SnowQueen, StringId.StoryWorld731c, 5.546586f, true),
                             new Caption(Speaker.SeaQueen, StringId.StoryWorld731d, 13.82806f, true),
