@@ -8,7 +8,7 @@ namespace Bellalin.Common.Models.Commands
     /// This is a command that is bound to one controller; the state and execute handlers receive
     /// that controller.
     /// </summary>
-    public class ControllerCommand : IDynamnicCommand
+    public class ControllerCommand : IDynamicCommand
     {
         readonly Func<IController, CommandState> getCommandStateHandler;
         readonly Action<IController> executeHandler;

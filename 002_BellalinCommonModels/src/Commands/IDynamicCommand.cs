@@ -2,7 +2,7 @@ using Bellalin.Common.Models.Resources;
 
 namespace Bellalin.Common.Models.Commands
 {
-    public interface IDynamnicCommand: ICommand
+    public interface IDynamicCommand: ICommand
     {
         /// <summary>
         /// Settable so a command can change its icon while shown.

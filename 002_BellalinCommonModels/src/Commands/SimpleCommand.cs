@@ -6,7 +6,7 @@ namespace Bellalin.Common.Models.Commands
     /// <summary>
     /// This is a parameterless command; with no state handler it is always Enabled.
     /// </summary>
-    public class SimpleCommand : IDynamnicCommand
+    public class SimpleCommand : IDynamicCommand
     {
         readonly Func<CommandState> getCommandStateHandler;
         readonly Action executeHandler;

@@ -104,7 +104,7 @@ namespace Bellalin.Unity.Assets.UI.ModernUI
 
             // Only dynamic commands supply an icon and a dirty-tracked description; for other
             // commands description stays null and OnUpdate never refreshes the text.
-            var dynCommand = innerCommand as IDynamnicCommand;
+            var dynCommand = innerCommand as IDynamicCommand;
 
             if(dynCommand != null)
             {
