@@ -130,14 +130,14 @@ namespace Bellalin.Common.Models.Games.States
             if (player.Profile != null            &&
                 player.Profile.IsLoggedInOnPlatform  &&
                 player.Profile.PlayerId != PlayerId.Empty &&
-                query_sessionManager_for_PlayerWithSameGamerTagAndIsLoggedInGamertag(player))
+                HasLocalSessionPlayerWithSameId(player))
             {
                 return true;
             }
             return false;
         }
 
-        private bool query_sessionManager_for_PlayerWithSameGamerTagAndIsLoggedInGamertag(IPlayer player)
+        private bool HasLocalSessionPlayerWithSameId(IPlayer player)
         {
             if (this.versus == null ||
                 (this.versus.SessionManager == null) ||
