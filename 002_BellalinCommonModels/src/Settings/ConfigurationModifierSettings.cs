@@ -29,7 +29,7 @@ namespace Bellalin.Common.Models.Settings {
         private uint enabledOrDisabledCurrentPacket;
 
         /// <summary>Contains the random modifiers</summary>
-        private uint isRandomPacket;
+        private uint randomPacket;
 
         /// <summary>Contains the possible modifiers</summary>
         private uint enabledOrDisabledPossiblePacket;
@@ -108,7 +108,7 @@ namespace Bellalin.Common.Models.Settings {
             // does not chain to the default one, so the prop and modifier count ranges stay 0 and
             // only the total range is restored.
             this.enabledOrDisabledCurrentPacket = (uint)(packet & SubPacketMask);
-            this.isRandomPacket = (uint)((packet >> BitsPerSubPacket) & SubPacketMask);
+            this.randomPacket = (uint)((packet >> BitsPerSubPacket) & SubPacketMask);
             this.enabledOrDisabledPossiblePacket = (uint)((packet >> BitsPerSubPacket * 2) & SubPacketMask);
             // The total counts have only 2 bits each, so they read back as 0 to 3. A value above 3
             // written by GetPacket comes back truncated, for example 5 (binary 101) becomes 1.
@@ -124,7 +124,7 @@ namespace Bellalin.Common.Models.Settings {
             // 11-21 and the total range in bits 22-25. Bits 0-10 are read into the current set
             // here.
             this.enabledOrDisabledCurrentPacket = (uint)(packet & SubPacketMask);
-            this.isRandomPacket = (uint)((packet >> BitsPerSubPacket) & SubPacketMask);
+            this.randomPacket = (uint)((packet >> BitsPerSubPacket) & SubPacketMask);
             // The persisted packet has no separate current set. Current starts equal to the
             // possible set until UpdateToRandom adds random picks.
             this.enabledOrDisabledPossiblePacket = this.enabledOrDisabledCurrentPacket;
@@ -422,7 +422,7 @@ namespace Bellalin.Common.Models.Settings {
         /// <summary>Turns off all modifiers and props.</summary>
         public void TurnOffAllModifiersAndProps() {
             this.enabledOrDisabledCurrentPacket = 0;
-            this.isRandomPacket = 0;
+            this.randomPacket = 0;
             this.enabledOrDisabledPossiblePacket = 0;
         }
 
@@ -461,17 +461,17 @@ namespace Bellalin.Common.Models.Settings {
                 this.enabledOrDisabledCurrentPacket |= value;
                 // An enabled modifier is never also random, so GetModifierAvailability does not
                 // have to choose between the two.
-                this.isRandomPacket &= ~value;
+                this.randomPacket &= ~value;
                 this.enabledOrDisabledPossiblePacket |= value;
             } else if (availability == ConfigurationModifierAvailability.Disabled) {
                 this.enabledOrDisabledCurrentPacket &= ~value;
-                this.isRandomPacket &= ~value;
+                this.randomPacket &= ~value;
                 this.enabledOrDisabledPossiblePacket &= ~value;
             } else {
                 // A random modifier is cleared from both the current and the possible sets. It is
                 // switched on again only when UpdateToRandom picks it.
                 this.enabledOrDisabledCurrentPacket &= ~value;
-                this.isRandomPacket |= value;
+                this.randomPacket |= value;
                 this.enabledOrDisabledPossiblePacket &= ~value;
             }
         }
@@ -483,14 +483,14 @@ namespace Bellalin.Common.Models.Settings {
             if (modifier == ConfigurationModifier.None) {
                 // None reports Enabled only when nothing is possible and nothing is random,
                 // meaning no modifier at all can be on.
-                return this.enabledOrDisabledPossiblePacket == 0 && this.isRandomPacket == 0 ? ConfigurationModifierAvailability.Enabled : ConfigurationModifierAvailability.Disabled;
+                return this.enabledOrDisabledPossiblePacket == 0 && this.randomPacket == 0 ? ConfigurationModifierAvailability.Enabled : ConfigurationModifierAvailability.Disabled;
             } else {
                 uint value = (uint)modifier;
                 // The possible set is tested before the random set, so a bit present in both
                 // reports as Enabled.
                 if ((this.enabledOrDisabledPossiblePacket & value) == value) {
                     return ConfigurationModifierAvailability.Enabled;
-                } else if ((this.isRandomPacket & value) == value) {
+                } else if ((this.randomPacket & value) == value) {
                     return ConfigurationModifierAvailability.Random;
                 } else {
                     return ConfigurationModifierAvailability.Disabled;
@@ -518,7 +518,7 @@ namespace Bellalin.Common.Models.Settings {
                 uint value = (uint)modifier;
                 if ((this.enabledOrDisabledCurrentPacket & value) == value) {
                     return true;
-                } else if (checkRandomValueAlso && (this.isRandomPacket & value) == value) {
+                } else if (checkRandomValueAlso && (this.randomPacket & value) == value) {
                     return true;
                 } else {
                     return false;
@@ -537,7 +537,7 @@ namespace Bellalin.Common.Models.Settings {
         public int GetPacketForPersistance() {
             // note: we don't store the current modifiers since they can change randomly.
             int packet = (int)this.enabledOrDisabledPossiblePacket;
-            packet |= (int)this.isRandomPacket << BitsPerSubPacket;
+            packet |= (int)this.randomPacket << BitsPerSubPacket;
             // The total counts go in bits 22-25, two bits each, so the bit count of the packet
             // also limits how many extra fields it can hold.
             packet |= this.MinimumTotalPropAndModifierCount << 2 * BitsPerSubPacket;
@@ -552,7 +552,7 @@ namespace Bellalin.Common.Models.Settings {
             // Unlike the persisted int, this packet keeps the current set as well. Even so, it
             // does not hold the prop or modifier ranges or IsDailyModifierEnabled.
             ulong packet = this.enabledOrDisabledCurrentPacket;
-            packet |= (ulong)this.isRandomPacket << BitsPerSubPacket;
+            packet |= (ulong)this.randomPacket << BitsPerSubPacket;
             packet |= (ulong)this.enabledOrDisabledPossiblePacket << BitsPerSubPacket * 2;
             packet |= (ulong)this.MinimumTotalPropAndModifierCount << BitsPerSubPacket * 3;
             packet |= (ulong)this.MaximumTotalPropAndModifierCount << BitsPerSubPacket * 3 + BitsPerPropAndModifierCounts;
@@ -567,7 +567,7 @@ namespace Bellalin.Common.Models.Settings {
             // enabled or through a random pick.
             this.enabledOrDisabledCurrentPacket &= unlockedModifiers;
             this.enabledOrDisabledPossiblePacket &= unlockedModifiers;
-            this.isRandomPacket &= unlockedModifiers;
+            this.randomPacket &= unlockedModifiers;
         }
 
         /// <summary>Updates the modifier to a daily modifier.</summary>
@@ -577,7 +577,7 @@ namespace Bellalin.Common.Models.Settings {
             // UpdateToRandom leaves the daily modifier unchanged.
             this.enabledOrDisabledCurrentPacket = (uint)selectedDailyModifier;
             this.enabledOrDisabledPossiblePacket = this.enabledOrDisabledCurrentPacket;
-            this.isRandomPacket = 0;
+            this.randomPacket = 0;
         }
 
         /// <summary>Updates the modifier to a random modifier if any are random.</summary>
@@ -598,7 +598,7 @@ namespace Bellalin.Common.Models.Settings {
 
                 // When nothing is random, the first pass keeps the possible set, and the loop ends
                 // unless that set itself fails the checks.
-                if (this.isRandomPacket != 0) {
+                if (this.randomPacket != 0) {
                     int numberOfPropsToAllow = this.GetNumberOfRandomPropsToAllow(random);
                     for (int i = 0; i < numberOfPropsToAllow; i++) {
                         // Props are drawn from bits 0-2 first, then modifiers from bits 3-10. Both
@@ -625,8 +625,8 @@ namespace Bellalin.Common.Models.Settings {
                     // Only the possible and random sets are compared. A change only to the current
                     // set raises no callback.
                     int value = (1 << i);
-                    bool oldRandom = ((this.isRandomPacket & value) == value);
-                    bool newRandom = ((other.isRandomPacket & value) == value);
+                    bool oldRandom = ((this.randomPacket & value) == value);
+                    bool newRandom = ((other.randomPacket & value) == value);
                     bool oldEnabled = ((this.enabledOrDisabledPossiblePacket & value) == value);
                     bool newEnabled = ((other.enabledOrDisabledPossiblePacket & value) == value);
 
@@ -644,7 +644,7 @@ namespace Bellalin.Common.Models.Settings {
             // instance are kept and not drawn again.
             this.enabledOrDisabledCurrentPacket = other.enabledOrDisabledCurrentPacket;
             this.enabledOrDisabledPossiblePacket = other.enabledOrDisabledPossiblePacket;
-            this.isRandomPacket = other.isRandomPacket;
+            this.randomPacket = other.randomPacket;
 
             // ranges
             this.MinimumPropCount = other.MinimumPropCount;
@@ -754,7 +754,7 @@ namespace Bellalin.Common.Models.Settings {
 
             return other.enabledOrDisabledCurrentPacket == this.enabledOrDisabledCurrentPacket &&
                 other.enabledOrDisabledPossiblePacket == this.enabledOrDisabledPossiblePacket &&
-                other.isRandomPacket == this.isRandomPacket &&
+                other.randomPacket == this.randomPacket &&
                 other.MinimumPropCount == this.MinimumPropCount &&
                 other.MaximumPropCount == this.MaximumPropCount &&
                 other.MinimumModifierCount == this.MinimumModifierCount &&
@@ -793,7 +793,7 @@ namespace Bellalin.Common.Models.Settings {
                 if ((this.enabledOrDisabledCurrentPacket & value) == value) {
                     currentlyEnabled++;
                 }
-                if ((this.isRandomPacket & value) == value) {
+                if ((this.randomPacket & value) == value) {
                     randomBitCountOfSuch++;
                 }
             }
@@ -863,7 +863,7 @@ namespace Bellalin.Common.Models.Settings {
                 int value = 1 << i;
                 // A bit can be picked only if it is random and not already on. The first pass
                 // counts these bits so one can be chosen uniformly.
-                if ((this.enabledOrDisabledCurrentPacket & value) != value && (this.isRandomPacket & value) == value) {
+                if ((this.enabledOrDisabledCurrentPacket & value) != value && (this.randomPacket & value) == value) {
                     randomCount++;
                 }
             }
@@ -877,7 +877,7 @@ namespace Bellalin.Common.Models.Settings {
             randomCount = 0;
             for (int i = minIndexInclusive; i < maxIndexExclusive; i++) {
                 int value = 1 << i;
-                if ((this.enabledOrDisabledCurrentPacket & value) != value && (this.isRandomPacket & value) == value) {
+                if ((this.enabledOrDisabledCurrentPacket & value) != value && (this.randomPacket & value) == value) {
                     if (randomCount == randomIndex) {
                         // A picked bit is only ever set, never cleared. Each call adds at most one
                         // modifier.
