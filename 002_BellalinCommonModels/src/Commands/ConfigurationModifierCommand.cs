@@ -62,10 +62,10 @@ namespace Bellalin.Common.Models.Commands
         
         public void Execute()
         {
-            ConfigurationModifierAvailability isAvailable = GetStatusHandler(SelectedOption);
+            ConfigurationModifierAvailability availability = GetStatusHandler(SelectedOption);
             // Random and Enabled both count as usable; only NotCompatible and Locked block
             // execution.
-            bool enabled = isAvailable != ConfigurationModifierAvailability.NotCompatible && isAvailable != ConfigurationModifierAvailability.Locked;
+            bool enabled = availability != ConfigurationModifierAvailability.NotCompatible && availability != ConfigurationModifierAvailability.Locked;
 
             if (enabled)
             {
