@@ -92,12 +92,12 @@ namespace Bellalin.Common.Models.PuzzleMode
             {
                 if (avatarType != value)
                 {
-                    bool wasntNull = avatarType.HasValue;
+                    bool hadAvatarType = avatarType.HasValue;
                     avatarType = value;
 
                     // Dust appears only when the avatar appears from null or vanishes to null.
                     // Switching between two types makes no dust.
-                    if (!avatarType.HasValue || !wasntNull)
+                    if (!avatarType.HasValue || !hadAvatarType)
                     {
                         // poof!
                         ShockWaveSettings settings = new ShockWaveSettings(18, float.PositiveInfinity, 5, 0.98f, 50, 0.98f, -3, 0);
