@@ -319,7 +319,7 @@ namespace Bellalin.Common.Models.Network
 
         void LogMessageToBinaryWriter(NetworkMessage message, BinaryWriter writer)
         {
-            NetworkMessage message2 = message;
+            NetworkMessage journaledMessage = message;
             // Counts every logged record, including direct and received ones, so a gap shows a
             // lost write.
             var orderId = messageOrderId++;
@@ -332,33 +332,33 @@ namespace Bellalin.Common.Models.Network
             // Every other field is copied across.
             if (message.MessageType == NetworkMessageType.InputWindowWithVoiceData || message.MessageType == NetworkMessageType.InputWindowWithVoiceDataAndGameState)
             {
-                InputWindowNetworkMessage iit = (InputWindowNetworkMessage)message;
-                message2 = networkMessageFactory.CreateInputWindow(
+                InputWindowNetworkMessage inputWindow = (InputWindowNetworkMessage)message;
+                journaledMessage = networkMessageFactory.CreateInputWindow(
                     message.Sender,
                     // Just as before, the player.
-                    iit.Player,
-                    iit.RoundId,
-                    iit.AckAck,
-                    iit.AckTick,
-                    iit.HistoryTick,
-                    iit.HistoryAcks,
-                    iit.HistoryWindows,
-                    iit.RowRequests,
-                    iit.MessageQueue,
+                    inputWindow.Player,
+                    inputWindow.RoundId,
+                    inputWindow.AckAck,
+                    inputWindow.AckTick,
+                    inputWindow.HistoryTick,
+                    inputWindow.HistoryAcks,
+                    inputWindow.HistoryWindows,
+                    inputWindow.RowRequests,
+                    inputWindow.MessageQueue,
                     // Wipe this out to be 0
                     0,
                     // audio--we don't log voice.
                     null,
-                    iit.GameStatePlayer,
-                    iit.GameState,
-                    iit.Scores,
-                    iit.StateAckAck,
-                    iit.StateAckTick,
-                    iit.StateHistoryTick);
+                    inputWindow.GameStatePlayer,
+                    inputWindow.GameState,
+                    inputWindow.Scores,
+                    inputWindow.StateAckAck,
+                    inputWindow.StateAckTick,
+                    inputWindow.StateHistoryTick);
 
             }
 
-            message2.Serialize(writer, NetworkMessage.DefaultSerializationSettings);
+            journaledMessage.Serialize(writer, NetworkMessage.DefaultSerializationSettings);
 
             writer.Write(LoggingNetworkTransport.PostMessageId);
         }
