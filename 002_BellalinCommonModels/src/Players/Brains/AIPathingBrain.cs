@@ -370,10 +370,10 @@ namespace Bellalin.Common.Models.Players.Brains
                     continue;
 
                 var cc = colorCounts[i];
-                var lbr = lowestColumnSearch[i];  //Lowest highest for the row
+                var lowestStackRow = lowestColumnSearch[i];  //Lowest highest for the row
                 // Wildcards in other stacks can finish a colour; for example 2 red plus 3
                 // wildcards, none in red stacks, gives 5, which is at least 3.
-                var weight = GetDesiredWeight(highestRow, lbr, cc >= 3, (cc + rawWildcardCount - wildcardCounts[i]) >= 3);
+                var weight = GetDesiredWeight(highestRow, lowestStackRow, cc >= 3, (cc + rawWildcardCount - wildcardCounts[i]) >= 3);
 
                 // After an unfinished match the same colour is ruled out with -2; other colours
                 // are adjusted by count, 3 lowered and 1 or more than 3 raised.
@@ -400,11 +400,11 @@ namespace Bellalin.Common.Models.Players.Brains
                 // The first colour with blocks is always taken; later ones replace it when they
                 // win the tie-break chain.
                 if (typeToDeal == BlockType.Wildcard ||
-                    typeToDeal != ChooseTypeToUse(typeAtShip, typeToDeal, typeWeight, count, row, (BlockType)i, weight, cc, lbr))
+                    typeToDeal != ChooseTypeToUse(typeAtShip, typeToDeal, typeWeight, count, row, (BlockType)i, weight, cc, lowestStackRow))
                 {
                     typeToDeal = (BlockType)i;
                     count = cc;
-                    row = lbr;
+                    row = lowestStackRow;
                     typeWeight = weight;
                 }
 
