@@ -96,8 +96,8 @@ namespace Tumblestone.PlatformSpecific
         /// </summary>
         public static void ShowError(IPlatformServices services, ulong userId, GenericPopupType genericPopupType, StringId title, StringId message)
         {
-            var basePlatSerivices = (BasePlatformServices)services;
-            basePlatSerivices.ShowErrorPoup(null /*don't need a sender*/, new GenericPopupEventArgs(userId, genericPopupType, title, message));
+            var basePlatformServices = (BasePlatformServices)services;
+            basePlatformServices.ShowErrorPoup(null /*don't need a sender*/, new GenericPopupEventArgs(userId, genericPopupType, title, message));
         }
 
         protected BasePlatformServices(GameServiceSettings gameServiceSettings)
