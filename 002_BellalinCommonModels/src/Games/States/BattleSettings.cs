@@ -155,7 +155,7 @@ namespace Bellalin.Common.Models.Games.States
             return new ArgumentCommand<int>(optionName,
                                             setting,
                                             UpdateSetting,
-                                            (isEnabled) => this.settings.MatchModeSettings.ModeType == mode.ModeType ? enabledCommands : CommandState.Hidden,
+                                            (option) => this.settings.MatchModeSettings.ModeType == mode.ModeType ? enabledCommands : CommandState.Hidden,
                                             mode.MatchLimitSetting.SelectedOption,
                                             limitOptions);
         }

@@ -128,7 +128,7 @@ namespace Bellalin.Common.Models.Games.States
 					optionName,
 					valueFormat,
 					UpdateSetting,
-					(isEnabled) => { return enabledCommands; },
+					(option) => { return enabledCommands; },
 					LimitSettings.SelectedOption,
 					limitOptions);
 				commands.Add(optionCommand);

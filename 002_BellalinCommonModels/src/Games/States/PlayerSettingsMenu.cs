@@ -173,7 +173,7 @@ namespace Bellalin.Common.Models.Games.States
                         mutedState == CommandState.Enabled ? (isLocalPrimary ? StringId.LocalPlayerVoice : StringId.PlayerVoice) : StringId.PlayerMuted,
                         StringId.Null,
                         ToggleMute,
-                        (VoiceState isMuted) =>
+                        (VoiceState voiceState) =>
                         {
                             return mutedState;
                         },
