@@ -146,12 +146,12 @@ namespace Bellalin.Common.Models.Sessions
 			profileToRemove = null;
 			playerTypeChanged = false;
 			playerRankChanged = false;
-			bool flag = this.profile != null;
+			bool hadProfile = this.profile != null;
 			// The slot counts as local unless it is Network, None or Closed.
-			bool flag2 = this.player.PlayerType != PlayerType.Network && this.player.PlayerType != PlayerType.None && this.player.PlayerType != PlayerType.Closed;
+			bool isLocalSlot = this.player.PlayerType != PlayerType.Network && this.player.PlayerType != PlayerType.None && this.player.PlayerType != PlayerType.Closed;
 			// Rebuild when the slot changes between local and non-local, or when another local
 			// player has taken the slot.
-			if(flag != flag2 || (flag && this.profile.PlayerId != this.player.Profile.PlayerId))
+			if(hadProfile != isLocalSlot || (hadProfile && this.profile.PlayerId != this.player.Profile.PlayerId))
 			{
 				if(this.profile != null)
 				{
@@ -166,7 +166,7 @@ namespace Bellalin.Common.Models.Sessions
 					this.IsDelayedSpawning = false;
 					this.IsSpawning = false;
 				}
-				if(flag2)
+				if(isLocalSlot)
 				{
 					if(this.player.Profile != null && this.player.Profile.HasNetworkProfile && this.player.Profile is INetworkProfile)
 					{
@@ -234,19 +234,19 @@ namespace Bellalin.Common.Models.Sessions
 						this.previousHandicap = handicap;
 						result = true;
 					}
-					bool flag3 = this.player.PlayerState == PlayerState.Ready;
-					if(this.previousIsReady != flag3)
+					bool isReady = this.player.PlayerState == PlayerState.Ready;
+					if(this.previousIsReady != isReady)
 					{
-						this.profile.IsReady = flag3;
+						this.profile.IsReady = isReady;
 						this.previousIsReady = this.profile.IsReady;
 						result = true;
 					}
-					bool flag4 = this.player.Profile is INetworkProfile && ((INetworkProfile)this.player.Profile).InMenu;
-					if(this.previousInMenu != flag4)
+					bool isInMenu = this.player.Profile is INetworkProfile && ((INetworkProfile)this.player.Profile).InMenu;
+					if(this.previousInMenu != isInMenu)
 					{
-						this.previousInMenu = flag4;
+						this.previousInMenu = isInMenu;
 						// A menu change forces a resend only while the player is ready.
-						result |= flag3;
+						result |= isReady;
 					}
 				}
 				if(inGame)
@@ -286,9 +286,9 @@ namespace Bellalin.Common.Models.Sessions
 		{
 			if(this.profile != null && MultiplayerProfileState.Slot == (this.profile.MultiplayerProfileState & MultiplayerProfileState.Slot) && gameStateToUpdate == this.profile.Slot)
 			{
-				bool flag;
-				this.player.SerializeOutGameState(ref this.gameState, out flag);
-				this.gameStateToSend = (this.gameState != null && flag);
+				bool isActivelyPlaying;
+				this.player.SerializeOutGameState(ref this.gameState, out isActivelyPlaying);
+				this.gameStateToSend = (this.gameState != null && isActivelyPlaying);
 			}
 			return this.gameStateToSend;
 		}
@@ -300,10 +300,10 @@ namespace Bellalin.Common.Models.Sessions
 		public bool UpdateSettings(ref bool closedSlot)
 		{
 			bool result = false;
-			bool flag = this.player.PlayerType == PlayerType.Closed;
-			if(flag != closedSlot)
+			bool isClosed = this.player.PlayerType == PlayerType.Closed;
+			if(isClosed != closedSlot)
 			{
-				closedSlot = flag;
+				closedSlot = isClosed;
 				result = true;
 			}
 			return result;
@@ -311,10 +311,10 @@ namespace Bellalin.Common.Models.Sessions
 
 		public void UpdateIsReady()
 		{
-			bool flag = this.player.PlayerState == PlayerState.Ready;
-			if(this.previousIsReady != flag)
+			bool isReady = this.player.PlayerState == PlayerState.Ready;
+			if(this.previousIsReady != isReady)
 			{
-				this.profile.IsReady = flag;
+				this.profile.IsReady = isReady;
 				this.previousIsReady = this.profile.IsReady;
 			}
 		}
@@ -330,41 +330,41 @@ namespace Bellalin.Common.Models.Sessions
 			{
 				IPlayerHistory playerHistory = this.profile.PlayerHistory;
 				HistoryAck historyAck = networkProfile.HistoryAckManager.GetHistoryAck(this.profile.PlayerId);
-				bool flag = false;
-				uint num = 0u;
+				bool hasDataToSend = false;
+				uint startPosition = 0u;
 				if(historyAck == null)
 				{
 					networkProfile.HistoryAckManager.AddPlayer(this.profile.PlayerId);
-					flag = true;
+					hasDataToSend = true;
 					historyAck = networkProfile.HistoryAckManager.GetHistoryAck(this.profile.PlayerId);
 					historyAck.HistoryPosition = playerHistory.LastResetPosition;
-					num = historyAck.HistoryPosition;
+					startPosition = historyAck.HistoryPosition;
 					initialData = true;
 				}
 				else
 				{
 					if(playerHistory.HistoryDataUsed > 0u && (historyAck.HistoryPosition < playerHistory.HistoryDataUsed || playerHistory.HistoryData[(int)historyAck.HistoryPosition] != historyAck.HistoryEntry))
 					{
-						flag = true;
+						hasDataToSend = true;
 						initialData = (initialData || (historyAck.HistoryPosition == playerHistory.LastResetPosition && historyAck.HistoryEntry == 0));
-						num = historyAck.HistoryPosition;
+						startPosition = historyAck.HistoryPosition;
 						// The acked entry still matches, so sending starts after it. Example: ack
 						// at 4 with used 7 gives start 5 and length 2. When the end is reached, it
 						// is resent only until the peer reports it seen.
-						if(num < playerHistory.HistoryDataUsed && playerHistory.HistoryData[(int)num] == historyAck.HistoryEntry)
+						if(startPosition < playerHistory.HistoryDataUsed && playerHistory.HistoryData[(int)startPosition] == historyAck.HistoryEntry)
 						{
-							num += 1u;
-							flag = (num != playerHistory.HistoryDataUsed || !historyAck.HistorySeen);
+							startPosition += 1u;
+							hasDataToSend = (startPosition != playerHistory.HistoryDataUsed || !historyAck.HistorySeen);
 						}
 					}
 					else
 					{
-						flag = false;
+						hasDataToSend = false;
 					}
 				}
-				if(flag)
+				if(hasDataToSend)
 				{
-					return new HistoryWindow(this.profile.PlayerId, num, playerHistory.HistoryDataUsed - num, playerHistory.HistoryData);
+					return new HistoryWindow(this.profile.PlayerId, startPosition, playerHistory.HistoryDataUsed - startPosition, playerHistory.HistoryData);
 				}
 			}
 			return default(HistoryWindow);
@@ -401,37 +401,37 @@ namespace Bellalin.Common.Models.Sessions
 		/// </summary>
 		public void RecordPendingHistory(PuzzleSettings puzzleSettings)
 		{
-			int num = this.player.Stats.Get(StatType.DeathsInRound);
-			if(this.previousDeathsInRound != num)
+			int deathsInRound = this.player.Stats.Get(StatType.DeathsInRound);
+			if(this.previousDeathsInRound != deathsInRound)
 			{
-				if(num != 0)
+				if(deathsInRound != 0)
 				{
 					int scoreForBlameIndicator = this.player.Stats.Get(StatType.ScoreGreaterThanLowestScore);
 					this.profile.PlayerHistory.RecordDefeat(scoreForBlameIndicator);
 				}
-				this.previousDeathsInRound = num;
+				this.previousDeathsInRound = deathsInRound;
 			}
-			int num2 = this.player.Stats.Get(StatType.RowsInRound);
-			if(this.previousRowsInRound != num2)
+			int rowsInRound = this.player.Stats.Get(StatType.RowsInRound);
+			if(this.previousRowsInRound != rowsInRound)
 			{
-				if(num2 != 0)
+				if(rowsInRound != 0)
 				{
 					// Only gained rows are recorded. Example: 3 rows before and 5 now gives
 					// segments 5 and 6 (i + 3 + 2).
-					int num3 = Math.Max(0, num2 - this.previousRowsInRound);
+					int rowsGained = Math.Max(0, rowsInRound - this.previousRowsInRound);
 					if(puzzleSettings != null)
 					{
-						for(int i = 0; i < num3; i++)
+						for(int i = 0; i < rowsGained; i++)
 						{
 							this.profile.PlayerHistory.RecordAddPuzzleSegment(i + this.previousRowsInRound + 2, puzzleSettings);
 						}
 					}
 					else
 					{
-						this.profile.PlayerHistory.RecordAddRows((uint)num3);
+						this.profile.PlayerHistory.RecordAddRows((uint)rowsGained);
 					}
 				}
-				this.previousRowsInRound = num2;
+				this.previousRowsInRound = rowsInRound;
 			}
 		}
 
