@@ -220,10 +220,10 @@ namespace Bellalin.Common.Models.Medals
 				{
 					// ShouldAward returns one flag per player, indexed the same way as players, so
 					// flag k belongs to players[k].
-					bool[] array = medal.ShouldAward(players);
-					for (int k = 0; k < array.Length; k++)
+					bool[] awardedTo = medal.ShouldAward(players);
+					for (int k = 0; k < awardedTo.Length; k++)
 					{
-						if (array[k])
+						if (awardedTo[k])
 						{
 							dictionary[players[k]].Add(medal);
 							// The award stat is incremented for every medal earned, before the
@@ -329,7 +329,7 @@ namespace Bellalin.Common.Models.Medals
 
 		private Utilities.Tuple<IPlayer, IMedal[]>[] ConvertToReadOnlyType(IPlayer[] players, Dictionary<IPlayer, List<IMedal>> medalsEarned)
 		{
-			int num = 0;
+			int humanOrRobotCount = 0;
 			// The player count given to the comparer includes only human or robot display types.
 			// It can therefore be lower than players.Length, which affects any ranking that
 			// depends on the number of players.
@@ -337,30 +337,30 @@ namespace Bellalin.Common.Models.Medals
 			{
 				if (players[i].PlayerTypeForDisplay.IsHumanOrRobot())
 				{
-					num++;
+					humanOrRobotCount++;
 				}
 			}
 			// The array is sized by the number of dictionary entries but filled by player index.
 			// This lines up only when every player in the array is a distinct key.
-			Utilities.Tuple<IPlayer, IMedal[]>[] array = new Utilities.Tuple<IPlayer, IMedal[]>[medalsEarned.Count];
+			Utilities.Tuple<IPlayer, IMedal[]>[] result = new Utilities.Tuple<IPlayer, IMedal[]>[medalsEarned.Count];
 			for (int j = 0; j < players.Length; j++)
 			{
 				IPlayer player = players[j];
-				List<IMedal> list = medalsEarned[player];
+				List<IMedal> medals = medalsEarned[player];
 				// The list is sorted in place, so the medals kept are the first ones in comparer
 				// order. For example, five earned medals keep the top three, two keep both, and
 				// none gives an empty array.
-				list.Sort(new MedalComparer(player, num));
+				medals.Sort(new MedalComparer(player, humanOrRobotCount));
 				// This caps the result at three medals, which matches MaxNumberOfMedals.
-				int num2 = ((list.Count <= 3) ? list.Count : 3);
-				IMedal[] array2 = new IMedal[num2];
-				for (int k = 0; k < array2.Length; k++)
+				int medalCount = ((medals.Count <= 3) ? medals.Count : 3);
+				IMedal[] keptMedals = new IMedal[medalCount];
+				for (int k = 0; k < keptMedals.Length; k++)
 				{
-					array2[k] = list[k];
+					keptMedals[k] = medals[k];
 				}
-				array[j] = new Utilities.Tuple<IPlayer, IMedal[]>(player, array2);
+				result[j] = new Utilities.Tuple<IPlayer, IMedal[]>(player, keptMedals);
 			}
-			return array;
+			return result;
 		}
 	}
 }
