@@ -352,7 +352,7 @@ namespace Bellalin.Common.Models.Medals
 				// none gives an empty array.
 				medals.Sort(new MedalComparer(player, humanOrRobotCount));
 				// This caps the result at three medals, which matches MaxNumberOfMedals.
-				int medalCount = ((medals.Count <= 3) ? medals.Count : 3);
+				int medalCount = ((medals.Count <= MaxNumberOfMedals) ? medals.Count : MaxNumberOfMedals);
 				IMedal[] keptMedals = new IMedal[medalCount];
 				for (int k = 0; k < keptMedals.Length; k++)
 				{
