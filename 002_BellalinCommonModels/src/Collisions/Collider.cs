@@ -56,14 +56,14 @@ namespace Bellalin.Common.Models.Collisions
                     }
                     else
                     {
-                        bool flag = true;
+                        bool collisionResolved = true;
                         // A hit counts once the missile is no more than 0.75 units below its
                         // target's offset position.
                         if ((piece.Y + piece.YOffset) <= ((boardPieceToDestroy.Y + boardPieceToDestroy.YOffset) + 0.75f))
                         {
                             // If the missile reports false it stays at the head of the queue and
                             // is tested again against its now-current target.
-                            flag = piece.OnCollision(boardPieceToDestroy);
+                            collisionResolved = piece.OnCollision(boardPieceToDestroy);
                             boardPieceToDestroy.OnCollision(piece);
                         }
                         else if (!(piece is Dud))
@@ -73,7 +73,7 @@ namespace Bellalin.Common.Models.Collisions
                             // dequeued instead.
                             break;
                         }
-                        if (flag)
+                        if (collisionResolved)
                         {
                             missilesQueue.Dequeue();
                         }

@@ -54,16 +54,16 @@ namespace Bellalin.Common.Models.States
 
         private bool CalculateIsComplete()
         {
-            bool flag = true;
+            bool allFinished = true;
             for (int i = 0; i < this.tweens.Length; i++)
             {
                 if (!this.tweens[i].IsFinished)
                 {
-                    flag = false;
+                    allFinished = false;
                     break;
                 }
             }
-            return flag;
+            return allFinished;
         }
 
         // Properties
