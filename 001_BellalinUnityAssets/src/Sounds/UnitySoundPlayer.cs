@@ -878,7 +878,7 @@ namespace Bellalin.Unity.Assets.Sounds
 				case SoundEffect.GrayBlobMoves:
 					return GrayBlobMoves;
 
-				case SoundEffect.RestartDueToMistmach:
+				case SoundEffect.RestartDueToMismatch:
 					return RestartDueToMismatch;
 
 				case SoundEffect.RestartDueToPlayer:

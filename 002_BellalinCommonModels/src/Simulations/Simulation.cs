@@ -2263,7 +2263,7 @@ namespace Bellalin.Common.Models.Simulations
 				soundPlayer.Play(speak ? SoundEffect.MatchErrorBlocked : SoundEffect.MatchError);
 				if (IsPuzzleMode)
 				{
-					soundPlayer.Play(SoundEffect.RestartDueToMistmach);
+					soundPlayer.Play(SoundEffect.RestartDueToMismatch);
 				}
 				Player.Rumble(RumbleLevel.WhoaNelly, 0.4f);
 			}
@@ -2593,7 +2593,7 @@ namespace Bellalin.Common.Models.Simulations
 				soundPlayer.Play(SoundEffect.MatchError);
 				if (IsPuzzleMode)
 				{
-					soundPlayer.Play(SoundEffect.RestartDueToMistmach);
+					soundPlayer.Play(SoundEffect.RestartDueToMismatch);
 				}
 				Player.Rumble(RumbleLevel.WhoaNelly, 0.4f);
 

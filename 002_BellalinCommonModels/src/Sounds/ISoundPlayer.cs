@@ -229,7 +229,7 @@ namespace Bellalin.Common.Models.Sounds
         TheKingMoves,
         HomecomingKingMoves,
         GrayBlobMoves,
-        RestartDueToMistmach,
+        RestartDueToMismatch,
         RestartDueToPlayer,
         StartLevel,
         SproutAppear,
