@@ -662,7 +662,7 @@ namespace Bellalin.Common.Models.Boards
 
                                 if(!simulation.Player.Profile.GetCurrentLevelStatus().IsCleared())
                                 {
-                                    simulation.Player.Stats.Increment(this.settings.MatchModeSettings.MatchStatSettings.TotalResetseBeforeSolving);
+                                    simulation.Player.Stats.Increment(this.settings.MatchModeSettings.MatchStatSettings.TotalResetsBeforeSolving);
                                 }
                             }
                         }

@@ -102,10 +102,7 @@ namespace Bellalin.Common.Models.Settings {
 			ResetsInRound                                              =                            resetsInRound;
 			ResetsInSession                                            =                          resetsInSession;
 			TotalResets                                                =                              totalResets;
-			// The field is named TotalResetseBeforeSolving while its parameter is
-			// totalResetsBeforeSolving. Any code that refers to the field must use the field's
-			// spelling.
-			TotalResetseBeforeSolving                                  =                    totalResetsBeforeSolving;
+			TotalResetsBeforeSolving                                   =                    totalResetsBeforeSolving;
 			ScoreInRound                                               =                             scoreInRound;
 			ScoreBeforeMismatch                                        =                      scoreBeforeMismatch;
 			TripletStreak                                              =                            tripletStreak;
@@ -223,7 +220,7 @@ namespace Bellalin.Common.Models.Settings {
 			ResetsInRound                                              =                      StatType.Null;
 			ResetsInSession                                            =                          resetsInSession;
 			TotalResets                                                =                              totalResets;
-			TotalResetseBeforeSolving                                  =                    totalResetsBeforeSolving;
+			TotalResetsBeforeSolving                                   =                    totalResetsBeforeSolving;
 			ScoreInRound                                               =                             scoreInRound;
 			ScoreBeforeMismatch                                        =                      scoreBeforeMismatch;
 			TripletStreak                                              =                            tripletStreak;
@@ -347,7 +344,7 @@ namespace Bellalin.Common.Models.Settings {
 		/// Spelled differently from the constructor parameter that fills it, so search for both
 		/// forms when tracing this stat.
 		/// </summary>
-		public StatType TotalResetseBeforeSolving;
+		public StatType TotalResetsBeforeSolving;
 		public StatType ScoreInRound;
 		/// <summary>
 		/// The "BeforeMismatch" slots pair with their plain counterparts: score, triplet streak,

@@ -1209,7 +1209,7 @@ namespace Bellalin.Common.Models.Simulations
 							Player.Stats.Increment(settings.MatchModeSettings.MatchStatSettings.ResetsInRound, settings.MatchModeSettings.MatchStatSettings.ResetsInSession, settings.MatchModeSettings.MatchStatSettings.TotalResets);
 							if (!Player.Profile.GetCurrentLevelStatus().IsCleared())
 							{
-								Player.Stats.Increment(settings.MatchModeSettings.MatchStatSettings.TotalResetseBeforeSolving);
+								Player.Stats.Increment(settings.MatchModeSettings.MatchStatSettings.TotalResetsBeforeSolving);
 							}
 							MessageQueue.MarkAsFinished(SimulationMessageType.ResetPuzzle);
 							ResetStatsDueToResetPuzzle();

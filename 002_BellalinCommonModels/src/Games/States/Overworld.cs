@@ -896,7 +896,7 @@ namespace Bellalin.Common.Models.Games.States
                     MatchModeSettings modeSettings = settings.MatchModesAvailable[(int)levelSettings.ModeType];
                     MatchModeStatSettings statSettings = modeSettings.MatchStatSettings;
                     statSettings.TotalPlaytime = levelSettings.MatchStatSettings.TotalPlaytime;
-                    statSettings.TotalResetseBeforeSolving = levelSettings.MatchStatSettings.TotalResetseBeforeSolving;
+                    statSettings.TotalResetsBeforeSolving = levelSettings.MatchStatSettings.TotalResetsBeforeSolving;
                     statSettings.DateStarted = levelSettings.MatchStatSettings.DateStarted;
                     modeSettings.MatchStatSettings = statSettings;
                     modeSettings.MatchLimitSetting = levelSettings.MatchLimitSetting;

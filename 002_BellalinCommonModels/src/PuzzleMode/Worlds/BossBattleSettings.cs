@@ -30,7 +30,7 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
                 ModeType.PuzzleBossBattle,
                 PuzzleFormat.Multiplayer,
                 new MatchModeLimitSettings(new[] { scoreToWin }, null, StringId.WinLimit, StringId.Null, 0, false, configurationModifierSettings, false),
-                new MatchModeStatSettings { TotalPlaytime = secondsElapsedStat, TotalResetseBeforeSolving = resetsBeforeSolvingStat },
+                new MatchModeStatSettings { TotalPlaytime = secondsElapsedStat, TotalResetsBeforeSolving = resetsBeforeSolvingStat },
                 new MatchPlayerSettings(avatarSequence.Length, avatarSequence.Length, false, false, playerSequence),
                 new HardCodedAvatarSelector(avatarSequence, slotOffset))
         {

@@ -22,7 +22,7 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
                 ModeType.InfinitePuzzleStory,
                 PuzzleFormat.StoryInfinipuzzle,
                 new MatchModeLimitSettings(SegmentsToClear, null, StringId.MatchLimit, StringId.Null, 0, false, configurationModifierSettings, false),
-                new MatchModeStatSettings { TotalPlaytime = secondsElapsedStat, TotalResetseBeforeSolving = resetsBeforeSolvingStat })
+                new MatchModeStatSettings { TotalPlaytime = secondsElapsedStat, TotalResetsBeforeSolving = resetsBeforeSolvingStat })
         {
         }
     }

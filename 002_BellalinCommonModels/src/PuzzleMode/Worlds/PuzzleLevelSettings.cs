@@ -20,7 +20,7 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
                 new MatchModeStatSettings
                 {
                     TotalPlaytime = secondsElapsedStat,
-                    TotalResetseBeforeSolving = resetsBeforeSolvingStat,
+                    TotalResetsBeforeSolving = resetsBeforeSolvingStat,
                     DateStarted = dateStartedStat,
                     EasiestWorld = easiestPuzzleStat,
                     EasiestWorldAttempts = easiestPuzzleAttemptsStat,
