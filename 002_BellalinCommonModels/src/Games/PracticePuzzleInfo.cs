@@ -14,15 +14,15 @@ namespace Bellalin.Common.Models.Games
         /// <summary>
         /// When true, modifier selection is shown before the puzzle starts.
         /// </summary>
-        public bool ShowModifierSelectionBeforStarting;
+        public bool ShowModifierSelectionBeforeStarting;
 
-        public PracticePuzzleInfo(int connectingLevelIndex, Level level, ConfigurationModifierSettings configurationModifierSettings, bool showModifierSelectionBeforStarting)
+        public PracticePuzzleInfo(int connectingLevelIndex, Level level, ConfigurationModifierSettings configurationModifierSettings, bool showModifierSelectionBeforeStarting)
             : this()
         {
             ConnectingLevelIndex = connectingLevelIndex;
             Level = level;
             ConfigurationModifierSettings = configurationModifierSettings;
-            ShowModifierSelectionBeforStarting = showModifierSelectionBeforStarting;
+            ShowModifierSelectionBeforeStarting = showModifierSelectionBeforeStarting;
         }
     }
 }

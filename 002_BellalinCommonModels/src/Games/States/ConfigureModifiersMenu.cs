@@ -433,7 +433,7 @@ namespace Bellalin.Common.Models.Games.States
             // 100, for example 99 or 199.
             return (settings.PuzzleSettings.SelectedWorld != null &&
                 settings.PuzzleSettings.SelectedLevelIndex % 100 == 99 &&
-                settings.PuzzleSettings.SelectedWorld.PracticePuzzleInfo.ShowModifierSelectionBeforStarting);
+                settings.PuzzleSettings.SelectedWorld.PracticePuzzleInfo.ShowModifierSelectionBeforeStarting);
         }
 
         private bool CanEditEntries()

@@ -941,7 +941,7 @@ namespace Bellalin.Common.Models.Games.States
                 if (CurrentLevel == Level.PracticePuzzleLevelIndex)
                 {
                     this.settings.MatchModeSettings.MatchLimitSetting.ConfigurationModifierSettings = this.SelectedWorld.PracticePuzzleInfo.ConfigurationModifierSettings;
-                    NavigateTo(versus.CreateGameState(this.SelectedWorld.PracticePuzzleInfo.ShowModifierSelectionBeforStarting ? GameStateType.SelectModifierFlow : GameStateType.PracticePuzzleDifficultySelectionMenu, hostController), GameStateChangeType.Push);
+                    NavigateTo(versus.CreateGameState(this.SelectedWorld.PracticePuzzleInfo.ShowModifierSelectionBeforeStarting ? GameStateType.SelectModifierFlow : GameStateType.PracticePuzzleDifficultySelectionMenu, hostController), GameStateChangeType.Push);
                 }
                 else
                 {

@@ -350,7 +350,7 @@ namespace Bellalin.Common.Models.Games.States
             // practice puzzle, and only when the world asks for it.
             return settings.PuzzleSettings.SelectedWorld != null
                 && settings.PuzzleSettings.SelectedLevelIndex % 100 == 99
-                && settings.PuzzleSettings.SelectedWorld.PracticePuzzleInfo.ShowModifierSelectionBeforStarting;
+                && settings.PuzzleSettings.SelectedWorld.PracticePuzzleInfo.ShowModifierSelectionBeforeStarting;
         }
 
         private bool CanEditEntries()
