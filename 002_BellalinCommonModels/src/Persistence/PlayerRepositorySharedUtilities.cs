@@ -195,7 +195,7 @@ namespace Bellalin.Common.Models.Persistence
             // Field widths cap the values: avatars 12 bits (0..4095), modifiers 11 bits (0..2047),
             // concurrent-modifier count 2 bits (0..3).
             writer.WriteLSB(settings.UnlockableSettings.UnlockedAvatars, 12);
-            writer.WriteLSB((int)settings.UnlockableSettings.UnlockedModifiersForPersistance, 11);
+            writer.WriteLSB((int)settings.UnlockableSettings.UnlockedModifiersForPersistence, 11);
             writer.WriteLSB(settings.UnlockableSettings.MaxNumberOfConcurrentModifiersForPersistence, 2);
             writer.WriteLSB((int)settings.ColorMode, 2);
             writer.WriteUInt(settings.ColorModeVersion, MaxBitsPerField);
@@ -603,7 +603,7 @@ namespace Bellalin.Common.Models.Persistence
 
             binaryPlayerSettings.UnlockableSettings.UnlockedAvatars = reader.ReadLSB(12);
             ++settingsRead;
-            binaryPlayerSettings.UnlockableSettings.UnlockedModifiersForPersistance = (uint)reader.ReadLSB(11);
+            binaryPlayerSettings.UnlockableSettings.UnlockedModifiersForPersistence = (uint)reader.ReadLSB(11);
             ++settingsRead;
             binaryPlayerSettings.UnlockableSettings.MaxNumberOfConcurrentModifiersForPersistence = reader.ReadLSB(2);
             ++settingsRead;
@@ -1141,7 +1141,7 @@ namespace Bellalin.Common.Models.Persistence
                 settings.CurrentSelectedLevelIdVersion = Constants.Now();
 
                 settings.UnlockableSettings.UnlockedAvatars = settingsData.UnlockedAvatars;
-                settings.UnlockableSettings.UnlockedModifiersForPersistance = settingsData.UnlockedModifiers;
+                settings.UnlockableSettings.UnlockedModifiersForPersistence = settingsData.UnlockedModifiers;
                 settings.UnlockableSettings.MaxNumberOfConcurrentModifiersForPersistence = settingsData.MaxConcurrentModifiers;
                 if (settingsData.Levels != null)
                 {

@@ -725,7 +725,7 @@ namespace Bellalin.Common.Models.Persistence
             // merging never takes an unlock away.
             to.UnlockableSettings.UnlockedAvatars = (to.UnlockableSettings.UnlockedAvatars | from.UnlockableSettings.UnlockedAvatars);
 
-            to.UnlockableSettings.UnlockedModifiersForPersistance = (to.UnlockableSettings.UnlockedModifiersForPersistance | from.UnlockableSettings.UnlockedModifiersForPersistance);
+            to.UnlockableSettings.UnlockedModifiersForPersistence = (to.UnlockableSettings.UnlockedModifiersForPersistence | from.UnlockableSettings.UnlockedModifiersForPersistence);
 
             to.UnlockableSettings.MaxNumberOfConcurrentModifiersForPersistence = Math.Max(to.UnlockableSettings.MaxNumberOfConcurrentModifiersForPersistence, from.UnlockableSettings.MaxNumberOfConcurrentModifiersForPersistence);
 

@@ -152,7 +152,7 @@ namespace Bellalin.Common.Models.Persistence
             data.UnlockedAvatars = settings.UnlockableSettings.UnlockedAvatars;
             // Copied as a raw unsigned value, so the stored bits must keep their meaning between
             // versions.
-            data.UnlockedModifiers = settings.UnlockableSettings.UnlockedModifiersForPersistance;
+            data.UnlockedModifiers = settings.UnlockableSettings.UnlockedModifiersForPersistence;
             data.MaxConcurrentModifiers = settings.UnlockableSettings.MaxNumberOfConcurrentModifiersForPersistence;
             data.NumberOfAvailableSkips = settings.NumberOfAvailableSkips;
             data.ColorMode = settings.ColorMode;

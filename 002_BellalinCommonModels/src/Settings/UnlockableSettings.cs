@@ -28,13 +28,13 @@ namespace Bellalin.Common.Models.Settings
         public UnlockableSettings(int unlockedAvatars, uint unlockedModifiers, IPlayerSettings settings)
         {
             this.UnlockedAvatars = unlockedAvatars;
-            this.UnlockedModifiersForPersistance = unlockedModifiers;
+            this.UnlockedModifiersForPersistence = unlockedModifiers;
             this.settings = settings;
         }
 
         public int UnlockedAvatars { get; set; }
 
-        public uint UnlockedModifiersForPersistance { get; set; }
+        public uint UnlockedModifiersForPersistence { get; set; }
 
         /// <summary>
         /// Saved in two bits; one modifier at a time is always allowed on top of it.
@@ -48,7 +48,7 @@ namespace Bellalin.Common.Models.Settings
 
         public uint UnlockedModifiers
         {
-            get { return this.UnlockedModifiersForPersistance | ((1u << NumberOfProps) - 1); }
+            get { return this.UnlockedModifiersForPersistence | ((1u << NumberOfProps) - 1); }
         }
 
         public List<int> AvailableAvatars
@@ -139,7 +139,7 @@ namespace Bellalin.Common.Models.Settings
                 var modifier = LevelIdToConfigurationModifier(levelId);
                 if (modifier != ConfigurationModifier.None && !this.IsModifierUnlocked(modifier))
                 {
-                    this.UnlockedModifiersForPersistance |= (uint)modifier;
+                    this.UnlockedModifiersForPersistence |= (uint)modifier;
                     ModifierUnlockedMenu.PendingUnlockedModifiers.Enqueue(modifier);
                     changed = true;
                 }
