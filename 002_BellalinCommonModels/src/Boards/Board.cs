@@ -1806,7 +1806,7 @@ namespace Bellalin.Common.Models.Boards
                 }
             }
 
-            SetShotBlockerHorzontalNeighborCounts();
+            SetShotBlockerHorizontalNeighborCounts();
             ship.RecalculateTargetedBlock();
 
             bool hasBlocks = false;

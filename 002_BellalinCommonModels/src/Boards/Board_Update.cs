@@ -359,7 +359,7 @@ namespace Bellalin.Common.Models.Boards
             return true;
         }
 
-        private void SetShotBlockerHorzontalNeighborCounts()
+        private void SetShotBlockerHorizontalNeighborCounts()
         {
             for (int c = 0; c < this.Columns.Length; c++)
             {
