@@ -2100,7 +2100,7 @@ namespace Bellalin.Common.Models.Boards
         // This is basically a copy of the code to add a wildcard in budget mode, with a couple subtle differences.
         // 1) It happens directly after adding something to the new pattern match.
         // 2) It can happen when revealing the bottom segment... this is incorrect in budget mode, but given that it could be totally outside the user's control on the bottom, in puzzle mode, and they could conceivably remove never see it prior to segment 1, it needs to work.
-        private void TrySetWildcardSpecficColorStates(PatternMatch pattern, List<BoardAlteration> alterations, bool considerBottomSegment)
+        private void TrySetWildcardSpecificColorStates(PatternMatch pattern, List<BoardAlteration> alterations, bool considerBottomSegment)
         {
             if (!this.IsInPuzzleMode)
             {
@@ -2791,7 +2791,7 @@ namespace Bellalin.Common.Models.Boards
             }
 
             PatternMatch emptyPattern = new PatternMatch(this, false, null, null, null);
-            TrySetWildcardSpecficColorStates(emptyPattern, null, forInitialSegmentOnly);
+            TrySetWildcardSpecificColorStates(emptyPattern, null, forInitialSegmentOnly);
             // Must run after the rows are queued, because it rewrites rowsToAdd in place.
             MoveFloatingBlockersUpInBoardSet();
 

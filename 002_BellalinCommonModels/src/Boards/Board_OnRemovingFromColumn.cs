@@ -684,7 +684,7 @@ namespace Bellalin.Common.Models.Boards
                 {
                     this.SetEvenOddBlockStates(alterations);
                 }
-                this.TrySetWildcardSpecficColorStates(pattern, alterations, true);
+                this.TrySetWildcardSpecificColorStates(pattern, alterations, true);
 
                 if (!runLean && ship != null)
                 {
