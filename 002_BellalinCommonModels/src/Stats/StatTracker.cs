@@ -103,7 +103,7 @@ namespace Bellalin.Common.Models.Stats
 		};
 
         /// <summary>
-        /// Enum values from 18 through 136 inclusive are routed through GetCompletStat before the
+        /// Enum values from 18 through 136 inclusive are routed through GetComplexStat before the
         /// array is read.
         /// </summary>
         private const int FirstComplexStat = 18;
@@ -1442,7 +1442,7 @@ namespace Bellalin.Common.Models.Stats
         /// stat can be built from another, as the star totals are below. Returns -1 for any stat it
         /// has no case for.
         /// </summary>
-        public int GetCompletStat(StatType complexStat)
+        public int GetComplexStat(StatType complexStat)
         {
             switch (complexStat)
             {
@@ -1504,7 +1504,7 @@ namespace Bellalin.Common.Models.Stats
                             Get(StatType.TotalPracticePuzzleWorld11Victories3Star) + 
                             Get(StatType.TotalPracticePuzzleWorld12Victories3Star));
                 // The three star totals are themselves derived, so this case goes through
-                // GetCompletStat again for each of them.
+                // GetComplexStat again for each of them.
                 case StatType.PracticePuzzleVictory1or2or3Star:
                     return (Get(StatType.TotalPracticePuzzleVictories1Star) +
                             Get(StatType.TotalPracticePuzzleVictories2Star) +
@@ -2279,8 +2279,8 @@ namespace Bellalin.Common.Models.Stats
             {
                 // A computed result of exactly -1 is treated as "not handled", and the stored slot
                 // is returned instead. This includes FavoriteMode when no mode has any recorded
-                // time, and any computed stat with no case in GetCompletStat.
-                int complexStat = GetCompletStat(stat);
+                // time, and any computed stat with no case in GetComplexStat.
+                int complexStat = GetComplexStat(stat);
                 if (complexStat != -1)
                     return complexStat;
             }
