@@ -79,7 +79,7 @@ namespace Bellalin.Common.Models.Pooling
             /// Linear scan over all 615 blocks on every read; the count is neither cached nor kept
             /// up to date elsewhere.
             /// </summary>
-            public int NumberOfAvailbleBlocks
+            public int NumberOfAvailableBlocks
             {
                 get
                 {
@@ -141,7 +141,7 @@ namespace Bellalin.Common.Models.Pooling
 
         static BlockPool blockPool;
 
-        public static int NumberOfBlocks { get { return blockPool.NumberOfAvailbleBlocks; } }
+        public static int NumberOfBlocks { get { return blockPool.NumberOfAvailableBlocks; } }
 
         static GameServiceSettings gameServiceSettings;
 
