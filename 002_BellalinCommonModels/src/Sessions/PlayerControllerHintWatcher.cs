@@ -73,17 +73,17 @@ namespace Bellalin.Common.Models.Sessions
       if(joinInProgress)
       {
         // First assign slots that were closed.
-        UpdateConnectedControlers(connectedControllers, (player) => player.PlayerType == PlayerType.Closed);
+        UpdateConnectedControllers(connectedControllers, (player) => player.PlayerType == PlayerType.Closed);
 
         // Then assign open slots.
-        UpdateConnectedControlers(connectedControllers, (player) => player.PlayerType == PlayerType.None);
+        UpdateConnectedControllers(connectedControllers, (player) => player.PlayerType == PlayerType.None);
 
         // Then assign bot slots.
-        UpdateConnectedControlers(connectedControllers, (player) => player.PlayerTypeForDisplay.IsRobot());
+        UpdateConnectedControllers(connectedControllers, (player) => player.PlayerTypeForDisplay.IsRobot());
       }
     }
 
-    private void UpdateConnectedControlers(List<IController> connectedControllers, Func<IPlayer, bool> shouldHint)
+    private void UpdateConnectedControllers(List<IController> connectedControllers, Func<IPlayer, bool> shouldHint)
     {
       foreach (IPlayer player in players)
       {
