@@ -1364,7 +1364,7 @@ namespace Bellalin.Common.Models.Sessions {
 			desiredGameSessionState = error;
 			desiredRoundId = null;
 			SessionState = error;
-			LeaveNetworkSesssion();
+			LeaveNetworkSession();
 		}
 
 		INetworkProfile AddProfile(PlayerId playerId, UInt64 machineId, bool treatLocalAsGuest) {
@@ -1648,10 +1648,10 @@ namespace Bellalin.Common.Models.Sessions {
 
 		void CleanUpNativeResources() {
 			this.connectionManager.DisconnectAllConnections();
-			LeaveNetworkSesssion();
+			LeaveNetworkSession();
 		}
 		
-		void LeaveNetworkSesssion() {
+		void LeaveNetworkSession() {
 			if (SessionId.IsValid() || connectSessionInProgress) {
 				List<PlayerId> playerIds = new List<PlayerId>();
 				foreach (INetworkProfile networkProfile in profiles) {
