@@ -250,7 +250,7 @@ namespace Bellalin.Common.Models.Simulations
         /// <returns>
         /// true if the board ended due to the threshold being reached.
         /// </returns>
-        bool EnvokeLeanBoardOnRemovingFromColumn(int columnIndex);
+        bool InvokeLeanBoardOnRemovingFromColumn(int columnIndex);
         void NewBoard(bool repeat);
         void ResetPattern();
         void SetAttackers(params IPlayer[] attackers);

@@ -1679,7 +1679,7 @@ namespace Bellalin.Common.Models.Simulations
 			return board.CanStartOrCompleteTriplet(pattern, blockTypeCollisionMask, specificColumn);
 		}
 
-		public bool EnvokeLeanBoardOnRemovingFromColumn(int columnIndex)
+		public bool InvokeLeanBoardOnRemovingFromColumn(int columnIndex)
 		{
 			int actionAllowed = 1;
 			BlockType? blockTypeToMakePreviousColor = null;
