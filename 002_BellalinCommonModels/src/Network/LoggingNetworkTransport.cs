@@ -29,7 +29,7 @@ namespace Bellalin.Common.Models.Network
         /// Command bytes at the start of each record. Sent service messages use command 0.
         /// </summary>
         public const byte EndOfFile = 255;
-        public const byte RecieveMessage = 254;
+        public const byte ReceiveMessage = 254;
         public const byte SendMessageReliable = 253;
         public const byte SendMessageUnreliable = 252;
 
@@ -173,7 +173,7 @@ namespace Bellalin.Common.Models.Network
             {
                 EnsureLogFile();
 
-                byte command = RecieveMessage;
+                byte command = ReceiveMessage;
                 writer.Write(command);
 
                 // Received records are tagged with the local player's id, not the sender's. The
