@@ -175,7 +175,7 @@ namespace Tumblestone.PlatformSpecific.Network
             }
         }
 
-        public void OnMessageRecieved(NetworkMessage message)
+        public void OnMessageReceived(NetworkMessage message)
         {
             if (MessageReceived != null)
             {

@@ -106,7 +106,7 @@ namespace Tumblestone.PlatformSpecific.Network
                         message.ScoreboardId,
                         message.ScoreboardType);
 
-                    this.parentLeaderboard.OnMessageRecieved(response);
+                    this.parentLeaderboard.OnMessageReceived(response);
                 }
                 else if (this.NetworkMessage is NetworkScoreNetworkMessage)
                 {
@@ -120,7 +120,7 @@ namespace Tumblestone.PlatformSpecific.Network
                         message.ScoreboardId,
                         ScoreboardType.PersonalBest);
 
-                    this.parentLeaderboard.OnMessageRecieved(response);
+                    this.parentLeaderboard.OnMessageReceived(response);
                 }
             }
 
@@ -320,7 +320,7 @@ namespace Tumblestone.PlatformSpecific.Network
                 message.ScoreboardId,
                 message.ScoreboardType);
 
-            this.parentLeaderboard.OnMessageRecieved(response);
+            this.parentLeaderboard.OnMessageReceived(response);
             // Removal comes after the response, since removing may clear the parent reference this
             // method uses.
             this.parentLeaderboard.RemoveMessage(this);
@@ -368,7 +368,7 @@ namespace Tumblestone.PlatformSpecific.Network
                 message.ScoreboardId,
                 ScoreboardType.PersonalBest);
 
-            this.parentLeaderboard.OnMessageRecieved(response);
+            this.parentLeaderboard.OnMessageReceived(response);
             this.parentLeaderboard.RemoveMessage(this);
         }
     }
