@@ -41,7 +41,7 @@ namespace Tumblestone.PlatformSpecific
         public event EventHandler<GenericPopupCancelledEventArgs> GenericPopupCancelledEvent;
 
         /// <summary>
-        /// Filled only by ShowErrorPoup while nobody handles GenericPopupEvent; OnProcessAlerts
+        /// Filled only by ShowErrorPopup while nobody handles GenericPopupEvent; OnProcessAlerts
         /// does not drain this list.
         /// </summary>
         public List<GenericPopupEventArgs> PendingPopupEvents { private set; get; }
@@ -97,7 +97,7 @@ namespace Tumblestone.PlatformSpecific
         public static void ShowError(IPlatformServices services, ulong userId, GenericPopupType genericPopupType, StringId title, StringId message)
         {
             var basePlatformServices = (BasePlatformServices)services;
-            basePlatformServices.ShowErrorPoup(null /*don't need a sender*/, new GenericPopupEventArgs(userId, genericPopupType, title, message));
+            basePlatformServices.ShowErrorPopup(null /*don't need a sender*/, new GenericPopupEventArgs(userId, genericPopupType, title, message));
         }
 
         protected BasePlatformServices(GameServiceSettings gameServiceSettings)
@@ -121,7 +121,7 @@ namespace Tumblestone.PlatformSpecific
         /// <summary>
         /// With no handler, the popup is stored in PendingPopupEvents instead of being dropped.
         /// </summary>
-        public void ShowErrorPoup(object sender, GenericPopupEventArgs e)
+        public void ShowErrorPopup(object sender, GenericPopupEventArgs e)
         {
             if (GenericPopupEvent != null)
             {
