@@ -27,7 +27,7 @@ namespace Tumblestone.PlatformSpecific.Sessions
 
         public bool HasPendingSession { get { return m_lobbyId != CSteamID.Nil; } }
 
-        public CSteamID PendingSesionId { get { return m_lobbyId; } }
+        public CSteamID PendingSessionId { get { return m_lobbyId; } }
 
         /// <summary>
         /// Only a valid lobby id sets the pending session and fires the event; strings without one

@@ -103,7 +103,7 @@ namespace Tumblestone.PlatformSpecific.Sessions
             // we're already in.  Avoid invites in this scenario b/c they disrupt the
             // matching process when they complete after the match has already joined
             // successfully.
-            if (m_steamServiceNetworkTransport.IsInSession(m_sessionJoinWatcher.PendingSesionId))
+            if (m_steamServiceNetworkTransport.IsInSession(m_sessionJoinWatcher.PendingSessionId))
             {
                 Trace.Log(TraceLevel.Debug, TraceComponent.Network, "Ignoring join request since already in session");
                 m_sessionJoinWatcher.DetachLobbyId();
