@@ -158,9 +158,9 @@ namespace Bellalin.Common.Models.Players.Brains
         /// Pre-increment gives each call a new terminator, so the visited markers left on nodes by
         /// the previous query no longer match.
         /// </summary>
-        public float GetWeightMultiplier(int potentualNextColumnIndex)
+        public float GetWeightMultiplier(int potentialNextColumnIndex)
         {
-            return currentNode.GetWeightMultiplier(potentualNextColumnIndex, ++rollingRecursiveTerminator);
+            return currentNode.GetWeightMultiplier(potentialNextColumnIndex, ++rollingRecursiveTerminator);
         }
 
         /// <summary>

@@ -89,9 +89,9 @@ namespace Bellalin.Common.Models.Players.Brains
         /// whose subtree is not fully known, and 0 for a move whose subtree is fully explored with
         /// no unknowns.
         /// </summary>
-        public float GetWeightMultiplier(int potentualNextColumnIndex, short recursiveTerminator)
+        public float GetWeightMultiplier(int potentialNextColumnIndex, short recursiveTerminator)
         {
-            WeightedNode nextNode = children[potentualNextColumnIndex];
+            WeightedNode nextNode = children[potentialNextColumnIndex];
             if (nextNode == null)
             {
                 // if there are still allowed paths we haven't seen, then immediately exit-- we'd already know if they'd failed or not if the node was present.
