@@ -754,9 +754,9 @@ namespace Bellalin.Common.Models.Players.Profiles
             AttemptToSaveGame(null, false);
         }
 
-        public void MarkCurrentLevelAsAttempted(int elapsedTIme)
+        public void MarkCurrentLevelAsAttempted(int elapsedTime)
         {
-            PlayerSettings.MarkLevelAsAttempted(SelectedLevelId, elapsedTIme);
+            PlayerSettings.MarkLevelAsAttempted(SelectedLevelId, elapsedTime);
             AttemptToSaveGame(null, false);
         }
 

@@ -193,11 +193,11 @@ namespace Bellalin.Common.Models.Players.Profiles
         {
         }
 
-        public void MarkCurrentLevelAsCompleted(int levelId, int elapsedTIme)
+        public void MarkCurrentLevelAsCompleted(int levelId, int elapsedTime)
         {
         }
 
-        public void MarkCurrentLevelAsAttempted(int elapsedTIme)
+        public void MarkCurrentLevelAsAttempted(int elapsedTime)
         {
         }
 
