@@ -48,13 +48,13 @@ namespace Bellalin.Common.Models.BoardPieces
     private bool _isFirstRun;
     private float _timeAlive;
 
-    public Ship(IPlayer player, ISettings settings, ISoundPlayer soundPlayer, int col, int row, IBoard pieces, IBoardParticleContainer partices, IMissileFactory missileFactory, int characterIndex, bool showPuzzleGuide, bool isThumbnail)
+    public Ship(IPlayer player, ISettings settings, ISoundPlayer soundPlayer, int col, int row, IBoard pieces, IBoardParticleContainer particles, IMissileFactory missileFactory, int characterIndex, bool showPuzzleGuide, bool isThumbnail)
       : base(col, row, false, pieces, PieceType.Ship)
     {
       _player = player;
       _settings = settings;
       _soundPlayer = soundPlayer;
-      _particles = partices;
+      _particles = particles;
       _missileFactory = missileFactory;
       Opacity = 0;
       CharacterIndex = characterIndex;

@@ -1967,11 +1967,11 @@ namespace Bellalin.Common.Models.Lobby {
         /// 0.4 and one 3 levels lower adds 0.2, giving 1.6.
         /// </summary>
         private float CalculateMedalMultiplierFor(IPlayer player) {
-            const float MinimumMultipler = 1;
+            const float MinimumMultiplier = 1;
             const int LevelDifferential = 5;
             const int MinimumPlayValue = 4;
 
-            float multiplier = MinimumMultipler;
+            float multiplier = MinimumMultiplier;
             for (int index = 0; index < this.Players.Count; ++index) {
                 if (!(this.Players[index].PlayerTypeForDisplay.IsHumanOrRobot()) || player.Equals(this.Players[index])) {
                     continue;

@@ -585,13 +585,13 @@ namespace Bellalin.Common.Models.Settings {
         public void UpdateToRandom(IRandomHelper random) {
             // Each attempt starts again from the fixed enabled set, so picks from a rejected
             // attempt never carry over into the next one.
-            uint originalPossibiltiesPacket = this.enabledOrDisabledPossiblePacket;
+            uint originalPossibilitiesPacket = this.enabledOrDisabledPossiblePacket;
             // With 300 attempts, at most 299 random selections are tried. On the last pass the
             // current set is reset to the possible set and the loop exits without checking
             // conflicts or the total range.
             int retryCount = 300;
             do {
-                this.enabledOrDisabledCurrentPacket = originalPossibiltiesPacket;
+                this.enabledOrDisabledCurrentPacket = originalPossibilitiesPacket;
                 if (--retryCount <= 0) {
                     break;
                 }

@@ -110,20 +110,20 @@ namespace Tumblestone.PlatformSpecific.Network
         /// <returns>The number of bytes outputted to the buffer</returns>
         public uint TranslateRemoteVoiceData(byte[] compressedData, uint compressedDataSize, byte[] uncompressedData)
         {
-            uint uuncompressedDataSize = 0;
+            uint uncompressedDataSize = 0;
 
             // With voice turned off, remote data is dropped and zero is returned.
             if (this.audioSettings.VoiceEnabled)
             {
                 // The output capacity comes from the buffer's length, so the buffer must be
                 // allocated to hold decoded audio at VoiceSampleRate.
-                if (SteamUser.DecompressVoice(compressedData, compressedDataSize, uncompressedData, (uint)uncompressedData.Length, out uuncompressedDataSize, this.audioSettings.VoiceSampleRate) != EVoiceResult.k_EVoiceResultOK)
+                if (SteamUser.DecompressVoice(compressedData, compressedDataSize, uncompressedData, (uint)uncompressedData.Length, out uncompressedDataSize, this.audioSettings.VoiceSampleRate) != EVoiceResult.k_EVoiceResultOK)
                 {
-                    uuncompressedDataSize = 0;
+                    uncompressedDataSize = 0;
                 }
             }
 
-            return uuncompressedDataSize;
+            return uncompressedDataSize;
         }
 
         /// <summary>

@@ -83,13 +83,13 @@ namespace Bellalin.Common.Models.BoardPieces.States
                     tweens.Add(pauseTween);
 
                     // The final rise goes to a quarter of the rows, e.g. 3 for 12 rows.
-                    Tween goupTween = TweenFactory.Tween(this.ship.Y, this.maxRows / 4f, shipHoldTime);
-                    goupTween.PreDelay = this.movementTime * (i - 1);
-                    goupTween.UpdateHandler = (value) =>
+                    Tween goUpTween = TweenFactory.Tween(this.ship.Y, this.maxRows / 4f, shipHoldTime);
+                    goUpTween.PreDelay = this.movementTime * (i - 1);
+                    goUpTween.UpdateHandler = (value) =>
                     {
                         this.ship.Y = value;
                     };
-                    tweens.Add(goupTween);
+                    tweens.Add(goUpTween);
 
                     // Move horizontally towards the center of the board
                     Tween lastJumpTween = TweenFactory.Tween(this.jumps[1], this.jumps[i], shipHoldTime);

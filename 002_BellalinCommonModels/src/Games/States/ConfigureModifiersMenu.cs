@@ -515,8 +515,8 @@ namespace Bellalin.Common.Models.Games.States
             }
             else
             {
-                var remainingModfiersToGiveToRandom = ConfigurationModifierSettings.GetNumberWithStatus(false, true, ConfigurationModifierAvailability.Random, argument) > 0 ? 1 : 0;
-                isMaxReached = ConfigurationModifierSettings.GetNumberWithStatus(false, true, ConfigurationModifierAvailability.Enabled, ConfigurationModifier.None) >= ConfigurationModifierSettings.MaximumModifierCount - remainingModfiersToGiveToRandom;
+                var remainingModifiersToGiveToRandom = ConfigurationModifierSettings.GetNumberWithStatus(false, true, ConfigurationModifierAvailability.Random, argument) > 0 ? 1 : 0;
+                isMaxReached = ConfigurationModifierSettings.GetNumberWithStatus(false, true, ConfigurationModifierAvailability.Enabled, ConfigurationModifier.None) >= ConfigurationModifierSettings.MaximumModifierCount - remainingModifiersToGiveToRandom;
             }
             // The combined prop and modifier cap is checked only when the per-kind cap has room,
             // with the same one-slot reserve for randoms.

@@ -119,32 +119,32 @@ namespace Bellalin.Common.Models.Games.States
 
             // NOTE: Adding all of them even if they're disabled because that's how the player profile defines
             // whether or not you have it unlocked. Seemed less dicey to do it in drawing than here.
-            var modifers = new List<ConfigurationModifier>();
+            var modifiers = new List<ConfigurationModifier>();
             if (settings.MatchModeSettings.AllowShotBlockerModifierSelection)
             {
-                modifers.Add(ConfigurationModifier.ShotBlockers);
-                modifers.Add(ConfigurationModifier.FloatingBlockers);
-                modifers.Add(ConfigurationModifier.Wildcards);
+                modifiers.Add(ConfigurationModifier.ShotBlockers);
+                modifiers.Add(ConfigurationModifier.FloatingBlockers);
+                modifiers.Add(ConfigurationModifier.Wildcards);
             }
             else
             {
-                modifers.Add(ConfigurationModifier.FloatingBlockers);
-                modifers.Add(ConfigurationModifier.Wildcards);
+                modifiers.Add(ConfigurationModifier.FloatingBlockers);
+                modifiers.Add(ConfigurationModifier.Wildcards);
             }
             
-            modifers.Add(ConfigurationModifier.RepeatedColorLock);
-            modifers.Add(ConfigurationModifier.Sprouts);
-            modifers.Add(ConfigurationModifier.StaggeredBlockLock);
-            modifers.Add(ConfigurationModifier.RowShift);
-            modifers.Add(ConfigurationModifier.DoubleShot);
-            modifers.Add(ConfigurationModifier.ColumnFlip);
-            modifers.Add(ConfigurationModifier.SecondShotPassThrough);
-            modifers.Add(ConfigurationModifier.NoRepeatedColumns3);
+            modifiers.Add(ConfigurationModifier.RepeatedColorLock);
+            modifiers.Add(ConfigurationModifier.Sprouts);
+            modifiers.Add(ConfigurationModifier.StaggeredBlockLock);
+            modifiers.Add(ConfigurationModifier.RowShift);
+            modifiers.Add(ConfigurationModifier.DoubleShot);
+            modifiers.Add(ConfigurationModifier.ColumnFlip);
+            modifiers.Add(ConfigurationModifier.SecondShotPassThrough);
+            modifiers.Add(ConfigurationModifier.NoRepeatedColumns3);
 
             // The last argument is true only when the profile allows one concurrent modifier and
             // no modifier-of-the-day row was added.
             configurationModifierCommand = new ConfigurationModifierCommand(StringId.Null, ToggleModifier, ModifierEnabled, GetModifierAvailability, GetModifierAvailabilityDescription, activeModifierDescription,
-                playerProfile.UnlockableSettings.MaxNumberOfConcurrentModifiers == 1 && motdCommand == null, modifers.ToArray());
+                playerProfile.UnlockableSettings.MaxNumberOfConcurrentModifiers == 1 && motdCommand == null, modifiers.ToArray());
 
             commands.Add(configurationModifierCommand);
             // The final row always starts the flow; its label names the practice puzzle menu when
