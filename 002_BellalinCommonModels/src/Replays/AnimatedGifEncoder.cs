@@ -34,8 +34,8 @@ namespace Bellalin.Common.Models.Replays {
             this.fs = new MemoryStream();
             this.sample = 10;
             this.usedEntry = new bool[0x100];
-            this.frames = new List<TumbleColor32[]>(120);
-            this.pendingFrames = new List<TumbleColor32[]>(120);
+            this.frames = new List<TumbleColor32[]>(MaxFrames);
+            this.pendingFrames = new List<TumbleColor32[]>(MaxFrames);
             this.width = width;
             this.height = height;
             this.sizeSet = true;

@@ -17,7 +17,7 @@ namespace Bellalin.Common.Models.Replays
         public readonly int MaxNumberOfFrames;
         private int newestFrame;
         private bool newestYielded;
-        private List<object> frames = new List<object>(120);
+        private List<object> frames = new List<object>(MaxFrames);
 
         // Methods
         public ReplayBuffer(int maxFrames)
