@@ -402,8 +402,6 @@ namespace Bellalin.Common.Models.Persistence
             writer.WriteBit(settings.UseSameBoards);
             writer.WriteBit(settings.BlockBadMoves);
             writer.WriteBit(settings.SlowDownFinalShot);
-            // The version must stay at 32 bits because ReadLimitSettings reads it with a literal
-            // 32 rather than MaxBitsPerField.
             writer.WriteLSB(settings.ConfigurationModifierSettingsPacket, 32);
             writer.WriteUInt(version, MaxBitsPerField);
         }
@@ -959,7 +957,7 @@ namespace Bellalin.Common.Models.Persistence
             settings.BlockBadMoves = reader.ReadBit();
             settings.SlowDownFinalShot = reader.ReadBit();
             settings.ConfigurationModifierSettingsPacket = reader.ReadLSB(32);
-            version = reader.ReadUInt(32);
+            version = reader.ReadUInt(MaxBitsPerField);
             return settings;
         }
 
