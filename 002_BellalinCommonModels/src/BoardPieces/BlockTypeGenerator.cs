@@ -55,7 +55,7 @@ namespace Bellalin.Common.Models.BoardPieces
 			// at MaximumColorToAdd plus one.
 			max = Math.Min(max, allBlockTypes.Length - 1);
 			max = Math.Min(max, (int)settings.MatchModeSettings.MaximumColorToAdd + 1);
-			return (BlockType)allBlockTypes[random.Next(max)];
+			return allBlockTypes[random.Next(max)];
 		}
 	}
 }

@@ -1231,7 +1231,7 @@ namespace Bellalin.Common.Models.Boards
                     {
                         if (Columns[c][j].PieceType == PieceType.Block)
                         {
-                            IBlock block = Columns[c][j] as IBlock;
+                            IBlock block = Columns[c][j];
                             if (block.IsFlipping)
                             {
                                 isAnythingAboutToBeDestroyed = true;

@@ -86,8 +86,8 @@ namespace Bellalin.Common.Models.Commands
             int numberOfRows = 1;
             int max = optionsLength * numberOfRows;
 
-            int row = (int)SelectedIndex % optionsLength;
-            int column = (int)SelectedIndex / optionsLength;
+            int row = SelectedIndex % optionsLength;
+            int column = SelectedIndex / optionsLength;
 
             // A column other than 0 wraps over one fewer entry unless there are exactly 10
             // options.

@@ -53,7 +53,7 @@ namespace Bellalin.Common.Models.PuzzleMode
                     if (bossOrientation == BossOrientation.TransitioningRight)
                         x = 0.3f + ((((float)avatar.BossOffset) - 1) * 0.6f);
                     else
-                        x = 0.3f - (((float)avatar.BossOffset) * 0.6f);
+                        x = 0.3f - (avatar.BossOffset * 0.6f);
                     y = 0;
                     break;
                 case 3:

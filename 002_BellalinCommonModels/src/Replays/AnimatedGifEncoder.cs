@@ -117,7 +117,7 @@ namespace Bellalin.Common.Models.Replays {
         public void SetDelay(int ms) {
             // Delay is in hundredths of a second: 100 ms gives 10, and 25 ms gives 2 because
             // Math.Round rounds halves to even.
-            this.delay = (int)Math.Round((double)(((float)ms) / 10f));
+            this.delay = (int)Math.Round((double)(ms / 10f));
         }
         #endregion
 
@@ -137,7 +137,7 @@ namespace Bellalin.Common.Models.Replays {
                 int b = r + 1;
                 // Changed means some channel differs by more than 3 from what the viewer already
                 // shows; comparing against that, not the previous frame, keeps drift within 3.
-                bool isNotSamePixel = ((this.firstFrame || (Math.Abs((int)(this.pixels[offset] - this.visiblePixels[offset])) > 3)) || (Math.Abs((int)(this.pixels[r] - this.visiblePixels[r])) > 3)) || (Math.Abs((int)(this.pixels[b] - this.visiblePixels[b])) > 3);
+                bool isNotSamePixel = ((this.firstFrame || (Math.Abs(this.pixels[offset] - this.visiblePixels[offset]) > 3)) || (Math.Abs(this.pixels[r] - this.visiblePixels[r]) > 3)) || (Math.Abs(this.pixels[b] - this.visiblePixels[b]) > 3);
                 int index = 0;
                 if (isNotSamePixel) {
                     this.visiblePixels[offset] = this.pixels[offset];
@@ -154,7 +154,7 @@ namespace Bellalin.Common.Models.Replays {
             }
             // PaletteSize + 1 must be a power of two; 256 entries give depth 8 and a size field of
             // 7.
-            this.colorDepth = (int)Math.Log((double)(NeuQuant.PaletteSize + 1), 2.0);
+            this.colorDepth = (int)Math.Log(NeuQuant.PaletteSize + 1, 2.0);
             this.palSize = this.colorDepth - 1;
         }
         public void Cancel() {
@@ -185,7 +185,7 @@ namespace Bellalin.Common.Models.Replays {
                 this.fs.WriteByte(5);
             }
             this.WriteShort(this.delay);
-            this.fs.WriteByte((byte)NeuQuant.PaletteSize);
+            this.fs.WriteByte(NeuQuant.PaletteSize);
             this.fs.WriteByte(0);
         }
         private void WriteImageDesc() {
@@ -228,8 +228,8 @@ namespace Bellalin.Common.Models.Replays {
         }
         private void WriteShort(int value) {
             // Little-endian, as GIF requires: 300 becomes 0x2C 0x01; bits above 16 are dropped.
-            this.fs.WriteByte(Convert.ToByte((int)(value & 0xff)));
-            this.fs.WriteByte(Convert.ToByte((int)((value >> 8) & 0xff)));
+            this.fs.WriteByte(Convert.ToByte(value & 0xff));
+            this.fs.WriteByte(Convert.ToByte((value >> 8) & 0xff));
         }
         private void WriteString(string s) {
             char[] data = s.ToCharArray();

@@ -897,7 +897,7 @@ namespace Bellalin.Common.Models.Sessions {
 				currentSlot = playerBuffer;
 				PlayerType playerType;
 				do {
-					currentSlot = (currentSlot + delta + players.Count) % (int)players.Count;
+					currentSlot = (currentSlot + delta + players.Count) % players.Count;
 					if (currentSlot == playerBuffer) {
 						return targetSlot;
 					}

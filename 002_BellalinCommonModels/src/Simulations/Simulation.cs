@@ -571,7 +571,7 @@ namespace Bellalin.Common.Models.Simulations
 				{
 					startWithBonus = false;
 
-					board.AddBonus(3, (byte)255, 2, settings.PuzzleSettings);
+					board.AddBonus(3, 255, 2, settings.PuzzleSettings);
 					previousVirtualBlockType = null;
 					// Checkpoint block values are stored with an offset of one. 0 means absent,
 					// and n selects BlockType n-1.
@@ -960,7 +960,7 @@ namespace Bellalin.Common.Models.Simulations
 			{
 				// This shows the time left on the challenge countdown. Once time runs out, the
 				// extra text is cleared.
-				float timeLeft = (float)countdownTimerEnhancerValue - timeSinceFirstBlockShotInMatch;
+				float timeLeft = countdownTimerEnhancerValue - timeSinceFirstBlockShotInMatch;
 				if (timeLeft <= 0f)
 				{
 					AdditionalStatText = null;
@@ -2427,7 +2427,7 @@ namespace Bellalin.Common.Models.Simulations
 				if (!hasColumnWithMoreThanBoardClearedRows)
 				{
 					settings.BlockSettings.FallTime = 0.1f;
-					board.AddBonus(3, (byte)255, 2, settings.PuzzleSettings);
+					board.AddBonus(3, 255, 2, settings.PuzzleSettings);
 					boardClearedSoDropBonusRow = true;
 					if (!HasMadeMismatch)
 					{

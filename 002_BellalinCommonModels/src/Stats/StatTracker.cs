@@ -1452,7 +1452,7 @@ namespace Bellalin.Common.Models.Stats
                     // is 66.67, truncated to 66. No missiles returns 0 rather than dividing by
                     // zero.
                     if (Get(StatType.MissilesFiredInSession) != 0)
-                        return (int)(100.0f*((float)Get(StatType.MatchesInSession)/((float)Get(StatType.MissilesFiredInSession)/3.0f)));
+                        return (int)(100.0f*(Get(StatType.MatchesInSession)/(Get(StatType.MissilesFiredInSession)/3.0f)));
                     else
                         return 0;
                 case StatType.PercentStoryModeComplete:
@@ -2337,7 +2337,7 @@ namespace Bellalin.Common.Models.Stats
             for (int i = 0; i < Profile.Challenges.ActiveChallenges.Length; ++i)
             {
                 // all Undefined Stats are zero and so...
-                if ((int)stat == 0)
+                if (stat == 0)
                     continue;
 
                 var activeStat = Profile.Challenges.ActiveChallenges[i];

@@ -170,7 +170,7 @@ namespace Bellalin.Common.Models.Games.States
             IsFirstRun = false;
             if (settings.ExpoSettings.EnableFakeProfile && ActiveProfile == null)
             {
-                this.profileManager.AddProfile(new NetworkProfile(new PlayerId(PlayerType.Network, 1UL, (ushort)0), string.Empty, new NullPlayerRepository(), this.settings, this.settings.GameServiceSettings.PlatformServicesType, this.platformServices.EntitlementManager));
+                this.profileManager.AddProfile(new NetworkProfile(new PlayerId(PlayerType.Network, 1UL, 0), string.Empty, new NullPlayerRepository(), this.settings, this.settings.GameServiceSettings.PlatformServicesType, this.platformServices.EntitlementManager));
             }
             this.Versus.HideAvatars();
             this.Versus.CanShowFireworks = false;

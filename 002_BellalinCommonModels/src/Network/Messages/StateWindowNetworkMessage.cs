@@ -47,7 +47,7 @@ namespace Bellalin.Common.Models.Network.Messages {
             }
             if (NetworkMessageType.StateWindowWithVoiceData == messageType) {
                 // Voice data is present only in the WithVoiceData type, with a 16-bit length.
-                this.CompressedDataSize = (uint) reader.ReadUInt16();
+                this.CompressedDataSize = reader.ReadUInt16();
                 if (this.CompressedDataSize > 0) {
                     this.CompressedData = reader.ReadBytes((int) this.CompressedDataSize);
                 } else {

@@ -13,7 +13,7 @@ namespace Bellalin.Common.Models.Network.Messages {
         public readonly byte[] CompressedData;
 
         public VoiceDataNetworkMessage(PlayerId sender, BinaryReader reader) : base(NetworkMessageType.VoiceData, sender) {
-            this.CompressedDataSize = (uint) reader.ReadUInt16();
+            this.CompressedDataSize = reader.ReadUInt16();
             // ReadBytes returns fewer bytes at end of stream, and the guard check that follows
             // then fails.
             this.CompressedData = reader.ReadBytes((int) this.CompressedDataSize);

@@ -77,25 +77,25 @@ namespace Bellalin.Common.Models.Players.History
                 case ActionType.ActOnColumn1:
                     // The column index goes in the low bits of the move type; column 3 with a fire
                     // is MoveAndFire + 2.
-                    historyType = (HistoryType)((byte)historyFireType + (byte)0);
+                    historyType = (HistoryType)((byte)historyFireType + 0);
                     break;
                 case ActionType.ActOnColumn2:
-                    historyType = (HistoryType)((byte)historyFireType + (byte)1);
+                    historyType = (HistoryType)((byte)historyFireType + 1);
                     break;
                 case ActionType.ActOnColumn3:
-                    historyType = (HistoryType)((byte)historyFireType + (byte)2);
+                    historyType = (HistoryType)((byte)historyFireType + 2);
                     break;
                 case ActionType.ActOnColumn4:
-                    historyType = (HistoryType)((byte)historyFireType + (byte)3);
+                    historyType = (HistoryType)((byte)historyFireType + 3);
                     break;
                 case ActionType.ActOnColumn5:
-                    historyType = (HistoryType)((byte)historyFireType + (byte)4);
+                    historyType = (HistoryType)((byte)historyFireType + 4);
                     break;
                 case ActionType.ActOnColumn6:
-                    historyType = (HistoryType)((byte)historyFireType + (byte)5);
+                    historyType = (HistoryType)((byte)historyFireType + 5);
                     break;
                 case ActionType.ActOnColumn7:
-                    historyType = (HistoryType)((byte)historyFireType + (byte)6);
+                    historyType = (HistoryType)((byte)historyFireType + 6);
                     break;
                 case ActionType.ResetPuzzle:
                     historyType = HistoryType.ResetPuzzle;
@@ -191,18 +191,18 @@ namespace Bellalin.Common.Models.Players.History
             if (historyInSpot > 0)
             {
                 var lastHistoryData = (HistoryType)this.HistoryData[historyInSpot - 1];
-                if ((byte)lastHistoryData == 0)
+                if (lastHistoryData == 0)
                     --historyInSpot;
             }
 
             // 10xxxxxx
-            this.HistoryData[historyInSpot] = (byte)(128 + 32);
+            this.HistoryData[historyInSpot] = 128 + 32;
             this.HistoryDataUsed = historyInSpot + 1;
             // The increment is not used afterwards; EncodeInt writes from HistoryDataUsed.
             ++historyInSpot;
 
             this.EncodeInt(info1, 4);
-            this.HistoryData[this.HistoryDataUsed] = (byte)0;
+            this.HistoryData[this.HistoryDataUsed] = 0;
             this.HistoryDataUsed += 1;
         }
         
@@ -212,11 +212,11 @@ namespace Bellalin.Common.Models.Players.History
             if (historyInSpot > 0)
             {
                 var lastHistoryData = (HistoryType)this.HistoryData[historyInSpot - 1];
-                if ((byte)lastHistoryData == 0)
+                if (lastHistoryData == 0)
                     --historyInSpot;
             }
 
-            this.HistoryData[historyInSpot] = (byte)(64 + 16);
+            this.HistoryData[historyInSpot] = 64 + 16;
             this.HistoryDataUsed = historyInSpot + 1;
             ++historyInSpot;
 
@@ -242,7 +242,7 @@ namespace Bellalin.Common.Models.Players.History
                     lastHistoryData == HistoryType.None)
                 {
                     --historyInSpot;
-                    rowsRight += (int)(this.HistoryData[historyInSpot] & 0x0f);
+                    rowsRight += (this.HistoryData[historyInSpot] & 0x0f);
                 }
             }
 

@@ -107,7 +107,7 @@ namespace Bellalin.Common.Models.Games.Modes.Puzzle
         /// </summary>
         public void InitializePlayedPuzzlesCache()
         {
-            this.playedPuzzles = new int[(int)Math.Ceiling((float)PuzzleIndexMap.SharedUniqueID / 32f)];
+            this.playedPuzzles = new int[(int)Math.Ceiling(PuzzleIndexMap.SharedUniqueID / 32f)];
             this.IsReady = true;
         }
 
