@@ -389,7 +389,7 @@ namespace Bellalin.Common.Models.BoardPieces
       if (Column >= 0 && Column < Pieces.NumberOfColumns) {
         var offset = oldColumn < newColumn ? 0.5f : -0.5f;
         _currentState.Enqueue(_isSliding ? ShipState.Sliding : ShipState.Moving);
-        _slideVelocity = (float)((Column - X) / _settings.ShipSettings.MovementTime);
+        _slideVelocity = (Column - X) / _settings.ShipSettings.MovementTime;
 
         for (var count = 0; count < 2; count++) {
           if (!IsThumbnail) {

@@ -45,7 +45,7 @@ namespace Bellalin.Common.Models.Boards
             get
             {
                 // a is the fraction of lifetime used, from 0 to 1.
-                float a = (float)totalTimeSinceParticleCreation / PARTICLE_LIFETIME;
+                float a = totalTimeSinceParticleCreation / PARTICLE_LIFETIME;
                 if ( a >= 1.0f )
                 {
                     return 0;

@@ -68,7 +68,7 @@ namespace Bellalin.Common.Models.Simulations.Animations {
             // Position advances on the old velocity before acceleration is applied.
             yPosition = yPosition + yVelocity * elapsedTime;
             yVelocity = yVelocity + YAcceleration * elapsedTime;
-            simulation.Y = (float)yPosition;
+            simulation.Y = yPosition;
             
             // Only a downward-moving board lands, so the upward rebound never triggers this.
             if (simulation.Y >= targetY && yVelocity > 0) {

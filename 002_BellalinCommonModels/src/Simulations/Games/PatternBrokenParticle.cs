@@ -41,7 +41,7 @@ namespace Bellalin.Common.Models.Simulations.Games
             this.Opacity = 1;
             this.Scale = 1;
             // At 200 degrees per second, one swing from 0 to the 20-degree limit takes 0.1 s.
-            this.thetaPerSecond = (float)(MaxTheta / TimeToTurn);
+            this.thetaPerSecond = MaxTheta / TimeToTurn;
             this.ColorMask = 0xff;
         }
 
@@ -52,7 +52,7 @@ namespace Bellalin.Common.Models.Simulations.Games
             // Long frames are split into steps of at most TimeToTurn so the direction check runs
             // often enough. The angle can overshoot the limit by at most one step.
             float timeLeft = elapsedTime;
-            float timeToTurn = (float)TimeToTurn;
+            float timeToTurn = TimeToTurn;
             while (timeLeft > 0)
             {
                 float thisiterationTime = Math.Min(timeLeft, timeToTurn);
