@@ -52,8 +52,7 @@ namespace Bellalin.Common.Models.BoardPieces
         {
             // IsThumbnail is set after construction, so it is not yet set while the Missile
             // constructor runs.
-            var missile = new Missile(this.settings, column, row, missileColorMask, this.pieces, boardPieceToDestroy, targetedBlockRow, this.soundPlayer, player, isFinalShot) { IsThumbnail = isThumbnail };
-            return missile;
+            return new Missile(this.settings, column, row, missileColorMask, this.pieces, boardPieceToDestroy, targetedBlockRow, this.soundPlayer, player, isFinalShot) { IsThumbnail = isThumbnail };
         }
 
         public IBoardPiece CreateDud(int column, int row, byte missileColorMask, IBoardPiece boardPieceToDestroy, int targetedBlockRow)

@@ -599,8 +599,7 @@ namespace Bellalin.Common.Models.Boards
                 return null;
             }
 
-            IBoardPiece boardPiece = newBoardPieces.Dequeue();
-            return boardPiece;
+            return newBoardPieces.Dequeue();
         }
 
         public bool CanStartOrCompleteTriplet(PatternMatch patternMatch)

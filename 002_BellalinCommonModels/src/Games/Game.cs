@@ -225,9 +225,7 @@ namespace Bellalin.Common.Models.Games
         {
             get
             {
-                var result = this.CurrentState.BringAvatarToForeground;
-
-                return result;
+                return this.CurrentState.BringAvatarToForeground;
             }
         }
 

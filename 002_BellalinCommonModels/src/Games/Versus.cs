@@ -172,8 +172,7 @@ namespace Bellalin.Common.Models.Games
         {
             get
             {
-                var fType = settings.MatchPlayerSettings.IsMultiplayer ? ForegroundType.Multiplayer : ForegroundType.Singleplayer;
-                return fType;
+                return settings.MatchPlayerSettings.IsMultiplayer ? ForegroundType.Multiplayer : ForegroundType.Singleplayer;
             }
         }
 

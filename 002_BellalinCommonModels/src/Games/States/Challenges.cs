@@ -301,12 +301,10 @@ namespace Bellalin.Common.Models.Games.States
 
         protected override ICommand[] GetOptions()
         {
-            ICommand[] commands =
+            return new ICommand[]
             {
                 new SimpleCommand(StringId.GoBack, this.NavigateBack, () => CommandState.Enabled)
             };
-
-            return commands;
         }
 
         protected override ICommand GetBack()

@@ -208,250 +208,184 @@ namespace Bellalin.Common.Models.Network.Messages
         {
             // Only the type and mode carry meaning for a game start; every other field is empty,
             // zero or null and is left to the round state encoder to handle.
-            NetworkMessage message = new RoundStateNetworkMessage(NetworkMessageType.NetworkEventGameStart, PlayerId.Empty, null, PlayerId.Empty, 0, null, null, 0, null, null, modeType, null, null, null, 0, 0);
-
-            return message;
+            return new RoundStateNetworkMessage(NetworkMessageType.NetworkEventGameStart, PlayerId.Empty, null, PlayerId.Empty, 0, null, null, 0, null, null, modeType, null, null, null, 0, 0);
         }
 
         public NetworkMessage CreateEventGameStop( PlayerId lastWinner )
         {
             // Only the last winner matters for a stop; the mode is filled with Freeplay because
             // the parameter cannot be null.
-            NetworkMessage message = new RoundStateNetworkMessage(NetworkMessageType.NetworkEventGameStop, PlayerId.Empty, null, lastWinner, 0, null, null, 0, null, null, ModeType.Freeplay, null, null, null, 0, 0);
-
-            return message;
+            return new RoundStateNetworkMessage(NetworkMessageType.NetworkEventGameStop, PlayerId.Empty, null, lastWinner, 0, null, null, 0, null, null, ModeType.Freeplay, null, null, null, 0, 0);
         }
 
         public NetworkMessage CreateGameState( PlayerId sender, AvatarType? activeAvatar, PlayerId lastWinner, byte taunt, PlayerId[] playersInGame, int handicapFloor, List<int> seeds, int[] scores, ModeType modeType, MatchModeLimitSettings matchModeLimitSettings, PuzzleSettings puzzleSettings, RoundSettings roundSettings, int roundId, int gameStartRoundId )
         {
-            NetworkMessage message = new RoundStateNetworkMessage(NetworkMessageType.GameState, sender, activeAvatar, lastWinner, taunt, null, playersInGame, handicapFloor, seeds, scores, modeType, matchModeLimitSettings, puzzleSettings, roundSettings, roundId, gameStartRoundId);
-
-            return message;
+            return new RoundStateNetworkMessage(NetworkMessageType.GameState, sender, activeAvatar, lastWinner, taunt, null, playersInGame, handicapFloor, seeds, scores, modeType, matchModeLimitSettings, puzzleSettings, roundSettings, roundId, gameStartRoundId);
         }
 
         public NetworkMessage CreateInputWindow( PlayerId sender, PlayerId player, int roundId, uint ackAck, uint ackTick, uint historyTick, HistoryAck[] historyAcks, HistoryWindow[] historyWindows, RowRequest[] rowRequests, MessageQueue messageQueue, uint compressedDataSize, byte[] compressedData, PlayerId gameStatePlayer, byte[] gameState, int[] scores, uint stateAckAck, uint stateAckTick, uint stateHistoryTick )
         {
-            NetworkMessage message = new InputWindowNetworkMessage(sender, player, roundId, ackAck, ackTick, historyTick, historyAcks, historyWindows, rowRequests, messageQueue, compressedDataSize, compressedData, gameStatePlayer, gameState, scores, stateAckAck, stateAckTick, stateHistoryTick);
-
-            return message;
+            return new InputWindowNetworkMessage(sender, player, roundId, ackAck, ackTick, historyTick, historyAcks, historyWindows, rowRequests, messageQueue, compressedDataSize, compressedData, gameStatePlayer, gameState, scores, stateAckAck, stateAckTick, stateHistoryTick);
         }
 
         public NetworkMessage CreateIntroduction( PlayerId sender, PlayerId player, int character, bool hasSlot, bool isReady, int roundJoined, PlatformServicesType platformServicesType, int slot, int experience, int handicap, int unlockedAvatars, byte[] additionalData )
         {
-            NetworkMessage message = new IntroductionNetworkMessage(sender, player, character, hasSlot, isReady, roundJoined, platformServicesType, slot, experience, handicap, unlockedAvatars, additionalData);
-
-            return message;
+            return new IntroductionNetworkMessage(sender, player, character, hasSlot, isReady, roundJoined, platformServicesType, slot, experience, handicap, unlockedAvatars, additionalData);
         }
 
         public NetworkMessage CreateLobbyState( PlayerId sender, AvatarType? activeAvatar, PlayerId lastWinner, int[] scores, int roundId )
         {
             // A lobby state carries only sender, avatar, last winner, scores and round id; the
             // mode defaults to Freeplay.
-            NetworkMessage message = new RoundStateNetworkMessage(NetworkMessageType.LobbyState, sender, activeAvatar, lastWinner, 0, null, null, 0, null, scores, ModeType.Freeplay, null, null, null, roundId, 0);
-
-            return message;
+            return new RoundStateNetworkMessage(NetworkMessageType.LobbyState, sender, activeAvatar, lastWinner, 0, null, null, 0, null, scores, ModeType.Freeplay, null, null, null, roundId, 0);
         }
 
         public NetworkMessage CreateMatchAction( PlayerId sender, PlayerId sourcePlayer, PlayerId targetPlayer, int targetSlot, uint tick, MatchActionType matchActionType, byte[] gameState, int[] scores, int roundId, int additionalInfo1, int additionalInfo2 )
         {
-            NetworkMessage message = new MatchActionNetworkMessage(sender, sourcePlayer, targetPlayer, targetSlot, tick, matchActionType, gameState, scores, roundId, additionalInfo1, additionalInfo2);
-
-            return message;
+            return new MatchActionNetworkMessage(sender, sourcePlayer, targetPlayer, targetSlot, tick, matchActionType, gameState, scores, roundId, additionalInfo1, additionalInfo2);
         }
 
         public NetworkMessage CreateNetworkCreateSession( PlayerId[] players, int[] ranks, NetworkSessionSettings settings )
         {
             // Creating a session has no session id yet, so SessionId.Empty is sent along with the
             // Connecting state.
-            NetworkMessage message = new NetworkSessionNetworkMessage(NetworkMessageType.NetworkCreateSession, SessionId.Empty, SessionState.Connecting, 0, PlayerId.Empty, 0, players, null, ranks, settings);
-
-            return message;
+            return new NetworkSessionNetworkMessage(NetworkMessageType.NetworkCreateSession, SessionId.Empty, SessionState.Connecting, 0, PlayerId.Empty, 0, players, null, ranks, settings);
         }
 
         public NetworkMessage CreateNetworkJoinSession( SessionId sessionId, PlayerId[] players, int[] ranks )
         {
-            NetworkMessage message = new NetworkSessionNetworkMessage(NetworkMessageType.NetworkJoinSession, sessionId, SessionState.Connecting, 0, PlayerId.Empty, 0, players, null, ranks, null);
-
-            return message;
+            return new NetworkSessionNetworkMessage(NetworkMessageType.NetworkJoinSession, sessionId, SessionState.Connecting, 0, PlayerId.Empty, 0, players, null, ranks, null);
         }
 
         public NetworkMessage CreateNetworkLeaveSession( SessionId sessionId, PlayerId[] players)
         {
-            NetworkMessage message = new NetworkSessionNetworkMessage(NetworkMessageType.NetworkLeaveSession, sessionId, SessionState.Connecting, 0, PlayerId.Empty, 0, players, null, null, null);
-
-            return message;
+            return new NetworkSessionNetworkMessage(NetworkMessageType.NetworkLeaveSession, sessionId, SessionState.Connecting, 0, PlayerId.Empty, 0, players, null, null, null);
         }
 
         public NetworkMessage CreateNetworkPlayerConnected( PlayerId player, ulong machineId )
         {
             // Only the player and machine id are meaningful; presence is PresenceData.Empty and
             // the name and image fields are empty.
-            NetworkMessage message = new NetworkPlayerNetworkMessage(NetworkMessageType.NetworkPlayerConnected, player, PlayerId.Empty, machineId, null, PresenceData.Empty, 0, 0, null);
-
-            return message;
+            return new NetworkPlayerNetworkMessage(NetworkMessageType.NetworkPlayerConnected, player, PlayerId.Empty, machineId, null, PresenceData.Empty, 0, 0, null);
         }
 
         public NetworkMessage CreateNetworkPlayerDisconnected( PlayerId player, PlayerId host )
         {
             // The host is sent so receivers know who holds the session after this player leaves;
             // machine id is zero.
-            NetworkMessage message = new NetworkPlayerNetworkMessage(NetworkMessageType.NetworkPlayerDisconnected, player, host, 0UL, null, PresenceData.Empty, 0, 0, null);
-
-            return message;
+            return new NetworkPlayerNetworkMessage(NetworkMessageType.NetworkPlayerDisconnected, player, host, 0UL, null, PresenceData.Empty, 0, 0, null);
         }
 
         public NetworkMessage CreateNetworkSessionConnected( SessionId sessionId, PlayerId host, PlayerId[] players, ulong[] machineIds, int maxNetworkPlayers, NetworkSessionSettings settings )
         {
-            NetworkMessage message = new NetworkSessionNetworkMessage(NetworkMessageType.NetworkSessionConnected, sessionId, SessionState.Connecting, 0, host, maxNetworkPlayers, players, machineIds, null, settings);
-
-            return message;
+            return new NetworkSessionNetworkMessage(NetworkMessageType.NetworkSessionConnected, sessionId, SessionState.Connecting, 0, host, maxNetworkPlayers, players, machineIds, null, settings);
         }
 
         public NetworkMessage CreateNetworkSessionDisconnected( SessionState error, int errorCode )
         {
             // The state argument here reports why the session dropped, paired with the error code;
             // the other fields are empty.
-            NetworkMessage message = new NetworkSessionNetworkMessage(NetworkMessageType.NetworkSessionDisconnected, SessionId.Empty, error, errorCode, PlayerId.Empty, 0, null, null, null, null);
-
-            return message;
+            return new NetworkSessionNetworkMessage(NetworkMessageType.NetworkSessionDisconnected, SessionId.Empty, error, errorCode, PlayerId.Empty, 0, null, null, null, null);
         }
 
         public NetworkMessage CreateNetworkSessionDataChange( PlayerId host, int maxNetworkPlayers, NetworkSessionSettings settings )
         {
-            NetworkMessage message = new NetworkSessionNetworkMessage(NetworkMessageType.NetworkSessionDataChange, SessionId.Empty, SessionState.Connecting, 0, host, maxNetworkPlayers, null, null, null, settings);
-
-            return message;
+            return new NetworkSessionNetworkMessage(NetworkMessageType.NetworkSessionDataChange, SessionId.Empty, SessionState.Connecting, 0, host, maxNetworkPlayers, null, null, null, settings);
         }
 
         public NetworkMessage CreateNetworkPlayerDataChange( PlayerId player, string name, uint width, uint height, byte[] rgba )
         {
             // The width and height describe the rgba image sent with the player's name.
-            NetworkMessage message = new NetworkPlayerNetworkMessage(NetworkMessageType.NetworkPlayerDataChange, player, PlayerId.Empty, 0, name, PresenceData.Empty, width, height, rgba);
-
-            return message;
+            return new NetworkPlayerNetworkMessage(NetworkMessageType.NetworkPlayerDataChange, player, PlayerId.Empty, 0, name, PresenceData.Empty, width, height, rgba);
         }
 
         public NetworkMessage CreateNetworkQueryScores( PlayerId player, ScoreboardId scoreboardId, ScoreboardType scoreboardType, int pageOffset, int pageSize )
         {
-            NetworkMessage message = new QueryScoresNetworkMessage(NetworkMessageType.NetworkQueryScores, player, scoreboardId, scoreboardType, pageOffset, pageSize);
-
-            return message;
+            return new QueryScoresNetworkMessage(NetworkMessageType.NetworkQueryScores, player, scoreboardId, scoreboardType, pageOffset, pageSize);
         }
 
         public NetworkMessage CreateNetworkQueryScoresCancel(PlayerId player, ScoreboardId scoreboardId, ScoreboardType scoreboardType, int pageOffset, int pageSize)
         {
-            NetworkMessage message = new QueryScoresNetworkMessage(NetworkMessageType.NetworkQueryScoresCancel, player, scoreboardId, scoreboardType, pageOffset, pageSize);
-
-            return message;
+            return new QueryScoresNetworkMessage(NetworkMessageType.NetworkQueryScoresCancel, player, scoreboardId, scoreboardType, pageOffset, pageSize);
         }
 
         public NetworkMessage CreateNetworkQuerySessions( PlayerId[] players, int[] ranks, NetworkSessionSettings settings )
         {
-            NetworkMessage message = new NetworkSessionNetworkMessage(NetworkMessageType.NetworkQuerySessions, SessionId.Empty, SessionState.Connecting, 0, PlayerId.Empty, 0, players, null, ranks, settings);
-
-            return message;
+            return new NetworkSessionNetworkMessage(NetworkMessageType.NetworkQuerySessions, SessionId.Empty, SessionState.Connecting, 0, PlayerId.Empty, 0, players, null, ranks, settings);
         }
 
         public NetworkMessage CreateNetworkQuerySessionsCancel()
         {
-            NetworkMessage message = new NetworkSessionNetworkMessage(NetworkMessageType.NetworkQuerySessionsCancel, SessionId.Empty, SessionState.Connecting, 0, PlayerId.Empty, 0, null, null, null, null);
-
-            return message;
+            return new NetworkSessionNetworkMessage(NetworkMessageType.NetworkQuerySessionsCancel, SessionId.Empty, SessionState.Connecting, 0, PlayerId.Empty, 0, null, null, null, null);
         }
 
         public NetworkMessage CreateNetworkScoreAdd(PlayerId player, int character, PlatformServicesType platformType, ScoreboardId scoreboardId, int rank, int score)
         {
-            NetworkMessage message = new NetworkScoreNetworkMessage(player, character, platformType, scoreboardId, rank, score);
-
-            return message;
+            return new NetworkScoreNetworkMessage(player, character, platformType, scoreboardId, rank, score);
         }
 
         public NetworkMessage CreateNetworkScoreList(ScoreboardResultState scoreboardResultState, List<NetworkScoreNetworkMessage> scores, ScoreboardId scoreboardId, ScoreboardType scoreboardType)
         {
-            NetworkMessage message = new NetworkScoreListNetworkMessage(scoreboardResultState, scores, scoreboardId, scoreboardType);
-
-            return message;
+            return new NetworkScoreListNetworkMessage(scoreboardResultState, scores, scoreboardId, scoreboardType);
         }
 
 	    public NetworkMessage CreateNetworkSessionList(ISessionList sessionsFound)
         {
-            NetworkMessage message = new NetworkSessionListNetworkMessage(sessionsFound);
-
-            return message;
+            return new NetworkSessionListNetworkMessage(sessionsFound);
         }
 
         public NetworkMessage CreateNetworkSessionHostChange( PlayerId newHost )
         {
             // The new host is passed as both the player and the host field.
-            NetworkMessage message = new NetworkPlayerNetworkMessage(NetworkMessageType.NetworkSessionHostChange, newHost, newHost, 0UL, null, PresenceData.Empty, 0, 0, null);
-
-            return message;
+            return new NetworkPlayerNetworkMessage(NetworkMessageType.NetworkSessionHostChange, newHost, newHost, 0UL, null, PresenceData.Empty, 0, 0, null);
         }
 
         public NetworkMessage CreateNetworkSessionMemberChange( int maxPlayers )
         {
             // Only the new maximum player count is carried; all other session fields are empty.
-            NetworkMessage message = new NetworkSessionNetworkMessage(NetworkMessageType.NetworkSessionMemberChange, SessionId.Empty, SessionState.Connecting, 0, PlayerId.Empty, maxPlayers, null, null, null, null);
-
-            return message;
+            return new NetworkSessionNetworkMessage(NetworkMessageType.NetworkSessionMemberChange, SessionId.Empty, SessionState.Connecting, 0, PlayerId.Empty, maxPlayers, null, null, null, null);
         }
 
         public NetworkMessage CreateNetworkSessionRankChange(PlayerId[] players, int[] ranks)
         {
-            NetworkMessage message = new NetworkSessionNetworkMessage(NetworkMessageType.NetworkSessionRankChange, SessionId.Empty, SessionState.Connecting, 0, PlayerId.Empty, 0, players, null, ranks, null);
-
-            return message;
+            return new NetworkSessionNetworkMessage(NetworkMessageType.NetworkSessionRankChange, SessionId.Empty, SessionState.Connecting, 0, PlayerId.Empty, 0, players, null, ranks, null);
         }
 
         public NetworkMessage CreateNetworkPresenceChange(PlayerId player, PresenceData presence)
         {
-            NetworkMessage message = new NetworkPlayerNetworkMessage(NetworkMessageType.NetworkPresenceChange, player, PlayerId.Empty, 0, null, presence, 0, 0, null);
-
-            return message;
+            return new NetworkPlayerNetworkMessage(NetworkMessageType.NetworkPresenceChange, player, PlayerId.Empty, 0, null, presence, 0, 0, null);
         }
 
         public NetworkMessage CreatePlayerOutOfSync( PlayerId sender, PlayerId player, uint tick, int roundId, bool isLengthProblem, byte position, byte localValue, byte networkValue )
         {
-		    NetworkMessage message = new PlayerOutOfSyncNetworkMessage(sender, player, tick, roundId, isLengthProblem, position, localValue, networkValue);
-
-            return message;
+            return new PlayerOutOfSyncNetworkMessage(sender, player, tick, roundId, isLengthProblem, position, localValue, networkValue);
         }
 
         public NetworkMessage CreateRemoveProfile( PlayerId sender, PlayerId player )
         {
-            NetworkMessage message = new RemoveProfileNetworkMessage(sender, player);
-
-            return message;
+            return new RemoveProfileNetworkMessage(sender, player);
         }
 
         public NetworkMessage CreateSettingsChange( PlayerId sender, bool[] closedSlots, ModeType modeType, MatchModeLimitSettings matchModeLimitSettings)
         {
             // A settings change sends the closed slot flags, mode and mode limits; round fields
             // are zero or null.
-            NetworkMessage message = new RoundStateNetworkMessage(NetworkMessageType.SettingsChange, sender, null, PlayerId.Empty, 0, closedSlots, null, 0, null, null, modeType, matchModeLimitSettings, null, null, 0, 0);
-
-            return message;
+            return new RoundStateNetworkMessage(NetworkMessageType.SettingsChange, sender, null, PlayerId.Empty, 0, closedSlots, null, 0, null, null, modeType, matchModeLimitSettings, null, null, 0, 0);
         }
 
         public NetworkMessage CreateSlotChange( PlayerId sender, PlayerId[] playerIds, int[] characters, int[] roundJoined )
         {
-            NetworkMessage message = new SlotChangeNetworkMessage(sender, playerIds, characters, roundJoined);
-
-            return message;
+            return new SlotChangeNetworkMessage(sender, playerIds, characters, roundJoined);
         }
 
         public NetworkMessage CreateStateWindow(PlayerId sender, uint stateAckAck, uint stateAckTick, uint stateHistoryTick, int roundId, List<NetworkMessage> stateMessages, MessageQueue messageQueue, uint compressedDataSize, byte[] compressedData)
         {
-            NetworkMessage message = new StateWindowNetworkMessage(sender, stateAckAck, stateAckTick, stateHistoryTick, roundId, stateMessages, messageQueue, compressedDataSize, compressedData);
-
-            return message;
+            return new StateWindowNetworkMessage(sender, stateAckAck, stateAckTick, stateHistoryTick, roundId, stateMessages, messageQueue, compressedDataSize, compressedData);
         }
 
         public NetworkMessage CreateVoiceData(PlayerId sender, uint compressedDataSize, byte[] compressedData)
         {
-            NetworkMessage message = new VoiceDataNetworkMessage(sender, compressedDataSize, compressedData);
-
-            return message;
+            return new VoiceDataNetworkMessage(sender, compressedDataSize, compressedData);
         }
 
         #endregion

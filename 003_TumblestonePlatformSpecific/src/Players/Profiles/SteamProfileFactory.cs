@@ -65,12 +65,10 @@ namespace Tumblestone.PlatformSpecific.Players.Profiles
                 picture = GetPicture(steamId);
             }
 
-            NetworkProfile networkProfile = new NetworkProfile(playerId, name, null, EntitlementManager)
+            return new NetworkProfile(playerId, name, null, EntitlementManager)
             {
                 Picture = picture
             };
-
-            return networkProfile;
         }
 
         protected override IPlayerProfile CreatePrimaryProfile(ISettings settings)
@@ -78,12 +76,10 @@ namespace Tumblestone.PlatformSpecific.Players.Profiles
             CSteamID steamId = SteamUser.GetSteamID();
             PlayerId playerId = steamId.ToPlayerId();
             string name = SteamFriends.GetPersonaName();
-            var result = new NetworkProfile(playerId, name, PlayerRepository, settings, platformServicesType, EntitlementManager)
+            return new NetworkProfile(playerId, name, PlayerRepository, settings, platformServicesType, EntitlementManager)
             {
                 Picture = GetPicture(steamId)
             };
-
-            return result;
         }
 
         /// <summary>
