@@ -632,8 +632,7 @@ namespace Bellalin.Common.Models.BoardPieces
 			}
 			else if (canFall && targetY.HasValue)
 			{
-				float velocity = yVelocity;
-				float delta = velocity * elapsedTime;
+				float delta = yVelocity * elapsedTime;
 				// Bounce phase: the block goes past the target, is slowed by 20 units per second
 				// squared until it comes back, then lands and takes on bounceAmount as a smaller
 				// rebound.

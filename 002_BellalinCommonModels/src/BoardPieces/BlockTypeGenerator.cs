@@ -47,9 +47,8 @@ namespace Bellalin.Common.Models.BoardPieces
 			if (amount > 0)
 			{
 				// Compute the number of colors added solely based on the number of added rows.
-				int maximum = settings.BoardPieceFactorySettings.RowsAddedBetweenNewColors;
 				// Rounded up: e.g. amount 1 with 5 rows between colours already adds one colour.
-				max += (int)Math.Ceiling(amount / (float)maximum);
+				max += (int)Math.Ceiling(amount / (float)settings.BoardPieceFactorySettings.RowsAddedBetweenNewColors);
 			}
 			// max is an exclusive bound on the table index, capped one below the table length and
 			// at MaximumColorToAdd plus one.

@@ -1161,9 +1161,8 @@ namespace Bellalin.Common.Models.Boards
                 wiggleTimer -= elapsedTime;
 
                 float shakeOffset = settings.BoardSettings.ShakeDistance;
-                float shakeDistance = shakeOffset;
 
-                XOffset = (float)(shakeOffset - shakeDistance * RandomHelper.SharedRandom.NextDouble());
+                XOffset = (float)(shakeOffset - shakeOffset * RandomHelper.SharedRandom.NextDouble());
             }
             else
             {

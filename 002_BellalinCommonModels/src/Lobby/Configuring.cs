@@ -1364,9 +1364,7 @@ namespace Bellalin.Common.Models.Lobby {
         }
 
         private void OnMatchAction(object sender, MatchActionEventArgs e) {
-            MatchActionType type = e.MatchAction.MatchActionType;
-
-            if (type == MatchActionType.SwapSimulations) {
+            if (e.MatchAction.MatchActionType == MatchActionType.SwapSimulations) {
                 this.SwapSimulations(e.MatchAction.SourcePlayer, e.MatchAction.TargetPlayer);
             }
         }

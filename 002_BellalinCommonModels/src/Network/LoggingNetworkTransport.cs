@@ -89,8 +89,7 @@ namespace Bellalin.Common.Models.Network
                 // The file is opened before the message is forwarded, so it is recorded even if
                 // the send throws.
                 EnsureLogFile();
-                byte command = 0;
-                writer.Write(command);
+                writer.Write((byte)0);
 
                 LogMessageToBinaryWriter(message, writer);
 
@@ -149,8 +148,7 @@ namespace Bellalin.Common.Models.Network
             if (ShouldLogMessage(message.MessageType))
             {
                 EnsureLogFile();
-                byte command = SendMessageReliable;
-                writer.Write(command);
+                writer.Write(SendMessageReliable);
                     
                 // The target player's id is recorded so that direct sends can be told apart when
                 // replaying.
@@ -271,8 +269,7 @@ namespace Bellalin.Common.Models.Network
             StopLogFile();
 
             System.IO.Directory.CreateDirectory(baseDirectory);
-            DateTime currentTime = DateTime.Now;
-            OpenFileAndWriter(currentTime, ref logFile, ref writer);
+            OpenFileAndWriter(DateTime.Now, ref logFile, ref writer);
             // Order ids start again at 0 in each journal.
             messageOrderId = 0;
         }

@@ -48,8 +48,7 @@ namespace Bellalin.Common.Models.Persistence
             for (int i = 0; i < this.loadsInProgress.Count; i++)
             {
                 var currentLoad = this.loadsInProgress[i];
-                var loadState = currentLoad.CurrentLoadingState;
-                if (loadState == LoadGame.LoadGameState.Finished)
+                if (currentLoad.CurrentLoadingState == LoadGame.LoadGameState.Finished)
                 {
                     currentLoad.StopLoad();
                     this.loadsInProgress.RemoveAt(i);

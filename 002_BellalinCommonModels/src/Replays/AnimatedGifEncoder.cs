@@ -47,8 +47,7 @@ namespace Bellalin.Common.Models.Replays {
         }
 
         private void AddFrame(TumbleColor32[] frame) {
-            int maxframes = MaxFrames;
-            if (this.newestFrame < (maxframes - 1))
+            if (this.newestFrame < (MaxFrames - 1))
             {
                 this.newestFrame++;
             }

@@ -1034,8 +1034,7 @@ namespace Bellalin.Common.Models.Sessions {
 		}
 
 		public void PlayerOutOfSync(IPlayer player, uint tick, bool isLengthProblem, byte position, byte localValue, byte networkValue) {
-			PlayerId playerId = player.Profile.PlayerId;
-			NetworkMessage message = networkMessageFactory.CreatePlayerOutOfSync(LocalProfile.PlayerId, playerId, tick, roundId, isLengthProblem, position, localValue, networkValue);
+			NetworkMessage message = networkMessageFactory.CreatePlayerOutOfSync(LocalProfile.PlayerId, player.Profile.PlayerId, tick, roundId, isLengthProblem, position, localValue, networkValue);
 			SendMessageReliable(message, player.Profile as INetworkProfile);
 
 			INetworkProfile networkProfile = player.Profile as INetworkProfile;
@@ -1592,10 +1591,8 @@ namespace Bellalin.Common.Models.Sessions {
 				}
 			}
 
-			int newMaxNetworkPlayers = message.MaxNetworkPlayers;
-			this.MaxNetworkPlayers = Math.Min(newMaxNetworkPlayers, this.MaxPlayers);
-			PlayerId newHostId = message.Host;
-			this.HostProfile = GetProfile(newHostId) as INetworkProfile;
+			this.MaxNetworkPlayers = Math.Min(message.MaxNetworkPlayers, this.MaxPlayers);
+			this.HostProfile = GetProfile(message.Host) as INetworkProfile;
 
 			networkSimulationTargeter.IsLocalPlayerHost = IsLocalPlayerHost;
 
@@ -3819,8 +3816,7 @@ namespace Bellalin.Common.Models.Sessions {
 			if (playerState.Profile != null && LocalProfile.PlayerId == playerState.Profile.PlayerId && IsSessionConnected) {
 				INetworkProfile profile = playerState.Profile;
 				bool shouldMute = profile.VoiceState == VoiceState.Muted;
-				bool isMuted = profile.IsMutingLocalMachine;
-				if (shouldMute != isMuted) {
+				if (shouldMute != profile.IsMutingLocalMachine) {
 					if (shouldMute) {
 						this.microphone.StopListening();
 					} else {

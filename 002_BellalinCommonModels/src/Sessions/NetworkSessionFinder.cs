@@ -131,9 +131,7 @@ namespace Bellalin.Common.Models.Sessions
 
         private void OnMessageReceived(object sender, NetworkMessageEventArgs args)
         {
-            NetworkMessageType messageType = args.Message.MessageType;
-
-            switch (messageType)
+            switch (args.Message.MessageType)
             {
                 // A transport disconnect during the query is reported through the state and error
                 // code only; SessionStateChanged is not raised here.

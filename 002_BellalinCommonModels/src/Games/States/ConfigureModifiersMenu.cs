@@ -418,8 +418,7 @@ namespace Bellalin.Common.Models.Games.States
             }
             else
             {
-                uint unlockedModifiers = playerProfile.UnlockableSettings.UnlockedModifiers;
-                ConfigurationModifierSettings.DisableLockedModifiers(unlockedModifiers);
+                ConfigurationModifierSettings.DisableLockedModifiers(playerProfile.UnlockableSettings.UnlockedModifiers);
             }
             // The description is marked dirty so its text is rebuilt from the new selection.
             activeModifierDescription.IsDirty = true;

@@ -360,10 +360,8 @@ namespace Bellalin.Common.Models.Games.States
 
 		public void PlayCurrentSoundBeginning()
 		{
-			var sound = CurrentCaption.SoundBeginning;
-			
 			// Only AvatarIntroDumb is played here; other beginning sounds are ignored.
-			if (sound == SoundEffect.AvatarIntroDumb)
+			if (CurrentCaption.SoundBeginning == SoundEffect.AvatarIntroDumb)
 			{
 				soundPlayer.Play(CurrentCaption.SoundBeginning);
 			}

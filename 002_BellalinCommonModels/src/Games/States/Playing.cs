@@ -424,8 +424,7 @@ namespace Bellalin.Common.Models.Games.States
 			}
 			else if (versus.SessionManager.CurrentSession.InLobby) // Go to configure mode when finished
 			{
-				var showStatsPostGame = versus.SessionManager.CurrentSession.ShowStatsPostGame;
-				Configuring.ShowChallenges = showStatsPostGame;
+				Configuring.ShowChallenges = versus.SessionManager.CurrentSession.ShowStatsPostGame;
 				ChallengeUnlockedMenu.TrackCompletedChallenges(versus);
 				
 				var gameStateChangeRequest = new GameStateChangeRequest(GameStateType.Configuring, GameStateChangeType.Replace);

@@ -258,8 +258,7 @@ namespace Bellalin.Common.Models.Network.Messages
 
             // More than 255 requests wraps the count byte, while all of the entries are still
             // written.
-            byte numRowRequests = (byte)RowRequests.Length;
-            writer.Write(numRowRequests);
+            writer.Write((byte)RowRequests.Length);
             for (int i = 0; i < RowRequests.Length; i++)
             {
                 RowRequest rowRequest = RowRequests[i];

@@ -478,10 +478,9 @@ namespace Bellalin.Common.Models.Players.Profiles
                 // passed since the last Talking set, and NetworkVoiceState follows it then.
                 if (voiceState == VoiceState.Talking)
                 {
-                    DateTime now = DateTime.Now;
                     // For example, Talking set at t and read at t + 301 ms returns Quiet; read at
                     // t + 300 ms it still returns Talking.
-                    if ((now - lastTalkTime).TotalMilliseconds > 300d)
+                    if ((DateTime.Now - lastTalkTime).TotalMilliseconds > 300d)
                     {
                         voiceState = VoiceState.Quiet;
                         NetworkVoiceState = VoiceState.Quiet;
