@@ -678,7 +678,7 @@ namespace Bellalin.Common.Models.Settings {
                 switch (rubberBandingType) {
                     case RubberBandingType.None:
                         // This is 15, which is 3 fewer than the DoubleShot value of 18.
-                        return 18 - 3;
+                        return 15;
                     case RubberBandingType.ExtraBlocksFactor1:
                         return 12;
                     case RubberBandingType.ExtraBlocksFactor2:
@@ -695,16 +695,15 @@ namespace Bellalin.Common.Models.Settings {
                     case RubberBandingType.None:
                         // This is 21. The steps below run 12, 9, 6 and 3, and any type not listed
                         // removes 0.
-                        return 18 + 3;
+                        return 21;
                     case RubberBandingType.ExtraBlocksFactor1:
                         return 12;
                     case RubberBandingType.ExtraBlocksFactor2:
                         return 9;
                     case RubberBandingType.ExtraBlocksFactor3:
-                        // This is 3 + 3 = 6. It reuses the props constant only as the number 3.
-                        return ConfigurationModifierSettings.NumberOfProps + ConfigurationModifierSettings.NumberOfProps;
+                        return 6;
                     case RubberBandingType.ExtraBlocksFactor4:
-                        return ConfigurationModifierSettings.NumberOfProps;
+                        return 3;
                     default:
                         return 0;
                 }
