@@ -191,23 +191,14 @@ namespace Bellalin.Common.Models.Persistence
         {
             FailedToLoadLocalData = true;
 
+            // Network data reported first is resolved now, as if it had come after this failure.
             if(pendingNetworkData != null)
             {
-                if(Stats.Id < pendingNetworkData.Two.Id
-                   && localDataIsLegacySave == false)
-                {
-                    PlayerSettings.Reset();
-                    Stats.ResetAll();
-                    Challenges.Reset();
-                }
-                Persistence.PlayerSettings.Merge(pendingNetworkData.One, PlayerSettings, false);
-                StatTracker.Merge(pendingNetworkData.Two, Stats, false);
-                ChallengeMaker.Merge(pendingNetworkData.Three, Challenges);
-                hasMergedNetworkData = true;
+                var pending = pendingNetworkData;
                 pendingNetworkData = null;
+                OnNetworkReadSucceeded(pending.One, pending.Two, pending.Three);
             }
-
-            if(FailedToLoadNetworkData || hasMergedNetworkData)
+            else if(FailedToLoadNetworkData || hasMergedNetworkData)
             {
                 MarkLoadAsFinished();
             }
