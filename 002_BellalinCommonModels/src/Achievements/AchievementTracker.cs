@@ -44,10 +44,6 @@ namespace Bellalin.Common.Models.Achievements
         {
             this.platformServices = platformServices;
 
-            // Indexed by (int)AchievementId, so every id used must be below the number of
-            // definitions.
-            this.completedAchievements = new bool[AchievementDefinitions.Count];
-
             foreach (var achievement in AchievementDefinitions)
             {
                 // The result is discarded, so this loop has no effect on state.
@@ -256,8 +252,8 @@ namespace Bellalin.Common.Models.Achievements
         }
 
         /// <summary>
-        /// Reports straight to the platform with no entitlement check and without updating
-        /// completedAchievements.
+        /// Reports straight to the platform with no entitlement check and without marking the
+        /// achievement completed for the player.
         /// </summary>
         public void CompleteAchievement(IPlayerProfile profile, AchievementId achievement)
         {
@@ -444,24 +440,21 @@ namespace Bellalin.Common.Models.Achievements
 
         private bool[] GetCompletedAchievements(PlayerId playerId)
         {
-            foreach (var entry in this.completedAchievementsByPlayer)
+            bool[] completed;
+            if (!this.completedAchievementsByPlayer.TryGetValue(playerId, out completed))
             {
-                if (entry.One == playerId)
-                {
-                    return entry.Two;
-                }
+                // Indexed by (int)AchievementId, so every id used must be below the number of
+                // definitions.
+                completed = new bool[AchievementDefinitions.Count];
+                this.completedAchievementsByPlayer.Add(playerId, completed);
             }
 
-            var completed = new bool[AchievementDefinitions.Count];
-            this.completedAchievementsByPlayer.Add(new Tuple<PlayerId, bool[]>(playerId, completed));
             return completed;
         }
 
         private readonly IPlatformServices platformServices;
 
-        private readonly bool[] completedAchievements;
-
-        private readonly List<Tuple<PlayerId, bool[]>> completedAchievementsByPlayer = new List<Tuple<PlayerId, bool[]>>();
+        private readonly Dictionary<PlayerId, bool[]> completedAchievementsByPlayer = new Dictionary<PlayerId, bool[]>(PlayerComparer.Instance);
 
         /// <summary>
         /// Each id maps to the stat it watches and the threshold to meet. Story thresholds are
