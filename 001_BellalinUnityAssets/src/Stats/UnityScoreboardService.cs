@@ -10,7 +10,6 @@ namespace Bellalin.Unity.Assets.Stats
     public class UnityScoreboardService : IScoreboardService
     {
         private IScore highScore;
-        private string highScoreKey;
 
         /// <summary>
         /// Creates the service; stored PlayerPrefs keys, including saved scores, are kept.
@@ -21,7 +20,7 @@ namespace Bellalin.Unity.Assets.Stats
 
         public IScore LoadHighScore(ScoreboardId modeType)
         {
-            if (highScore == null || highScoreKey != modeType.ToString())
+            if (highScore == null || highScore.ScoreboardId != modeType)
             {
                 var prefKey = modeType.ToString();
                 // A score is stored under four keys: <id>_Name, _Character, _Value and _Plat. The
@@ -35,7 +34,6 @@ namespace Bellalin.Unity.Assets.Stats
                 // makes Enum.Parse throw for scores already saved.
                 highScore = new Score(modeType, PlayerPrefs.GetString(prefKey + "_Name"), 1, PlayerPrefs.GetInt(prefKey + "_Character"), PlayerPrefs.GetInt(prefKey + "_Value"),
                     (PlatformServicesType) Enum.Parse(typeof (PlatformServicesType), PlayerPrefs.GetString(prefKey + "_Plat")), null);
-                highScoreKey = prefKey;
 
                 return highScore;
             }
@@ -53,7 +51,6 @@ namespace Bellalin.Unity.Assets.Stats
                 isHighScore = true;
                 highScore = score;
                 var prefKey = scoreboardId.ToString();
-                highScoreKey = prefKey;
                 PlayerPrefs.SetString(prefKey + "_Name", score.PlayerName);
                 PlayerPrefs.SetInt(prefKey + "_Character", score.CharacterIndex);
                 PlayerPrefs.SetInt(prefKey + "_Value", score.Value);
