@@ -25,10 +25,6 @@ namespace Bellalin.Unity.Assets.Graphics
         public void UpdateToBytes(uint width, uint height, byte[] bytes)
         {
             UnityPicture.YFlip(width, height, bytes);
-            if (null != sprite)
-            {
-                UnityEngine.Object.Destroy(sprite);
-            }
             if (null != texture)
             {
                 UnityEngine.Object.Destroy(texture);
@@ -40,9 +36,7 @@ namespace Bellalin.Unity.Assets.Graphics
             // Once bytes or a native texture have been loaded, later UpdateToUrl calls are ignored
             // for the life of this object.
             textureIsManuallyLoading = true;
-            textureIsReady = true;
-            pictureId = getNewPictureId();
-            sprite = null;
+            CompleteAsyncUpdateInternal();
         }
 
         public void UpdateToUrl(String url)
