@@ -86,7 +86,7 @@ namespace Bellalin.Common.Models.Games.States
 						advanceStringId = StringId.RestartGame;
 					}
 
-					result.Add(new SimpleCommand(advanceStringId, () => PlayNextRound(isPuzzleMode), () => CommandState.Enabled));
+					result.Add(new SimpleCommand(advanceStringId, isArcade ? (Action)ExitToLobby : () => PlayNextRound(isPuzzleMode), () => CommandState.Enabled));
 
 					if (advanceStringId == StringId.RestartGame)
 					{
