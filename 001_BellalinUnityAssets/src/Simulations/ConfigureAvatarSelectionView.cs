@@ -78,8 +78,8 @@ namespace Bellalin.Unity.Assets.Simulations
         {
             if (selectedAvatar != ModelAvatar)
             {
-                UpdateSelection(false);
                 selectedAvatar = ModelAvatar;
+                UpdateSelection(false);
             }
 
             CreateTooltip();
