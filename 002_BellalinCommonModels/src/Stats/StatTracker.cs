@@ -99,7 +99,7 @@ namespace Bellalin.Common.Models.Stats
 		    StatType.SegmentsClearedInRound,
 		    StatType.HorizontalMovementsInRound,
 		    StatType.FreeplayTripletStreak,
-		    StatType.HeartbeatTripletStreak
+		    StatType.EliminationTripletStreak
 		};
 
         /// <summary>
@@ -2464,9 +2464,8 @@ namespace Bellalin.Common.Models.Stats
                     case StatType.InfinipuzzleScoreInRound:
                         // The best-of slot for a running round score is taken to sit exactly
                         // RoundStats.Length enum values after the score itself. RecordBestInRound
-                        // uses the same offset. RoundStats has 35 entries, counting the repeated
-                        // HeartbeatTripletStreak, so HeartbeatScoreInRound is paired with the stat
-                        // whose enum value is 35 higher. Adding, removing or reordering anything
+                        // uses the same offset. RoundStats has 35 entries, so HeartbeatScoreInRound
+                        // is paired with the stat whose enum value is 35 higher. Adding, removing or reordering anything
                         // in RoundStats moves that pairing for every round stat at once.
                         TrySetMax(stat + RoundStats.Length, Get(stat));
                         break;
