@@ -265,12 +265,18 @@ namespace Bellalin.Unity.Assets.Backgrounds
 
 		/// <summary>
 		/// Both offsets are cached even without a foreground, so Update stops calling this until
-		/// they change again.
+		/// they change again. The background offset moves the backdrop and the background.
 		/// </summary>
 		private void UpdatePositions()
 		{
 			foregroundXOffset = DataContext.ForegroundXOffset;
 			backgroundXOffset = DataContext.BackgroundXOffset;
+			var backdropPosition = backdrop.localPosition;
+			var backgroundPosition = background.localPosition;
+			backdropPosition.x = backgroundXOffset;
+			backgroundPosition.x = backgroundXOffset;
+			backdrop.localPosition = backdropPosition;
+			background.localPosition = backgroundPosition;
 			if (activeForeground != null)
 			{
 				var currentForeground = activeForeground.Value;
