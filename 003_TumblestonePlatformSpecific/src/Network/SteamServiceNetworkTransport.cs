@@ -591,8 +591,9 @@ namespace Tumblestone.PlatformSpecific.Network
 
 				// Null means the lobby data was missing or could not be parsed, and this is
 				// reported as a plain disconnect. A version mismatch gets its own state, and in
-				// both cases the session id is not stored.
+				// both cases the lobby is left and the session id is not stored.
 				if (networkSessionSettings == null || networkSessionSettings.VersionMismatch) {
+					SteamMatchmaking.LeaveLobby(sessionId.ToSteamId());
 					message = this.networkMessageFactory.CreateNetworkSessionDisconnected(networkSessionSettings != null ? SessionState.ErrorWrongVersion : SessionState.Error, 0);
 				} else {
 					this.UpdateRankFromNetwork(sessionId);
