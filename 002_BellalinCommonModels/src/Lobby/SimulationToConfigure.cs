@@ -46,7 +46,7 @@ namespace Bellalin.Common.Models.Lobby {
 		public IPlayerProfile Profile { get { return this.Player.Profile; } }
 		public bool CanSwap { get { return true; } }
 		/// <summary>
-		/// Only a local human may change selection, and only from the None or ShowingStats states.
+		/// Only a local human may change selection, and only from the ShowingOptions or ShowingStats states.
 		/// </summary>
 		public bool CanChangeSelection { get { return this.Player.IsHuman && this.Player.PlayerType == PlayerType.Local && (this.CurrentConfiguringState == ConfiguringState.ShowingOptions || this.CurrentConfiguringState == ConfiguringState.ShowingStats); } }
 		public ConfiguringState CurrentConfiguringState { get; private set; }
