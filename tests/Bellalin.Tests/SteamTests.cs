@@ -199,6 +199,25 @@ namespace Bellalin.Tests
             Assert.Equal(new[] { this.me, other }, received);
         }
 
+        [Fact]
+        public void ALobbyOfAnotherVersionIsLeftWhenItsJoinIsRefused()
+        {
+            // Another player's lobby, in the stand-in's lobby files, published by another version.
+            const ulong Lobby = 0x0182000000000007UL, Owner = 0x0110000100000009UL;
+            string lobbies = Directory.CreateDirectory(Path.Combine(this.folder, "network", "lobbies")).FullName;
+            File.WriteAllText(Path.Combine(lobbies, Lobby + ".json"), "{\"Members\":[" + Owner + "],\"Info\":{\"Owner\":" + Owner + ",\"Type\":2,\"Limit\":4,\"Data\":{\"" + NetworkSession.LobbyDataVersion + "\":\"0\"}}}");
+            var messages = new NetworkMessageFactory();
+            var transport = new SteamServiceNetworkTransport(messages, new SteamNetworkTransport(messages, null));
+            NetworkSessionNetworkMessage refused = null;
+            transport.MessageReceived += (source, args) => refused = args.Message as NetworkSessionNetworkMessage;
+
+            transport.SendServiceMessage(messages.CreateNetworkJoinSession(new SessionId(Lobby), new[] { this.me }, new[] { 0 }));
+            SteamAPI.RunCallbacks();
+
+            Assert.Equal(SessionState.ErrorWrongVersion, refused.Error);
+            Assert.Equal(1, SteamMatchmaking.GetNumLobbyMembers(new CSteamID(Lobby)));
+        }
+
         /// <summary>
         /// The primary profile as the game makes it: loaded through a new Steam repository.
         /// </summary>
