@@ -68,6 +68,23 @@ namespace Bellalin.Tests
         }
 
         [Fact]
+        public void AnArcadeGamesExitToLobbyOpensTheLobby()
+        {
+            var flow = new Flow(Entitlement.FullEntitlement);
+            flow.Choose(StringId.StartArcade);
+            flow.Choose(StringId.Marathon);
+            while (flow.Versus.Match.MatchState == MatchState.CountingDown)
+            {
+                flow.Press(ActionType.Fire);
+            }
+
+            flow.Press(ActionType.Pause);
+            flow.Choose(StringId.ExitToLobby);
+
+            Assert.Equal(GameStateType.Configuring, flow.Game.CurrentState.GameStateType);
+        }
+
+        [Fact]
         public void ConfirmingExitQuitsAndCancellingReturns()
         {
             var flow = new Flow(Entitlement.FullEntitlement);
