@@ -214,6 +214,16 @@ namespace Bellalin.Tests
         }
 
         [Fact]
+        public void AnEliminationTripletStreakEndsWithItsRoundAndKeepsItsBest()
+        {
+            IStatTracker stats = ChallengesTests.NewProfile().Stats;
+            stats.Set(StatType.EliminationTripletStreak, 4);
+            stats.ResetRoundStats();
+            Assert.Equal(0, stats.Get(StatType.EliminationTripletStreak));
+            Assert.Equal(4, stats.Get(StatType.BestEliminationTripletStreak));
+        }
+
+        [Fact]
         public void ARobotPlaysByItself()
         {
             this.Start(ModeType.Marathon, NullController.Instance, null);
