@@ -195,6 +195,36 @@ namespace Bellalin.Tests
         }
 
         [Fact]
+        public void TurningToPortraitOnTheTitleMovesTheBackdropAndTheBackgroundByTheOffset()
+        {
+            // In a copy of the program, whose game settings are its own.
+            StartTests.InSecondProgram(typeof(ViewsTests), nameof(TurnTheTitleToPortrait));
+        }
+
+        /// <summary>
+        /// The title shows the goblin king's background; the screen turns to portrait, where the
+        /// game offsets that background by -5.5, and the backdrop and the background move there.
+        /// </summary>
+        private static void TurnTheTitleToPortrait()
+        {
+            var state = new SceneryState { Background = BackgroundType.GoblinKing, Foreground = ForegroundType.None };
+            var view = new GameObject("Scenery").AddComponent<ForegroundView>();
+            foreach (var part in new[] { "Foreground", "Backdrop", "Background" })
+            {
+                new GameObject(part).AddComponent<SpriteRenderer>().transform.SetParent(view.transform, false);
+            }
+
+            view.Initialize(GameShowing(state));
+            view.OnActivate();
+            view.Update();
+            Game.Settings.GameServiceSettings.IsInPortraitMode = true;
+            view.Update();
+
+            Assert.Equal(-5.5f, view.transform.FindChild("Backdrop").localPosition.x);
+            Assert.Equal(-5.5f, view.transform.FindChild("Background").localPosition.x);
+        }
+
+        [Fact]
         public void ABestScoreSavedOnOneBoardIsKeptForTheNextStartAndIsNotAnotherBoards()
         {
             string data = Application.persistentDataPath;
