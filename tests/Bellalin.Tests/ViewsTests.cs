@@ -147,11 +147,7 @@ namespace Bellalin.Tests
         private static void ClearTheForegroundWhileItsSpriteLoads()
         {
             var state = new SceneryState { Background = BackgroundType.TheKing, Foreground = ForegroundType.Multiplayer };
-            var view = new GameObject("Scenery").AddComponent<ForegroundView>();
-            foreach (var part in new[] { "Foreground", "Backdrop", "Background" })
-            {
-                new GameObject(part).AddComponent<SpriteRenderer>().transform.SetParent(view.transform, false);
-            }
+            var view = NewForegroundView();
 
             ResourceLoader.LoadResource<Sprite>("background_theking_front", "AvatarSpecific/background_theking_front", new BackgroundResourceScope(BackgroundType.TheKing), false);
             view.Initialize(GameShowing(state));
@@ -162,6 +158,20 @@ namespace Bellalin.Tests
             view.Update();
 
             Assert.Null(view.transform.FindChild("Foreground").GetComponent<SpriteRenderer>().sprite);
+        }
+
+        /// <summary>
+        /// A foreground view with the Foreground, Backdrop and Background children it looks up.
+        /// </summary>
+        private static ForegroundView NewForegroundView()
+        {
+            var view = new GameObject("Scenery").AddComponent<ForegroundView>();
+            foreach (var part in new[] { "Foreground", "Backdrop", "Background" })
+            {
+                new GameObject(part).AddComponent<SpriteRenderer>().transform.SetParent(view.transform, false);
+            }
+
+            return view;
         }
 
         [Fact]
@@ -208,11 +218,7 @@ namespace Bellalin.Tests
         private static void TurnTheTitleToPortrait()
         {
             var state = new SceneryState { Background = BackgroundType.GoblinKing, Foreground = ForegroundType.None };
-            var view = new GameObject("Scenery").AddComponent<ForegroundView>();
-            foreach (var part in new[] { "Foreground", "Backdrop", "Background" })
-            {
-                new GameObject(part).AddComponent<SpriteRenderer>().transform.SetParent(view.transform, false);
-            }
+            var view = NewForegroundView();
 
             view.Initialize(GameShowing(state));
             view.OnActivate();
