@@ -2465,8 +2465,9 @@ namespace Bellalin.Common.Models.Stats
                         // The best-of slot for a running round score is taken to sit exactly
                         // RoundStats.Length enum values after the score itself. RecordBestInRound
                         // uses the same offset. RoundStats has 35 entries, so HeartbeatScoreInRound
-                        // is paired with the stat whose enum value is 35 higher. Adding, removing or reordering anything
-                        // in RoundStats moves that pairing for every round stat at once.
+                        // is paired with the stat whose enum value is 35 higher. Adding, removing or
+                        // reordering anything in RoundStats moves that pairing for every round stat
+                        // at once.
                         TrySetMax(stat + RoundStats.Length, Get(stat));
                         break;
                 }
